@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.Connection
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    internal class Settings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MeltaRex.Domain.EFormBases.Helpers
+{
+    internal class EFormBaseHelper
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.EForms
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class EFormGenerator
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.FormView
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class FormViewSettings
+    {
+    }
+}

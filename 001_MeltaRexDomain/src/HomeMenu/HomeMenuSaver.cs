@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.HomeMenu
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class HomeMenuSaver
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.IoErrorHandling
+{
+    /// <summary>
+    /// Marker base type for IO error handler actions; carries no data.
+    /// </summary>
+    public class IoErrorHandlerAction
+    {
+    }
+}

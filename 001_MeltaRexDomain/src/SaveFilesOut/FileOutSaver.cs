@@ -1,0 +1,9 @@
+namespace MeltaRex.Domain.SaveFilesOut
+{
+	/// <summary>
+	/// Empty class with no members.
+	/// </summary>
+	class FileOutSaver
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace MeltaRex.Domain.SearchCriteria
+{
+    public class SearchCriteriaConsts
+    {
+        public static int DefaultLastAmount = 10;
+        public static int DefaultFirstAmount = 10;
+    }
+}

@@ -1,0 +1,10 @@
+namespace MeltaRex.Domain.Security
+{
+    class Api
+    {
+        public Api()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,95 @@
+namespace MeltaRex.Domain.SystemInfo
+{
+    /// <summary>
+    /// Stored setting keys. Members without an explicit value take the previous value plus one, so
+    /// inserting or reordering members shifts every later number.
+    /// </summary>
+    public enum EnumSystemInformationKey
+    {
+        /// <summary>
+        /// Zero is the default of an unassigned key.
+        /// </summary>
+        None = 0,
+        Preview_File_Type,
+        Database_Version,
+        /// <summary>
+        /// Explicit 5 skips 2 to 4; Database_Version is 2, and the members after this one continue
+        /// from 5, so Display_Name_Type_List is 6.
+        /// </summary>
+        Database_GUID = 5,
+        Display_Name_Type_List,
+        Delimiter,
+        Display_File_Delimiter,
+        IsFileStreamInstalled,
+        CompanyName,
+        AutoSaveToNewFileVersion,
+        CopyAllVersions,
+        OpenFilesAreReadOnlyUnlessCheckOut,
+        DocumentLockIdleTimeOut,
+        TempFileExpiry,
+        ExcelOpenFileWaitTimeBeforeSave,
+        FilesRemovedFromRecycleBinAfter,
+        PrefixAddedFilesByDocumentID,
+        SaveOutlookAttachmentsAsSeperateFiles,
+        LicenseKey,
+        RegisteredTo,
+        IsRelationalIndexesAdminEnabled,
+        IsRelationalIndexesVisible,
+        IsForceAllDocumentsToBeFiledInSelectedFolder,
+        IsOnlyShowFolderViewToAdministrators,
+        IsSendToMenuEnabled,
+        ScheduledReIndexEnabled,
+        ScheduledReIndexInterval,
+        LastReIndexDate,
+        ForceAllDocumentsToBeFiledInSelectedFolderId,
+        ShowInformationIconForIndexToolTips,
+        IsAutoFillRelationalIndexes,
+        IndexViewFilterTooltip,
+        IndexViewFilterOnCaption,
+        IndexViewFilterOffCaption,
+        InstallFullTextWithData,
+        IndexViewFilterOnSavedSearchXml,
+        IndexViewFilterOffSavedSearchXml,
+        IsIndexValueLoggingOn,
+        VersCompliant,
+        ChangeDetailsMustBeLoggedWhenCheckingOutDocument,
+        ChangeDetailsMustBeLoggedWhenDeletingDocument,
+        AddHistoryForDocumentContentAccessed,
+        AddHistoryForDocumentIndexesAccessed,
+        AddHistoryForSaveFileOut,
+        ApplicationRoleSecurityEnabled,
+        ProvCorporateName,
+        ProvAgencyIdentifier,
+        ProvSeriesIdentifier,
+        ForcePdfFilesToPreviewWith,
+        ForceOfficeFilesToPreviewWith,
+        ProvTransferNumber,
+        ProvConsignmentType,
+        ProvConsignmentId,
+        WorkflowLastProcessedDocumentDatePropertyHasExpired,
+        ActiveDirectoryLogonGroupName,
+        ActiveDirectoryAllowUsersToCreateNewAccounts,
+        DefaultDateTimeControlsToToday,
+        IsForceEFormFolderId,
+        EFormFolderId,
+        IsForceEFormMastersFolderId,
+        EFormMastersFolderId,
+        ForceAllIoTemplateFormsToBeFiledInSelectedFolderId,
+        IsForceAllIoTemplateFormsToBeFiledInSelectedFolder,
+        IOTemplatesIOCloudAddress,
+        IOTemplatesConnectionUsername,
+        IOTemplatesConnectionPassword,
+        IOTemplatesMastersFolderId,
+        IOTemplatesFormsFolderId,
+        IsForceIOTemplatesMastersFolderId,
+        IsForceIOTemplatesFormsFolderId,
+        IsInvertedViewSecurity,
+        IsAllowGroupToUpdateReadOnlyProperties,
+        AllowGroupToUpdateReadOnlyPropertiesGroupSystemName,
+        IndexViewFilterOnTypeIds,
+        Test,
+        Workflow_Display_Name_Type_List,
+        IsHideAdminTabFromNonAdmins,
+        MultiThreadTakeUp
+    }
+}

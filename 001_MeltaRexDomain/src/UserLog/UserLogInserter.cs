@@ -1,0 +1,103 @@
+using System;
+using ZendaRex.Helper.Patterns;
+using MeltaRex.Domain.Context;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Services;
+
+namespace MeltaRex.Domain.UserLog
+{
+    public class UserLogInserter : ICommandPattern
+    {
+        public UserLogInserter(SessionBase session, DateTime? logDateTime, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType,
+            string details, string xml, short userId, 
+            string from, string to)
+        {
+            _session = session;
+            _userId = userId;
+            _logDateTime = logDateTime;
+            _objectId = objectId;
+            _objectType = (Byte?)objectType;
+            _operationType = (Byte?)operationType;
+            _details = details;
+            _xml = xml;
+
+            _deprecatedObjectType = objectType.ToString();
+            _deprecatedOperationType = operationType.ToString();
+
+            _from = from;
+            _to = to;
+        }
+
+        public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, string details, string xml, short userId,
+            string from, string to)
+            : this(session, DateTime.Now, objectId, objectType, operationType, details, xml, userId, from, to)
+        {
+        }
+
+        public UserLogInserter(SessionBase session, DateTime? logDateTime, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, short userId,
+            string from, string to)
+            : this(session, logDateTime, objectId, objectType, operationType, null, null, userId, from, to)
+        {
+        }
+
+        public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, string details, short userId,
+            string from, string to)
+            : this(session, DateTime.Now, objectId, objectType, operationType, details, null, userId, from, to)
+        {
+        }
+
+        public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, short userId,
+            string from, string to)
+            : this(session, DateTime.Now, objectId, objectType, operationType, null, null, userId, from, to)
+        {
+        }
+
+        public short _userId { get; set; }
+
+        public DateTime? _logDateTime { get; set; }
+
+        public int? _objectId { get; set; }
+
+        public byte? _objectType { get; set; }
+
+        public byte? _operationType { get; set; }
+
+        public string _details { get; set; }
+
+        public string _xml { get; set; }
+
+        public void Execute()
+        {
+            UserLogService service = new UserLogService();
+            MeltaRex.NetTiers.Entities.UserLog log = UserLogServiceBase.CreateUserLog(_userId, _logDateTime, _objectId, _deprecatedObjectType, _deprecatedOperationType, null, null, _operationType, _objectType);
+            log.UserLogDetails = AddUserLogDetails(log.LogId, _details);
+            log.UserLogDetailsXml = AddUserLogDetailsXml(log.LogId, _xml);
+            service.DeepSave(log);            
+        }
+
+        private UserLogDetails AddUserLogDetails(int logId, string details)
+        {
+            if (string.IsNullOrWhiteSpace(details))
+                return null;
+
+            return UserLogDetailsBase.CreateUserLogDetails(logId, details);
+        }
+
+        private UserLogDetailsXml AddUserLogDetailsXml(int logId, string xml)
+        {
+            if (string.IsNullOrWhiteSpace(xml))
+                return null;
+
+            return UserLogDetailsXmlBase.CreateUserLogDetailsXml(logId, xml);
+        }
+
+        private SessionBase _session;
+
+        private readonly string _deprecatedObjectType;
+
+        private readonly string _deprecatedOperationType;
+
+        private string _from;
+        private string _to;
+    }
+}

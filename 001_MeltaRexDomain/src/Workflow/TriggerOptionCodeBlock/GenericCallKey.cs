@@ -1,0 +1,16 @@
+namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
+    public class GenericCallKey : MeltaRex.Domain.Workflow.Engine.TriggerOptionClass {
+        public GenericCallKey() {
+            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)13;
+        }
+
+        /// <summary>
+        /// Only the configured value is upper-cased, so the incoming key must already be upper case
+        /// to match.
+        /// </summary>
+        public override bool DoesCheckPass(MeltaRex.Domain.Context.SessionBase session, object args) {
+            var generckKey = (string)args;
+            return generckKey == this.Value.ToUpper();
+        }
+    }
+}

@@ -1,0 +1,163 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+
+
+namespace ZendaRex.Helper.Files
+{
+    public class FilesUtility
+    {
+        /// <summary>
+        /// All waits are based on this value: 10 seconds for the default timeout and 500 ms per
+        /// poll.
+        /// </summary>
+        private const int WAIT_TIME = 10;
+
+        public static void TryDeleteFileOnDisk(String path)
+        {
+            try
+            {
+                File.Delete(path);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Polls every 500 ms for up to 10 seconds and returns whether or not the file appeared.
+        /// </summary>
+        public static void WaitTillFileIsCreated(String path)
+        {
+            if (File.Exists(path))
+                return;
+            var t1 = DateTime.Now;
+            while ((!File.Exists(path)) &&
+                   (DateTimeOffset.Now.Subtract(t1).TotalMilliseconds < (WAIT_TIME * 1000)))
+            {
+                Thread.Sleep(WAIT_TIME * 50); //wait 1/2 second
+            }
+        }
+
+        /// <summary>
+        /// Always returns true, even when the timeout runs out; it also returns as soon as the file
+        /// is missing.
+        /// </summary>
+        public static bool WaitTillFileIsClosed(String path, int timeOutSecs)
+        {
+            var t1 = DateTime.Now;
+            while (File.Exists(path) &&
+                   (!IsFileClosed(path, 0)) &&
+                   (DateTimeOffset.Now.Subtract(t1).TotalMilliseconds < (timeOutSecs * 1000)))
+            {
+                Thread.Sleep(WAIT_TIME * 50); //wait 1/2 second
+            }
+            return true;
+        }
+
+
+        public static bool IsFileClosed(String path, double secondsWaitBeforeCheck)
+        {
+            FileStream fs = null;
+            try
+            {
+                var info = new FileInfo(path);
+                // A file created less than secondsWaitBeforeCheck seconds ago counts as still
+                // open.
+                if (info.CreationTime > DateTime.Now.AddSeconds(-secondsWaitBeforeCheck))
+                    return false;
+
+                // Opening with exclusive read and write access fails while any other handle is
+                // open; the handle is closed again in the finally block.
+                fs = info.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                if (fs != null)
+                    fs.Close();
+            }
+
+            return true;
+        }
+
+        private static void WaitTillFileIsCreated(String path, int timeOutSeconds)
+        {
+            if (File.Exists(path))
+                return;
+
+            var t1 = DateTime.Now;
+
+            while ((!File.Exists(path)) &&
+                   (DateTimeOffset.Now.Subtract(t1).TotalMilliseconds < (timeOutSeconds * 1000)))
+            {
+                Thread.Sleep(WAIT_TIME * 50);
+            }
+        }
+
+        /// <summary>
+        /// async void: callers cannot await this method or see its exceptions, so it returns to
+        /// them at the first await.
+        /// </summary>
+        public static async void WaitTillFileIsCreated_Async(String path, int timeOutSeconds)
+        {
+            if (File.Exists(path))
+                return;
+
+            var returnStatus = await HandleFile_Async(path, timeOutSeconds);
+
+
+
+
+        }
+
+        static async Task<int> HandleFile_Async(String path, int timeOutSeconds)
+        {
+            var startTime = DateTime.Now;
+
+            while ((!File.Exists(path)) &&
+        (DateTimeOffset.Now.Subtract(startTime).TotalMilliseconds < (timeOutSeconds * 1000)))
+            {
+                await Task.Delay(WAIT_TIME * 50);
+            }
+            return 1;
+        }
+
+
+
+        public static bool CopyFileToNewLocation(string path, string newPath)
+        {
+            try
+            {
+
+                // FileShare.ReadWrite lets the copy read a file that another process still has
+                // open for writing.
+                using (var sourceStream = new FileStream(path,
+                    FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    // OpenWrite does not truncate the file, so a longer existing target keeps its
+                    // trailing bytes.
+                    using (var destinationStream = File.OpenWrite(newPath))
+                    {
+                        sourceStream.CopyTo(destinationStream);
+                    }
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,66 @@
+using System.Data.SqlClient;
+using System.Collections.Generic;
+
+using ZendaRex.Helper;
+using MeltaRex.Data.MsSql.Helpers;
+using MeltaRex.DataInterface.Objects;
+using MeltaRex.DataInterface;
+using log4net;
+using MeltaRex.Log;
+using MeltaRex.DataInterface.Enums;
+
+namespace MeltaRex.Data.MsSql
+{
+    /// <summary>
+    /// Carries one page of document infos together with the total count across all pages, so
+    /// callers can size a pager.
+    /// </summary>
+    class DAPagedDocumentGroup : IDAPagedDocumentGroup
+    {
+        public List<IDADocumentInfo> X_Documents { get; set; }
+        
+        /// <summary>
+        /// This explicit interface count is separate storage, so values set through the interface
+        /// are not seen by the public TotalNoOfDocuments, and the reverse.
+        /// </summary>
+        int IDAPagedDocumentGroup.TotalNoOfDocuments { get; set; }
+
+        public List<IDADocumentInfo> _DocumentList
+        {
+            get;
+            set;
+        }
+
+        public System.Data.SqlTypes.SqlInt64 _TotalNoOfDocuments
+        {
+            get;
+            set;
+        }
+
+        internal List<IDADocumentInfo> X_DocumentList
+        {
+            get { return this._DocumentList; }
+            set { this._DocumentList = value; }
+        }
+        internal System.Data.SqlTypes.SqlInt64 X_TotalNoOfDocuments
+        {
+            get { return this._TotalNoOfDocuments; }
+            set { this._TotalNoOfDocuments = value; }
+        }
+
+
+        public List<IDADocumentInfo> DocumentInfoList
+        {
+            get { return this._DocumentList;  }
+            set { this._DocumentList = value; }        
+        }
+
+        public long TotalNoOfDocuments
+        {
+            // Reading .Value on a null SqlInt64 throws SqlNullValueException, so the total must be
+            // set before it is read.
+            get { return this._TotalNoOfDocuments.Value; }
+            set { this._TotalNoOfDocuments = value; }
+        }
+    }
+}

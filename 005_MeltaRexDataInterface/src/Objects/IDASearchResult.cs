@@ -1,0 +1,9 @@
+namespace MeltaRex.DataInterface.Objects
+{
+    public interface IDASearchResult
+    {
+        IDADocumentInfo Document_Info { get; set; }
+
+        IDADocumentPropertyValue Document_Property_Value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
+{
+    /// <summary>
+    /// Progress-update data holding the message to show.
+    /// </summary>
+    public class OnProgressChangedArgs
+    {
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
+{
+    /// <summary>
+    /// End-of-progress signal with no payload.
+    /// </summary>
+    public class OnProgressEndArgs
+    {
+    }
+}

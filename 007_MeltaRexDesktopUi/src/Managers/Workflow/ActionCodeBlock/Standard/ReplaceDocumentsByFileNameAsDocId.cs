@@ -1,0 +1,67 @@
+using System;
+using MeltaRex.Domain.Context;
+using MeltaRex.Domain.Globals;
+using MeltaRex.Domain.Workflow.Engine;
+using MeltaRex.Desktop.Ui.Context;
+using MeltaRex.Desktop.Ui.Managers.AddFiles;
+using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
+using System.IO;
+using System.Linq;
+
+namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
+{
+	/// <summary>
+	/// Action that replaces each document whose id is the file name, e.g. "1234.docx" updates
+	/// document 1234.
+	/// </summary>
+	internal class ReplaceDocumentsByFileNameAsDocId : ActionClass
+	{
+		#region constructors
+
+		internal ReplaceDocumentsByFileNameAsDocId()
+		{
+			WorkflowActionEnumData = MeltaRex.NetTiers.Entities.WorkflowActionEnumList.ReplaceDocumentsByFilenameMax2Not_Pdf;
+			Name = "Replace Documents By FileName As DocId";
+		}
+        #endregion
+
+        #region public methods
+
+        public override object RunCodeBlock(TriggerClass trigger)
+        {
+            string originalDocumentsPath = string.Empty;
+            UiProgressBar _progressBar = new UiProgressBar();
+
+            // The folder path is empty here, so GetFiles is called with an empty path.
+            var files = Directory.GetFiles(originalDocumentsPath);
+            _progressBar.ShowLoadingDialog(files.Count(), "Updating documents...");
+
+            try
+            {
+                foreach (string file in files)
+                {
+                    _progressBar.Step(file);
+
+                    var documentInfoIdFromFilename = Path.GetFileNameWithoutExtension(file);
+
+                    IAddFileManager _addFileManager = DesktopContext.UiGateway.CreateAddFileManager();
+                    // A file name that is not an integer throws and ends the loop; the finally
+                    // block still closes the dialog.
+                    _addFileManager.Update_Document(true, false, Convert.ToInt32(documentInfoIdFromFilename), file, null);
+
+                    // Cancellation is checked after each update, so the current file is always
+                    // finished first, and null marks a cancelled run.
+                    if (_progressBar.Cancelled) return null;
+                }
+
+                return true;
+            }
+            finally
+            {
+                _progressBar.Close();
+            }
+        }
+
+        #endregion
+    }
+}

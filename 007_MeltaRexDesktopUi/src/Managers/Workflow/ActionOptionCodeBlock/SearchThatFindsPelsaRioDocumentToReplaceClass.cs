@@ -1,0 +1,15 @@
+using MeltaRex.Domain.Workflow.Engine;
+using MeltaRex.NetTiers.Entities;
+
+namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock
+{
+    /// <summary>
+    /// Adds no members; the value and option enum pass straight to the base constructor.
+    /// </summary>
+    internal class SearchThatFindsPelsaRioDocumentToReplaceClass : ActionOptionClass
+    {
+        internal SearchThatFindsPelsaRioDocumentToReplaceClass(string value, WorkflowActionOptionEnumList optionEnum) : base(value, optionEnum)
+        {
+        }
+    }
+}

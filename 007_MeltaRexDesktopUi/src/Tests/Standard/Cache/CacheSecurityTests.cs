@@ -1,0 +1,9 @@
+using MeltaRex.Domain.SecurityAccess.ModuleAccess.Entities;
+using NUnit.Framework;
+
+namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
+{
+    class CacheSecurityTests
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using MeltaRex.Desktop.Ui.Tests.Standard;
+using MeltaRex.Domain.IoErrorHandling.IoCloud.Entities;
+using NUnit.Framework;
+
+namespace MeltaRex.Desktop.Ui.Tests.Standard
+{
+    [TestFixture]
+    class IoCloudTests
+    {
+        [TestCase()]
+        public void SetupEnvironment()
+        {
+            QuickTests.SetupTest();
+
+            QuickTests.SetupIoCloudEFormSettings();
+
+           QuickTests.TearDownTest();
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using MeltaRex.Desktop.Ui.Context;
+using MeltaRex.Domain;
+using MeltaRex.Domain.Managers;
+using MeltaRex.Domain.PropTypes;
+using MeltaRex.Domain.Search.SearchSuggestions;
+using MeltaRex.Domain.Settings;
+using MeltaRex.Domain.StructuredData.TermHistory;
+using MeltaRex.Domain.StructuredData.Term_Management;
+using MeltaRex.Domain.Structured_Data.TermNormalization.Term_Ignore;
+using MeltaRex.Domain.Structured_Data.TermNormalization.Term_Normalization;
+using MeltaRex.Domain.Structured_Data.TermNormalization.Trailing_Term_Removal;
+using MeltaRex.Domain.Workflow;
+using MeltaRex.Domain.Workflow.QuickWorkflowActions;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Services;
+using NUnit.Framework;
+
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType.Add
+{
+    [TestFixture]
+    class AddPropTypeTester
+    {
+        [TestCase]
+        public void TestAddingUserDefinedType()
+        {
+            // Setup and teardown are called inside each test, because this fixture has no SetUp or
+            // TearDown methods.
+            QuickTests.SetupTest();
+
+            // This variant waits for the cache to update, so the lookup below sees the new type.
+            var pt = QuickTests.InsertUserDefinedTextPropType_WithCacheUpdateWait("test");
+            var session = new BLDocumentManager(DesktopContextBase.CurrentSession);
+
+            var ptFromDbAndCache = session.Read_Document_Property_Type_ByID(pt.Type_ID);
+
+            Assert.IsTrue(ptFromDbAndCache != null);
+
+
+            QuickTests.TearDownTest();
+        }
+
+        [TestCase]
+        public void TestAddingUserDefinedBitPropType()
+        {
+            QuickTests.SetupTest();
+
+            // Unlike the text case, no cache wait happens here, so the read by id has to find the
+            // row straight after the insert.
+            var pt = QuickTests.InsertUserDefinedBitPropType("Test_Bit_PropType", "Test Bit PropType");
+            var session = new BLDocumentManager(DesktopContextBase.CurrentSession);
+
+            var ptFromDbAndCache = session.Read_Document_Property_Type_ByID(pt.Type_ID);
+
+            Assert.IsTrue(ptFromDbAndCache != null);
+
+            QuickTests.TearDownTest();
+        }
+
+    }
+}

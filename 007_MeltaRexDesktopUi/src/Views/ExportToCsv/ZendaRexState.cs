@@ -1,0 +1,9 @@
+namespace MeltaRex.Desktop.Ui.Views.ExportToCsv
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class ZendaRexState
+    {
+    }
+}

@@ -1,0 +1,40 @@
+#region Using Directives
+
+using System;
+using MeltaRex.NetTiers.Data;
+using MeltaRex.NetTiers.Entities;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Data.Bases
+{
+	/// <summary>
+	/// The FilterBuilder data access utility class that provides helper methods to 
+	///	create command parameters.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class DocumentGroupNodeIconFilterBuilder : SqlFilterBuilder<DocumentGroupNodeIconColumn>
+	{	        
+		#region Constructors
+	
+		/// <summary>
+		///		Creates a new instance of the <see cref="DocumentGroupNodeIconFilterBuilder"/> class.
+		/// </summary>
+		public DocumentGroupNodeIconFilterBuilder() : base() { }
+		
+		/// <summary>
+		///		Creates a new instance of the <see cref="DocumentGroupNodeIconFilterBuilder"/> class.
+		/// </summary>
+		/// <param name="ignoreCase">Compare string case insensitive.</param>
+		public DocumentGroupNodeIconFilterBuilder(bool ignoreCase) : base(ignoreCase) { }
+		
+		/// <summary>
+		///		Creates a new instance of the <see cref="DocumentGroupNodeIconFilterBuilder"/> class.
+		/// </summary>
+		/// <param name="ignoreCase">Compare string case insensitive.</param>
+		/// <param name="useAnd">Use AND to terminate SQL Where clause. Otherwise, OR.</param>
+		public DocumentGroupNodeIconFilterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) { }
+		
+		#endregion
+    }
+}

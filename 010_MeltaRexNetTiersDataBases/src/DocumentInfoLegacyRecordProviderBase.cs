@@ -1,0 +1,18 @@
+#region Using Directives
+
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Data;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Data.Bases
+{
+	///<summary>
+	/// An abstract class which implements the DataAccessLayer for the 'DocumentInfoLegacyRecord' table.
+	///</summary>
+	public abstract class DocumentInfoLegacyRecordProviderBase : DocumentInfoLegacyRecordProviderBaseCore
+	{
+	} // end class
+} // end namespace

@@ -1,0 +1,29 @@
+#region Using Directives
+using System;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Data;
+using MeltaRex.NetTiers.Data.Bases;
+#endregion
+
+namespace MeltaRex.NetTiers.Data.Bases
+{	
+	///<summary>
+	///An object representation of the 'DocumentPropertyType' table. [No description found.]
+	///</summary>	
+	[CLSCompliant(true)]
+	public class DocumentPropertyTypeSortBuilder : SqlSortBuilder<DocumentPropertyTypeColumn>
+	{		
+	
+		#region Constructors
+		
+		///<summary>
+		/// Initializes a new instance of the DocumentPropertyTypeSortBuilder class.
+		///</summary>
+		public DocumentPropertyTypeSortBuilder() : base() { }
+		
+		#endregion Constructors
+
+	}
+}

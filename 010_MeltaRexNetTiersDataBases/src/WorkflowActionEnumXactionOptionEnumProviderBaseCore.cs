@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+
+using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
+
+
+using MeltaRex.NetTiers;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Data;
+
+namespace MeltaRex.NetTiers.Data.Bases
+{	
+	///<summary>
+	/// This class is the base class for any <see cref="WorkflowActionEnumXactionOptionEnumProviderBase"/> implementation.
+	/// It exposes public methods to manage (Get, Insert, Update, Delete, Find...) items of type <see cref="WorkflowActionEnumXactionOptionEnum"/>.
+	/// </summary>		
+	public abstract partial class WorkflowActionEnumXactionOptionEnumProviderBaseCore : EntityProviderBase<MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnum, MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnumKey>
+		{									
+		#region Get By Foreign Key Functions
+				
+		#endregion
+		
+    }//End Class
+	
+} // end namespace

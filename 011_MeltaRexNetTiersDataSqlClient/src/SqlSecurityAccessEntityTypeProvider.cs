@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Data.SqlClient;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Data;
+using MeltaRex.NetTiers.Data.Bases;
+
+namespace MeltaRex.NetTiers.Data.SqlClient
+{
+	#region SqlSecurityAccessEntityTypeProvider Class
+	/// <summary>
+	/// This class is the SQL Server implementation of the Entity Provider.
+	/// </summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class SqlSecurityAccessEntityTypeProvider : SqlSecurityAccessEntityTypeProviderBase
+	{
+		#region Constructors
+		/// <summary>
+		/// Initializes a new instance of the <see cref="SqlSecurityAccessEntityTypeProvider"/> class.
+		/// </summary>
+		/// <param name="connectionString">The connection string.</param>
+		/// <param name="useStoredProcedure">if set to <c>true</c> [use stored procedure].</param>
+		/// <param name="providerInvariantName">Name of the provider invariant.</param>
+		public SqlSecurityAccessEntityTypeProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+            : base(connectionString, useStoredProcedure, providerInvariantName)
+        { }		
+		#endregion
+	}
+    #endregion
+}

@@ -1,0 +1,5 @@
+using System.Xml.Serialization;
+using MeltaRex.NetTiers.Entities;
+namespace MeltaRex.NetTiers.Entities
+{
+}

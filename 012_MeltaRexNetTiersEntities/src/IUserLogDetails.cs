@@ -1,0 +1,47 @@
+#region NetTiers using directives
+
+using System;
+using System.Data.SqlClient;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Entities
+{
+	///<summary>
+	/// Defines an interface for object UserLogDetails
+	///</summary>
+	public interface IUserLogDetails
+	{
+		#region Properties
+	
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: INT.</remarks>
+		/// </summary>
+		int LogId {get; set;}
+		
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: INT.</remarks>
+		/// </summary>
+		int OriginalLogId {get; set;}
+		
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: VARCHAR.</remarks>
+		/// </summary>
+		string Details {get; set;}
+	
+		#endregion
+	
+		#region Methods
+		
+		/// <summary>
+		/// Returns an object copy that callers must cast. The row is one to one with a UserLog
+		/// through LogId, and OriginalLogId keeps the key the row had before an edit.
+		/// </summary>
+		object Clone();
+		
+ 		#endregion
+	}
+}

@@ -1,0 +1,47 @@
+#region NetTiers using directives
+
+using System;
+using System.Data.SqlClient;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Entities
+{
+	///<summary>
+	/// Defines an interface for object WorkflowActionOrdering
+	///</summary>
+	public interface IWorkflowActionOrdering
+	{
+		#region Properties
+	
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: SMALLINT.</remarks>
+		/// </summary>
+		short WorkflowActionId {get; set;}
+		
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: SMALLINT.</remarks>
+		/// </summary>
+		short OriginalWorkflowActionId {get; set;}
+		
+		/// <summary>
+		/// 
+		/// <remarks>Data Type: SMALLINT.</remarks>
+		/// </summary>
+		short Ordering {get; set;}
+	
+		#endregion
+	
+		#region Methods
+		
+		/// <summary>
+		/// Returns an object copy that callers must cast. This is a single ordering row for each
+		/// workflow action, and OriginalWorkflowActionId keeps the key the row had before an edit.
+		/// </summary>
+		object Clone();
+		
+ 		#endregion
+	}
+}

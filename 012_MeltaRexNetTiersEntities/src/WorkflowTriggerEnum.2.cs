@@ -1,0 +1,10 @@
+using System;
+
+namespace MeltaRex.NetTiers.Entities
+{
+    [Serializable]
+    [System.CLSCompliant(true)]
+    public partial class WorkflowTriggerEnum : WorkflowTriggerEnumBase
+    {
+    }
+}

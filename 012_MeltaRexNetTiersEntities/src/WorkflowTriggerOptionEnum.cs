@@ -1,0 +1,45 @@
+#region Using Directives
+
+using System;
+
+using Microsoft.Practices.EnterpriseLibrary.Caching;
+using Microsoft.Practices.EnterpriseLibrary.Caching.Configuration;
+using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
+using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
+
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Entities.Collections;
+
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Entities.Validation;
+using MeltaRex.NetTiers.Entities.Factories;
+using System.Xml.Serialization;
+using System.Data.Common;
+using System.Data.SqlClient;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Entities
+{
+	#region WorkflowTriggerOptionEnum Class
+	
+	/// <summary>
+	///		An object representation of the WorkflowTriggerOptionEnum table.
+	/// </summary>
+	[CLSCompliant(true)]
+	[Serializable]
+	public class WorkflowTriggerOptionEnum : WorkflowTriggerOptionEnumBase
+	{
+		#region Constructors
+		
+		/// <summary>
+		/// Initializes a new instance of the <see cref="WorkflowTriggerOptionEnum"/> class.
+		/// </summary>
+		public WorkflowTriggerOptionEnum()
+		{}
+		
+		#endregion Constructors
+	} // End WorkflowTriggerOptionEnum Class
+
+	#endregion	
+}

@@ -1,0 +1,15 @@
+using System.Data.Common;
+using System.Xml.Serialization;
+using MeltaRex.NetTiers.Entities; // EnumTextValue
+
+namespace MeltaRex.NetTiers.Entities
+{
+	#region Custom Event Delegates
+
+	/// <summary>
+	/// Represents the method that will handle an event.
+	/// </summary>
+	public delegate void WorkflowTriggerXactionEventHandler(object sender, WorkflowTriggerXactionEventArgs e);
+
+	#endregion
+}

@@ -1,0 +1,20 @@
+using System;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Entities.Validation;
+using MeltaRex.NetTiers.Data;
+
+using EntLibLogger = Microsoft.Practices.EnterpriseLibrary.Logging.Logger;
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+
+namespace MeltaRex.NetTiers.Services
+{
+	#region DocumentPropertyTypeCategoryService class
+	/// <summary>
+	/// Represents the Service class for the <see cref="DocumentPropertyTypeCategory"/> entity.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class DocumentPropertyTypeCategoryService : DocumentPropertyTypeCategoryServiceBase
+	{
+	}
+	#endregion
+} // end namespace

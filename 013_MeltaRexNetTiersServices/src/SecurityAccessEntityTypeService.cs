@@ -1,0 +1,19 @@
+#region  using directives
+
+using System;
+using Microsoft.Practices.EnterpriseLibrary.Logging;
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+using MeltaRex.NetTiers.Entities;
+
+#endregion
+
+namespace MeltaRex.NetTiers.Services
+{
+	/// <summary>
+	/// Provide an implementation for the Services methods for <see cref="MeltaRex.NetTiers.Entities.SecurityAccessEntityType"/> and defines Custom Service Methods.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class SecurityAccessEntityTypeService : SecurityAccessEntityTypeServiceBase
+	{
+	}
+}

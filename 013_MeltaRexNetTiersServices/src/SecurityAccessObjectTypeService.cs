@@ -1,0 +1,15 @@
+using System;
+using MeltaRex.NetTiers.Entities;
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+
+namespace MeltaRex.NetTiers.Services
+{
+	///<summary>
+	/// Services class for SecurityAccessObjectType objects.
+	///</summary>
+	[CLSCompliant(true)]
+	public class SecurityAccessObjectTypeService : SecurityAccessObjectTypeServiceBase
+	{
+	
+	}
+}

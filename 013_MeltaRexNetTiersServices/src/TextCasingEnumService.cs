@@ -1,0 +1,10 @@
+namespace MeltaRex.NetTiers.Services
+{
+	/// <summary>
+	/// 	TextCasingEnumServiceBase
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public partial class TextCasingEnumService : TextCasingEnumServiceBase
+	{
+	}
+}

@@ -1,0 +1,60 @@
+namespace TelriLia
+{
+
+	public class ADXOlFormDocumentFolderTree : AddinExpress.OL.ADXOlForm
+	{
+        private System.ComponentModel.IContainer components = null;
+
+		public ADXOlFormDocumentFolderTree()
+		{
+			InitializeComponent();
+		}
+
+	    /// <summary>
+	    /// The tree loads before it is added. Loading can dispose the control, and a disposed
+	    /// control must not be added to the pane.
+	    /// </summary>
+	    private void ADXOlForm2_Load(object sender, System.EventArgs e)
+        {
+            var c = new global::TelriLia.UserControlFolderTree();
+            c.LoadDocumentView();
+            c.Dock = System.Windows.Forms.DockStyle.Fill;
+            
+            if (!c.IsDisposed)
+            {
+                this.Controls.Add(c);
+            }
+        }
+
+
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing)
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing  );
+		}
+
+		// NOTE: The following procedure is required by the ADX OL Wizard
+		// It can be modified using the ADX OL Wizard.
+		// Warning: Do not modify its contents with the code editor.
+		private void InitializeComponent()
+		{
+            this.SuspendLayout();
+
+            // 
+            // ADXOlForm2
+            // 
+            this.ClientSize = new System.Drawing.Size(300, 300);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "ADXOlForm2";
+            this.Text = "ADXOlForm2";
+            this.Load += new System.EventHandler(this.ADXOlForm2_Load);
+            this.ResumeLayout(false);
+        }
+	}
+}
