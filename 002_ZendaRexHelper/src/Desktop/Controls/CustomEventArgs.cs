@@ -47,6 +47,26 @@ namespace ZendaRex.Helper.Desktop.Controls
     }
 
     /// <summary>
+    /// Asks the host to reload the rows of the range under the sort given.
+    /// </summary>
+    public class ResetCacheAndPopulateRangeEventArgs : EventArgs
+    {
+        public int StartCacheRange { get; set; }
+        public int EndCacheRange { get; set; }
+        public int SortedColumnIndex { get; set; }
+        public string SortOrder { get; set; }
+    }
+
+    /// <summary>
+    /// Asks the host to build again the row at ItemIndex, whose cache object has the id CacheId.
+    /// </summary>
+    public class ReloadCacheRowEventArgs : EventArgs
+    {
+        public int ItemIndex { get; set; }
+        public int CacheId { get; set; }
+    }
+
+    /// <summary>
     /// class that holds the contents of the cache object  that's put in the cache list...
     /// </summary>
     public class CacheObject
