@@ -68,20 +68,22 @@ namespace Trader.Calendar.UnitTests
 
 		/// <summary>
 		/// Day 32 is past the end of any month, so the day range must be rejected with
-		/// ArgumentException. ExpectedException passes the test only if this is thrown.
+		/// ArgumentException. Assert.Throws passes the test only if this is thrown.
 		/// </summary>
 		[Test]
-		[ExpectedException(typeof(System.ArgumentException))]
 		public void DaysThrowArgumentException()
 		{
-			foreach(DateTime date in Cron.Years(2007, 2008)
-				.Month(4, 5)
-				.Day(29, 32)
-				)
+			Assert.Throws<System.ArgumentException>(() =>
 			{
-				Assert.GreaterOrEqual(date.Year, 2007);
-				Assert.LessOrEqual(date.Year, 2008);
-			}
+				foreach(DateTime date in Cron.Years(2007, 2008)
+					.Month(4, 5)
+					.Day(29, 32)
+					)
+				{
+					Assert.GreaterOrEqual(date.Year, 2007);
+					Assert.LessOrEqual(date.Year, 2008);
+				}
+			});
 		}
 
 		/// <summary>
@@ -89,17 +91,19 @@ namespace Trader.Calendar.UnitTests
 		/// InvalidOperationException when the chain is built or walked.
 		/// </summary>
 		[Test]
-		[ExpectedException(typeof(System.InvalidOperationException))]
 		public void DaysThrowInvalidOperationException()
 		{
-			foreach(DateTime date in Cron.Years(2007, 2008)
-				.Month(4, 5)
-				.Year(2007, 2008)
-				)
+			Assert.Throws<System.InvalidOperationException>(() =>
 			{
-				Assert.GreaterOrEqual(date.Year, 2007);
-				Assert.LessOrEqual(date.Year, 2008);
-			}
+				foreach(DateTime date in Cron.Years(2007, 2008)
+					.Month(4, 5)
+					.Year(2007, 2008)
+					)
+				{
+					Assert.GreaterOrEqual(date.Year, 2007);
+					Assert.LessOrEqual(date.Year, 2008);
+				}
+			});
 		}
 		private void ActionFinal(DateTime date)
 		{
