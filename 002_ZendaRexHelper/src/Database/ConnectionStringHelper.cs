@@ -23,7 +23,7 @@ namespace ZendaRex.Helper.Database
       {
         if (validationMessages.Length > 0)
         {
-          validationMessages.Append(Environment.NewLine);
+          validationMessages.Append(System.Environment.NewLine);
         }
         validationMessages.Append("Database Name can't be empty.");
       }
@@ -33,7 +33,7 @@ namespace ZendaRex.Helper.Database
       {
         if (validationMessages.Length > 0)
         {
-          validationMessages.Append(Environment.NewLine);
+          validationMessages.Append(System.Environment.NewLine);
         }
         validationMessages.Append("Must specify User Name and Password for SQL Server Authentication.");
       }

@@ -51,7 +51,7 @@ namespace ZendaRex.Helper.DateAndTime
     {
       var start = DateTime.Now;
       var end = DateTime.Now.AddMonths(1);
-      var schedule = new Schedule(ScheduleStep.Minutes, start, end);
+      var schedule = new Trader.Calendar.Schedule(ScheduleStep.Minutes, start, end);
       schedule.Predicate = date =>
       {
         if (!isRecurringEveryMins)
