@@ -13,7 +13,7 @@ namespace ZendaRex.Helper.Pdf
         private XAlignmentEnum xAlignmentEnum;
         private YAlignmentEnum yAlignmentEnum;
 
-        public PdfClownBuilder(PrimitiveComposer composer, RectangleF rectangleF, XAlignmentEnum xAlignmentEnum, YAlignmentEnum yAlignmentEnum)
+        public PdfClownBuilder(PrimitiveComposer composer, RectangleF rectangleF, XAlignmentEnum xAlignmentEnum = XAlignmentEnum.Left, YAlignmentEnum yAlignmentEnum = YAlignmentEnum.Top)
         {
             this.composer = composer;
             this.rectangleF = rectangleF;
