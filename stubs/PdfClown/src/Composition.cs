@@ -24,6 +24,10 @@ namespace org.pdfclown.documents.contents.fonts
 
         private readonly Dictionary<string, float> _widths = new Dictionary<string, float>();
         private static readonly Graphics Measurer = Graphics.FromImage(new Bitmap(1, 1));
+        private static readonly StringFormat MeasureFormat = new StringFormat(StringFormat.GenericTypographic)
+        {
+            FormatFlags = StringFormatFlags.MeasureTrailingSpaces
+        };
 
         /// <summary>
         /// The width of the text at a size of 1.
@@ -34,7 +38,7 @@ namespace org.pdfclown.documents.contents.fonts
             if (_widths.TryGetValue(text, out width)) return width;
             using (var systemFont = new System.Drawing.Font(SystemFamily, 1000, SystemStyle, GraphicsUnit.Pixel))
             {
-                width = Measurer.MeasureString(text, systemFont, PointF.Empty, StringFormat.GenericTypographic).Width / 1000;
+                width = Measurer.MeasureString(text, systemFont, PointF.Empty, MeasureFormat).Width / 1000;
             }
             _widths[text] = width;
             return width;
@@ -266,10 +270,14 @@ namespace org.pdfclown.documents.contents.composition
                 if (_xAlignment == XAlignmentEnum.Center) left += room / 2;
                 else if (_xAlignment == XAlignmentEnum.Right) left += room;
                 double maxSize = row.Chunks.Max(val => val.Size);
-                foreach (var chunk in row.Chunks)
+                // Runs of one font and size go out as one string, spaced by the font itself.
+                for (int i = 0; i < row.Chunks.Count; )
                 {
-                    BaseComposer.ShowText(chunk.Text, chunk.Font, chunk.Size, left, top + maxSize * ASCENT);
-                    left += chunk.Width;
+                    var first = row.Chunks[i];
+                    var run = row.Chunks.Skip(i).TakeWhile(val => val.Font == first.Font && val.Size == first.Size).ToList();
+                    BaseComposer.ShowText(string.Concat(run.Select(val => val.Text)), first.Font, first.Size, left, top + maxSize * ASCENT);
+                    left += run.Sum(val => val.Width);
+                    i += run.Count;
                 }
                 top += row.Height;
             }
