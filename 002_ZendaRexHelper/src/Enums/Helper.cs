@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace ZendaRex.Helper.Enums
 {
-    public class Helper
+    public static class Helper
     {
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace ZendaRex.Helper.Enums
             return stringValues;
         }
 
-        public static string GetEnumDescriptionAttributeValue(Enum enumerationValue)
+        public static string GetEnumDescriptionAttributeValue(this Enum enumerationValue)
         {
             Type type = enumerationValue.GetType();
 

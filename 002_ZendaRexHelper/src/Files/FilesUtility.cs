@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace ZendaRex.Helper.Files
 {
-    public class FilesUtility
+    public static class FilesUtility
     {
         /// <summary>
         /// All waits are based on this value: 10 seconds for the default timeout and 500 ms per
@@ -14,7 +14,7 @@ namespace ZendaRex.Helper.Files
         /// </summary>
         private const int WAIT_TIME = 10;
 
-        public static void TryDeleteFileOnDisk(String path)
+        public static void TryDeleteFileOnDisk(this String path)
         {
             try
             {
@@ -130,7 +130,7 @@ namespace ZendaRex.Helper.Files
 
 
 
-        public static bool CopyFileToNewLocation(string path, string newPath)
+        public static bool CopyFileToNewLocation(this string path, string newPath)
         {
             try
             {

@@ -2,9 +2,9 @@ using System.Linq;
 using System.Reflection;
 namespace ZendaRex.Helper.Reflection
 {
-    public class ReflectionUtility
+    public static class ReflectionUtility
     {
-        public static bool DoesMethodHaveParameters(MethodInfo method)
+        public static bool DoesMethodHaveParameters(this MethodInfo method)
         {
             var parametersList = method.GetParameters().ToList<ParameterInfo>();
 
