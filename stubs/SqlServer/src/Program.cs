@@ -70,30 +70,32 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>Puts the helpers into template1 (so every new database has them) and makes "master".</summary>
+        /// <summary>Puts the helpers into template1 (so every new database has them) and into the databases made
+        /// before this version of them, and makes "master".</summary>
         private static void Prepare(Settings settings)
         {
-            using (var c = new NpgsqlConnection(settings.PostgresConnection("template1") + ";Pooling=false"))
-            {
-                c.Open();
-                using var check = new NpgsqlCommand("SELECT obj_description('tds.names'::regclass)", c);
-                string version = null;
-                try { version = check.ExecuteScalar() as string; } catch (PostgresException) { }
-                if (version != Postgres.Setup.Version)
-                {
-                    using var setup = new NpgsqlCommand(Postgres.Setup.Sql + "COMMENT ON TABLE tds.names IS '" + Postgres.Setup.Version + "';", c);
-                    setup.ExecuteNonQuery();
-                }
-            }
+            var databases = new List<string>();
             using (var c = new NpgsqlConnection(settings.PostgresConnection("postgres")))
             {
                 c.Open();
-                using var exists = new NpgsqlCommand("SELECT 1 FROM pg_database WHERE datname = 'master'", c);
-                if (exists.ExecuteScalar() == null)
-                {
-                    using var create = new NpgsqlCommand("CREATE DATABASE master TEMPLATE template1", c);
-                    create.ExecuteNonQuery();
-                }
+                using var list = new NpgsqlCommand("SELECT datname FROM pg_database WHERE datallowconn AND datname NOT IN ('postgres', 'template0') ORDER BY datname <> 'template1'", c);
+                using (var r = list.ExecuteReader()) while (r.Read()) databases.Add(r.GetString(0));
+            }
+            foreach (var db in databases)
+            {
+                using var c = new NpgsqlConnection(settings.PostgresConnection(db) + ";Pooling=false");
+                c.Open();
+                using var check = new NpgsqlCommand("SELECT obj_description(to_regclass('tds.names'))", c);
+                if (check.ExecuteScalar() as string == Postgres.Setup.Version) continue;
+                using var setup = new NpgsqlCommand(Postgres.Setup.Sql + "COMMENT ON TABLE tds.names IS '" + Postgres.Setup.Version + "';", c);
+                setup.ExecuteNonQuery();
+            }
+            if (!databases.Contains("master"))
+            {
+                using var c = new NpgsqlConnection(settings.PostgresConnection("postgres") + ";Pooling=false");
+                c.Open();
+                using var create = new NpgsqlCommand("CREATE DATABASE master TEMPLATE template1", c);
+                create.ExecuteNonQuery();
             }
         }
     }

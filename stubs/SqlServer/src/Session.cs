@@ -33,6 +33,13 @@ namespace SqlServerStandIn
         private byte[] _transactionId = new byte[8];
         private string _loginDatabase;
 
+        /// <summary>SQLSERVER_STANDIN_TRACE=1 logs each statement that PostgreSQL refuses, with its translation.</summary>
+        private static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        private static readonly HashSet<string> TypeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "citext", "text", "int4", "int8", "int2", "numeric", "bool", "timestamp", "date", "uuid", "bytea", "float8", "float4", "varchar", "time", "timestamptz"
+        };
+
         public readonly int Spid = Interlocked.Increment(ref _nextSpid);
         public string Login = "", HostName = "", AppName = "", Database = "master", PostgresVersion = "";
         public int TranCount, LastError;
@@ -212,6 +219,7 @@ namespace SqlServerStandIn
             }
             catch (PostgresException e)
             {
+                if (Trace) Console.Error.WriteLine("session " + Spid + ": " + e.SqlState + " " + e.MessageText + "\n    " + sql);
                 if (savepoint && _pg.FullState == System.Data.ConnectionState.Open)
                 {
                     if (e.SqlState == "40P01" || XactAbort) { TryRaw("ROLLBACK"); EndTransaction(10); }
@@ -328,6 +336,7 @@ namespace SqlServerStandIn
             {
                 var pgType = r.GetDataTypeName(i);
                 if (pgType.Contains('.')) pgType = pgType.Substring(pgType.LastIndexOf('.') + 1);
+                pgType = System.Text.RegularExpressions.Regex.Replace(pgType, @"\([^)]*\)", "");
                 int col = i;
                 types[i] = TdsTypeInfo.ForResult(pgType, rows.Select(x => x[col]));
             }
@@ -350,7 +359,8 @@ namespace SqlServerStandIn
 
         private static string ColumnName(string pgName, Translation tr)
         {
-            if (pgName == "?column?") return "";
+            // SQL Server leaves expressions without an alias unnamed; PostgreSQL names them after their function or type.
+            if (pgName == "?column?" || TypeNames.Contains(pgName) || tr.Functions.Contains(pgName)) return "";
             if (tr.Names.TryGetValue(pgName, out var s)) return s;
             if (Names.TryGetValue(pgName, out s)) return s;
             return pgName;

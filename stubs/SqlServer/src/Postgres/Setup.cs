@@ -6,7 +6,7 @@ namespace SqlServerStandIn.Postgres
 {
     public static class Setup
     {
-        public const string Version = "1";
+        public const string Version = "2";
 
         public const string Sql = @"
 CREATE EXTENSION IF NOT EXISTS citext;
@@ -147,6 +147,14 @@ CREATE OR REPLACE FUNCTION tsql.to_datetime(text, integer) RETURNS timestamp LAN
   SELECT CASE WHEN $2 IN (3, 103, 4, 104, 5, 105) THEN to_timestamp($1, 'DD/MM/YYYY HH24:MI:SS')::timestamp
     WHEN $2 IN (1, 101, 10, 110) THEN to_timestamp($1, 'MM/DD/YYYY HH24:MI:SS')::timestamp
     WHEN $2 IN (12, 112) THEN to_timestamp($1, 'YYYYMMDD')::timestamp ELSE $1::timestamp END $f$;
+
+-- UPDATE ... SET column .WRITE (data, offset, length).
+CREATE OR REPLACE FUNCTION tsql.write(bytea, bytea, bigint, bigint) RETURNS bytea LANGUAGE sql IMMUTABLE AS $f$
+  SELECT CASE WHEN $1 IS NULL THEN $2 WHEN $3 IS NULL THEN $1 || $2 WHEN $4 IS NULL THEN substr($1, 1, $3::integer) || $2
+    ELSE overlay($1 placing $2 from ($3 + 1)::integer for $4::integer) END $f$;
+CREATE OR REPLACE FUNCTION tsql.write(text, text, bigint, bigint) RETURNS text LANGUAGE sql IMMUTABLE AS $f$
+  SELECT CASE WHEN $1 IS NULL THEN $2 WHEN $3 IS NULL THEN $1 || $2 WHEN $4 IS NULL THEN substr($1, 1, $3::integer) || $2
+    ELSE overlay($1 placing $2 from ($3 + 1)::integer for $4::integer) END $f$;
 
 -- Full-text search: a column's words, or the text of a stored document.
 CREATE OR REPLACE FUNCTION tsql.bytea_text(bytea) RETURNS text LANGUAGE plpgsql IMMUTABLE AS $f$

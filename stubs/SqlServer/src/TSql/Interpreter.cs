@@ -618,12 +618,16 @@ namespace SqlServerStandIn.TSql
                 else
                     throw new TsqlException(201, "Procedure or function '" + p.Name + "' expects parameter '" + prm.Name + "', which was not supplied.", 16, 4);
             }
+            bool noCount = _s.NoCount, xactAbort = _s.XactAbort;
             try
             {
                 ExecBlock((BlockStmt)p.Body, f);
             }
             finally
             {
+                // SET options that a procedure changes last until it returns.
+                _s.NoCount = noCount;
+                _s.XactAbort = xactAbort;
                 foreach (var t in f.TempTables) _s.TryRun("DROP TABLE IF EXISTS " + t);
             }
             foreach (var (prm, a) in bound)

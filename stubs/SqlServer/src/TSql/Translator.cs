@@ -41,6 +41,8 @@ namespace SqlServerStandIn.TSql
         public List<string> Declared = new List<string>();
         public bool NoOp;
         public bool SchemaChange;
+        /// <summary>The functions called, whose names PostgreSQL gives to unnamed result columns.</summary>
+        public HashSet<string> Functions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
     }
 
     public sealed class Translator
@@ -117,7 +119,7 @@ namespace SqlServerStandIn.TSql
             return Translate(toks, ctx);
         }
 
-        private Tok At(int i) => i < _t.Count ? _t[i] : new Tok(TK.End, "");
+        private Tok At(int i) => i >= 0 && i < _t.Count ? _t[i] : new Tok(TK.End, "");
         private void Emit(string s)
         {
             if (_sb.Length > 0 && s.Length > 0 && !(_sb[_sb.Length - 1] == '(' || s == ")" || s == "," || s == "." || _sb[_sb.Length - 1] == '.' || s == "(" && (char.IsLetterOrDigit(_sb[_sb.Length - 1]) || _sb[_sb.Length - 1] == '"' || _sb[_sb.Length - 1] == '_')))
@@ -128,7 +130,15 @@ namespace SqlServerStandIn.TSql
         private void Run()
         {
             for (int i = 0; i < _t.Count; i++)
+            {
+                if (_t[i].K == TK.Word && At(i + 1).K == TK.LParen && !(At(i - 1).Is("AS")))
+                {
+                    _r.Functions.Add(_t[i].V);
+                    if (Functions.TryGetValue(_t[i].V, out var fn)) _r.Functions.Add(fn.Substring(fn.IndexOf('.') + 1));
+                    continue;
+                }
                 if (_t[i].IsName && !_r.Names.ContainsKey(_t[i].V)) _r.Names[_t[i].V] = _t[i].V;
+            }
             if (_t.Count == 0) { _r.NoOp = true; return; }
             var head = _t[0];
             _r.Kind = head.V.ToUpperInvariant();
@@ -721,7 +731,8 @@ namespace SqlServerStandIn.TSql
             if (!At(k + 1).Is("ON")) throw new TsqlException(102, "Incorrect syntax near '" + At(k + 1).V + "'.", 15);
             var table = NameAt(k + 2, out int n);
             int open = n, close = Close(open);
-            Emit("CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + IndexName(table, index) + " ON " + table + " (");
+            var indexName = IndexName(table, index);
+            Emit("CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + indexName.Substring(indexName.LastIndexOf(".\"", StringComparison.Ordinal) + 1) + " ON " + table + " (");
             bool firstCol = true;
             foreach (var (s, e) in Args(open + 1, close))
             {
@@ -965,6 +976,17 @@ namespace SqlServerStandIn.TSql
             {
                 if (!first) Emit(",");
                 first = false;
+                // column .WRITE (data, offset, length): a part of a varbinary(max) or nvarchar(max) value replaced.
+                int w = a;
+                while (w + 2 < b && !(_t[w].K == TK.Dot && _t[w + 1].Is("WRITE") && _t[w + 2].K == TK.LParen)) w++;
+                if (w + 2 < b)
+                {
+                    var column = Ident(_t[w - 1]);
+                    Emit(column + " = tsql.write(" + column + ",");
+                    Range(w + 3, Close(w + 2));
+                    Emit(")");
+                    continue;
+                }
                 // PostgreSQL names the column bare: alias.col = ... becomes col = ...
                 int eq = a;
                 while (eq < b && !(_t[eq].K == TK.Op && _t[eq].V.EndsWith("="))) eq++;
