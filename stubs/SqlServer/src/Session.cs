@@ -34,7 +34,7 @@ namespace SqlServerStandIn
         private string _loginDatabase;
 
         /// <summary>SQLSERVER_STANDIN_TRACE=1 logs each statement that PostgreSQL refuses, with its translation.</summary>
-        private static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
         private static readonly HashSet<string> TypeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "citext", "text", "int4", "int8", "int2", "numeric", "bool", "timestamp", "date", "uuid", "bytea", "float8", "float4", "varchar", "time", "timestamptz"
@@ -219,7 +219,7 @@ namespace SqlServerStandIn
             }
             catch (PostgresException e)
             {
-                if (Trace) Console.Error.WriteLine("session " + Spid + ": " + e.SqlState + " " + e.MessageText + "\n    " + sql);
+                if (Trace && e.SqlState != "55000") Console.Error.WriteLine("session " + Spid + ": " + e.SqlState + " " + e.MessageText + "\n    " + sql);
                 if (savepoint && _pg.FullState == System.Data.ConnectionState.Open)
                 {
                     if (e.SqlState == "40P01" || XactAbort) { TryRaw("ROLLBACK"); EndTransaction(10); }
@@ -281,9 +281,14 @@ namespace SqlServerStandIn
                 var seq = IdentitySequence(tr.Table);
                 if (seq != null)
                 {
-                    decimal id = 0;
-                    Run("SELECT currval($1::regclass)", new List<NpgsqlParameter> { new NpgsqlParameter { Value = seq } }, r => { r.Read(); id = r.GetInt64(0); });
-                    f.ScopeIdentity = Identity = id;
+                    // With IDENTITY_INSERT on, the insert drew no value and the identities stay as they were.
+                    try
+                    {
+                        decimal id = 0;
+                        Run("SELECT currval($1::regclass)", new List<NpgsqlParameter> { new NpgsqlParameter { Value = seq } }, r => { r.Read(); id = r.GetInt64(0); });
+                        f.ScopeIdentity = Identity = id;
+                    }
+                    catch (PostgresException e) when (e.SqlState == "55000") { }
                 }
             }
             if (!results)

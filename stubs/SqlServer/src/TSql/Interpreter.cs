@@ -72,7 +72,13 @@ namespace SqlServerStandIn.TSql
                 _currentBatch = batch;
                 BlockStmt block;
                 try { block = Parser.ParseBatch(batch); }
-                catch (TsqlException e) { _s.SendError(ToError(e, frame)); _s.SendDone(frame, 0x02, 0, 0); continue; }
+                catch (TsqlException e)
+                {
+                    if (Session.Trace) Console.Error.WriteLine("session " + _s.Spid + ": " + e.Message + "\n    " + batch.Trim().Replace("\n", "\n    "));
+                    _s.SendError(ToError(e, frame));
+                    _s.SendDone(frame, 0x02, 0, 0);
+                    continue;
+                }
                 try { ExecBlock(block, frame); }
                 catch (BatchAbort) { }
             }
@@ -340,6 +346,12 @@ namespace SqlServerStandIn.TSql
                 DropProc(toks, f);
                 return;
             }
+            int fn = toks.Count > 3 && toks[1].Is("OR") ? 3 : 1;
+            if ((toks[0].Is("CREATE") || toks[0].Is("ALTER")) && toks.Count > fn && toks[fn].Is("FUNCTION"))
+            {
+                CreateFunction(toks, fn + 1, f);
+                return;
+            }
             if (toks[0].Is("BACKUP") || toks[0].Is("RESTORE"))
             {
                 _s.BackupOrRestore(toks, f, this);
@@ -355,6 +367,55 @@ namespace SqlServerStandIn.TSql
             var ps = Bind(tr, f);
             _s.ExecuteStatement(tr, ps, f);
             if (tr.SchemaChange) _s.RememberNames(tr);
+        }
+
+        /// <summary>CREATE FUNCTION name (@p type, ...) RETURNS TABLE AS RETURN select: a PostgreSQL SQL function returning
+        /// the select's columns, whose names and types PostgreSQL reports for the translated select.</summary>
+        private void CreateFunction(List<Tok> toks, int k, Frame caller)
+        {
+            var p = new Parser(toks.Concat(new[] { new Tok(TK.End, "") }).ToList());
+            var nameParts = new List<Tok>();
+            int i = k;
+            while (toks[i].IsName) { nameParts.Add(toks[i]); i++; if (toks[i].K == TK.Dot) i++; else break; }
+            var f = new Frame { NestLevel = caller.NestLevel + 1 };
+            var names = new List<string>();
+            if (toks[i].K == TK.LParen)
+            {
+                var decl = Parser.ParseBatch("CREATE PROCEDURE p " + string.Join(" ", toks.Skip(i + 1).TakeWhile(t => t.K != TK.RParen || false).Select(t => t.ToString())) + " AS RETURN");
+                foreach (var prm in ((CreateProcStmt)decl.Body[0]).Params)
+                {
+                    var type = prm.Type.PgBase == "smallint" ? new TsType("int") : prm.Type;
+                    f.Vars[prm.Name] = new Variable { Type = type };
+                    names.Add(prm.Name);
+                }
+                int depth = 0;
+                for (; i < toks.Count; i++)
+                {
+                    if (toks[i].K == TK.LParen) depth++;
+                    else if (toks[i].K == TK.RParen && --depth == 0) { i++; break; }
+                }
+            }
+            if (!(toks[i].Is("RETURNS") && toks[i + 1].Is("TABLE")))
+                throw new TsqlException(2812, "Only inline table-valued functions (RETURNS TABLE AS RETURN select) are supported by this SQL Server stand-in.", 16);
+            i += 2;
+            while (i < toks.Count && !toks[i].Is("RETURN")) i++;
+            var body = toks.Skip(i + 1).ToList();
+            if (body.Count > 1 && body[0].K == TK.LParen && body[body.Count - 1].K == TK.RParen) body = body.Skip(1).Take(body.Count - 2).ToList();
+            var tr = Translator.Translate(body, new Ctx(this, f), names);
+            var columns = new List<string>();
+            var describe = "SELECT * FROM (" + tr.Sql + ") AS x LIMIT 0";
+            _s.Run(describe, tr.Params.Select(b => MakeParam(null, b.PgType)).ToList(), r =>
+            {
+                for (int c = 0; c < r.FieldCount; c++) columns.Add(Translator.Quote(r.GetName(c)) + " " + r.GetDataTypeName(c));
+            });
+            var fname = string.Join(".", nameParts.Select(t => Translator.Quote(t.V.ToLowerInvariant())));
+            var sql = "CREATE OR REPLACE FUNCTION " + fname + "(" + string.Join(", ", names.Select(n => f.Vars[n].Type.Pg)) + ") RETURNS TABLE (" +
+                      string.Join(", ", columns) + ") LANGUAGE sql STABLE AS $tsql$ " + tr.Sql + " $tsql$";
+            _s.Run("DROP FUNCTION IF EXISTS " + fname, null, null);
+            _s.Run(sql, null, null);
+            tr.Declared.AddRange(tr.Names.Values);
+            _s.RememberNames(tr);
+            _s.SendDone(caller, 0, 0, 0);
         }
 
         public List<NpgsqlParameter> Bind(Translation tr, Frame f)

@@ -427,7 +427,7 @@ namespace SqlServerStandIn.TSql
                     if (stopAtComma && t.K == TK.Comma) break;
                     if (toks.Count > 0 && IsStatementWord(t) && !t.Is("WITH")) break;
                     if (toks.Count > 0 && t.Is("WITH") && !(PeekAt(1).K == TK.LParen)) break;
-                    if (execArg && (t.Is("OUTPUT") || t.Is("OUT"))) break;
+                    if (execArg && (t.Is("OUTPUT") || t.Is("OUT") || t.Is("AS") || t.Is("READONLY"))) break;
                 }
                 if (t.K == TK.LParen) depth++;
                 else if (t.K == TK.RParen) depth--;

@@ -104,9 +104,16 @@ namespace SqlServerStandIn.TSql
             _ctx = ctx;
         }
 
-        public static Translation Translate(List<Tok> toks, ITranslateContext ctx)
+        /// <summary>Translates a statement; fixedParams are the variables that become $1, $2, ... in that order (a function's parameters).</summary>
+        public static Translation Translate(List<Tok> toks, ITranslateContext ctx, IList<string> fixedParams = null)
         {
             var tr = new Translator(toks, ctx);
+            if (fixedParams != null)
+                foreach (var name in fixedParams)
+                {
+                    tr._r.Params.Add(new Binding { Var = name, PgType = ctx.VarType(name).PgBase });
+                    tr._varParams[name] = tr._r.Params.Count;
+                }
             tr.Run();
             return tr._r;
         }
@@ -666,8 +673,6 @@ namespace SqlServerStandIn.TSql
                 _r.NoOp = true;
                 return true;
             }
-            if (what.Is("FUNCTION"))
-                throw new TsqlException(2812, "CREATE FUNCTION is not supported by this SQL Server stand-in.", 16);
             return false;
         }
 
@@ -693,7 +698,16 @@ namespace SqlServerStandIn.TSql
                 Finish();
                 return true;
             }
-            if (what.Is("PROCEDURE") || what.Is("PROC") || what.Is("FUNCTION") || what.Is("USER") || what.Is("LOGIN") || what.Is("ROLE") ||
+            if (what.Is("FUNCTION"))
+            {
+                int k = 2;
+                if (At(k).Is("IF")) k += 2;
+                _r.SchemaChange = true;
+                Emit("DROP FUNCTION IF EXISTS " + NameAt(k, out _));
+                Finish();
+                return true;
+            }
+            if (what.Is("PROCEDURE") || what.Is("PROC") || what.Is("USER") || what.Is("LOGIN") || what.Is("ROLE") ||
                 what.Is("FULLTEXT") || what.Is("QUEUE") || what.Is("SERVICE") || what.Is("TRIGGER") || what.Is("STATISTICS"))
             {
                 _r.NoOp = true;
