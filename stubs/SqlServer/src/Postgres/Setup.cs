@@ -6,7 +6,7 @@ namespace SqlServerStandIn.Postgres
 {
     public static class Setup
     {
-        public const string Version = "2";
+        public const string Version = "4";
 
         public const string Sql = @"
 CREATE EXTENSION IF NOT EXISTS citext;
@@ -148,6 +148,9 @@ CREATE OR REPLACE FUNCTION tsql.to_datetime(text, integer) RETURNS timestamp LAN
     WHEN $2 IN (1, 101, 10, 110) THEN to_timestamp($1, 'MM/DD/YYYY HH24:MI:SS')::timestamp
     WHEN $2 IN (12, 112) THEN to_timestamp($1, 'YYYYMMDD')::timestamp ELSE $1::timestamp END $f$;
 
+CREATE SEQUENCE IF NOT EXISTS tsql.rowversion_seq;
+CREATE OR REPLACE FUNCTION tsql.rowversion() RETURNS bytea LANGUAGE sql VOLATILE AS 'SELECT int8send(nextval(''tsql.rowversion_seq''))';
+
 -- UPDATE ... SET column .WRITE (data, offset, length).
 CREATE OR REPLACE FUNCTION tsql.write(bytea, bytea, bigint, bigint) RETURNS bytea LANGUAGE sql IMMUTABLE AS $f$
   SELECT CASE WHEN $1 IS NULL THEN $2 WHEN $3 IS NULL THEN $1 || $2 WHEN $4 IS NULL THEN substr($1, 1, $3::integer) || $2
@@ -226,7 +229,9 @@ CREATE OR REPLACE FUNCTION tsql.is_member(text) RETURNS integer LANGUAGE sql STA
 CREATE OR REPLACE FUNCTION tsql.has_dbaccess(text) RETURNS integer LANGUAGE sql STABLE AS
   'SELECT CASE WHEN EXISTS (SELECT 1 FROM pg_database WHERE lower(datname) = lower($1)) THEN 1 ELSE 0 END';
 
--- SQL Server's catalog views, from PostgreSQL's catalog.
+-- SQL Server's catalog views, from PostgreSQL's catalog, with names in the case they were declared in.
+CREATE OR REPLACE FUNCTION tsql.declared(name) RETURNS citext LANGUAGE sql STABLE AS
+  'SELECT COALESCE((SELECT n.name FROM tds.names n WHERE n.lower_name = $1::text), $1::text)::citext';
 CREATE OR REPLACE VIEW sys.databases AS
   SELECT datname::citext AS name, oid::integer AS database_id, (pg_stat_file('base/' || oid || '/PG_VERSION', true)).modification::timestamp AS create_date,
     110 AS compatibility_level, 'SQL_Latin1_General_CP1_CI_AS'::citext AS collation_name, 0::smallint AS state,
@@ -235,10 +240,10 @@ CREATE OR REPLACE VIEW sys.databases AS
     NOT datallowconn AS is_read_only, 0 AS owner_sid
   FROM pg_database WHERE NOT datistemplate AND datname <> 'postgres';
 CREATE OR REPLACE VIEW sys.schemas AS
-  SELECT nspname::citext AS name, oid::integer AS schema_id, 1 AS principal_id FROM pg_namespace
+  SELECT tsql.declared(nspname) AS name, oid::integer AS schema_id, 1 AS principal_id FROM pg_namespace
   WHERE nspname NOT LIKE 'pg\_%' AND nspname NOT IN ('information_schema', 'tsql', 'tds', 'public');
 CREATE OR REPLACE VIEW sys.objects AS
-  SELECT c.relname::citext AS name, c.oid::integer AS object_id, c.relnamespace::integer AS schema_id, 0 AS parent_object_id,
+  SELECT tsql.declared(c.relname) AS name, c.oid::integer AS object_id, c.relnamespace::integer AS schema_id, 0 AS parent_object_id,
     (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::citext AS type, (CASE c.relkind WHEN 'v' THEN 'VIEW' ELSE 'USER_TABLE' END)::citext AS type_desc,
     NULL::timestamp AS create_date, NULL::timestamp AS modify_date, false AS is_ms_shipped
   FROM pg_class c JOIN sys.schemas s ON s.schema_id = c.relnamespace::integer WHERE c.relkind IN ('r', 'v', 'p')
@@ -256,7 +261,7 @@ CREATE OR REPLACE VIEW sys.tables AS SELECT * FROM sys.objects WHERE type = 'U';
 CREATE OR REPLACE VIEW sys.views AS SELECT * FROM sys.objects WHERE type = 'V';
 CREATE OR REPLACE VIEW sys.procedures AS SELECT * FROM sys.objects WHERE type = 'P';
 CREATE OR REPLACE VIEW sys.columns AS
-  SELECT a.attrelid::integer AS object_id, a.attname::citext AS name, a.attnum::integer AS column_id, a.atttypid::integer AS system_type_id,
+  SELECT a.attrelid::integer AS object_id, tsql.declared(a.attname) AS name, a.attnum::integer AS column_id, a.atttypid::integer AS system_type_id,
     a.atttypid::integer AS user_type_id, (CASE WHEN a.atttypmod > 4 THEN a.atttypmod - 4 WHEN a.attlen > 0 THEN a.attlen ELSE -1 END)::smallint AS max_length,
     NOT a.attnotnull AS is_nullable, a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed
   FROM pg_attribute a JOIN sys.objects o ON o.object_id = a.attrelid::integer WHERE a.attnum > 0 AND NOT a.attisdropped;

@@ -847,6 +847,8 @@ namespace SqlServerStandIn.TSql
             }
             var type = TypeAt(j, out j);
             Emit(type.Pg);
+            // A rowversion (timestamp) column gets a new value from the database on insert.
+            if (type.Name == "timestamp" || type.Name == "rowversion") Emit("DEFAULT tsql.rowversion()");
             for (; j < e; j++)
             {
                 var t = _t[j];
