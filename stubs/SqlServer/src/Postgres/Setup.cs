@@ -6,7 +6,7 @@ namespace SqlServerStandIn.Postgres
 {
     public static class Setup
     {
-        public const string Version = "4";
+        public const string Version = "5";
 
         public const string Sql = @"
 CREATE EXTENSION IF NOT EXISTS citext;
@@ -237,7 +237,7 @@ CREATE OR REPLACE VIEW sys.databases AS
     110 AS compatibility_level, 'SQL_Latin1_General_CP1_CI_AS'::citext AS collation_name, 0::smallint AS state,
     'ONLINE'::citext AS state_desc, 'MULTI_USER'::citext AS user_access_desc, 'FULL'::citext AS recovery_model_desc,
     true AS is_fulltext_enabled, false AS is_broker_enabled, 0::smallint AS snapshot_isolation_state, false AS is_read_committed_snapshot_on,
-    NOT datallowconn AS is_read_only, 0 AS owner_sid
+    NOT datallowconn AS is_read_only, 0 AS owner_sid, true AS is_master_key_encrypted_by_server, false AS is_auto_close_on
   FROM pg_database WHERE NOT datistemplate AND datname <> 'postgres';
 CREATE OR REPLACE VIEW sys.schemas AS
   SELECT tsql.declared(nspname) AS name, oid::integer AS schema_id, 1 AS principal_id FROM pg_namespace
@@ -272,11 +272,13 @@ CREATE OR REPLACE VIEW sys.indexes AS
 CREATE OR REPLACE VIEW sys.types AS
   SELECT typname::citext AS name, oid::integer AS system_type_id, oid::integer AS user_type_id FROM pg_type WHERE typtype = 'b';
 CREATE OR REPLACE VIEW sys.database_principals AS
-  SELECT rolname::citext AS name, oid::integer AS principal_id, (CASE WHEN rolcanlogin THEN 'S' ELSE 'R' END)::citext AS type FROM pg_roles;
+  SELECT rolname::citext AS name, oid::integer AS principal_id, (CASE WHEN rolcanlogin THEN 'S' ELSE 'R' END)::citext AS type, 0 AS sid,
+    'us_english'::citext AS default_language_name FROM pg_roles;
 CREATE OR REPLACE VIEW sys.server_principals AS SELECT * FROM sys.database_principals;
 -- SQL Server's full-text catalogs, Service Broker queues and FILESTREAM files have no counterpart in PostgreSQL: none exist.
 CREATE OR REPLACE VIEW sys.fulltext_catalogs AS SELECT NULL::citext AS name, NULL::integer AS fulltext_catalog_id, NULL::boolean AS is_default WHERE false;
 CREATE OR REPLACE VIEW sys.fulltext_indexes AS SELECT NULL::integer AS object_id, NULL::integer AS fulltext_catalog_id, NULL::boolean AS is_enabled WHERE false;
+CREATE OR REPLACE VIEW sys.symmetric_keys AS SELECT NULL::citext AS name WHERE false;
 CREATE OR REPLACE VIEW sys.service_queues AS SELECT NULL::citext AS name, NULL::integer AS object_id WHERE false;
 CREATE OR REPLACE VIEW sys.database_files AS
   SELECT 1 AS file_id, 0::smallint AS type, 'ROWS'::citext AS type_desc, current_database()::citext AS name,

@@ -185,7 +185,11 @@ namespace SqlServerStandIn.TSql
                 var kind = t.V.ToUpperInvariant();
                 if (kind == "DROP" && Peek.Is("IF")) _p += 2;
                 var name = Next().V;
-                return new DatabaseStmt { Kind = kind, Name = name, Toks = Rest() };
+                // Options run to the next statement; ROLLBACK after WITH is an option (WITH ROLLBACK IMMEDIATE).
+                var toks = new List<Tok>();
+                while (Peek.K != TK.End && Peek.K != TK.Semi && !(IsStatementWord(Peek) && !(toks.Count > 0 && toks[toks.Count - 1].Is("WITH")) && !Peek.Is("WITH") && !Peek.Is("SET")))
+                    toks.Add(Next());
+                return new DatabaseStmt { Kind = kind, Name = name, Toks = toks };
             }
             if ((t.Is("CREATE") || t.Is("ALTER")) && (PeekAt(1).Is("FUNCTION") || PeekAt(1).Is("TRIGGER") || PeekAt(1).Is("VIEW")))
             {

@@ -666,7 +666,7 @@ namespace SqlServerStandIn.TSql
                 return true;
             }
             if (what.Is("FULLTEXT") || what.Is("USER") || what.Is("LOGIN") || what.Is("ROLE") || what.Is("QUEUE") || what.Is("SERVICE") ||
-                what.Is("STATISTICS") || what.Is("AUTHORIZATION") || what.Is("MESSAGE") || what.Is("CONTRACT") || what.Is("ROUTE") || what.Is("EVENT") || what.Is("TRIGGER"))
+                what.Is("STATISTICS") || what.Is("AUTHORIZATION") || what.Is("MESSAGE") || what.Is("CONTRACT") || what.Is("ROUTE") || what.Is("EVENT") || what.Is("TRIGGER") || what.Is("MASTER"))
             {
                 // Security principals are the stand-in's own logins; full-text needs no catalog in PostgreSQL; Service Broker
                 // objects and triggers have no counterpart here.
