@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.CommonRules;
+using static MeltaRex.NetTiers.Entities.Validation.CommonRules;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization.Formatters.Binary;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.Validators;
 #endregion
 
 namespace MeltaRex.NetTiers.Entities

@@ -3,13 +3,8 @@ using System.Data.Common;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.Utility;
-using MeltaRex.NetTiers.HelperClasses;
-using MeltaRex.NetTiers.QueryParameter;
 using MeltaRex.NetTiers.Entities;
 
-using MeltaRex.NetTiers.NetTiersExceptions;
-using MeltaRex.NetTiers.Objects;
 
 namespace MeltaRex.NetTiers.Entities
 {

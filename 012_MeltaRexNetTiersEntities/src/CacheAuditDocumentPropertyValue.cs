@@ -1,7 +1,6 @@
 using System;
 
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.ComponentModel;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
 

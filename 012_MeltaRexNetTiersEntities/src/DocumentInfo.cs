@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -9,10 +9,6 @@ using System.Xml.Serialization;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Utilities;
-using MeltaRex.NetTiers.Data;
-using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 #endregion
 

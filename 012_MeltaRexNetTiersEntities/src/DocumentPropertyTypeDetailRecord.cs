@@ -5,10 +5,6 @@ using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Instrumentation;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Configuration;
 #endregion
 
 namespace MeltaRex.NetTiers.Entities

@@ -10,8 +10,6 @@ using System.Xml.Schema;
 using System.ComponentModel.DataAnnotations;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 
 #endregion
 

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Globalization;
 
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.ComponentModel;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
 

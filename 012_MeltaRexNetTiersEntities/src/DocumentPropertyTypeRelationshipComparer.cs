@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using MeltaRex.NetTiers.Utility;
 using MeltaRex.NetTiers.Entities;
 using System.Collections;
 using System.Collections.Generic;

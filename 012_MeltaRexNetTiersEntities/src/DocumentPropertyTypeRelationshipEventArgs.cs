@@ -1,13 +1,8 @@
 using System;
 
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.Utility;
-using MeltaRex.NetTiers.HelperClasses;
-using MeltaRex.NetTiers.QueryParameter;
 using MeltaRex.NetTiers.Entities;
 
-using MeltaRex.NetTiers.NetTiersExceptions;
-using MeltaRex.NetTiers.Objects;
 
 namespace MeltaRex.NetTiers.Entities
 {

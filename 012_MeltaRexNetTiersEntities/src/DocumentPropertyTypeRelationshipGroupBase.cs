@@ -11,7 +11,7 @@ using System.Globalization;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.CommonRules;
+using static MeltaRex.NetTiers.Entities.Validation.CommonRules;
 using System.CodeDom.Compiler;
  
 namespace MeltaRex.NetTiers.Entities

@@ -18,9 +18,6 @@ using System.Linq;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Utilities;
-using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 #endregion

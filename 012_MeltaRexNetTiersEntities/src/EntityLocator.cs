@@ -12,6 +12,17 @@ namespace MeltaRex.NetTiers.Entities
 		}
 
 		/// <summary>
+		/// Builds the tracking key of an entity of the type from its primary key values, e.g. "DbVersion|3".
+		/// </summary>
+		public static string ConstructKeyFromPkItems(System.Type entityType, params object[] pkItems)
+		{
+			System.Text.StringBuilder key = new System.Text.StringBuilder(entityType.Name);
+			foreach (object pkItem in pkItems)
+				key.Append("|").Append(pkItem);
+			return key.ToString();
+		}
+
+		/// <summary>
 		/// Performs a depth-first search through the entity graph to locate the target entity.
 		/// </summary>
 		/// <param name="entity">The entity to search.</param>

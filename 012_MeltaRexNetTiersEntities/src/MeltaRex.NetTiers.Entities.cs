@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Security.Permissions;
 
-using Microsoft.Practices.EnterpriseLibrary.Common;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 #endregion
 

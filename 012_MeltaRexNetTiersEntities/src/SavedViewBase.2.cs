@@ -4,13 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Data.Common;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.SubSonicProvider;
-using MeltaRex.NetTiers.Utilities;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Serialization;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.CommonRules;
+using static MeltaRex.NetTiers.Entities.Validation.CommonRules;
 using System.ComponentModel.DataAnnotations;
 
 using System.Globalization;

@@ -12,11 +12,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Xml.Serialization;
 
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.CommonRules;
+using static MeltaRex.NetTiers.Entities.Validation.CommonRules;
 
 #endregion Using Directives
 

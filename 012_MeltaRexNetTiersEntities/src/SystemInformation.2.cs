@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 
 using MeltaRex.NetTiers.Entities.Validation;
 

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;// For: Description Attribute
 using System.Data.SqlTypes;// For: MinValue and MaxValue for SqlTypes
 using System.Xml.Serialization;
-using MeltaRex.NetTiers.Entities.Attributes;
 using System.ComponentModel.DataAnnotations;	// For: EnumDataType
 using System.Resources;
 

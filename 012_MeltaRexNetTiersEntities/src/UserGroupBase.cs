@@ -11,7 +11,6 @@ using MeltaRex.NetTiers.Entities;
 
 using MeltaRex.NetTiers.Entities.Validation;
 using CommonRules = MeltaRex.NetTiers.Entities.Validation.CommonRules;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 
 namespace MeltaRex.NetTiers.Entities
 {

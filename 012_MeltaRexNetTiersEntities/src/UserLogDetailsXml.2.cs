@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using MeltaRex.NetTiers.Utility;
 
 
 #endregion

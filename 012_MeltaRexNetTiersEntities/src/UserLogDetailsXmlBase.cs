@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Text;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
-using MeltaRex.NetTiers.Utility;
 			
 
 #endregion

@@ -1,6 +1,5 @@
 using System;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Functions;
 
 #region MeltaRex.NetTiers.ApplicationCoreLatest - UserLogTablesEntities NameSpace
 

@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.Xml.Serialization;
-using MeltaRex.NetTiers.Common;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Functions;
 
 #region MeltaRex.NetTiers.ApplicationCoreLatest - UserLogTablesEntities NameSpace
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Functions;
 
 #region MeltaRex.NetTiers.ApplicationCoreLatest - UserLogTablesEntities NameSpace
 

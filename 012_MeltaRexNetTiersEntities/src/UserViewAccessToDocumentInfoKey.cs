@@ -1,7 +1,6 @@
 #region Using directives
 
 using System;
-using MeltaRex.NetTiers.Utility;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;

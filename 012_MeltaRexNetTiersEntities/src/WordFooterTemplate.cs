@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Collections;
 #endregion
 namespace MeltaRex.NetTiers.Entities
 {

@@ -8,13 +8,10 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.SubSonicProvider;
-using MeltaRex.NetTiers.Utilities;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Collections;
 
 namespace MeltaRex.NetTiers.Entities
 {

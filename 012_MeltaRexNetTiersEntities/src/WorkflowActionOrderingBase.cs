@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Collections;
 
 
 namespace MeltaRex.NetTiers.Entities

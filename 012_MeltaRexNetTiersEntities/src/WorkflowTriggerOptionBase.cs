@@ -12,7 +12,6 @@ using System.Security.Permissions;
 using System.Security;
 
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Common;
 #endregion
 
 namespace MeltaRex.NetTiers.Entities

@@ -8,10 +8,8 @@ using System.Text;
 using System.Collections;
 
 using System.Collections.Generic;
-using MeltaRex.NetTiers.Entities.Collections;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Factories;
 
 #endregion
 	

@@ -2,17 +2,11 @@
 
 using System;
 
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Configuration;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Collections;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Factories;
 using System.Xml.Serialization;
 using System.Data.Common;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections;
 using System.Collections.Generic;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Common;
 #endregion
 
 namespace MeltaRex.NetTiers.Entities

@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.Text;
 using Entities = MeltaRex.NetTiers.Entities;
 
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using KeyNotFoundException = System.Collections.Generic.KeyNotFoundException;
 

@@ -40,6 +40,11 @@ namespace MeltaRex.NetTiers.Entities.Validation
 		{
 			get {return message;}
 		}
+
+		/// <summary>
+		/// Gets or sets the description of the broken rule, which the rule sets when it fails.
+		/// </summary>
+		public string Description { get; set; }
 		
 	}
 }
