@@ -671,7 +671,7 @@ namespace MeltaRex.NetTiers.Entities
 		public DocumentData GetOriginalEntity()
 		{
 			if (this._originalData != null)
-				return DocumentData.CreateDocumentData(this._originalData.DocumentId, this._originalData.DocumentData, this._originalData.DocumentType);
+				return CreateDocumentData(this._originalData.DocumentId, this._originalData.DocumentData, this._originalData.DocumentType);
 			else
 				return this.Clone() as DocumentData;
 		}

@@ -36,4 +36,20 @@ namespace MeltaRex.NetTiers.Entities
 	/// Handler for DocumentGroupNodeUserGroupRecord events.
 	/// </summary>
 	public delegate void DocumentGroupNodeUserGroupRecordEventHandler(object sender, DocumentGroupNodeUserGroupRecordEventArgs e);
+
+	///<summary>
+	/// A record of the Document_Group_Node_User_Group_Record table; its columns and behaviour are in
+	/// <see cref="DocumentGroupNodeUserGroupRecordBase"/>.
+	///</summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class DocumentGroupNodeUserGroupRecord : DocumentGroupNodeUserGroupRecordBase
+	{
+		///<summary>
+		/// Creates a new record.
+		///</summary>
+		public DocumentGroupNodeUserGroupRecord()
+		{
+		}
+	}
 }//End namespace

@@ -979,6 +979,7 @@ namespace MeltaRex.NetTiers.Entities
 		#endregion
 	} // End Class
 
+#if false // a repeat: DocumentGroupTreeStructure.2.cs is the copy built
 	#region DocumentGroupTreeStructureColumn Enum
 
 	/// <summary>
@@ -1005,6 +1006,7 @@ namespace MeltaRex.NetTiers.Entities
 		All
 	}//End enum
 	#endregion
+#endif
 	
 	#region DocumentGroupTreeStructureComparer
 	

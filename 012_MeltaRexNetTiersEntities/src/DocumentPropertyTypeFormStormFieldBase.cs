@@ -1014,11 +1014,13 @@ using System.ComponentModel.DataAnnotations;
 	#endregion
 
 	#region DocumentPropertyTypeFormStormFieldEventHandler delegate
+#if false // a repeat: DocumentPropertyTypeFormStormField.2.cs is the copy built
 
 	/// <summary>
 	/// Represents the method that will handle the <see cref="DocumentPropertyTypeFormStormField"/> event.
 	/// </summary>
 	public delegate void DocumentPropertyTypeFormStormFieldEventHandler(object sender, DocumentPropertyTypeFormStormFieldEventArgs e);
+#endif
 
 	#endregion
 	
@@ -1209,6 +1211,7 @@ using System.ComponentModel.DataAnnotations;
 	} // End Class
 	#endregion
 	
+#if false // a repeat: DocumentPropertyValueXuserInfo.cs is the copy built
 	#region DocumentPropertyValueXuserInfo Class
 
 	[Serializable]
@@ -1219,4 +1222,5 @@ using System.ComponentModel.DataAnnotations;
 		{}
 	}
 	#endregion
+#endif
 }

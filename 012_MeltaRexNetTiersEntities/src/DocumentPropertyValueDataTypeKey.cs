@@ -143,6 +143,7 @@ namespace MeltaRex.NetTiers.Entities
 		#endregion
 	}//End Class
 	
+#if false // a repeat: DocumentPropertyValueDataTypeColumn.cs is the copy built
 	#region DocumentPropertyValueDataTypeColumn Enum
 
 	/// <summary>
@@ -159,5 +160,6 @@ namespace MeltaRex.NetTiers.Entities
 		PropertyValueId,
 	}//End enum
 	#endregion
+#endif
 	
 } // end namespace

@@ -6,10 +6,11 @@ using MeltaRex.NetTiers.Entities.Validation;
 namespace MeltaRex.NetTiers.Entities
 {
 	/// <summary>
-	/// The state, validation and change notification that every entity shares.
+	/// The state, validation and change notification that every entity shares. Each entity base implements
+	/// <see cref="IEntity"/> (through IEntityId) with these members and its own IEditableObject members.
 	/// </summary>
 	[Serializable]
-	public abstract class EntityBaseCore : IEntity, INotifyPropertyChanged, INotifyPropertyChanging
+	public abstract class EntityBaseCore : INotifyPropertyChanged, INotifyPropertyChanging
 	{
 		/// <summary>
 		/// True for an entity that a bound list created through AddNew until its first edit ends.
@@ -166,6 +167,14 @@ namespace MeltaRex.NetTiers.Entities
 		/// Determines whether the named column differs from its original value.
 		/// </summary>
 		public abstract bool IsPropertyChanged(string columnName);
+
+		/// <summary>
+		/// Entities are not ordered by themselves: sort them with their comparer classes.
+		/// </summary>
+		public virtual int CompareTo(object obj)
+		{
+			throw new NotSupportedException();
+		}
 
 		/// <summary>
 		/// Raises <see cref="PropertyChanging"/> unless entity events are suppressed.

@@ -1,9 +1,12 @@
+using System.ComponentModel;
+
 namespace MeltaRex.NetTiers.Entities
 {
 	/// <summary>
-	/// The members that the data providers and the lists use on every entity.
+	/// The members that the data providers and the lists use on every entity; every entity is edited through
+	/// IEditableObject when bound.
 	/// </summary>
-	public interface IEntity
+	public interface IEntity : IEditableObject
 	{
 		/// <summary>
 		/// Gets or sets the key that identifies the entity in the tracking manager, e.g. "DbVersion|3".

@@ -834,6 +834,14 @@ namespace MeltaRex.NetTiers.Entities
 			
 			return equal;
 		}
+
+		/// <summary>
+		/// View rows are not ordered by themselves: sort a list of them by a property.
+		/// </summary>
+		public virtual int CompareTo(object obj)
+		{
+			throw new NotSupportedException();
+		}
 		#endregion
 		
 		#region INotifyPropertyChanged Members

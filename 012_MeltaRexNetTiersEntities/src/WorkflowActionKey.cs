@@ -129,6 +129,7 @@ namespace MeltaRex.NetTiers.Entities
 #region Reduced length of namespace
 namespace MeltaRex.NetTiers.Entities
 {
+#if false // a repeat: DocumentData.cs is the copy built
 	#region DocumentData
 	/// <summary>
 	/// Represents a Business Entity Row that maps to the database table <c>[Document]</c>.
@@ -145,5 +146,6 @@ namespace MeltaRex.NetTiers.Entities
 		}
 	}
 	#endregion
+#endif
 }
 #endregion
