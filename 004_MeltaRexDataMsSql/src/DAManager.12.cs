@@ -9,7 +9,6 @@ using System.Data.SqlTypes;
 using System.Linq;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.DataInterface.Structs;
 
 using MeltaRex.Data.MsSql.Helpers;
 // ############################################################################################################################
@@ -279,7 +278,7 @@ namespace MeltaRex.Data.MsSql
         {
             //build the command text string
             string comstr = DA_Utility.Build_Select_Document_Info_IDs_List_ByNodeID_OrderByPropertyTypeID_Command_Text(
-                         userId: userId,
+                         userID: userId,
                          securityBit: securityBit,
                          isActive: isActive,
                          isAllVersions: isAllVersions,

@@ -3,7 +3,6 @@
 using System;
 using MeltaRex.DataInterface;
 using MeltaRex.DataInterface.Managers;
-using MeltaRex.DataInterface.CustomObjects;
 using MeltaRex.DataInterface.Objects;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;

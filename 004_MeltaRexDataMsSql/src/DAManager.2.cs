@@ -9,7 +9,7 @@ using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
 using System.Collections.Generic;
 using System.Text;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 
 
 

@@ -25,7 +25,6 @@ namespace MeltaRex.Data.MsSql
     using MeltaRex.Data.MsSql.Helpers;
 
     using MeltaRex.Data.MsSql.Managers.Search;
-    using ZendaRex.Helper.Data;
     #endregion
     public partial class DAManager : IDAManager
     {

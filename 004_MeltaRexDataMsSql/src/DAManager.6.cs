@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using MeltaRex.DataInterface.Managers;
 using System.Data.SqlClient;
 using MeltaRex.Data.MsSql.Helpers;
-using MeltaRex.Data.MsSql.Schemas;
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.DataInterface.Objects.Errors;
-using MeltaRex.DataInterface.Objects.Records;
 using System.Data;
 using System.Data.SqlTypes;
 

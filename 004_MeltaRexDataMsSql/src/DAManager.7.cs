@@ -6,7 +6,6 @@ using System.Data.SqlTypes;
 using MeltaRex.Data.MsSql.Helpers;
 using System.Data;
 using System;
-using MeltaRex.Data.MsSql.Properties;
 using MeltaRex.DataInterface.Objects;
 
 #endregion

@@ -85,7 +85,7 @@ namespace MeltaRex.Data.MsSql
         if (DA_Utility.ColumnExists(lReader, "TextCasingEnumId"))
         {
           // A null casing value falls back to NOT_SPECIFIED.
-          lObj.X_TextCasingEnumId = DA_Utility.GetSqlByteFromDataReader(lReader, "TextCasingEnumId", (SqlByte)(byte)System.TextCasingEnum.NOT_SPECIFIED);
+          lObj.X_TextCasingEnumId = DA_Utility.GetSqlByteFromDataReader(lReader, "TextCasingEnumId", (SqlByte)(byte)MeltaRex.NetTiers.Entities.TextCasingEnumList.None);
         }
         if (DA_Utility.ColumnExists(lReader, "TextColour"))
         {

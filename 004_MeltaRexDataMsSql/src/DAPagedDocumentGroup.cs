@@ -6,8 +6,6 @@ using MeltaRex.Data.MsSql.Helpers;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.DataInterface;
 using log4net;
-using MeltaRex.Log;
-using MeltaRex.DataInterface.Enums;
 
 namespace MeltaRex.Data.MsSql
 {

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 
 using MeltaRex.Data.MsSql.Helpers;
 using MeltaRex.DataInterface.Objects;
-using ZendaRex.IConvertWrapper;
 
 namespace MeltaRex.Data.MsSql
 {

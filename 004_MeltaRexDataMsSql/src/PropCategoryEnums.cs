@@ -1,6 +1,5 @@
 using ZendaRex.Helper;
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.DataInterface.SpParameters;
 
 namespace MeltaRex.Data.MsSql
 {

@@ -8,12 +8,10 @@ using System.IO;
 
 
 using NetTiers = MeltaRex.NetTiers;
-using ZendaRex.Helper.Sql.SqlEnums;
+using ZendaRex.Helper.Sql;
 using ZendaRex.Helper.DateAndTime;
 
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.Data.MsSql.Utility;
-using MeltaRex.DataInterface.Objects.Helpers;
 
 
 namespace MeltaRex.Data.MsSql.Helpers

@@ -406,8 +406,9 @@ namespace MeltaRex.DataInterface.Helpers
                     }
                     message = string.Empty;
                     // Example: server "s", database "d", Windows mode gives "server=s; database=d;
-                    // Integrated Security=SSPI; Asynchronous Processing=true;".
-                    return string.Format("server={0}; database={1}; {2}{3} Asynchronous Processing=true;"
+                    // Integrated Security=SSPI;". No "Asynchronous Processing": BeginExecute* needs it
+                    // no more since .NET 4.5, and Mono's SqlClient refuses the keyword.
+                    return string.Format("server={0}; database={1}; {2}{3}"
                         , serverName, databaseName, integratedSecurity, usernameSecurity);
                 default:
                     message = "Not Implemented";

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MeltaRex.DataInterface.Constants;
-using ZendaRex.Helper.Objects;
 using ZendaRex.Helper.Security;
 using ZendaRex.Helper.Sql;
 using MeltaRex.DataInterface.Objects;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MeltaRex.DataInterface.Constants;
 using ZendaRex.Helper.Sql;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.NetTiers.Entities;

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 
 #endregion
 

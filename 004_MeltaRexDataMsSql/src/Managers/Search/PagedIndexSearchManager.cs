@@ -1,6 +1,6 @@
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Data.MsSql.Helpers;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.DataInterface.Objects.Shared;
 using MeltaRex.Data.MsSql.Helpers;
 using ZendaRex.Helper.Sql;
 

@@ -1,12 +1,12 @@
 using System;
 using System.Threading;
 
-namespace MeltaRex.Data.MsSql.Helpers {
-    class SqlDeadLockHandler {
+namespace MeltaRex.DataInterface.Helpers {
+    public class SqlDeadLockHandler {
         public static int SQL_DEADLOCK_CODE = 1205;
         public static int SQL_TIMEOUT = -2;
 
-        public static bool IsDeadLockOrTimeOut(Exception exc) {
+        public static bool IsDeadLockOrTimeout(Exception exc) {
             if (exc is System.Data.SqlClient.SqlException) {
                 var sqlExc = (System.Data.SqlClient.SqlException)exc;
                 // 1205 is the SQL Server deadlock-victim error; -2 is the client-side command
