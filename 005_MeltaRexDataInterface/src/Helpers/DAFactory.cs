@@ -442,9 +442,8 @@ namespace MeltaRex.DataInterface.Helpers
             // is treated as XML.
             if (extension != null && extension.ToUpper() == ".UDL")
             {
-                // Splits on Environment.NewLine only, so a file that uses bare LF endings reads as
-                // a single line; the ';' split below still parses it.
-                string[] lines = x.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                // Splits on CR LF and on bare LF, so that no CR stays at the end of a value.
+                string[] lines = x.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < lines.Length; ++i)
                 {
                     string[] info = lines[i].Split(new char[] { ';' });
