@@ -333,15 +333,17 @@ namespace MeltaRex.Data.MsSql.Helpers
         }
 
         /// <summary>
-        /// Writes the stream from its current position in chunks, running the command once per
-        /// chunk with @Data, @Offset and @Length (the arguments of the .WRITE clause): the first
-        /// chunk replaces the whole value (@Offset 0, @Length NULL), the later ones append
-        /// (@Offset NULL). Returns the number of bytes written.
+        /// Writes the whole stream (the callers hand it on just written, at its end) in chunks,
+        /// running the command once per chunk with @Data, @Offset and @Length (the arguments of the
+        /// .WRITE clause): the first chunk replaces the whole value (@Offset 0, @Length NULL), the
+        /// later ones append (@Offset NULL). Returns the number of bytes written, or -1 when the
+        /// engine was cancelled.
         /// </summary>
         public long WriteVarBinaryToDB(Stream stream, SqlCommand command, int bufferSize)
         {
             if (bufferSize <= 0)
                 bufferSize = Default_Buffer_Size;
+            stream.Position = 0;
             SqlParameter data = command.Parameters.Add("@Data", SqlDbType.VarBinary, -1);
             SqlParameter offset = command.Parameters.Add("@Offset", SqlDbType.BigInt);
             SqlParameter length = command.Parameters.Add("@Length", SqlDbType.BigInt);
@@ -365,7 +367,7 @@ namespace MeltaRex.Data.MsSql.Helpers
                     offset.Value = DBNull.Value;
                     length.Value = 0L;
                 } while (read > 0 && !_IsCancelled);
-                return total;
+                return _IsCancelled ? -1 : total;
             }
             finally
             {
@@ -375,7 +377,7 @@ namespace MeltaRex.Data.MsSql.Helpers
 
         /// <summary>
         /// Writes the column of the first row to the file at path, in chunks; returns the path, or
-        /// an empty string when the command returns no row.
+        /// an empty string when the command returns no row or the engine was cancelled.
         /// </summary>
         public string ReadVarBinaryToDisk(SqlCommand command, string columnName, string path, int bufferSize)
         {
@@ -387,7 +389,7 @@ namespace MeltaRex.Data.MsSql.Helpers
                     CopyColumn(reader, reader.GetOrdinal(columnName), output, bufferSize);
             }
             RemoveFromRunningList();
-            return path;
+            return _IsCancelled ? string.Empty : path;
         }
 
         /// <summary>
@@ -429,18 +431,19 @@ namespace MeltaRex.Data.MsSql.Helpers
 
         public string WriteSqlFileStreamToDisk(string path, SqlCommand command, int bufferSize, IUserControlStatus status)
         {
+            long copied;
             using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
-                TransferSqlFileStream(command, FileAccess.Read, file, bufferSize, status, Path.GetFileName(path));
-            return path;
+                copied = TransferSqlFileStream(command, FileAccess.Read, file, bufferSize, status, Path.GetFileName(path));
+            return copied < 0 ? string.Empty : path;
         }
 
         /// <summary>
-        /// The FILESTREAM data read into memory; path names the document's file for nothing else.
+        /// The FILESTREAM data read into memory (the path is not needed for it).
         /// </summary>
         public Stream GetSqlFileMemoryStream(string path, SqlCommand command)
         {
             MemoryStream stream = new MemoryStream();
-            TransferSqlFileStream(command, FileAccess.Read, stream, Default_Buffer_Size, null, Path.GetFileName(path));
+            TransferSqlFileStream(command, FileAccess.Read, stream, Default_Buffer_Size, null, string.Empty);
             stream.Position = 0;
             return stream;
         }
@@ -466,7 +469,8 @@ namespace MeltaRex.Data.MsSql.Helpers
         /// The command returns the row's FILESTREAM path and transaction context (columns Path and
         /// TransactionContext); the data is then read into, or written from, the other stream
         /// through SqlFileStream, inside the engine's transaction or one of its own. Returns the
-        /// number of bytes copied; each chunk is one step of the status.
+        /// number of bytes copied, or -1 when the engine was cancelled; each chunk is one step of
+        /// the status.
         /// </summary>
         private long TransferSqlFileStream(SqlCommand command, FileAccess access, Stream other, int bufferSize, IUserControlStatus status, string text)
         {
@@ -500,9 +504,11 @@ namespace MeltaRex.Data.MsSql.Helpers
                             status.Step(text, 1);
                     }
                 }
-                if (_Transaction == null)
+                if (_Transaction == null && !_IsCancelled)
                     transaction.Commit();
-                return total;
+                else if (_Transaction == null)
+                    transaction.Rollback();
+                return _IsCancelled ? -1 : total;
             }
             catch
             {
