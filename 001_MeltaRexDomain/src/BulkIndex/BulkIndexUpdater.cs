@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZendaRex.Desktop.Helpers;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;

@@ -1,11 +1,6 @@
-using MeltaRex.Domain.MLawHandler;
 using MeltaRex.Domain.DbConnections;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.REF;
-using MeltaRex.Domain.RefGroupTrees;
-using MeltaRex.Domain.RelatedWork;
 using MeltaRex.Domain.UserProfile;
-using MeltaRex.Domain.UserRoles;
 
 namespace MeltaRex.Domain.Context
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data.Common;
 using System.Linq;
 using ZendaRex.Helper.ApplicationRoleSecurity;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using MeltaRex.Domain.ConsoleDisplay;
 using MeltaRex.Domain.UiViews;
 using MeltaRex.NetTiers.Data;

@@ -3,11 +3,9 @@
 using System.Xml.Serialization;
 using log4net;
 using System.Drawing;
-using MeltaRex.DataInterface.DA;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.UI_Controls.DocGroupNodeTreeView;
 
 #endregion Imports
 

@@ -5,9 +5,6 @@ using ZendaRex.Helper.Patterns;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Services.Plugins.ProcessMessages;
-using MeltaRex.Domain.UI_Controls.DocGroupNodeTreeView;
-using MeltaRex.Domain.UI_Controls.DocGroupNodeTreeView.ProcessMessages.ErrorMessages;
 
 #endregion Imports
 

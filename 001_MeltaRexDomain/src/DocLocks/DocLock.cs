@@ -2,7 +2,6 @@ namespace MeltaRex.Domain.DocLocks
 {
     using System;
     using MeltaRex.Domain.Context;
-    using MeltaRex.Domain.DataInterfaceEnums;
     using MeltaRex.Domain.InvalidValue;
 
     /// <summary>

@@ -2,7 +2,6 @@ namespace MeltaRex.Domain.DocNodes
 {
     using System;
     using ZendaRex.Helper.Patterns;
-    using MeltaRex.Config;
     using MeltaRex.Domain.Context;
     using MeltaRex.Domain.InvalidValue;
     using MeltaRex.Domain.Managers;

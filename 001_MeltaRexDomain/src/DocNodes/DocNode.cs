@@ -3,8 +3,6 @@ namespace MeltaRex.Domain.DocNodes
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using Config;
-    using DataInterfaceEnums;
     using MeltaRex.Domain.Context;
     using MeltaRex.Domain.DocGroupNodeIcons;
     using MeltaRex.Domain.DocGroupTrees;

@@ -4,7 +4,6 @@ using ZendaRex.Helper;
 
 using MeltaRex.DataInterface.Objects;
 
-using MeltaRex.Domain.ApplicationException;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.InvalidValue;
 

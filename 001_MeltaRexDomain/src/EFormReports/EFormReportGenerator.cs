@@ -6,7 +6,6 @@ using MeltaRex.Domain.Transactions;
 using ZendaRex.Helper.Patterns;
 using MeltaRex.Domain.FilesAndFolders;
 using MeltaRex.Domain.PagedDocGroup;
-using MeltaRex.DataInterface.Interfaces;
 
 namespace MeltaRex.Domain.EFormReports
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MeltaRex.DataInterface.Interfaces;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Docs.UseCases;

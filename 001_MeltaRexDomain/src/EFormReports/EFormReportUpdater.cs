@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Docs.Factories;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.DocVersions;
 using MeltaRex.Domain.EFormReports.DataStructs;
@@ -11,7 +10,6 @@ using MeltaRex.Domain.PagedDocGroup;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.Transactions;
-using MeltaRex.DataInterface.Interfaces;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.Domain.Docs;
 

@@ -8,7 +8,6 @@ using MeltaRex.Domain.Managers;
 using System.IO;
 using MeltaRex.Domain.EFormReports.Helpers;
 using System.Diagnostics;
-using MeltaRex.Domain.EFormReports.ValueEventArgs;
 using MeltaRex.Domain.ErrorMessages;
 
 namespace MeltaRex.Domain.FilesAndFolders

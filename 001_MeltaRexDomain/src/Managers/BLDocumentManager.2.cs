@@ -14,19 +14,13 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using Vers = MeltaRex.Domain.Managers.Vers.VersHelper;
 using System.Data;
-using MeltaRex.Domain.PropValues.SqlData;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.PropValues.Entities;
 using System.Collections.Generic;
 using MeltaRex.Domain.PropValues.UseCase;
-using MeltaRex.Domain.ConflictScrutiny;
-using MeltaRex.Domain.Users.SqlData;
-using MeltaRex.Domain.Users.Entities;
 using MeltaRex.NetTiers.Data.SqlClient;
 using MeltaRex.Domain.Exceptions;
-using MeltaRex.Domain.Docs.Extensions;
 using MeltaRex.Domain.UserLog;
-using MeltaRex.Domain.UserLog.UseCase;
 
 namespace MeltaRex.Domain.Managers
 {  

@@ -1,4 +1,3 @@
-using Boilerplate;
 using ZendaRex.Helper;
 using ZendaRex.Helper.List;
 using ZendaRex.Helper.Sql;
@@ -6,42 +5,24 @@ using ZendaRex.Helper.Sql;
 using System;
 using System.Collections.Generic;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Utilities.SqlDataCache.SqlDataCache;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SearchCriteria.QuickSearchCriteriaSettings;
-using MeltaRex.Domain.SearchCriteria.Entities;
 using MeltaRex.Domain.PropValues;
-using MeltaRex.Domain.Workspace.Entities;
 using MeltaRex.Domain.Docs;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Domain.UserInfo.Collections;
-using MeltaRex.Domain.UserInfo.Entities;
 using MeltaRex.Domain.UserGroup;
-using MeltaRex.Domain.UserGroup.Collections;
 using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.PagedDocGroup;
 using MeltaRex.Domain.PagedPropValueGroup;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropValues.History.Entities;
-using MeltaRex.Domain.PropValues.History.Collections;
-using MeltaRex.Domain.PropValues.Collections;
-using MeltaRex.Domain.Workspace.Collections;
 
 using MeltaRex.NetTiers.Entities;
 
-using MeltaRex.NetTiers.Entities.Collections;
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.Client;
-using MeltaRex.NetTiers.DTO;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.Implementations.BL;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
-using Boilerplate.Extensions;
-using MeltaRex.Domain.PropValues.PermOverrides.Collections;
-using MeltaRex.Domain.PropValues.PermOverrides.Entities;
 using ikvm.extensions;
 
 namespace MeltaRex.Domain.Managers

@@ -3,23 +3,19 @@ using System.Collections.Generic;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.InvalidValue;
-using IKVM.Runtime;
 using ikvm.extensions;
 using MeltaRex.Domain.DocGroupTrees;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.Domain.Export.Entities;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
 using System.Data;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Helper;
 using MeltaRex.Domain.UserLog;
 using System.Drawing;
 using System.IO;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropTypes.Entities;
 using ZendaRex.Helper.DateAndTime;
 
 namespace MeltaRex.Domain.Managers

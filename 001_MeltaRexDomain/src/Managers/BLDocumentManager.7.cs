@@ -6,69 +6,28 @@ using System.Reflection;
 using System.Windows.Forms;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
-using MeltaRex.Domain.Audits.UseCase;
-using MeltaRex.Domain.Classification.Entity;
-using MeltaRex.Domain.Classification.UseCase;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Desktop.Resources;
-using MeltaRex.Domain.DocInterchanges.UseCase;
 using MeltaRex.Domain.Exceptions;
-using MeltaRex.Domain.Templates.Entity;
-using MeltaRex.Domain.Templates.UseCases;
 using MeltaRex.Domain.Transactions;
 using MeltaRex.Domain.InvalidValue;
 using ZendaRex.Helper.List;
-using MeltaRex.Domain.Dbs.Entities;
 using MeltaRex.Domain.DocLocks;
-using MeltaRex.Domain.Documents.Entities;
-using MeltaRex.Domain.Documents.UseCase;
-using MeltaRex.Domain.EmailAsDocument;
 using MeltaRex.Domain.ErrorMessages;
-using MeltaRex.Domain.Export.Entities;
-using MeltaRex.Domain.Export.UseCase;
-using MeltaRex.Domain.FileIO.Entities;
-using MeltaRex.Domain.FileSystem.Entities;
-using MeltaRex.Domain.Import.UseCase;
-using MeltaRex.Domain.Localization.UseCase;
-using MeltaRex.Domain.Logging;
-using MeltaRex.Domain.Mapping.Entity;
-using MeltaRex.Domain.MarkAsRead.Entity;
-using MeltaRex.Domain.PrintHistory.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.UseCase;
-using MeltaRex.Domain.Secure;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.SecurityAccess.UseCase;
 using MeltaRex.Domain.UserGroup.Entities;
-using MeltaRex.Domain.UserMail.Entities;
 using MeltaRex.Domain.UserProfile;
-using MeltaRex.Domain.UserProfiles;
-using MeltaRex.Domain.Users;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Extensions.JSON;
 
-using MeltaRex.Domain.Handlers.UseCase;
-using MeltaRex.Domain.Audits.Entities;
 using log4net;
 using ServicesEntities = MeltaRex.NetTiers.Services;
 
 using System.CodeDom.Compiler;
-using MeltaRex.Infrastructure.DataObjects;
-using MeltaRex.Domain.Services.DataRepository.EntityMapToPropType;
-using MeltaRex.Infrastructure.OperationExceptions;
-using MeltaRex.Infrastructure.Factory;
-using MeltaRex.Infrastructure.OperationResult;
 
-using MeltaRex.Domain.DocTypes;
-using MeltaRex.Domain.DocStubs;
-using MeltaRex.Domain.FileLocks;
 
-using MeltaRex.Infrastructure.Utils.Search;
-using MeltaRex.Infrastructure.FileHandling;
-using MeltaRex.Domain.SearchResults;
 using MeltaRex.Domain.Search;
-using MeltaRex.Domain.SearchResult;
 
 namespace MeltaRex.Domain.Managers
 {

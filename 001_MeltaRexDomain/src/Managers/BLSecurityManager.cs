@@ -11,7 +11,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.Param.Entities;
 using MeltaRex.Domain.InvalidValue;
 using log4net;
 using System.Security.Cryptography;

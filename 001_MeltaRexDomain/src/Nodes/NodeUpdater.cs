@@ -2,7 +2,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.DocGroups.Entities;
 using MeltaRex.Domain.Exceptions;
 using ImageInfo = MeltaRex.Domain.Images.ImageInfo;
 

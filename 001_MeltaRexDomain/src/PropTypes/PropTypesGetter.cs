@@ -6,7 +6,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.UserProfile;
-using MeltaRex.NetTiers.Utilities;
 using MeltaRex.DataInterface;
 
 namespace MeltaRex.Domain.PropTypes

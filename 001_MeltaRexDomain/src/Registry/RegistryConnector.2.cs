@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MeltaRex.Domain.Utility;
 using Microsoft.Win32;
 
 namespace MeltaRex.Domain.Registry

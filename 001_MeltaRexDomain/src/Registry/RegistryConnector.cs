@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZendaRex.Helper.Conversion;
-using MeltaRex.Domain.Connection.DatabaseType;
+using static MeltaRex.Domain.Connection.DatabaseType;
 using MeltaRex.Domain.Constants;
 using MeltaRex.Domain.FolderPaths;
 using MeltaRex.Domain.Security;

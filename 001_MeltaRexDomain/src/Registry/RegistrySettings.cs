@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using MeltaRex.Domain.Connection;
-using MeltaRex.Domain.Connection.DatabaseType;
+using static MeltaRex.Domain.Connection.DatabaseType;
 
 namespace MeltaRex.Domain.Registry
 {

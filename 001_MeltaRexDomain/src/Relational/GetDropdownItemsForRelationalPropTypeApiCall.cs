@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PagedPropValueGroup;

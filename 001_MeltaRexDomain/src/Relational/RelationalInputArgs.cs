@@ -4,7 +4,6 @@ using MeltaRex.Domain.PropValueState;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.PropCategory;
-using ZendaRex.Helper.Extensions.CollectionExtensions;
 using MeltaRex.Domain.Context;
 
 namespace MeltaRex.Domain.Relational

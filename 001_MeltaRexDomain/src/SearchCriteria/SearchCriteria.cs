@@ -5,7 +5,7 @@ using ZendaRex.Helper.Sql;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.PropCategory.PropCategoryEnums;
+using static MeltaRex.Domain.PropCategory.PropCategoryEnums;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 

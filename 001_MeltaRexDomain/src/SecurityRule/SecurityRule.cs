@@ -1,10 +1,7 @@
-using MeltaRex.DataInterface.Objects.Collections;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.DataInterface;
-using ZendaRex.Helper.Files.Properties;
 
 using MeltaRex.Domain.User;
-using MeltaRex.Domain.LicenseManager;
 using ZendaRex.Helper.DateAndTime;
 using MeltaRex.Domain.InvalidValue;
 

@@ -9,7 +9,7 @@ using MeltaRex.Domain.PropTypes;
 using System.IO;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 using MeltaRex.Domain.Transactions;
 using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.UserInfo;

@@ -6,7 +6,6 @@ using System.Xml;
 
 using ZendaRex.Helper.Enums;
 using MeltaRex.Domain.DbConnections;
-using MeltaRex.Domain.Helper;
 
 namespace MeltaRex.Domain.SystemInfo
 {

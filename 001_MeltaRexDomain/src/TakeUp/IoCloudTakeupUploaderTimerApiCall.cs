@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZendaRex.Helper;
 using ZendaRex.Helper.Patterns;
 using ZendaRex.Helper.WebCaller;
-using MeltaRex.Domain.Consts;
 using Timer = System.Windows.Forms.Timer;
 
 namespace MeltaRex.Domain.TakeUp

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MeltaRex.Domain.Properties;
 
 namespace MeltaRex.Domain.Tests
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.LicenseMetering;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.UserGroup.Entities;
 

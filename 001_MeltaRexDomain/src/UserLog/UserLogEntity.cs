@@ -1,7 +1,6 @@
 using System;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Integration;
 using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.Managers;
 using MeltaRex.NetTiers.Entities;

@@ -1,20 +1,12 @@
 using System.Collections.Generic;
 using MeltaRex.Domain.Context;
-using ZendaRex.Helper.Converters;
-using ZendaRex.Helper.XMLHelper;
 using System.Drawing.Printing;
 using System.Drawing;
 using ZendaRex.Helper.Conversion;
-using MeltaRex.Domain.LicenseManager;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.DatabaseConnection;
-using ZendaRex.Helper.FileDirectory;
-using MeltaRex.Domain.Theme;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Desktop.Resources.ResourceHelper;
-using ZendaRex.Helper.String;
 
 namespace MeltaRex.Domain.UserProfile
 {

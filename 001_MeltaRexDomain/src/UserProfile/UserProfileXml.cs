@@ -1,23 +1,15 @@
 using System;
 using System.Collections.Generic;
-using ZendaRex.Helper.Extentions;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.ExceptionHandle;
-using MeltaRex.Domain.Formatting;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.UserProfile.Utilities;
-using MeltaRex.Domain.UserProfile.XML;
-using MeltaRex.Domain.UserProfile.XML.Elements.ElementPropty;
-using MeltaRex.Domain.Config;
 using MeltaRex.Domain.DocNodes;
-using MeltaRex.Domain.IO;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.UserInfo;
 using MeltaRex.Domain.UserLog;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.Domain.UserPreferences;
 
 namespace MeltaRex.Domain.UserProfile
 {

@@ -1,11 +1,8 @@
 using System;
-using ZendaRex.Desktop.DropDowns;
-using ZendaRex.Desktop.Helpers;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.Resources.Strings;
 
 namespace MeltaRex.Domain.Cache.CacheStores
 {

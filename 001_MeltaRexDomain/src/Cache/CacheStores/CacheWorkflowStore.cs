@@ -7,7 +7,6 @@ using MeltaRex.Domain.UserInfo;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using org.pdfclown.util.collections.generic;
 
 namespace MeltaRex.Domain.Cache.CacheStores
 {

@@ -6,7 +6,6 @@ using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.FilesAndFolders;
 using System.IO;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Docs.Helpers;
 
 namespace MeltaRex.Domain.EFormBases.DataStructs
 {

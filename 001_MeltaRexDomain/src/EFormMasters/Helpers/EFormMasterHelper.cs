@@ -8,7 +8,6 @@ using MeltaRex.Domain.Cache;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.PropStatics;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SearchCriteria;
 

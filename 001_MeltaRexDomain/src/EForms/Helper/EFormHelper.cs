@@ -3,7 +3,6 @@ using ZendaRex.Helper.List;
 using MeltaRex.Domain.Cache;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.PropStatics;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SearchCriteria;
 

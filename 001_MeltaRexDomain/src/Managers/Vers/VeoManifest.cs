@@ -1,6 +1,6 @@
 using System;
 using com.sun.org.apache.xerces.@internal.jaxp;
-using VersManifestGenerator;
+using static MeltaRex.Domain.Managers.Vers.VersManifestGenerator;
 
 namespace MeltaRex.Domain.Managers.Vers
 {

@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using ZendaRex.Helper.Enums;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Extensions;
-using MeltaRex.Domain.PropDefs;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
-using PDFClown.Documents.Contents.Objects;
-using MeltaRex.Domain.BoxRepo;
 
 using Document = MeltaRex.Domain.Documents.Entities.Document;
 

@@ -1,12 +1,10 @@
 using ZendaRex.Helper.Csv;
-using ZendaRex.Helper.Drive;
 using ZendaRex.Helper.Folder;
 using ZendaRex.Helper.Xml;
 using MeltaRex.Desktop.Resources;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.DocNodes;
-using MeltaRex.Domain.DocNodes.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SystemInfo;
@@ -19,8 +17,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using ZendaRex.Helper.File;
-using MeltaRex.ConcurrentIO.IO;
 using MeltaRex.Desktop.Resources.Properties;
 
 namespace MeltaRex.Domain.Managers.Vers

@@ -1,21 +1,15 @@
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Paths.Entities;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropTypes.Entities;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.InvalidValue;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using MeltaRex.Domain.Caching;
-using MeltaRex.Domain.Serialization;
 using ZendaRex.Helper.List;
 using Newtonsoft.Json;
-using MeltaRex.Domain.Config.Entities;
-using MeltaRex.Domain.Tokens;
 
 namespace MeltaRex.Domain.PropValues.Entities
 {

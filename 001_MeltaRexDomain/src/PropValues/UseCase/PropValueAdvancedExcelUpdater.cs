@@ -7,7 +7,6 @@ using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Transactions;
-using ZendaRex.Helper.DirectoryManagement;
 
 namespace MeltaRex.Domain.PropValues.UseCase
 {

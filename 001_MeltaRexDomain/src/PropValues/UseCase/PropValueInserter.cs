@@ -1,5 +1,4 @@
 using System;
-using MeltaRex.Domain.ComposedQueries;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;

@@ -1,5 +1,4 @@
 using System;
-using ZendaRex.Helper.Misc;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;

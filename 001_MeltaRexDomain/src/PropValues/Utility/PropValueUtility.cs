@@ -4,26 +4,16 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using ZendaRex.Helper.DateAndTime;
-using MeltaRex.Domain.AccessControl;
-using MeltaRex.Domain.AccessControl.Controller;
-using MeltaRex.Domain.AccessControl.Entities;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.LicenceKey;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Notifications.Holders;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.TypeAhead.UseCases;
-using MeltaRex.Domain.Users.Entities;
-using MeltaRex.Domain.Users.Enitities;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.Domain.PropTypes.UseCases;
 using ZendaRex.Helper.List;
 using System.Security.Cryptography.X509Certificates;
-using MeltaRex.Domain.EmailAddresses.UseCases.SendEmail;
 using System.Linq.Expressions;
-using ZendaRex.Helper.Misc;
 
 
 namespace MeltaRex.Domain.PropValues.Utility

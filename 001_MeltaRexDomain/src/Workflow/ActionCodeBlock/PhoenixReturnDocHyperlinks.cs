@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.IoErrorHandling.IoCloud;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Managers.Error;
-using MeltaRex.Domain.Managers.Session;
 using MeltaRex.Domain.PagedDocGroup;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using MeltaRex.Domain.Caching;
 using MeltaRex.Domain.ConsoleDisplay;
 using MeltaRex.Domain.Managers.DataSource;
 using MeltaRex.Domain.PropValues.Entities;

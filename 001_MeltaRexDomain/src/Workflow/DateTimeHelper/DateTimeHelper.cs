@@ -6,8 +6,6 @@ using ZendaRex.Helper.DateAndTime;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Exceptions;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Managers.PropType;
-using MeltaRex.Domain.Managers.Session;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;

@@ -1,6 +1,5 @@
 namespace MeltaRex.Domain.Docs.Entities.Consts
 {
-    using DataType;
 
     /// <summary>
     /// System names use underscores and display names use spaces for the same property type. The

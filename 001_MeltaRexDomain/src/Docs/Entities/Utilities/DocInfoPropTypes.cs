@@ -2,8 +2,6 @@ namespace MeltaRex.Domain.Docs.Entities.Utilities
 {
     using Consts;
     using MeltaRex.Domain.InvalidValue;
-    using MeltaRex.GlobalSettings.Constants;
-    using MeltaRex.Resources;
     using System.Collections.Generic;
     using ADODB;
 

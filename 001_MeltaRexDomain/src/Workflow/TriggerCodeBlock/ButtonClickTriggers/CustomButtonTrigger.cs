@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MeltaRex.Domain.AdvSearch;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Workflow.Engine;
-using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock.SmartFolders;
 using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers

@@ -3,7 +3,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Workflow.Engine;
-using MeltaRex.Domain.Workflow.TriggerCodeBlock.Interfaces;
 
 namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
 {

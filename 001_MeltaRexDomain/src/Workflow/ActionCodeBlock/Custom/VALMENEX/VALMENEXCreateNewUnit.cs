@@ -10,7 +10,6 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.VALMENEX.Consts;
 using MeltaRex.Domain.EForms;
-using MeltaRex.Domain.Aliens;
 using MeltaRex.Domain.Docs.UseCases;
 using static MeltaRex.Domain.PropTypes.PropType;
 

@@ -8,7 +8,6 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX.Actions.Helpers;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
-using MeltaRex.Domain.Workflow.TriggerCodeBlock.Interfaces;
 
 namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
 {
