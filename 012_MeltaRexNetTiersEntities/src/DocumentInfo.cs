@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -9,6 +9,8 @@ using System.Xml.Serialization;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
+using Microsoft.Practices.EnterpriseLibrary;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 #endregion
 

@@ -5,6 +5,7 @@ using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 #endregion
 
 namespace MeltaRex.NetTiers.Entities

@@ -10,6 +10,7 @@ using System.Xml.Schema;
 using System.ComponentModel.DataAnnotations;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 #endregion
 

@@ -18,6 +18,8 @@ using System.Linq;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
+using Microsoft.Practices.EnterpriseLibrary;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 #endregion

@@ -8,6 +8,7 @@ using System.Data;
 using System.Xml.Serialization;
 using System.Text;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;

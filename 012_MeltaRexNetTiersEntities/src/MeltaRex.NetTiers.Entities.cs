@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Security.Permissions;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 #endregion
 

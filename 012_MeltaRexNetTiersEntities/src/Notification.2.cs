@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 

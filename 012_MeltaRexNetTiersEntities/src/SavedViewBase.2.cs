@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 using MeltaRex.NetTiers;

@@ -12,6 +12,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Xml.Serialization;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;

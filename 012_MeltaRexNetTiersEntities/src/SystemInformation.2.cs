@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities.Validation;
 

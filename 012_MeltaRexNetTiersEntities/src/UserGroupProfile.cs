@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 namespace MeltaRex.NetTiers.Entities
 {

@@ -8,6 +8,7 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.ComponentModel.DataAnnotations;
 
 using MeltaRex.NetTiers;

@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 

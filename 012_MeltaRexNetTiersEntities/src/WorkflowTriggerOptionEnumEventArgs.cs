@@ -2,6 +2,7 @@
 
 using System;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 

@@ -12,6 +12,7 @@ using System.Xml.Serialization;
 using System.Text;
 using Entities = MeltaRex.NetTiers.Entities;
 
+using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using KeyNotFoundException = System.Collections.Generic.KeyNotFoundException;
 
