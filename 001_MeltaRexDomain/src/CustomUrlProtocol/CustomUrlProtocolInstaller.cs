@@ -26,7 +26,7 @@ namespace MeltaRex.Domain.CustomUrlProtocol
 
         public void Install()
         {
-            RegistryKey rKey = Registry.CurrentUser;
+            RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser;
 
             RegistryUtility.SetRegistryKey(rKey, baseFolder + "meltarex\\\\", "", "URL:" + _protocolUrl,
                                            RegistryValueKind.String, _isSilent);

@@ -219,16 +219,16 @@ namespace MeltaRex.Domain.DbConnections
         {
             uicontroller.Log(
                 "ConnectionScope.Current.DataProvider.Name:" + ConnectionScope.Current.DataProvider.Name,
-                ConsoleTypeEnum.Info);
-            uicontroller.Log("DataRepository.Provider.Name:" + DataRepository.Provider.Name, ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
+            uicontroller.Log("DataRepository.Provider.Name:" + DataRepository.Provider.Name, ConsoleTypeEnum.Information);
             uicontroller.Log(
                 "DataRepository.Connectionstring:" + (DataRepository.Connections.First(
                                                           val => val.Key == "ConnectionScope.Current.ConnectionStringKey").Value),
-                ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
             uicontroller.Log(
                 "connectionstring:" + (DataRepository.Connections.First(
                                            val => val.Key == "ConnectionScope.Current.ConnectionStringKey").Value),
-                ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
         }
     }
 }

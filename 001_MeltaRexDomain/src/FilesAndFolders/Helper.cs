@@ -226,7 +226,7 @@ namespace MeltaRex.Domain.FilesAndFolders
 
         public static bool GetTempOpenFileFolder(out string tempPath)
         {
-            tempPath = Consts.ConstsToRefactor.GetTempOpenFileFolder();
+            tempPath = ConstsToRefactor.GetTempOpenFileFolder();
 
             if (CheckDirectoryExists(tempPath, "Temp open file folder", false))
                 return true;
@@ -236,7 +236,7 @@ namespace MeltaRex.Domain.FilesAndFolders
 
         public static bool GetTempOpenFileFolder_WithDateTimeSubFolder(out string tempPath)
         {
-            tempPath = Consts.ConstsToRefactor.GetTempOpenFileFolder();
+            tempPath = ConstsToRefactor.GetTempOpenFileFolder();
             DirectoryInfo tempFolder = new DirectoryInfo(tempPath);
             // use a folder name that isnt too long
             tempFolder = tempFolder.CreateSubdirectory(DateTime.Now.ToString("yyyy-MM-dd HH.mm.ss.fff"));

@@ -37,10 +37,7 @@ using log4net;
 using UserLogObjectTypeEnumList = MeltaRex.NetTiers.Entities.UserLogObjectTypeEnumList;
 using UserLogOperationTypeEnumList = MeltaRex.NetTiers.Entities.UserLogOperationTypeEnumList;
 using DocGroupTreeEntity= MeltaRex.Domain.DocGroupTrees.DocGroupTreeEntity;
-using ConstsToRefactor = MeltaRex.Domain.RefactorRequired.ConstsToRefactor;
 using DocNode = MeltaRex.Domain.DocNodes.DocNode;
-using DocNodeSvc = MeltaRex.Domain.DocNodes.DocNodeSvc;
-using ExceptionManager = MeltaRex.Domain.Exceptions.ExceptionManager;
 
 
 namespace MeltaRex.Domain.Managers

@@ -5,7 +5,6 @@ using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using System;
 using MeltaRex.Domain.UserInfo;
-using ImageInfo = MeltaRex.Domain.Images.ImageInfo;
 
 namespace MeltaRex.Domain.Nodes
 {

@@ -3,7 +3,6 @@ using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.Exceptions;
-using ImageInfo = MeltaRex.Domain.Images.ImageInfo;
 
 namespace MeltaRex.Domain.Nodes
 {

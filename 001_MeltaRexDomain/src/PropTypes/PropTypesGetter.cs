@@ -18,7 +18,6 @@ namespace MeltaRex.Domain.PropTypes
     {
         #region Private Fields
 
-        private readonly ICacheSqlNotifiable _notifier;
         private readonly SessionBase _session;
         private Cache.ISqlDataCache _cache;
         private PropType.EnumPropertyCategory? _category;

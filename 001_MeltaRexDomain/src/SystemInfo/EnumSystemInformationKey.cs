@@ -90,6 +90,11 @@ namespace MeltaRex.Domain.SystemInfo
         Test,
         Workflow_Display_Name_Type_List,
         IsHideAdminTabFromNonAdmins,
-        MultiThreadTakeUp
+        MultiThreadTakeUp,
+        COMADDIN_TAKEUP_ASYNC,
+        PropertyTypeValueAutomationIsActive,
+        ShowAdminOnlyTabs,
+        SmartFolders_AreFloating,
+        Web_Root_Url
     }
 }

@@ -1390,7 +1390,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         {
             BLSystemInformationManager binManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
 
-            SystemInfo info = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.DisplayFileName);
+            SystemInfo info = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.Display_Name_Type_List);
             if (info == null) return;
 
             string displayFileNameSeqXml = info.Information_Value;
@@ -1584,7 +1584,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
         private static bool IsFileStreamInstalled(BLSystemInformationManager sysManager)
         {
-            SystemInfo info = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.FileStreamInstalled);
+            SystemInfo info = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsFileStreamInstalled);
 
             // Filestream counts as installed only when the stored system value is exactly "1". A
             // missing record means it is not installed.

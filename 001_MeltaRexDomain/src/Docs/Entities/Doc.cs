@@ -27,7 +27,6 @@ using MeltaRex.Domain.Exceptions;
 using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Office;
-using MeltaRex.Domain.Office.Emails;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;

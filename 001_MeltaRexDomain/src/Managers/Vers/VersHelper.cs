@@ -6,7 +6,6 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 
-using Document = MeltaRex.Domain.Documents.Entities.Document;
 
 namespace MeltaRex.Domain.Managers.Vers
 {

@@ -16,7 +16,6 @@ using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.Transactions;
 using MeltaRex.Domain.UserLog;
 using MeltaRex.NetTiers.Entities;
-using DocProcessingLog = MeltaRex.Domain.DocProcessingLogs.DocProcessingLog;
 
 namespace MeltaRex.Domain.PropValues.UseCase
 {

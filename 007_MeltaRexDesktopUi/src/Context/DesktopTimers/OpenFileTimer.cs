@@ -80,7 +80,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
             _fileUpdateTimer.Enabled = false;
             _fileUpdateTimer.Stop();
             bool isReadOnlyUnlessCheckedOut = Convert.ToBoolean(_session.User_Profile.UserProfileSettings.Open_Files_Are_ReadOnly_Unless_CheckOut.ToString());
-            bool isAutoSaveToNewVersion = Convert.ToBoolean(DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.Auto_Save_To_New_Version, true.ToString()));
+            bool isAutoSaveToNewVersion = Convert.ToBoolean(DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.AutoSaveToNewFileVersion, true.ToString()));
             double xlsWaitTime = Convert.ToDouble(_session.UserProfileSettings.Excel_Open_File_Wait_Time_Before_Save.ToString());
             OpenFile openFileInn = null;
 

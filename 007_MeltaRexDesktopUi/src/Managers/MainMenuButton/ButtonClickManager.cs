@@ -73,7 +73,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                 // A name such as "WorkFlow-X" passes "X" to WorkflowButtonClick. Such a name
                 // matches no enum member, so the TryParse below fails and the method returns
                 // without reaching the switch. A name of exactly "WorkFlow" has no "WorkFlow-" to
-                // strip, so it is passed whole and then also reaches the WorkFlow case. Any other
+                // strip, so it is passed whole; it parses but has no case. Any other
                 // name that starts with "WorkFlow" also reaches this call before its own case
                 // runs.
                 if (name.StartsWith(UiMenuItemEnum.WorkFlow.ToString()))
@@ -89,7 +89,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
 
                 switch (enumUiMenuItem)
                 {
-                    case UiMenuItemEnum.NewForm:
+                    case UiMenuItemEnum.NewEForm:
                         // The Tag selects the form to create. Without a Tag an empty string is
                         // passed.
                         handler.NewEForm(optionalArgument);
@@ -106,28 +106,28 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.WindowsExplorer:
                         handler.WindowsExplorer();
                         break;
-                    case UiMenuItemEnum.TakeSet:
+                    case UiMenuItemEnum.TakeNextSet:
                         handler.TakeNextSet();
                         break;
-                    case UiMenuItemEnum.WorkFlow:
+                    case UiMenuItemEnum.WorkflowSelect:
                         handler.WorkflowSelect();
                         break;
-                    case UiMenuItemEnum.CreateNewItem:
+                    case UiMenuItemEnum.WorkflowCreate:
                         handler.WorkflowCreate();
                         break;
-                    case UiMenuItemEnum.TextBlock:
+                    case UiMenuItemEnum.WorkflowTextBlock:
                         handler.WorkflowTextBlock();
                         break;
-                    case UiMenuItemEnum.WorkFlowTemplates:
+                    case UiMenuItemEnum.WorkflowTemplates:
                         handler.WorkflowTemplates();
                         break;
-                    case UiMenuItemEnum.MailMessage:
+                    case UiMenuItemEnum.WorkflowMailMessage:
                         handler.WorkflowMailMessage();
                         break;
-                    case UiMenuItemEnum.MailProfile:
+                    case UiMenuItemEnum.WorkflowMailProfile:
                         handler.WorkflowMailProfile();
                         break;
-                    case UiMenuItemEnum.DataSource:
+                    case UiMenuItemEnum.WorkflowDataSource:
                         handler.WorkflowDataSource();
                         break;
                     case UiMenuItemEnum.SetIlinkKey:
@@ -142,13 +142,13 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.OpenDocument:
                         handler.OpenDocument();
                         break;
-                    case UiMenuItemEnum.Update:
+                    case UiMenuItemEnum.UpdateDocument:
                         handler.UpdateDocument();
                         break;
-                    case UiMenuItemEnum.SelectAll:
+                    case UiMenuItemEnum.SelectAllObjects:
                         handler.SelectAllObjects();
                         break;
-                    case UiMenuItemEnum.CopyObjects:
+                    case UiMenuItemEnum.CopyObject:
                         handler.CopyObjects();
                         break;
                     case UiMenuItemEnum.CutObject:
@@ -157,10 +157,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.PasteObject:
                         handler.PasteObject();
                         break;
-                    case UiMenuItemEnum.Delete:
+                    case UiMenuItemEnum.DeleteObject:
                         handler.DeleteObject();
                         break;
-                    case UiMenuItemEnum.Recover:
+                    case UiMenuItemEnum.RecoverDocument:
                         handler.RecoverDocument();
                         break;
                     case UiMenuItemEnum.CheckInOut:
@@ -169,7 +169,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.ClearProperties:
                         handler.ClearProperties();
                         break;
-                    case UiMenuItemEnum.Reuse:
+                    case UiMenuItemEnum.ReuseProperties:
                         handler.ReuseProperties();
                         break;
                     case UiMenuItemEnum.CsvAutoComplete:
@@ -178,13 +178,13 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.Properties:
                         handler.Properties();
                         break;
-                    case UiMenuItemEnum.SaveOut:
+                    case UiMenuItemEnum.SaveDocumentOut:
                         handler.SaveDocumentOut();
                         break;
-                    case UiMenuItemEnum.SaveOutXml:
+                    case UiMenuItemEnum.SaveDocumentOutWithXml:
                         handler.SaveDocumentOutWithXml();
                         break;
-                    case UiMenuItemEnum.Email:
+                    case UiMenuItemEnum.EmailDocument:
                         handler.EmailDocument();
                         break;
                     case UiMenuItemEnum.BulkEmail:
@@ -192,7 +192,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                         // ribbon button's drop-down item count.
                         handler.BulkEmail(optionalArgument, childCount);
                         break;
-                    case UiMenuItemEnum.Print:
+                    case UiMenuItemEnum.SendDocumentTo:
                         // Print sends the document to the target named by the control's Tag rather
                         // than printing directly. PrintDocument is the separate direct action.
                         handler.SendDocumentTo(optionalArgument);
@@ -209,16 +209,16 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.PasswordProtect:
                         handler.PasswordProtect();
                         break;
-                    case UiMenuItemEnum.DocumentHistory:
+                    case UiMenuItemEnum.History:
                         handler.History();
                         break;
-                    case UiMenuItemEnum.LoadDocument:
+                    case UiMenuItemEnum.NextObject:
                         handler.NextObject();
                         break;
-                    case UiMenuItemEnum.PrintAs:
+                    case UiMenuItemEnum.PreviousObject:
                         handler.PreviousObject();
                         break;
-                    case UiMenuItemEnum.CopyText:
+                    case UiMenuItemEnum.CopyObjectText:
                         handler.CopyObjectText();
                         break;
                     case UiMenuItemEnum.CopyId:
@@ -239,13 +239,13 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.AddDocumentsFromFolder:
                         handler.AddDocumentsFromFolder();
                         break;
-                    case UiMenuItemEnum.IncludeSubFolders:
+                    case UiMenuItemEnum.IncludeSubFoldersWhenAdding:
                         handler.IncludeSubFoldersWhenAdding();
                         break;
                     case UiMenuItemEnum.TakeUp:
                         handler.TakeUp();
                         break;
-                    case UiMenuItemEnum.UseLastLocation:
+                    case UiMenuItemEnum.UseLastLocationWhenAdding:
                         handler.UseLastLocationWhenAdding();
                         break;
                     case UiMenuItemEnum.AddToPublicDocuments:
@@ -266,10 +266,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.IndexLater:
                         handler.IndexLater();
                         break;
-                    case UiMenuItemEnum.LoadProperties:
+                    case UiMenuItemEnum.LoadPropertiesFromFile:
                         handler.LoadPropertiesFromFile();
                         break;
-                    case UiMenuItemEnum.EnableIRL:
+                    case UiMenuItemEnum.CopyIRLToClipboardAfterAddingDocument:
                         handler.CopyIRLToClipboardAfterAddingDocument();
                         break;
                     case UiMenuItemEnum.NewSearch:
@@ -286,7 +286,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.AddSavedSearch:
                         handler.AddSavedSearch();
                         break;
-                    case UiMenuItemEnum.ManageSavedSearch:
+                    case UiMenuItemEnum.SavedSearchManagement:
                         handler.SavedSearchManagement();
                         break;
                     case UiMenuItemEnum.FilterOutUnused:
@@ -316,36 +316,36 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.PreviewWindow:
                         handler.PreviewWindow();
                         break;
-                    case UiMenuItemEnum.DocumentProperties:
+                    case UiMenuItemEnum.DocumentPropertiesWindow:
                         handler.DocumentPropertiesWindow();
                         break;
                     case UiMenuItemEnum.UserDefinedPropertiesWindow:
                         handler.UserDefinedPropertiesWindow();
                         break;
-                    case UiMenuItemEnum.WorkFlowWindow:
+                    case UiMenuItemEnum.WorkflowPropertiesWindow:
                         handler.WorkflowPropertiesWindow();
                         break;
-                    case UiMenuItemEnum.AddDocs:
+                    case UiMenuItemEnum.AddDocsWindow:
                         handler.AddDocsWindow();
                         break;
-                    case UiMenuItemEnum.DocumentIcon:
+                    case UiMenuItemEnum.DocumentIconView:
                         // The Tag selects which icon view to apply. An empty string is passed when
                         // the control has no Tag.
                         handler.DocumentIconView(optionalArgument);
                         break;
-                    case UiMenuItemEnum.FolderTree:
+                    case UiMenuItemEnum.FolderTreeWindow:
                         handler.FolderTreeWindow();
                         break;
-                    case UiMenuItemEnum.Toolbar:
+                    case UiMenuItemEnum.ToolbarWindow:
                         handler.ToolbarWindow();
                         break;
-                    case UiMenuItemEnum.SpecialControls:
+                    case UiMenuItemEnum.SubPropertyWindow:
                         handler.SubPropertyWindow();
                         break;
-                    case UiMenuItemEnum.MultiDatabase:
+                    case UiMenuItemEnum.MultiDatabaseWindow:
                         handler.MultiDatabaseWindow();
                         break;
-                    case UiMenuItemEnum.Notes:
+                    case UiMenuItemEnum.NotesWindow:
                         handler.NotesWindow();
                         break;
                     case UiMenuItemEnum.ExportRecordVeo:
@@ -372,7 +372,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.SuperAdmin:
                         handler.SuperAdmin();
                         break;
-                    case UiMenuItemEnum.WorkflowConsole:
+                    case UiMenuItemEnum.Console:
                         handler.WorkflowConsole();
                         break;
                     case UiMenuItemEnum.Help:
@@ -390,7 +390,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.EmailSales:
                         handler.EmailSales();
                         break;
-                    case UiMenuItemEnum.Home:
+                    case UiMenuItemEnum.PelsaRioHome:
                         handler.PelsaRioHome();
                         break;
                     case UiMenuItemEnum.SupportTicketing:
@@ -411,10 +411,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.Exit:
                         handler.Exit();
                         break;
-                    case UiMenuItemEnum.StartAutoTakeUp:
+                    case UiMenuItemEnum.StartTakeUp:
                         handler.StartAutoTakeUp();
                         break;
-                    case UiMenuItemEnum.StopAutoTakeUp:
+                    case UiMenuItemEnum.StopTakeUp:
                         handler.StopAutoTakeUp();
                         break;
                     case UiMenuItemEnum.TakeUpSettings:
@@ -429,10 +429,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.SharedSavedViews:
                         handler.SharedSavedViews(optionalArgument);
                         break;
-                    case UiMenuItemEnum.ManageSavedViews:
+                    case UiMenuItemEnum.ViewManagement:
                         handler.ViewManagement();
                         break;
-                    case UiMenuItemEnum.Notifications:
+                    case UiMenuItemEnum.NotificationsWindow:
                         handler.Notifications();
                         break;
                     case UiMenuItemEnum.SaveView:

@@ -1135,7 +1135,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var manager = new BLSystemInformationManager(DesktopContext.CurrentSession);
             // The setting is saved to the database and also set on the live session. This way the
             // current session sees it without logging in again.
-            manager.Save_System_Information(EnumSystemInformationKey.Relational_Proptypes_Enabled, true.ToString());
+            manager.Save_System_Information(EnumSystemInformationKey.IsRelationalIndexesAdminEnabled, true.ToString());
             DesktopContextBase.CurrentSession.IsRelationalPropTypesEnabled = true;
         }
 

@@ -676,7 +676,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                     emailBlackListString = emailBlackListString + Domain.Context.SessionBase.Delimiter + item;
             DesktopContextBase.CurrentSession.UserProfileSettings.Email_Metadata_Ignore_List = emailBlackListString;
 
-            SystemInfo fileDescSysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.FileDescForProperties);
+            SystemInfo fileDescSysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.Display_Name_Type_List);
             if (fileDescSysInfo != null)
             {
                 // The file-description types are re-read from the cache and stored in the session,

@@ -294,7 +294,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             // default immediately.
             DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml = null;
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_ON_XML, null);
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOnSavedSearchXml, null);
             return;
         }
 
@@ -312,7 +312,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             // uses it without reloading.
             DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml = search.SearchDataXmlText;
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_ON_XML, search.SearchDataXmlText);
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOnSavedSearchXml, search.SearchDataXmlText);
             return;
         }
 
@@ -320,7 +320,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
         {
             DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml = null;
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_OFF_XML, null);
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOffSavedSearchXml, null);
             return;
         }
 
@@ -335,7 +335,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             Search search = ss.GetSearchBySearchId(searchId);
             DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml = search.SearchDataXmlText;
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_OFF_XML, search.SearchDataXmlText);
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOffSavedSearchXml, search.SearchDataXmlText);
             return;
         }
 
@@ -359,7 +359,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             ucJoinPropTypeView1.InitalizeControl();
             // Convert.ToBoolean accepts "True"/"False" in any case and treats null as false. Any
             // other text throws. Save_All writes bool.ToString(), which fits this rule.
-            var isRelationalEnabled = Convert.ToBoolean(DesktopContextBase.CurrentSession.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IS_RELATIONAL_INDEXES_TABLE_FEATURE_ENABLED).Information_Value);
+            var isRelationalEnabled = Convert.ToBoolean(DesktopContextBase.CurrentSession.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsRelationalIndexesAdminEnabled).Information_Value);
             // The first view covers Primary types and the second covers Workflow types, matching
             // the "User-Defined" and "Workflow" tabs.
             ucRelationalView1.InitalizeControl(isRelationalEnabled, PropType.EnumPropertyCategory.Primary);
@@ -398,7 +398,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             ucRelationalView1.RefreshRelationalTab();
             ucRelationalView2.RefreshRelationalTab();
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-            SystemInfo sysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IS_RELATIONAL_INDEXES_TABLE_FEATURE_ENABLED);
+            SystemInfo sysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsRelationalIndexesAdminEnabled);
             // The checkbox is overwritten with the stored value, and both relational views are
             // then aligned with it.
             chkRelationalIndexesEnabled.Checked = Convert.ToBoolean(sysInfo.Information_Value);
@@ -416,17 +416,17 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             // Only the tooltip falls back to a default when its key is unset. The captions and
             // type ids fall back to empty text.
             txtIndexViewFilterTooltip.Text = DesktopContextBase.CurrentDbConn.SqlDataCache.
-                GetSystemInformationByKey(EnumSystemInformationKey.INDEX_VIEW_TOOLTIP, SettingsManager.DefaultIndexViewFilterTooltip);
+                GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterTooltip, SettingsManager.DefaultIndexViewFilterTooltip);
 
             txtIndexViewFilterOnCaption.Text = DesktopContextBase.CurrentDbConn.SqlDataCache.
-                GetSystemInformationByKey(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABCAPTION_ON, string.Empty);
+                GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterOnCaption, string.Empty);
 
             txtIndexViewFilterOnTypeIds.Text = DesktopContextBase.CurrentDbConn.SqlDataCache.
-                GetSystemInformationByKey(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_ON_XML_PROPTYPE_IDS, string.Empty);
+                GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterOnTypeIds, string.Empty);
 
 
             txtIndexViewFilterOffCaption.Text = DesktopContextBase.CurrentDbConn.SqlDataCache.
-                GetSystemInformationByKey(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABCAPTIION_OFF, string.Empty);
+                GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterOffCaption, string.Empty);
         }
 
         #endregion
@@ -450,7 +450,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
             ucSuperBeta1.SaveControl();
 
-            blSysManager.Save_System_Information(EnumSystemInformationKey.IS_RELATIONAL_INDEXES_TABLE_FEATURE_ENABLED, chkRelationalIndexesEnabled.Checked.ToString());
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IsRelationalIndexesAdminEnabled, chkRelationalIndexesEnabled.Checked.ToString());
             // The session flag is set alongside the stored value, so the change applies without a
             // new session.
             DesktopContextBase.CurrentSession.IsRelationalPropTypesEnabled = chkRelationalIndexesEnabled.Checked;
@@ -458,10 +458,10 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             ucRelationalView1.SaveAll();
             ucRelationalView2.SaveAll();
 
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_TOOLTIP, txtIndexViewFilterTooltip.Text.ToString());
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABCAPTIION_OFF, txtIndexViewFilterOffCaption.Text.ToString());
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABCAPTION_ON, txtIndexViewFilterOnCaption.Text.ToString());
-            blSysManager.Save_System_Information(EnumSystemInformationKey.INDEX_VIEW_SEARCH_TABWINDOW_ON_XML_PROPTYPE_IDS, txtIndexViewFilterOnTypeIds.Text.ToString());
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterTooltip, txtIndexViewFilterTooltip.Text.ToString());
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOffCaption, txtIndexViewFilterOffCaption.Text.ToString());
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOnCaption, txtIndexViewFilterOnCaption.Text.ToString());
+            blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOnTypeIds, txtIndexViewFilterOnTypeIds.Text.ToString());
 
             // The running session gets the new captions and type ids directly. The tooltip is only
             // stored here.

@@ -45,7 +45,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
         {
             BLSystemInformationManager manager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
 
-            string s = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsVersCompliant, bool.FalseString);   
+            string s = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.VersCompliant, bool.FalseString);   
             // bool.Parse accepts only "True" or "False" in any case, with surrounding spaces
             // allowed. A missing key yields the default "False", and any other stored text throws
             // FormatException.
@@ -168,11 +168,11 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                 UserManagementManager.ChangeProfileSettingForAllUsers(UserProfile.Setting_Enum.IsUseLogForFileMovement.ToString(), "true");
 
                 // second option
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsChangeDetailsMustBeLoggedWhenCheckingOutDocument);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.ChangeDetailsMustBeLoggedWhenCheckingOutDocument);
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsChangeDetailsMustBeLoggedWhenCheckingOutDocument;
+                    systemInfo.Information_Key = EnumSystemInformationKey.ChangeDetailsMustBeLoggedWhenCheckingOutDocument;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
@@ -181,11 +181,11 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                 DesktopContextBase.CurrentSession.IsChangeDetailsMustBeLoggedWhenCheckingOutDocument = true;
 
                 // third option
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsChangeDetailsMustBeLoggedWhenDeletingDocument);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.ChangeDetailsMustBeLoggedWhenDeletingDocument);
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsChangeDetailsMustBeLoggedWhenDeletingDocument;
+                    systemInfo.Information_Key = EnumSystemInformationKey.ChangeDetailsMustBeLoggedWhenDeletingDocument;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
@@ -203,44 +203,44 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                 DesktopContextBase.CurrentSession.IsIndexValueLoggingOn = true;
 
                 // fifth option
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsAddHistoryForDocumentContentAccessed);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.AddHistoryForDocumentContentAccessed);
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsAddHistoryForDocumentContentAccessed;
+                    systemInfo.Information_Key = EnumSystemInformationKey.AddHistoryForDocumentContentAccessed;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
                 DesktopContextBase.CurrentSession.IsAddHistoryForDocumentContentAccessed = true;
 
                 // sixth option
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsAddHistoryForDocumentIndexesAccessed);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.AddHistoryForDocumentIndexesAccessed);
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsAddHistoryForDocumentIndexesAccessed;
+                    systemInfo.Information_Key = EnumSystemInformationKey.AddHistoryForDocumentIndexesAccessed;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
                 DesktopContextBase.CurrentSession.IsAddHistoryForDocumentIndexesAccessed = true;
 
                 // seventh option
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsAddHistoryForSaveFileOut);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.AddHistoryForSaveFileOut);
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsAddHistoryForSaveFileOut;
+                    systemInfo.Information_Key = EnumSystemInformationKey.AddHistoryForSaveFileOut;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
                 DesktopContextBase.CurrentSession.IsAddHistoryForSaveFileOut = true;
                 
                 // finally
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsVersCompliant);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.VersCompliant);
                 if (systemInfo == null)
                 {   
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsVersCompliant;
+                    systemInfo.Information_Key = EnumSystemInformationKey.VersCompliant;
                 }
                 systemInfo.Information_Value = bool.TrueString;
                 manager.Save_System_Information(systemInfo);
@@ -248,12 +248,12 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             }
             else
             {
-                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsVersCompliant);
+                systemInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.VersCompliant);
 
                 if (systemInfo == null)
                 {
                     systemInfo = new SystemInfo(DesktopContextBase.CurrentSession);
-                    systemInfo.Information_Key = EnumSystemInformationKey.IsVersCompliant;
+                    systemInfo.Information_Key = EnumSystemInformationKey.VersCompliant;
                 }
                 systemInfo.Information_Value = bool.FalseString;
                 manager.Save_System_Information(systemInfo);

@@ -804,7 +804,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
         var systemInformationManager = new BLSystemInformationManager(tempSession);
         // A missing setting defaults to "False", so accounts are created automatically only when
         // the setting is explicitly enabled.
-        var createUserAutomatically = Convert.ToBoolean(systemInformationManager.Read_System_Information_ByKey_FromDb(EnumSystemInformationKey.Create_User_From_Active_Directory, false.ToString()));
+        var createUserAutomatically = Convert.ToBoolean(systemInformationManager.Read_System_Information_ByKey_FromDb(EnumSystemInformationKey.ActiveDirectoryAllowUsersToCreateNewAccounts, false.ToString()));
         if (createUserAutomatically)
         {
           // Even when creation is enabled, the user must confirm before an account is created.

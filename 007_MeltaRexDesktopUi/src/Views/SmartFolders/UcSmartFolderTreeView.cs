@@ -630,7 +630,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
         {
             if (!DesignMode)
             {
-                toolStripMenuItemFilter.ToolTipText = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilter_TooltipText, SettingsManager.DefaultIndexViewFilterTooltip);
+                toolStripMenuItemFilter.ToolTipText = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterTooltip, SettingsManager.DefaultIndexViewFilterTooltip);
                 ChangeSuperAdminVisibility();
 
                 var isSnapped = Convert.ToBoolean(DesktopContextBase.UserProfile.UserProfileSettings.IsSmartFoldersMenuCollapsed);

@@ -103,7 +103,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
         /// </summary>
         private void checkReindexDate()
         {
-            SystemInfo reindexDateSysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.lastReindexIndexDatabase);
+            SystemInfo reindexDateSysInfo = DesktopContextBase.CurrentDbConn.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.LastReIndexDate);
 
             // With no stored date there is no prompt at all.
             if (reindexDateSysInfo == null)

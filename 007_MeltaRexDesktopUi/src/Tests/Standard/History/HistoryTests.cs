@@ -40,7 +40,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.History
             var manager = new BLSystemInformationManager(Context.DesktopContextBase.CurrentSession);
             // History for save-file-out is switched on in two places: the stored system setting
             // and the current session flag. Both are set before the save runs.
-            manager.Save_System_Information(EnumSystemInformationKey.IsAddHistoryForSaveFileOutOn, true.ToString());
+            manager.Save_System_Information(EnumSystemInformationKey.AddHistoryForSaveFileOut, true.ToString());
             Context.DesktopContextBase.CurrentSession.IsAddHistoryForSaveFileOut = true;
             // now insert do and test
             BLDocumentManager manDoc = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
@@ -105,7 +105,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.History
             var manager = new BLSystemInformationManager(Context.DesktopContextBase.CurrentSession);
             // The stored key and the session property have different names, but both control
             // history for document content access.
-            manager.Save_System_Information(EnumSystemInformationKey.IsAddHistoryForContentAccessedOn, true.ToString());
+            manager.Save_System_Information(EnumSystemInformationKey.AddHistoryForDocumentContentAccessed, true.ToString());
             Context.DesktopContextBase.CurrentSession.IsAddHistoryForDocumentContentAccessed = true;
             // now insert do and test
             BLDocumentManager manDoc = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);

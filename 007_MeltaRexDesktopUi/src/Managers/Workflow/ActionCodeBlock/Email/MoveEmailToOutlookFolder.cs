@@ -20,7 +20,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Email
         {
             // Logged before the compatibility check, so every trigger is logged, even ones this
             // action ignores.
-            trigger._session.UiController.Log(String.Format("Action MoveEmailToOutlookFolder - processing"), ConsoleTypeEnum.Info);
+            trigger._session.UiController.Log(String.Format("Action MoveEmailToOutlookFolder - processing"), ConsoleTypeEnum.Information);
             
             if (!CheckTriggersAreCompatible(trigger))
                 return null;
@@ -29,7 +29,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Email
             // stops the workflow.
             if (folderName == null)
                 throw new WorkflowException("folderName does not exist");
-            trigger._session.UiController.Log(String.Format("Action MoveEmailToOutlookFolder - moving email to folder {0}", folderName.Value), ConsoleTypeEnum.Info);
+            trigger._session.UiController.Log(String.Format("Action MoveEmailToOutlookFolder - moving email to folder {0}", folderName.Value), ConsoleTypeEnum.Information);
             if (trigger is MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers.OnEmailRecieved)
             {
                 var triggerClass = trigger as MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers.OnEmailRecieved;

@@ -42,7 +42,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         /// </summary>
         public override object RunCodeBlock(TriggerClass trigger)
         {
-            DesktopContextBase.CurrentSession.UiController.Log("***Start workflow action: " + Name, ConsoleTypeEnum.debug);
+            DesktopContextBase.CurrentSession.UiController.Log("***Start workflow action: " + Name, ConsoleTypeEnum.Debug);
             if (!CheckTriggersAreCompatible(trigger)) return null;
             if (ActionOptionList.Count == 0)
                 throw new WorkflowException("Missing workflow action options");

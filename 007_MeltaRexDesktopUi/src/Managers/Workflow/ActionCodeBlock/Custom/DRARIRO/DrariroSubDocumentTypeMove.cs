@@ -74,7 +74,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO
                 {
                    
                     if (loader != null) loader.Step(id.toString());
-                    DesktopContextBase.CurrentSession.UiController.Log(id.toString(), ConsoleTypeEnum.Info);
+                    DesktopContextBase.CurrentSession.UiController.Log(id.toString(), ConsoleTypeEnum.Information);
                     var docInfo = boards.Read_Document_Info_ByID(id, null);
                     // Documents already typed ASIC are skipped, which keeps a second run from
                     // moving ASIC into the sub type.
