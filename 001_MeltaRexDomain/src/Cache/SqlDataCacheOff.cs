@@ -131,21 +131,21 @@ namespace MeltaRex.Domain.Cache
                    null, true, null, _session.User_Profile);
         }
 
-        public Workflow GetWorkflowById(short workflowId)
+        public NetTiers.Entities.Workflow GetWorkflowById(short workflowId)
         {
             // The workflow methods read the watcher's list directly. They need StartCache to have
             // run, and LoadWorkflows to have filled the list, or they see no data.
             return this._tableWatcher._cacheWorkflow._workflows.Find(val => val.WorkflowId == workflowId);
         }
 
-        public List<Workflow> GetWorkflows()
+        public List<NetTiers.Entities.Workflow> GetWorkflows()
         {
             // Returns the watcher's own list, not a copy, so a caller that changes it changes what
             // every later lookup sees.
             return this._tableWatcher._cacheWorkflow._workflows;
         }
 
-        public List<Workflow> GetWorkflowsByTriggerEnumId(short triggerId)
+        public List<NetTiers.Entities.Workflow> GetWorkflowsByTriggerEnumId(short triggerId)
         {
             // Both sides are compared as text so a nullable trigger id of any numeric type can
             // match the short. A null TriggerEnumId gives null, which never equals the text of

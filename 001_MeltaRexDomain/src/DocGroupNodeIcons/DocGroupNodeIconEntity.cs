@@ -64,7 +64,7 @@ namespace MeltaRex.Domain.DocGroupNodeIcons
 		/// A new Bitmap is built on every read; null or empty data gives no icon, and the caller
 		/// owns the returned image.
 		/// </summary>
-		public Image Node_Icon_Data
+		public System.Drawing.Image Node_Icon_Data
 		{
             get
             {

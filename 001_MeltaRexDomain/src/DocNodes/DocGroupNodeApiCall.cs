@@ -19,6 +19,13 @@ namespace MeltaRex.Domain.DocNodes
             _session = session;
         }
 
+        /// <summary>
+        /// Empty, as in DocGroupTreeApi; the work is done through ReadParentNode and Read_Child_Node_List.
+        /// </summary>
+        public void Execute()
+        {
+        }
+
 
         /// <summary>
         /// userId is not used; no access check is made against the parent.

@@ -115,6 +115,22 @@ namespace MeltaRex.Domain.Licensing
         {
             return true;
         }
+
+        /// <summary>
+        /// Users are not registered against seats here: a seat is taken at login.
+        /// </summary>
+        public bool TryRegisterUserWithLicense(string user1)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// The users who hold a license slot now.
+        /// </summary>
+        public System.Collections.Generic.List<int> GetLicensedUserIds()
+        {
+            return GetLicenseSlots().Where(val => val.UserId.HasValue).Select(val => (int)val.UserId.Value).ToList();
+        }
         public int GetLicenseSlotCount()
         {
             return GetLicenseSlots().Count;

@@ -12,6 +12,7 @@ using MeltaRex.DataInterface.Helpers;
 
 namespace MeltaRex.Domain.Managers
 {
+    using SystemInfo = MeltaRex.Domain.SystemInfo.SystemInfo;
     /// <summary>
     /// Reads, saves and deletes system information through one data manager, and builds or tests
     /// database connection strings.

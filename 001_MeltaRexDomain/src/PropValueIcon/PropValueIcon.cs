@@ -58,7 +58,7 @@ namespace MeltaRex.Domain.PropValueIcon
         /// Builds a new Bitmap on every read, so callers own the image and should dispose it. A
         /// null or empty icon gives null.
         /// </summary>
-        public Image Value_Icon_Data
+        public System.Drawing.Image Value_Icon_Data
         {
             get
             {

@@ -5,6 +5,7 @@ using System.Text;
 using System.Xml;
 
 using ZendaRex.Helper.Enums;
+using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DbConnections;
 
 namespace MeltaRex.Domain.SystemInfo

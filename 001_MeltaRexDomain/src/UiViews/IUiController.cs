@@ -34,7 +34,7 @@ namespace MeltaRex.Domain.UiViews
 
         string OpenFormChangeDetailsHistory();
 
-        bool CheckSequenceOnDocument(Sequence sequence);
+        bool CheckSequenceOnDocument(NetTiers.Entities.Sequence sequence);
 
         void OpenMainPreview();
 

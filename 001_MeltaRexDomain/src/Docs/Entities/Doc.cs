@@ -2168,12 +2168,12 @@ namespace MeltaRex.Domain.Docs.Entities
             _propValueAndTypes.RemoveAll(val => val == null);
         }
 
-        internal Image Create_Thumbnail(string filename, int width, int height)
+        internal System.Drawing.Image Create_Thumbnail(string filename, int width, int height)
         {
             return CreateThumbnail(filename, width, height);
         }
 
-        internal Image CreateThumbnail(string filename, int width, int height)
+        internal System.Drawing.Image CreateThumbnail(string filename, int width, int height)
         {
             Image thumbImage;
 

@@ -17,5 +17,13 @@ namespace MeltaRex.Domain.Workflow.Engine {
 
         public WorkflowActionEnumList WorkflowActionEnumData { get; set; }
         public List<ActionOptionClass> ActionOptionList { get; set; }
+
+        /// <summary>
+        /// Runs the action for the trigger and returns its result; an action with no code of its own does nothing.
+        /// </summary>
+        public virtual object RunCodeBlock(TriggerClass trigger)
+        {
+            return null;
+        }
     }
 }

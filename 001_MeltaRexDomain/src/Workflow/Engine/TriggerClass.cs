@@ -36,6 +36,14 @@ namespace MeltaRex.Domain.Workflow.Engine {
         public List<TriggerOptionClass> TriggerOptionList { get; set; }
 
         /// <summary>
+        /// Applies the trigger's options and tells whether the workflow may run; a trigger with no checks of its own lets it run.
+        /// </summary>
+        public virtual bool ProcessOptionsAndCheckRequiredAreTrue()
+        {
+            return true;
+        }
+
+        /// <summary>
         /// Returns the workflows linked to this trigger that are enabled and that the current user
         /// may run. Disabled or inaccessible workflows are silently left out.
         /// </summary>
