@@ -27,7 +27,6 @@ using MeltaRex.Domain.Exceptions;
 using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Office;
-using MeltaRex.Domain.Office.Emails;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;
@@ -2169,12 +2168,12 @@ namespace MeltaRex.Domain.Docs.Entities
             _propValueAndTypes.RemoveAll(val => val == null);
         }
 
-        internal Image Create_Thumbnail(string filename, int width, int height)
+        internal System.Drawing.Image Create_Thumbnail(string filename, int width, int height)
         {
             return CreateThumbnail(filename, width, height);
         }
 
-        internal Image CreateThumbnail(string filename, int width, int height)
+        internal System.Drawing.Image CreateThumbnail(string filename, int width, int height)
         {
             Image thumbImage;
 
