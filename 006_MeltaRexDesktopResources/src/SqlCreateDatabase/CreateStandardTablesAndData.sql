@@ -1096,3 +1096,1207 @@ SELECT [Property_Type_ID], 3, 0, 3, 1, 1 FROM [Document].[Document_Property_Type
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Property_Type_ID], 3, @AdminID, 2, 157, 157 FROM [Document].[Document_Property_Type]
 GO
+-- ===================================================================================
+-- Procedures of the data access layer (004 DAManager), each written from its caller: the
+-- parameters it passes and the columns it reads.
+-- Security: a row of Operation.Security_Access gives an entity (0 owner, 1 user, 2 group,
+-- 3 everyone) the bits of Bit_Access_Mask on an object (0 folder, 1 document, 2 search,
+-- 3 property type, 4 property value, 5 workflow, 6 menu item). The callers pass the bit to check
+-- as a mask (@CheckBit, e.g. 1 for view). An insert both selects and returns the new id.
+-- ===================================================================================
+CREATE FUNCTION [DataAccess].[IO_Fn_Security_Select_User_Entities] (@UserID int)
+RETURNS TABLE
+AS
+RETURN
+    SELECT CAST(1 AS tinyint) AS [Entity_Type], @UserID AS [Entity_ID]
+    UNION ALL SELECT CAST(0 AS tinyint), @UserID
+    UNION ALL SELECT CAST(3 AS tinyint), 0
+    UNION ALL SELECT CAST(2 AS tinyint), CAST(ugr.[Group_ID] AS int)
+    FROM [Operation].[User_Group_Record] ugr
+    JOIN [Operation].[User_Group] ug ON ug.[Group_ID] = ugr.[Group_ID]
+    WHERE ugr.[User_ID] = @UserID AND ISNULL(ug.[Group_Active], 1) = 1
+GO
+-- The documents a user may reach with @CheckBit, through the document's own permissions or
+-- those of a folder holding it; @IsActive picks active (1) or deleted (0) documents.
+CREATE FUNCTION [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck] (@UserID int, @CheckBit bigint, @IsActive int)
+RETURNS TABLE
+AS
+RETURN
+    SELECT di.[Document_ID]
+    FROM [Document].[Document_Info] di
+    WHERE di.[Document_Active] = @IsActive
+      AND (EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
+                   JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
+                   WHERE sa.[Object_Type] = 1 AND sa.[Object_ID] = di.[Document_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0)
+        OR EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node_Document_Record] r
+                   JOIN [Operation].[Security_Access] sa ON sa.[Object_Type] = 0 AND sa.[Object_ID] = r.[Node_ID]
+                   JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
+                   WHERE r.[Document_ID] = di.[Document_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0))
+GO
+-- The folders a user may reach with @CheckBit.
+CREATE FUNCTION [DataAccess].[IO_Fn_Security_Select_My_Access_Node] (@UserID int, @CheckBit bigint)
+RETURNS TABLE
+AS
+RETURN
+    SELECT n.[Node_ID]
+    FROM [Operation].[Document_Group_Node] n
+    WHERE EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
+                  JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
+                  WHERE sa.[Object_Type] = 0 AND sa.[Object_ID] = n.[Node_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0)
+GO
+-- ---------------------------------------------------------------- server and database
+CREATE PROCEDURE [DataAccess].[IO_ReadDatabaseVersion]
+AS
+    SELECT CAST(SERVERPROPERTY('ProductVersion') AS nvarchar(128))
+GO
+CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_Installed]
+AS
+    SELECT CAST(ISNULL(FULLTEXTSERVICEPROPERTY('IsFullTextInstalled'), 0) AS bit)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_InstalledWithData]
+AS
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM sys.fulltext_indexes) THEN 1 ELSE 0 END AS bit)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_DB_Version_Latest]
+AS
+    SELECT TOP 1 RTRIM([Version_Name]) AS [Version_Name] FROM [Operation].[DB_Version] ORDER BY [Version_ID] DESC
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_DB_Version] @VersionName nchar(10)
+AS
+    INSERT INTO [Operation].[DB_Version] ([Version_Name]) VALUES (@VersionName)
+GO
+-- ---------------------------------------------------------------- system information
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Information] @InformationKey nvarchar(200)
+AS
+    SELECT [Information_Key], [Information_Value] FROM [Operation].[System_Information] WHERE [Information_Key] = @InformationKey
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Information_List]
+AS
+    SELECT [Information_Key], [Information_Value] FROM [Operation].[System_Information]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_System_Information] @InformationKey nvarchar(200), @InformationValue nvarchar(2000)
+AS
+    UPDATE [Operation].[System_Information] SET [Information_Value] = @InformationValue WHERE [Information_Key] = @InformationKey
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (@InformationKey, @InformationValue)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_System_Information] @InformationKey nvarchar(200)
+AS
+    DELETE FROM [Operation].[System_Information] WHERE [Information_Key] = @InformationKey
+GO
+-- ---------------------------------------------------------------- users
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Info_ByID] @UserID smallint
+AS
+    SELECT [User_ID], [User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB],
+           [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt]
+    FROM [Operation].[User_Info] WHERE [User_ID] = @UserID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Info_ByLogin] @UserLoginName nvarchar(255)
+AS
+    SELECT [User_ID], [User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB],
+           [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt]
+    FROM [Operation].[User_Info] WHERE [User_Login_Name] = @UserLoginName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Info_ByEmailAddress] @EmailAddress nvarchar(255)
+AS
+    SELECT [User_ID], [User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB],
+           [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt]
+    FROM [Operation].[User_Info] WHERE [EmailAddress] = @EmailAddress
+GO
+-- @ActiveEnum: 1 active, 0 not active, 2 all (IsActive_Enum).
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Info_List] @ActiveEnum int
+AS
+    SELECT [User_ID], [User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB],
+           [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt]
+    FROM [Operation].[User_Info]
+    WHERE (@ActiveEnum = 1 AND [User_Active] = 1) OR (@ActiveEnum = 0 AND [User_Active] = 0) OR @ActiveEnum NOT IN (0, 1)
+    ORDER BY [User_Login_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Info_List_ByGroupID] @GroupID smallint, @ActiveEnum int
+AS
+    SELECT u.[User_ID], u.[User_Login_Name], u.[User_Password], u.[First_Name], u.[Middle_Name], u.[Last_Name], u.[Display_Name], u.[Title], u.[Gender], u.[DOB],
+           u.[User_Active], u.[Login_Time], u.[Is_Password_Encrypted], u.[EmailAddress], u.[ActiveDirectoryLogonName], u.[Salt]
+    FROM [Operation].[User_Info] u
+    JOIN [Operation].[User_Group_Record] ugr ON ugr.[User_ID] = u.[User_ID]
+    WHERE ugr.[Group_ID] = @GroupID
+      AND ((@ActiveEnum = 1 AND u.[User_Active] = 1) OR (@ActiveEnum = 0 AND u.[User_Active] = 0) OR @ActiveEnum NOT IN (0, 1))
+    ORDER BY u.[User_Login_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_User_Info]
+    @UserLoginName nvarchar(255), @UserPassword nvarchar(600), @FirstName nvarchar(255), @MiddleName nvarchar(255), @LastName nvarchar(255),
+    @EmailAddress nvarchar(255), @DisplayName nvarchar(500), @ActiveDirectoryLogonName nvarchar(500), @Title nvarchar(255), @Gender nvarchar(50),
+    @DOB datetime, @UserActive bit, @IsPasswordEncrypted bit
+AS
+    INSERT INTO [Operation].[User_Info] ([User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB],
+        [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName])
+    VALUES (@UserLoginName, @UserPassword, @FirstName, @MiddleName, @LastName, @DisplayName, @Title, @Gender, @DOB,
+        @UserActive, NULL, @IsPasswordEncrypted, @EmailAddress, @ActiveDirectoryLogonName)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_Info]
+    @UserID smallint, @UserLoginName nvarchar(255), @UserPassword nvarchar(600), @FirstName nvarchar(255), @MiddleName nvarchar(255), @LastName nvarchar(255),
+    @EmailAddress nvarchar(255), @DisplayName nvarchar(500), @ActiveDirectoryLogonName nvarchar(500), @Title nvarchar(255), @Gender nvarchar(50),
+    @DOB datetime, @UserActive bit, @LoginTime datetime, @IsPasswordEncrypted bit
+AS
+    UPDATE [Operation].[User_Info]
+    SET [User_Login_Name] = @UserLoginName, [User_Password] = @UserPassword, [First_Name] = @FirstName, [Middle_Name] = @MiddleName,
+        [Last_Name] = @LastName, [Display_Name] = @DisplayName, [Title] = @Title, [Gender] = @Gender, [DOB] = @DOB, [User_Active] = @UserActive,
+        [Login_Time] = @LoginTime, [Is_Password_Encrypted] = @IsPasswordEncrypted, [EmailAddress] = @EmailAddress,
+        [ActiveDirectoryLogonName] = @ActiveDirectoryLogonName
+    WHERE [User_ID] = @UserID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Profile_ByUserID] @UserID smallint
+AS
+    SELECT [User_ID], [User_Profile_XML_Text], [User_Settings_XML], [User_UI_Form_XML_Text], [User_UI_Search_Header_XML_Text], [UserUiMenuLayoutXmlText],
+           [User_Additional_TakeUp_Folders_XML_Text], [User_UI_Document_View_Header_XML_Text]
+    FROM [Operation].[User_Profile] WHERE [User_ID] = @UserID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_User_Profile]
+    @UserID smallint, @UserProfileXMLText varchar(max), @UserSettingsXML varchar(max), @UserUIFormXMLText varchar(max), @UserUISearchHeaderXMLText varchar(max),
+    @UserUiMenuLayoutXmlText varchar(max), @UserAdditionalTakeUpFoldersXMLText varchar(max), @UserUIDocumentViewHeaderXMLText varchar(max)
+AS
+    UPDATE [Operation].[User_Profile]
+    SET [User_Profile_XML_Text] = @UserProfileXMLText, [User_Settings_XML] = @UserSettingsXML, [User_UI_Form_XML_Text] = @UserUIFormXMLText,
+        [User_UI_Search_Header_XML_Text] = @UserUISearchHeaderXMLText, [UserUiMenuLayoutXmlText] = @UserUiMenuLayoutXmlText,
+        [User_Additional_TakeUp_Folders_XML_Text] = @UserAdditionalTakeUpFoldersXMLText, [User_UI_Document_View_Header_XML_Text] = @UserUIDocumentViewHeaderXMLText
+    WHERE [User_ID] = @UserID
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[User_Profile] ([User_ID], [User_Profile_XML_Text], [User_Settings_XML], [User_UI_Form_XML_Text], [User_UI_Search_Header_XML_Text],
+            [UserUiMenuLayoutXmlText], [User_Additional_TakeUp_Folders_XML_Text], [User_UI_Document_View_Header_XML_Text])
+        VALUES (@UserID, @UserProfileXMLText, @UserSettingsXML, @UserUIFormXMLText, @UserUISearchHeaderXMLText, @UserUiMenuLayoutXmlText,
+            @UserAdditionalTakeUpFoldersXMLText, @UserUIDocumentViewHeaderXMLText)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_User_Profile] @UserID smallint
+AS
+    DELETE FROM [Operation].[User_Profile] WHERE [User_ID] = @UserID
+GO
+-- ---------------------------------------------------------------- groups
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_ByID] @GroupID smallint
+AS
+    SELECT [Group_ID], [Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active] FROM [Operation].[User_Group] WHERE [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_BySystemName] @GroupSystemName nvarchar(255)
+AS
+    SELECT [Group_ID], [Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active] FROM [Operation].[User_Group] WHERE [Group_System_Name] = @GroupSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_List] @ActiveEnum int
+AS
+    SELECT [Group_ID], [Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active] FROM [Operation].[User_Group]
+    WHERE (@ActiveEnum = 1 AND ISNULL([Group_Active], 1) = 1) OR (@ActiveEnum = 0 AND [Group_Active] = 0) OR @ActiveEnum NOT IN (0, 1)
+    ORDER BY [Group_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_List_ByUserID] @UserID smallint, @ActiveEnum int
+AS
+    SELECT ug.[Group_ID], ug.[Group_System_Name], ug.[Group_Display_Name], ug.[Group_Description], ug.[Group_Active]
+    FROM [Operation].[User_Group] ug
+    JOIN [Operation].[User_Group_Record] ugr ON ugr.[Group_ID] = ug.[Group_ID]
+    WHERE ugr.[User_ID] = @UserID
+      AND ((@ActiveEnum = 1 AND ISNULL(ug.[Group_Active], 1) = 1) OR (@ActiveEnum = 0 AND ug.[Group_Active] = 0) OR @ActiveEnum NOT IN (0, 1))
+    ORDER BY ug.[Group_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_User_Group] @GroupSystemName nvarchar(255), @GroupDisplayName nvarchar(255), @GroupDescription nvarchar(400), @GroupActive bit
+AS
+    INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active])
+    VALUES (@GroupSystemName, @GroupDisplayName, @GroupDescription, @GroupActive)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_Group] @GroupID smallint, @GroupSystemName nvarchar(255), @GroupDisplayName nvarchar(255), @GroupDescription nvarchar(400), @GroupActive bit
+AS
+    UPDATE [Operation].[User_Group]
+    SET [Group_System_Name] = @GroupSystemName, [Group_Display_Name] = @GroupDisplayName, [Group_Description] = @GroupDescription, [Group_Active] = @GroupActive
+    WHERE [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_User_Group] @GroupID smallint
+AS
+    DELETE FROM [Operation].[User_Group_Record] WHERE [Group_ID] = @GroupID
+    DELETE FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
+    DELETE FROM [Operation].[Security_Access] WHERE [Entity_Type] = 2 AND [Entity_ID] = @GroupID
+    DELETE FROM [Operation].[User_Group] WHERE [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_User_Group_Record] @UserID smallint, @GroupID smallint, @DateStart datetime, @DateEnd datetime
+AS
+    INSERT INTO [Operation].[User_Group_Record] ([User_ID], [Group_ID], [Date_Start], [Date_End]) VALUES (@UserID, @GroupID, @DateStart, @DateEnd)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_Group_Record] @UserID smallint, @GroupID smallint, @DateStart datetime, @DateEnd datetime
+AS
+    UPDATE [Operation].[User_Group_Record] SET [Date_Start] = @DateStart, [Date_End] = @DateEnd WHERE [User_ID] = @UserID AND [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_User_Group_Record] @UserID smallint, @GroupID smallint
+AS
+    DELETE FROM [Operation].[User_Group_Record] WHERE [User_ID] = @UserID AND [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_Profile_ByGroupID] @GroupID smallint
+AS
+    SELECT [Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File] FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_User_Group_Profile] @GroupID smallint, @GroupProfileXMLText nvarchar(1000), @GroupUIConfigFile varbinary(max)
+AS
+    UPDATE [Operation].[User_Group_Profile] SET [Group_Profile_XML_Text] = @GroupProfileXMLText, [Group_UI_Config_File] = @GroupUIConfigFile WHERE [Group_ID] = @GroupID
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[User_Group_Profile] ([Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File]) VALUES (@GroupID, @GroupProfileXMLText, @GroupUIConfigFile)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_User_Group_Profile] @GroupID smallint
+AS
+    DELETE FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
+GO
+-- ---------------------------------------------------------------- trees and folders
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Tree] @TreeID tinyint
+AS
+    SELECT [Tree_ID], [Tree_System_Name], [Tree_Display_Name] FROM [Operation].[Document_Group_Tree]
+    WHERE @TreeID IS NULL OR [Tree_ID] = @TreeID ORDER BY [Tree_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Tree_BySystemName] @TreeSystemName nvarchar(255)
+AS
+    SELECT [Tree_ID], [Tree_System_Name], [Tree_Display_Name] FROM [Operation].[Document_Group_Tree] WHERE [Tree_System_Name] = @TreeSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Tree] @TreeSystemName nvarchar(255), @TreeDisplayName nvarchar(255)
+AS
+    INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (@TreeSystemName, @TreeDisplayName)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Group_Tree] @TreeSystemName nvarchar(255), @TreeDisplayName nvarchar(255), @TreeID tinyint
+AS
+    UPDATE [Operation].[Document_Group_Tree] SET [Tree_System_Name] = @TreeSystemName, [Tree_Display_Name] = @TreeDisplayName WHERE [Tree_ID] = @TreeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Tree] @TreeID tinyint
+AS
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] IN (SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID)
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 0 AND [Object_ID] IN (SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID)
+    DELETE FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] IN (SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID)
+    DELETE FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID
+    DELETE FROM [Operation].[Document_Group_Tree] WHERE [Tree_ID] = @TreeID
+GO
+-- The folders of a tree under @ParentNodeID (the top folders when it is null) that the user may
+-- reach with @CheckBit, with their icons and whether they have child folders.
+CREATE PROCEDURE [DataAccess].[IO_Select_Folder_List] @CheckBit int, @UserID smallint, @TreeID tinyint, @ParentNodeID int
+AS
+    SELECT n.[Node_ID], n.[Node_System_Name], n.[Node_Display_Name], n.[Tree_ID], n.[Parent_Node_ID], n.[Node_Level], n.[Node_Order],
+           n.[User_ID_Creator], n.[Node_Active], n.[Node_Static],
+           CAST(CASE WHEN EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node] c WHERE c.[Parent_Node_ID] = n.[Node_ID]) THEN 1 ELSE 0 END AS bit) AS [Has_Children],
+           i.[Default_Node_System_Name], i.[Node_Icon_Data]
+    FROM [Operation].[Document_Group_Node] n
+    LEFT JOIN [Operation].[Document_Group_Node_Icon] i ON i.[Node_ID] = n.[Node_ID]
+    WHERE n.[Tree_ID] = @TreeID
+      AND ((@ParentNodeID IS NULL AND n.[Parent_Node_ID] IS NULL) OR n.[Parent_Node_ID] = @ParentNodeID)
+      AND n.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
+    ORDER BY n.[Node_Order], n.[Node_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_List_NoCheck] @TreeID tinyint, @NodeLevel int, @ParentNodeID int
+AS
+    SELECT n.[Node_ID], n.[Node_System_Name], n.[Node_Display_Name], n.[Tree_ID], n.[Parent_Node_ID], n.[Node_Level], n.[Node_Order],
+           n.[User_ID_Creator], n.[Node_Active], n.[Node_Static],
+           CAST(CASE WHEN EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node] c WHERE c.[Parent_Node_ID] = n.[Node_ID]) THEN 1 ELSE 0 END AS bit) AS [Has_Children]
+    FROM [Operation].[Document_Group_Node] n
+    WHERE (@TreeID IS NULL OR n.[Tree_ID] = @TreeID) AND (@NodeLevel IS NULL OR n.[Node_Level] = @NodeLevel)
+      AND (@ParentNodeID IS NULL OR n.[Parent_Node_ID] = @ParentNodeID)
+    ORDER BY n.[Node_Order], n.[Node_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node] @NodeID int
+AS
+    SELECT [Node_ID], [Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static]
+    FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_BySystemName] @SystemName varchar(255)
+AS
+    SELECT [Node_ID], [Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static]
+    FROM [Operation].[Document_Group_Node] WHERE [Node_System_Name] = @SystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_ByDisplayName] @DisplayName varchar(255), @TreeID tinyint
+AS
+    SELECT [Node_ID], [Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static]
+    FROM [Operation].[Document_Group_Node] WHERE [Node_Display_Name] = @DisplayName AND [Tree_ID] = @TreeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_ByDocumentID] @DocumentID int
+AS
+    SELECT TOP 1 n.[Node_ID], n.[Node_System_Name], n.[Node_Display_Name], n.[Tree_ID], n.[Parent_Node_ID], n.[Node_Level], n.[Node_Order], n.[User_ID_Creator], n.[Node_Active], n.[Node_Static]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Operation].[Document_Group_Node_Document_Record] r ON r.[Node_ID] = n.[Node_ID]
+    WHERE r.[Document_ID] = @DocumentID
+    ORDER BY n.[Tree_ID], n.[Node_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_List_ByDocumentID] @DocumentID int
+AS
+    SELECT n.[Node_ID], n.[Node_System_Name], n.[Node_Display_Name], n.[Tree_ID], n.[Parent_Node_ID], n.[Node_Level], n.[Node_Order], n.[User_ID_Creator], n.[Node_Active], n.[Node_Static]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Operation].[Document_Group_Node_Document_Record] r ON r.[Node_ID] = n.[Node_ID]
+    WHERE r.[Document_ID] = @DocumentID
+    ORDER BY n.[Tree_ID], n.[Node_ID]
+GO
+-- A folder and every folder below it that the user may reach with @CheckBit; @IsActive keeps
+-- only active (1) or deleted (0) folders.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_List_ByNodeID_Recursively] @NodeID int, @UserID smallint, @CheckBit int, @IsActive bit
+AS
+    WITH [Tree] AS (
+        SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID] FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID])
+    SELECT n.[Node_ID], n.[Node_System_Name], n.[Node_Display_Name], n.[Tree_ID], n.[Parent_Node_ID], n.[Node_Level], n.[Node_Order],
+           n.[User_ID_Creator], n.[Node_Active], n.[Node_Static],
+           CAST(CASE WHEN EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node] c WHERE c.[Parent_Node_ID] = n.[Node_ID]) THEN 1 ELSE 0 END AS bit) AS [Has_Children]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Tree] t ON t.[Node_ID] = n.[Node_ID]
+    WHERE (@IsActive IS NULL OR n.[Node_Active] = @IsActive)
+      AND (@UserID IS NULL OR n.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit)))
+    ORDER BY n.[Node_Level], n.[Node_Order]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Node]
+    @NodeSystemName nvarchar(255), @NodeDisplayName nvarchar(255), @TreeID tinyint, @ParentNodeID int, @NodeLevel int, @NodeStatic bit, @NodeActive bit,
+    @NodeOrder int, @UserIDCreator smallint
+AS
+    INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order],
+        [User_ID_Creator], [Node_Active], [Node_Static])
+    VALUES (@NodeSystemName, @NodeDisplayName, @TreeID, @ParentNodeID, @NodeLevel, ISNULL(@NodeOrder, 0), @UserIDCreator, @NodeActive, @NodeStatic)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Group_Node]
+    @NodeSystemName nvarchar(255), @NodeDisplayName nvarchar(255), @TreeID tinyint, @ParentNodeID int, @NodeLevel int, @NodeOrder int, @NodeID int,
+    @NodeStatic bit, @NodeActive bit
+AS
+    UPDATE [Operation].[Document_Group_Node]
+    SET [Node_System_Name] = @NodeSystemName, [Node_Display_Name] = @NodeDisplayName, [Tree_ID] = @TreeID, [Parent_Node_ID] = @ParentNodeID,
+        [Node_Level] = @NodeLevel, [Node_Order] = ISNULL(@NodeOrder, [Node_Order]), [Node_Static] = @NodeStatic, [Node_Active] = @NodeActive
+    WHERE [Node_ID] = @NodeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Node] @NodeID int
+AS
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] = @NodeID
+    DELETE FROM [Operation].[Document_Group_Node_User_Group_Record] WHERE [Node_ID] = @NodeID
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 0 AND [Object_ID] = @NodeID
+    DELETE FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] = @NodeID
+    DELETE FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+GO
+-- Deletes a folder, the folders below it and their filing records, when the user may delete
+-- each of them; returns how many folders went.
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Node_AndAllContents] @NodeID int, @UserID smallint, @CheckBit bigint
+AS
+    CREATE TABLE #Nodes ([Node_ID] int NOT NULL)
+    ;WITH [Tree] AS (
+        SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID] FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID])
+    INSERT INTO #Nodes ([Node_ID])
+    SELECT t.[Node_ID] FROM [Tree] t WHERE t.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] IN (SELECT [Node_ID] FROM #Nodes)
+    DELETE FROM [Operation].[Document_Group_Node_User_Group_Record] WHERE [Node_ID] IN (SELECT [Node_ID] FROM #Nodes)
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 0 AND [Object_ID] IN (SELECT [Node_ID] FROM #Nodes)
+    DELETE FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] IN (SELECT [Node_ID] FROM #Nodes)
+    DELETE FROM [Operation].[Document_Group_Node] WHERE [Node_ID] IN (SELECT [Node_ID] FROM #Nodes)
+    SELECT @@ROWCOUNT AS [Items_Changed]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Node_Document_Record] @NodeID int, @DocumentID int
+AS
+    IF NOT EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] = @NodeID AND [Document_ID] = @DocumentID)
+        INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID]) VALUES (@NodeID, @DocumentID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Node_Document_Record] @NodeID int, @DocumentID int
+AS
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] = @NodeID AND [Document_ID] = @DocumentID
+GO
+-- Moves a document: it is filed in @Node_ID only.
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Group_Node_Document_Record_ByDocumentID] @Document_ID bigint, @Node_ID bigint
+AS
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @Document_ID
+    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID]) VALUES (@Node_ID, @Document_ID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Node_User_Group_Record] @NodeID int, @UserGroupID int, @IsUser bit, @AccessValue bigint
+AS
+    INSERT INTO [Operation].[Document_Group_Node_User_Group_Record] ([Node_ID], [User_Group_ID], [Is_User]) VALUES (@NodeID, @UserGroupID, @IsUser)
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    VALUES (@NodeID, 0, @UserGroupID, CASE WHEN @IsUser = 1 THEN 1 ELSE 2 END, @AccessValue, @AccessValue)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Group_Node_User_Group_Record] @NodeID int, @UserGroupID int, @IsUser bit, @AccessValue bigint
+AS
+    UPDATE [Operation].[Security_Access] SET [Bit_Access_Mask] = @AccessValue, [Bit_Is_Set_Access_Mask] = @AccessValue
+    WHERE [Object_Type] = 0 AND [Object_ID] = @NodeID AND [Entity_ID] = @UserGroupID AND [Entity_Type] = CASE WHEN @IsUser = 1 THEN 1 ELSE 2 END
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Node_User_Group_Record] @NodeID int, @UserGroupID int, @IsUser bit
+AS
+    DELETE FROM [Operation].[Document_Group_Node_User_Group_Record] WHERE [Node_ID] = @NodeID AND [User_Group_ID] = @UserGroupID AND [Is_User] = @IsUser
+    DELETE FROM [Operation].[Security_Access]
+    WHERE [Object_Type] = 0 AND [Object_ID] = @NodeID AND [Entity_ID] = @UserGroupID AND [Entity_Type] = CASE WHEN @IsUser = 1 THEN 1 ELSE 2 END
+GO
+-- ---------------------------------------------------------------- folder and property value icons
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_Icon_List]
+AS
+    SELECT [Node_ID], [Default_Node_System_Name], [Node_Icon_Data] FROM [Operation].[Document_Group_Node_Icon]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_Icon_By_NodeId] @NodeID int
+AS
+    SELECT [Node_ID], [Default_Node_System_Name], [Node_Icon_Data] FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] = @NodeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_Icon_By_Default_Node_System_Name] @NodeSystemName varchar(max)
+AS
+    SELECT TOP 1 [Node_ID], [Node_Icon_Data] FROM [Operation].[Document_Group_Node_Icon] WHERE [Default_Node_System_Name] = @NodeSystemName AND [Node_Icon_Data] IS NOT NULL
+GO
+-- The caller writes the icon data afterwards; this keeps the row and its icon name.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Group_Node_Icon] @NodeID int, @SystemName varchar(max)
+AS
+    UPDATE [Operation].[Document_Group_Node_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Node_ID] = @NodeID
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name]) VALUES (@NodeID, @SystemName)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_Icon_List]
+AS
+    SELECT [Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data] FROM [Document].[Document_Property_Value_Icon]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Document_Property_Value_Icon_By_ValueId] @ValueId bigint
+AS
+    SELECT [Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data] FROM [Document].[Document_Property_Value_Icon] WHERE [Property_Value_ID] = @ValueId
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Value_Icon] @PropertyValueID bigint, @SystemName varchar(max)
+AS
+    UPDATE [Document].[Document_Property_Value_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Property_Value_ID] = @PropertyValueID
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Document].[Document_Property_Value_Icon] ([Property_Value_ID], [Default_Node_System_Name]) VALUES (@PropertyValueID, @SystemName)
+GO
+-- ---------------------------------------------------------------- property types (@StaticType: 0 non-static, 1 static, 2 all)
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Category_List]
+AS
+    SELECT [Property_Type_Category_ID], [Property_Type_Category_Name] FROM [Document].[Document_Property_Type_Category] ORDER BY [Property_Type_Category_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_ByID] @TypeID smallint
+AS
+    SELECT [Property_Type_ID], [Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type],
+           [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID],
+           [ParentTypeIdForDetailTypes], [TextCasingEnumId], [TextColour]
+    FROM [Document].[Document_Property_Type] WHERE [Property_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_BySystemName] @TypeSystemName nvarchar(200), @StaticType int, @CategoryID int = NULL
+AS
+    SELECT [Property_Type_ID], [Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type],
+           [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID],
+           [ParentTypeIdForDetailTypes], [TextCasingEnumId], [TextColour]
+    FROM [Document].[Document_Property_Type]
+    WHERE [Property_Type_System_Name] = @TypeSystemName
+      AND (@StaticType IS NULL OR @StaticType = 2 OR [Property_Type_Static] = @StaticType)
+      AND (@CategoryID IS NULL OR [Property_Type_Category_ID] = @CategoryID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_List] @StaticType int, @UserID smallint, @CheckBit bigint, @CategoryID int, @ParentTypeIdToFilterBy smallint = NULL
+AS
+    SELECT t.[Property_Type_ID], t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Description], t.[Property_Type_Data_Type],
+           t.[Property_Type_Format_String], t.[Property_Type_Order_Type], t.[Property_Type_Static], t.[Property_Type_Ordering], t.[Property_Type_Category_ID],
+           t.[ParentTypeIdForDetailTypes], t.[TextCasingEnumId], t.[TextColour]
+    FROM [Document].[Document_Property_Type] t
+    WHERE (@StaticType IS NULL OR @StaticType = 2 OR t.[Property_Type_Static] = @StaticType)
+      AND (@CategoryID IS NULL OR t.[Property_Type_Category_ID] = @CategoryID)
+      AND (@ParentTypeIdToFilterBy IS NULL OR t.[ParentTypeIdForDetailTypes] = @ParentTypeIdToFilterBy)
+      AND (@CheckBit IS NULL OR EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
+           JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
+           WHERE sa.[Object_Type] = 3 AND sa.[Object_ID] = t.[Property_Type_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0))
+    ORDER BY t.[Property_Type_Ordering], t.[Property_Type_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_List_WithPropertyDetailTypes] @StaticType int, @UserID smallint, @CheckBit bigint, @CategoryID int, @ParentTypeIdToFilterBy smallint = NULL
+AS
+    EXEC [DataAccess].[IO_Select_Document_Property_Type_List] @StaticType, @UserID, @CheckBit, @CategoryID, @ParentTypeIdToFilterBy
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_List_NoSecurity] @StaticType int, @CategoryID int
+AS
+    SELECT [Property_Type_ID], [Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type],
+           [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID],
+           [ParentTypeIdForDetailTypes], [TextCasingEnumId], [TextColour]
+    FROM [Document].[Document_Property_Type]
+    WHERE (@StaticType IS NULL OR @StaticType = 2 OR [Property_Type_Static] = @StaticType) AND (@CategoryID IS NULL OR [Property_Type_Category_ID] = @CategoryID)
+    ORDER BY [Property_Type_Ordering], [Property_Type_Display_Name]
+GO
+-- The property types that have detail types below them.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Detail_Parent_Type_List] @UserID smallint, @CheckBit bigint
+AS
+    SELECT t.[Property_Type_ID], t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Description], t.[Property_Type_Data_Type],
+           t.[Property_Type_Format_String], t.[Property_Type_Order_Type], t.[Property_Type_Static], t.[Property_Type_Ordering], t.[Property_Type_Category_ID],
+           t.[ParentTypeIdForDetailTypes], t.[TextCasingEnumId], t.[TextColour]
+    FROM [Document].[Document_Property_Type] t
+    WHERE EXISTS (SELECT 1 FROM [Document].[Document_Property_Type] d WHERE d.[ParentTypeIdForDetailTypes] = t.[Property_Type_ID])
+    ORDER BY t.[Property_Type_Ordering], t.[Property_Type_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_List_ByDocumentID] @DocumentID int, @StaticType int
+AS
+    SELECT DISTINCT t.[Property_Type_ID], t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Description], t.[Property_Type_Data_Type],
+           t.[Property_Type_Format_String], t.[Property_Type_Order_Type], t.[Property_Type_Static], t.[Property_Type_Ordering], t.[Property_Type_Category_ID],
+           t.[ParentTypeIdForDetailTypes], t.[TextCasingEnumId], t.[TextColour]
+    FROM [Document].[Document_Property_Type] t
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Type_ID] = t.[Property_Type_ID]
+    JOIN [Document].[Document_Property_Record] r ON r.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE r.[Document_ID] = @DocumentID AND (@StaticType IS NULL OR @StaticType = 2 OR t.[Property_Type_Static] = @StaticType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Type]
+    @TypeSystemName nvarchar(200), @TypeDisplayName nvarchar(200), @TypeDescription nvarchar(500), @TypeDataType nvarchar(50), @TypeFormatString nvarchar(200),
+    @TypeOrderType nvarchar(50), @TypeStatic bit, @TypeOrdering int, @TypeCategoryID tinyint, @ParentTypeIdForDetailTypes smallint = NULL,
+    @TextCasingEnumId tinyint = 0, @TextColour varchar(50) = NULL
+AS
+    INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type],
+        [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID],
+        [ParentTypeIdForDetailTypes], [TextCasingEnumId], [TextColour])
+    VALUES (@TypeSystemName, @TypeDisplayName, ISNULL(@TypeDescription, N''), @TypeDataType, ISNULL(@TypeFormatString, N''), ISNULL(@TypeOrderType, N''), @TypeStatic,
+        @TypeOrdering, @TypeCategoryID, @ParentTypeIdForDetailTypes, ISNULL(@TextCasingEnumId, 0), @TextColour)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Property_Type]
+    @TypeSystemName nvarchar(200), @TypeDisplayName nvarchar(200), @TypeDescription nvarchar(500), @TypeDataType nvarchar(50), @TypeFormatString nvarchar(200),
+    @TypeOrderType nvarchar(50), @TypeID smallint, @TypeOrdering int, @TypeCategoryID tinyint, @TextCasingEnumId tinyint = 0, @TextColour varchar(50) = NULL
+AS
+    UPDATE [Document].[Document_Property_Type]
+    SET [Property_Type_System_Name] = @TypeSystemName, [Property_Type_Display_Name] = @TypeDisplayName, [Property_Type_Description] = ISNULL(@TypeDescription, N''),
+        [Property_Type_Data_Type] = @TypeDataType, [Property_Type_Format_String] = ISNULL(@TypeFormatString, N''), [Property_Type_Order_Type] = ISNULL(@TypeOrderType, N''),
+        [Property_Type_Ordering] = @TypeOrdering, [Property_Type_Category_ID] = @TypeCategoryID, [TextCasingEnumId] = ISNULL(@TextCasingEnumId, 0), [TextColour] = @TextColour
+    WHERE [Property_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Property_Type] @TypeID int
+AS
+    DELETE FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] IN (SELECT [Property_Value_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Type_ID] = @TypeID)
+    DELETE FROM [Document].[Document_Property_Value_Data_Type] WHERE [Property_Value_ID] IN (SELECT [Property_Value_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Type_ID] = @TypeID)
+    DELETE FROM [Document].[Document_Property_Value] WHERE [Property_Type_ID] = @TypeID
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 3 AND [Object_ID] = @TypeID
+    DELETE FROM [Document].[Document_Property_Type] WHERE [Property_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Relationship_List]
+AS
+    SELECT p.[TypeID] AS [Primary_Property_Type_ID], r.[TypeID] AS [Related_Property_Type_ID]
+    FROM [Document].[Document_Property_Type_Relationship] p
+    JOIN [Document].[Document_Property_Type_Relationship] r ON r.[ChainId] = p.[ChainId] AND r.[Id] <> p.[Id]
+GO
+-- ---------------------------------------------------------------- property values
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_ByID] @ValueID bigint
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime], i.[Default_Node_System_Name], i.[Property_Value_Icon_Data]
+    FROM [Document].[Document_Property_Value] v
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Icon] i ON i.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Value_ID] = @ValueID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_ByDisplayName] @TypeID int, @ValueDisplayName nvarchar(400), @IsCaseSensitive bit = 0
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime]
+    FROM [Document].[Document_Property_Value] v
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID
+      AND ((ISNULL(@IsCaseSensitive, 0) = 0 AND UPPER(v.[Property_Value_Display_Name]) = UPPER(@ValueDisplayName))
+        OR (@IsCaseSensitive = 1 AND CAST(v.[Property_Value_Display_Name] AS varbinary(800)) = CAST(@ValueDisplayName AS varbinary(800))))
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_ByDateTime] @TypeID int, @DateTime datetime
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID AND d.[Property_Value_DateTime] = @DateTime
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_List_ByTypeID] @TypeID smallint
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime], i.[Default_Node_System_Name], i.[Property_Value_Icon_Data]
+    FROM [Document].[Document_Property_Value] v
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Icon] i ON i.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID
+    ORDER BY v.[Property_Value_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_List_ByCategoryID] @CategoryID int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE t.[Property_Type_Category_ID] = @CategoryID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_List]
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime]
+    FROM [Document].[Document_Property_Value] v
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_List_ByDocumentID] @DocumentID int, @StaticType int, @CategoryID int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt],
+           d.[Property_Value_Double], d.[Property_Value_Decimal], d.[Property_Value_DateTime]
+    FROM [Document].[Document_Property_Record] r
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE r.[Document_ID] = @DocumentID AND (@StaticType IS NULL OR @StaticType = 2 OR t.[Property_Type_Static] = @StaticType)
+      AND (@CategoryID IS NULL OR t.[Property_Type_Category_ID] = @CategoryID)
+GO
+-- Values with their types, in the columns ReadPropValueAndType reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_List_ByDocumentID] @DocumentID int, @StaticType int, @CategoryID int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static], tt.[Tooltip] AS [ToolTip], g.[Grade], f.[File], f.[Filename]
+    FROM [Document].[Document_Property_Record] r
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_ToolTip] tt ON tt.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Grade] g ON g.[PropertyValueId] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type_File] f ON f.[PropValueId] = v.[Property_Value_ID]
+    WHERE r.[Document_ID] = @DocumentID AND (@StaticType IS NULL OR @StaticType = 2 OR t.[Property_Type_Static] = @StaticType)
+      AND (@CategoryID IS NULL OR t.[Property_Type_Category_ID] = @CategoryID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_List_ByTypeID] @TypeID int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static], tt.[Tooltip] AS [ToolTip], g.[Grade]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_ToolTip] tt ON tt.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Grade] g ON g.[PropertyValueId] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID
+    ORDER BY v.[Property_Value_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_ById] @ValueId int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static], tt.[Tooltip] AS [ToolTip], g.[Grade]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_ToolTip] tt ON tt.[Property_Value_ID] = v.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Grade] g ON g.[PropertyValueId] = v.[Property_Value_ID]
+    WHERE v.[Property_Value_ID] = @ValueId
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_ByDisplayName] @TypeID int, @ValueDisplayName nvarchar(400)
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID AND UPPER(v.[Property_Value_Display_Name]) = UPPER(@ValueDisplayName)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_ByDisplayName_WithCaseSensitivity] @TypeID int, @ValueDisplayName nvarchar(400), @IgnoreCase bit
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID
+      AND ((@IgnoreCase = 1 AND UPPER(v.[Property_Value_Display_Name]) = UPPER(@ValueDisplayName))
+        OR (ISNULL(@IgnoreCase, 0) = 0 AND CAST(v.[Property_Value_Display_Name] AS varbinary(800)) = CAST(@ValueDisplayName AS varbinary(800))))
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_And_Type_ByDateTime] @TypeID int, @DateTime datetime
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Property_Value] v
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE v.[Property_Type_ID] = @TypeID AND d.[Property_Value_DateTime] = @DateTime
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Value]
+    @ValueDisplayName nvarchar(400), @TypeID smallint, @ValueBit bit, @ValueInt int, @ValueBigInt bigint, @ValueDouble float, @ValueDecimal decimal(18, 4),
+    @ValueDateTime datetime, @IsIndexValueLoggingOn bit = 0, @UserId smallint = NULL
+AS
+    INSERT INTO [Document].[Document_Property_Value] ([Property_Value_Display_Name], [Property_Type_ID]) VALUES (@ValueDisplayName, @TypeID)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Document].[Document_Property_Value_Data_Type] ([Property_Value_ID], [Property_Value_Bit], [Property_Value_Int], [Property_Value_BigInt],
+        [Property_Value_Double], [Property_Value_Decimal], [Property_Value_DateTime])
+    VALUES (@NewID, @ValueBit, @ValueInt, @ValueBigInt, @ValueDouble, @ValueDecimal, @ValueDateTime)
+    INSERT INTO [Operation].[Cache_Audit_Document_Property_Value] ([PropertyTypeId], [ValueId], [Operation]) VALUES (@TypeID, @NewID, 'INSERT')
+    IF @IsIndexValueLoggingOn = 1
+        INSERT INTO [Operation].[User_Log] ([User_ID], [Log_DateTime], [Object_Id], [Object_Type], [Operation_Type], [Value_From], [Value_To])
+        VALUES (ISNULL(@UserId, 0), GETDATE(), @NewID, 'INDEX_VALUE', 'INSERTED', NULL, LEFT(@ValueDisplayName, 255))
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Property_Value] @ValueDisplayName nvarchar(400), @ValueID int, @TypeID smallint
+AS
+    UPDATE [Document].[Document_Property_Value] SET [Property_Value_Display_Name] = @ValueDisplayName, [Property_Type_ID] = @TypeID WHERE [Property_Value_ID] = @ValueID
+    INSERT INTO [Operation].[Cache_Audit_Document_Property_Value] ([PropertyTypeId], [ValueId], [Operation]) VALUES (@TypeID, @ValueID, 'UPDATE')
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Property_Value_Data_Type]
+    @ValueID int, @ValueBit bit, @ValueInt int, @ValueBigInt bigint, @ValueDouble float, @ValueDecimal decimal(18, 4), @ValueDateTime datetime
+AS
+    UPDATE [Document].[Document_Property_Value_Data_Type]
+    SET [Property_Value_Bit] = @ValueBit, [Property_Value_Int] = @ValueInt, [Property_Value_BigInt] = @ValueBigInt, [Property_Value_Double] = @ValueDouble,
+        [Property_Value_Decimal] = @ValueDecimal, [Property_Value_DateTime] = @ValueDateTime
+    WHERE [Property_Value_ID] = @ValueID
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Document].[Document_Property_Value_Data_Type] ([Property_Value_ID], [Property_Value_Bit], [Property_Value_Int], [Property_Value_BigInt],
+            [Property_Value_Double], [Property_Value_Decimal], [Property_Value_DateTime])
+        VALUES (@ValueID, @ValueBit, @ValueInt, @ValueBigInt, @ValueDouble, @ValueDecimal, @ValueDateTime)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Property_Value] @ValueID bigint
+AS
+    DECLARE @TypeID smallint
+    SELECT @TypeID = [Property_Type_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @ValueID
+    DELETE FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueID
+    DELETE FROM [Document].[Document_Property_Type_Detail_Record] WHERE [Property_Value_ID] = @ValueID OR [Parent_Property_Value_ID] = @ValueID
+    DELETE FROM [Document].[Document_Property_Value_Data_Type] WHERE [Property_Value_ID] = @ValueID
+    DELETE FROM [Document].[Document_Property_Value_Icon] WHERE [Property_Value_ID] = @ValueID
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 4 AND [Object_ID] = @ValueID
+    DELETE FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @ValueID
+    IF @TypeID IS NOT NULL
+        INSERT INTO [Operation].[Cache_Audit_Document_Property_Value] ([PropertyTypeId], [ValueId], [Operation]) VALUES (@TypeID, @ValueID, 'DELETE')
+GO
+-- Every document of @ValueMergedFromID gets @ValueMergedIntoID instead; the old value goes.
+CREATE PROCEDURE [DataAccess].[IO_Merge_Document_Property_Value] @ValueMergedIntoID int, @ValueMergedFromID int
+AS
+    INSERT INTO [Document].[Document_Property_Record] ([Document_ID], [Property_Value_ID])
+    SELECT r.[Document_ID], @ValueMergedIntoID FROM [Document].[Document_Property_Record] r
+    WHERE r.[Property_Value_ID] = @ValueMergedFromID
+      AND NOT EXISTS (SELECT 1 FROM [Document].[Document_Property_Record] x WHERE x.[Document_ID] = r.[Document_ID] AND x.[Property_Value_ID] = @ValueMergedIntoID)
+    EXEC [DataAccess].[IO_Delete_Document_Property_Value] @ValueMergedFromID
+GO
+-- ---------------------------------------------------------------- property records (a document's values)
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Record] @DocumentID int, @ValueID bigint
+AS
+    INSERT INTO [Document].[Document_Property_Record] ([Document_ID], [Property_Value_ID]) VALUES (@DocumentID, @ValueID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Record] @DocumentID int, @ValueID bigint
+AS
+    IF NOT EXISTS (SELECT 1 FROM [Document].[Document_Property_Record] WHERE [Document_ID] = @DocumentID AND [Property_Value_ID] = @ValueID)
+        INSERT INTO [Document].[Document_Property_Record] ([Document_ID], [Property_Value_ID]) VALUES (@DocumentID, @ValueID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Property_Record] @DocumentID int, @ValueID bigint
+AS
+    DELETE FROM [Document].[Document_Property_Record] WHERE [Document_ID] = @DocumentID AND [Property_Value_ID] = @ValueID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_All_Document_Property_Record] @DocumentID int, @StaticType int
+AS
+    DELETE FROM [Document].[Document_Property_Record]
+    WHERE [Document_ID] = @DocumentID
+      AND [Property_Value_ID] IN (SELECT v.[Property_Value_ID] FROM [Document].[Document_Property_Value] v
+                                  JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+                                  WHERE @StaticType IS NULL OR @StaticType = 2 OR t.[Property_Type_Static] = @StaticType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_All_Document_Property_Record_ByTypeId] @DocumentID int, @TypeId int
+AS
+    DELETE FROM [Document].[Document_Property_Record]
+    WHERE [Document_ID] = @DocumentID AND [Property_Value_ID] IN (SELECT [Property_Value_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Type_ID] = @TypeId)
+GO
+-- @FilterByPropertyCategoryId: a comma-separated list of categories, or null for all.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Record_List] @FilterByPropertyCategoryId varchar(max)
+AS
+    SELECT r.[Document_ID], r.[Property_Value_ID]
+    FROM [Document].[Document_Property_Record] r
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    WHERE @FilterByPropertyCategoryId IS NULL
+       OR ',' + REPLACE(@FilterByPropertyCategoryId, ' ', '') + ',' LIKE '%,' + CAST(t.[Property_Type_Category_ID] AS varchar(3)) + ',%'
+GO
+-- ---------------------------------------------------------------- documents
+-- A document with its version, its lock and each of its property values (one row per value).
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info] @DocumentID int, @PropTypeFilter varchar(max) = NULL
+AS
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Info] di
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE di.[Document_ID] = @DocumentID
+      AND (@PropTypeFilter IS NULL OR v.[Property_Type_ID] IS NULL
+           OR ',' + REPLACE(@PropTypeFilter, ' ', '') + ',' LIKE '%,' + CAST(v.[Property_Type_ID] AS varchar(6)) + ',%')
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Info]
+    @DocumentTitle nvarchar(255), @OriginalFileName nvarchar(400), @DisplayFileName varchar(max), @OutputFileName nvarchar(400), @FileExtension nvarchar(20),
+    @DocumentSummary nvarchar(2000), @DocumentSizeBytes bigint, @DateArchived datetime, @UserIDCreator smallint, @DocumentActive bit, @DateLastWriteTime datetime
+AS
+    INSERT INTO [Document].[Document_Info] ([Document_Title], [Original_File_Name], [Output_File_Name], [File_Extension], [Document_Summary], [Document_Size_Bytes],
+        [Date_Archived], [User_ID_Creator], [Document_Active], [Date_Last_Write_Time], [Display_File_Name])
+    VALUES (@DocumentTitle, @OriginalFileName, @OutputFileName, @FileExtension, @DocumentSummary, @DocumentSizeBytes, @DateArchived, @UserIDCreator,
+        @DocumentActive, @DateLastWriteTime, @DisplayFileName)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Info]
+    @DocumentID int, @DocumentActive bit, @DocumentTitle nvarchar(255), @DisplayFileName varchar(max), @OutputFileName nvarchar(400), @DocumentSummary nvarchar(2000),
+    @DocumentSizeBytes bigint, @DateLastDownloaded datetime, @UserIDLastDownloaded smallint, @DateLastWriteTime datetime, @OriginalFileName nvarchar(400),
+    @FileExtension nvarchar(20)
+AS
+    UPDATE [Document].[Document_Info]
+    SET [Document_Active] = @DocumentActive, [Document_Title] = @DocumentTitle, [Display_File_Name] = @DisplayFileName, [Output_File_Name] = @OutputFileName,
+        [Document_Summary] = @DocumentSummary, [Document_Size_Bytes] = @DocumentSizeBytes, [Date_Last_Downloaded] = @DateLastDownloaded,
+        [User_ID_Last_Downloaded] = @UserIDLastDownloaded, [Date_Last_Write_Time] = @DateLastWriteTime, [Original_File_Name] = @OriginalFileName,
+        [File_Extension] = @FileExtension
+    WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Info] @DocumentID int
+AS
+    DELETE FROM [Document].[Document_Property_Record] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Operation].[User_View_Access_To_Document_Info] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 1 AND [Object_ID] = @DocumentID
+    DELETE FROM [Operation].[Document_Lock] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Document].[Document_Version_Relationship] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+    DELETE FROM [Document].[Document_Info] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_Count]
+AS
+    SELECT COUNT(*) AS [Document_Count] FROM [Document].[Document_Info]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_IDs_List]
+AS
+    SELECT [Document_ID] FROM [Document].[Document_Info] ORDER BY [Document_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_IDs_List_ByPropertyValueId] @ValueID bigint
+AS
+    SELECT [Document_ID] FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_IDs_List_ByNodeID] @NodeID int, @UserID smallint, @CheckBit int, @TreeID tinyint, @IsActive bit
+AS
+    SELECT r.[Document_ID]
+    FROM [Operation].[Document_Group_Node_Document_Record] r
+    WHERE r.[Node_ID] = @NodeID
+      AND r.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, ISNULL(@IsActive, 1)))
+GO
+-- The documents of a folder with their property values, in the rows ReadDocInfoWithPropValues reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID_WithIndexes_NoSecurity] @NodeID int, @TreeID tinyint, @IsActive bit
+AS
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Operation].[Document_Group_Node_Document_Record] n
+    JOIN [Document].[Document_Info] di ON di.[Document_ID] = n.[Document_ID]
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE n.[Node_ID] = @NodeID AND (@IsActive IS NULL OR di.[Document_Active] = @IsActive)
+    ORDER BY di.[Document_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID_WithIndexes] @NodeID int, @UserID smallint, @CheckBit int, @TreeID tinyint, @IsActive bit
+AS
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Operation].[Document_Group_Node_Document_Record] n
+    JOIN [Document].[Document_Info] di ON di.[Document_ID] = n.[Document_ID]
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE n.[Node_ID] = @NodeID
+      AND di.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, ISNULL(@IsActive, 1)))
+    ORDER BY di.[Document_ID]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID] @NodeID int, @UserID smallint, @CheckBit int, @TreeID tinyint
+AS
+    EXEC [DataAccess].[IO_Select_Document_Info_List_ByNodeID_WithIndexes] @NodeID, @UserID, @CheckBit, @TreeID, 1
+GO
+-- ---------------------------------------------------------------- document content, preview, lock, log, versions
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Data] @DocumentID int
+AS
+    SELECT [Document_ID], [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Data] @DocumentID int, @DocumentData varbinary(max), @DocumentType nvarchar(128)
+AS
+    INSERT INTO [Document].[Document_Data] ([Document_ID], [Document_Data], [Document_Type]) VALUES (@DocumentID, @DocumentData, @DocumentType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Data_FromDisk] @DocumentID int, @Data varbinary(max), @Extension nvarchar(128)
+AS
+    INSERT INTO [Document].[Document_Data] ([Document_ID], [Document_Data], [Document_Type]) VALUES (@DocumentID, @Data, @Extension)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Data] @DocumentID int, @DocumentData varbinary(max)
+AS
+    UPDATE [Document].[Document_Data] SET [Document_Data] = @DocumentData WHERE [Document_ID] = @DocumentID
+GO
+-- Empties the content before the caller writes it again in chunks.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Data] @DocumentID int
+AS
+    UPDATE [Document].[Document_Data] SET [Document_Data] = 0x WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Data] @DocumentID int
+AS
+    DELETE FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Preview] @DocumentID int
+AS
+    SELECT [Document_ID], [Document_Preview_Data] FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Preview_Data] @DocumentID int
+AS
+    SELECT [Document_Preview_Data] FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Preview] @DocumentID int, @DocumentPreviewData varbinary(max)
+AS
+    INSERT INTO [Document].[Document_Preview] ([Document_ID], [Document_Preview_Data]) VALUES (@DocumentID, @DocumentPreviewData)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Preview] @DocumentID int, @DocumentPreviewData varbinary(max)
+AS
+    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = @DocumentPreviewData WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Preview] @DocumentID int
+AS
+    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = 0x WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Lock] @DocumentID int
+AS
+    SELECT [Document_ID], [Lock_Type], [Locking_User_ID], [Time_Start], [Time_Out_Second], [Time_Last_Activity] FROM [Operation].[Document_Lock] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Lock] @DocumentID int, @LockType nvarchar(50), @LockingUserID smallint, @TimeStart datetime, @TimeOutSecond int, @TimeLastActivity datetime
+AS
+    INSERT INTO [Operation].[Document_Lock] ([Document_ID], [Lock_Type], [Locking_User_ID], [Time_Start], [Time_Out_Second], [Time_Last_Activity])
+    VALUES (@DocumentID, @LockType, @LockingUserID, @TimeStart, @TimeOutSecond, @TimeLastActivity)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Lock] @DocumentID int, @LockType nvarchar(50), @LockingUserID smallint, @TimeStart datetime, @TimeOutSecond int, @TimeLastActivity datetime
+AS
+    UPDATE [Operation].[Document_Lock]
+    SET [Lock_Type] = @LockType, [Locking_User_ID] = @LockingUserID, [Time_Start] = @TimeStart, [Time_Out_Second] = @TimeOutSecond, [Time_Last_Activity] = @TimeLastActivity
+    WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Lock] @DocumentID int
+AS
+    DELETE FROM [Operation].[Document_Lock] WHERE [Document_ID] = @DocumentID
+GO
+-- Locks idle for longer than their time-out are released.
+CREATE PROCEDURE [DataAccess].[IO_Check_File_Lock_TimeOut] @Now datetime
+AS
+    DELETE FROM [Operation].[Document_Lock] WHERE [Time_Out_Second] > 0 AND DATEADD(second, [Time_Out_Second], [Time_Last_Activity]) < @Now
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Log] @DocumentID int, @LogDateStart datetime, @LogDateEnd datetime, @LogUserID smallint
+AS
+    SELECT [Document_ID], [Operation_Type], [Log_Date], [Log_User_ID], [Log_User_Display_Name] FROM [Document].[Document_Log]
+    WHERE [Document_ID] = @DocumentID AND (@LogDateStart IS NULL OR [Log_Date] >= @LogDateStart) AND (@LogDateEnd IS NULL OR [Log_Date] <= @LogDateEnd)
+      AND (@LogUserID IS NULL OR [Log_User_ID] = @LogUserID)
+    ORDER BY [Log_Date]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Log] @DocumentID int, @OperationType nvarchar(50), @LogDate datetime, @LogUserID int, @LogUserDisplayName nvarchar(500)
+AS
+    INSERT INTO [Document].[Document_Log] ([Document_ID], [Operation_Type], [Log_Date], [Log_User_ID], [Log_User_Display_Name])
+    VALUES (@DocumentID, @OperationType, @LogDate, @LogUserID, @LogUserDisplayName)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_User_Log]
+    @UserID smallint, @LogDateTime datetime, @ObjectId int, @ObjectType varchar(50), @OperationType varchar(50), @ValueFrom varchar(255), @ValueTo varchar(255), @Details varchar(5000)
+AS
+    INSERT INTO [Operation].[User_Log] ([User_ID], [Log_DateTime], [Object_Id], [Object_Type], [Operation_Type], [Value_From], [Value_To], [OperationTypeEnumId], [ObjectTypeEnumId])
+    VALUES (@UserID, @LogDateTime, @ObjectId, @ObjectType, @OperationType, LEFT(@ValueFrom, 255), LEFT(@ValueTo, 255),
+        (SELECT [Id] FROM [Operation].[UserLogOperationTypeEnum] WHERE [Name] = @OperationType),
+        (SELECT [Id] FROM [Operation].[UserLogObjectTypeEnum] WHERE [Name] = @ObjectType))
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    IF @Details IS NOT NULL
+        INSERT INTO [Operation].[User_Log_Details] ([LogId], [Details]) VALUES (@NewID, @Details)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_User_Log_Document_Last_Deleted_ByDocumentID] @DocumentID int
+AS
+    SELECT TOP 1 [User_ID], [Log_DateTime], [Object_Id] AS [Entity_ID], [Object_Type] AS [Entity_Type], [Operation_Type], [Value_From], [Value_To]
+    FROM [Operation].[User_Log]
+    WHERE [Object_Id] = @DocumentID AND [Object_Type] = 'DOCUMENT' AND [Operation_Type] = 'DELETED'
+    ORDER BY [Log_DateTime] DESC
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Version_Relationship_ByID] @DocumentID int
+AS
+    SELECT [Document_ID], [Document_Version], [Parent_Document_ID], [Initial_Document_ID], [Document_Type] FROM [Document].[Document_Version_Relationship] WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Version_Relationship_List_ByID] @DocumentID int
+AS
+    SELECT v.[Document_ID], v.[Document_Version], v.[Parent_Document_ID], v.[Initial_Document_ID], v.[Document_Type]
+    FROM [Document].[Document_Version_Relationship] v
+    WHERE v.[Initial_Document_ID] = (SELECT [Initial_Document_ID] FROM [Document].[Document_Version_Relationship] WHERE [Document_ID] = @DocumentID)
+    ORDER BY v.[Document_Version]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Version_Relationship_LatestVersion_ByID] @DocumentID int
+AS
+    SELECT TOP 1 v.[Document_ID], v.[Document_Version], v.[Parent_Document_ID], v.[Initial_Document_ID], v.[Document_Type]
+    FROM [Document].[Document_Version_Relationship] v
+    WHERE v.[Initial_Document_ID] = (SELECT [Initial_Document_ID] FROM [Document].[Document_Version_Relationship] WHERE [Document_ID] = @DocumentID)
+    ORDER BY v.[Document_Version] DESC
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Version_Relationship_ByVersion] @DocumentVersion smallint, @InitialDocumentID int, @DocumentType nvarchar(50)
+AS
+    SELECT [Document_ID], [Document_Version], [Parent_Document_ID], [Initial_Document_ID], [Document_Type] FROM [Document].[Document_Version_Relationship]
+    WHERE [Document_Version] = @DocumentVersion AND [Initial_Document_ID] = @InitialDocumentID AND (@DocumentType IS NULL OR [Document_Type] = @DocumentType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Version_Relationship] @DocumentID int, @DocumentVersion smallint, @ParentDocumentID int, @InitialDocumentID int, @DocumentType nvarchar(50)
+AS
+    INSERT INTO [Document].[Document_Version_Relationship] ([Document_ID], [Document_Version], [Parent_Document_ID], [Initial_Document_ID], [Document_Type])
+    VALUES (@DocumentID, @DocumentVersion, @ParentDocumentID, @InitialDocumentID, @DocumentType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Document_Version_Relationship_ByDocumentID]
+    @DocumentID int, @NewDocumentID int, @DocumentVersion smallint, @ParentDocumentID int, @InitialDocumentID int, @DocumentType nvarchar(50)
+AS
+    UPDATE [Document].[Document_Version_Relationship]
+    SET [Document_ID] = @NewDocumentID, [Document_Version] = @DocumentVersion, [Parent_Document_ID] = @ParentDocumentID, [Initial_Document_ID] = @InitialDocumentID,
+        [Document_Type] = @DocumentType
+    WHERE [Document_ID] = @DocumentID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Version_Relationship_NextVersion] @NewDocumentID int, @NewDocumentType nvarchar(50), @IncrementAmount smallint, @InitalDocumentID int
+AS
+    DECLARE @Last smallint, @Parent int
+    SELECT TOP 1 @Last = [Document_Version], @Parent = [Document_ID] FROM [Document].[Document_Version_Relationship]
+    WHERE [Initial_Document_ID] = @InitalDocumentID ORDER BY [Document_Version] DESC
+    INSERT INTO [Document].[Document_Version_Relationship] ([Document_ID], [Document_Version], [Parent_Document_ID], [Initial_Document_ID], [Document_Type])
+    VALUES (@NewDocumentID, ISNULL(@Last, 0) + @IncrementAmount, ISNULL(@Parent, @InitalDocumentID), @InitalDocumentID, @NewDocumentType)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Version_Relationship_SetVersion] @NewDocumentID int, @NewDocumentType nvarchar(50), @SetVersion nvarchar(10), @InitalDocumentID int
+AS
+    DECLARE @Parent int
+    SELECT TOP 1 @Parent = [Document_ID] FROM [Document].[Document_Version_Relationship] WHERE [Initial_Document_ID] = @InitalDocumentID ORDER BY [Document_Version] DESC
+    INSERT INTO [Document].[Document_Version_Relationship] ([Document_ID], [Document_Version], [Parent_Document_ID], [Initial_Document_ID], [Document_Type])
+    VALUES (@NewDocumentID, CAST(@SetVersion AS smallint), ISNULL(@Parent, @InitalDocumentID), @InitalDocumentID, @NewDocumentType)
+GO
+-- ---------------------------------------------------------------- security access
+CREATE PROCEDURE [DataAccess].[IO_Select_Security_Access_List] @ObjectID int, @ObjectType tinyint
+AS
+    SELECT [Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask]
+    FROM [Operation].[Security_Access] WHERE [Object_ID] = @ObjectID AND [Object_Type] = @ObjectType
+GO
+CREATE PROCEDURE [DataAccess].[IO_Save_Security_Access] @ObjectID int, @ObjectType tinyint, @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    UPDATE [Operation].[Security_Access] SET [Bit_Access_Mask] = @BitAccessMask, [Bit_Is_Set_Access_Mask] = @BitIsSetAccessMask
+    WHERE [Object_ID] = @ObjectID AND [Object_Type] = @ObjectType AND [Entity_ID] = @EntityID AND [Entity_Type] = @EntityType
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+        VALUES (@ObjectID, @ObjectType, @EntityID, @EntityType, @BitAccessMask, @BitIsSetAccessMask)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Security_Access] @ObjectID int, @ObjectType tinyint, @EntityID int, @EntityType tinyint
+AS
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_ID] = @ObjectID AND [Object_Type] = @ObjectType AND [Entity_ID] = @EntityID AND [Entity_Type] = @EntityType
+GO
+CREATE PROCEDURE [DataAccess].[IO_DeleteAllSecurityAccessForObject] @ObjectID int, @ObjectType tinyint
+AS
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_ID] = @ObjectID AND [Object_Type] = @ObjectType
+GO
+CREATE PROCEDURE [DataAccess].[IO_Copy_Security_Access] @CopyFromObjectID bigint, @CopyFromObjectType int, @CopyToObjectID bigint, @CopyToObjectType int, @Replace bit
+AS
+    IF @Replace = 1
+        DELETE FROM [Operation].[Security_Access] WHERE [Object_ID] = @CopyToObjectID AND [Object_Type] = @CopyToObjectType
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT @CopyToObjectID, @CopyToObjectType, s.[Entity_ID], s.[Entity_Type], s.[Bit_Access_Mask], s.[Bit_Is_Set_Access_Mask]
+    FROM [Operation].[Security_Access] s
+    WHERE s.[Object_ID] = @CopyFromObjectID AND s.[Object_Type] = @CopyFromObjectType
+      AND NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = @CopyToObjectID AND t.[Object_Type] = @CopyToObjectType
+                      AND t.[Entity_ID] = s.[Entity_ID] AND t.[Entity_Type] = s.[Entity_Type])
+GO
+-- Whether the user (through itself, its groups, ownership or everyone) has @CheckBit on the object.
+CREATE PROCEDURE [DataAccess].[IO_Read_Effective_Permission] @CheckBit bigint, @ObjectID int, @ObjectType tinyint, @UserID bigint
+AS
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
+        JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
+        WHERE sa.[Object_ID] = @ObjectID AND sa.[Object_Type] = @ObjectType AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0) THEN 1 ELSE 0 END AS bit) AS [Has_Access]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Read_Effective_Permission_ByGroupID] @CheckBit bigint, @ObjectID int, @ObjectType tinyint, @GroupID bigint
+AS
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
+        WHERE sa.[Object_ID] = @ObjectID AND sa.[Object_Type] = @ObjectType AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0
+          AND ((sa.[Entity_Type] = 2 AND sa.[Entity_ID] = @GroupID) OR sa.[Entity_Type] = 3)) THEN 1 ELSE 0 END AS bit) AS [Has_Access]
+GO
+-- ---------------------------------------------------------------- the .netTiers commands that 011 always runs as procedures
+CREATE PROCEDURE [DataAccess].[IO_Custom_Cache_Audit_Document_Property_Value_GetLastIdByTypeId] @TypeID int
+AS
+    SELECT ISNULL(MAX([Id]), 0) AS [LastId] FROM [Operation].[Cache_Audit_Document_Property_Value] WHERE [PropertyTypeId] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Custom_Cache_Audit_Document_Property_Value_GetNewIdsByLastIdAndTypeId] @TypeID int, @LastId bigint
+AS
+    SELECT [Id], [PropertyTypeId], [ValueId], [Operation] FROM [Operation].[Cache_Audit_Document_Property_Value]
+    WHERE [PropertyTypeId] = @TypeID AND [Id] > @LastId ORDER BY [Id]
+GO
+-- The values changed since @LastId, as they now stand (a deleted value has no row).
+CREATE PROCEDURE [DataAccess].[IO_Custom_Cache_Audit_Document_Property_Value_GetCacheIndexValueListByTypeIdAndLastId] @TypeID int, @LastId bigint
+AS
+    SELECT a.[Id], a.[ValueId], a.[Operation], v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID]
+    FROM [Operation].[Cache_Audit_Document_Property_Value] a
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = a.[ValueId]
+    WHERE a.[PropertyTypeId] = @TypeID AND a.[Id] > @LastId ORDER BY a.[Id]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Custom_Document_Property_Value_GetCacheIndexValue_ByTypeID] @TypeID int
+AS
+    SELECT v.[Property_Value_ID], v.[Property_Value_Display_Name], v.[Property_Type_ID]
+    FROM [Document].[Document_Property_Value] v WHERE v.[Property_Type_ID] = @TypeID ORDER BY v.[Property_Value_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Custom_Document_Property_Type_Detail_Record_DeleteByTypeID] @TypeID int
+AS
+    DELETE FROM [Document].[Document_Property_Type_Detail_Record]
+    WHERE [Property_Value_ID] IN (SELECT [Property_Value_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Type_ID] = @TypeID)
+GO
+-- The relationship groups of the chain that hold @ValueId of @TypeId and have @NumOfItems values,
+-- one row per value, grouped by GroupId.
+CREATE PROCEDURE [DataAccess].[IO_Custom_Document_Property_Type_RelationshipXDocument_Property_Value_GetExistingRelationships]
+    @TypeId int, @ValueId bigint, @PropertyTypeRelationshipID int, @NumOfItems int
+AS
+    SELECT x.[Id], x.[PropertyTypeRelationshipID], x.[GroupId], x.[ValueId], x.[TypeId]
+    FROM [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] x
+    WHERE x.[GroupId] IN (SELECT g.[GroupId] FROM [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] g
+                          WHERE g.[TypeId] = @TypeId AND g.[ValueId] = @ValueId AND g.[PropertyTypeRelationshipID] = @PropertyTypeRelationshipID)
+      AND (SELECT COUNT(*) FROM [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] c WHERE c.[GroupId] = x.[GroupId]) = @NumOfItems
+    ORDER BY x.[GroupId], x.[Id]
+GO
+-- User_View_Access_To_Document_Info holds, for each user, the documents it may view.
+CREATE PROCEDURE [DataAccess].[IO_Custom_User_View_Access_To_Document_Info_Update_All_ByUserID] @UserID int
+AS
+    DELETE FROM [Operation].[User_View_Access_To_Document_Info] WHERE [User_ID] = @UserID
+    INSERT INTO [Operation].[User_View_Access_To_Document_Info] ([Document_ID], [User_ID])
+    SELECT [Document_ID], @UserID FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, 1, 1)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Custom_User_View_Access_To_Document_Info_Update_All_ByGroupID] @GroupID smallint
+AS
+    DECLARE @UserID int
+    SELECT @UserID = MIN([User_ID]) FROM [Operation].[User_Group_Record] WHERE [Group_ID] = @GroupID
+    WHILE @UserID IS NOT NULL
+    BEGIN
+        EXEC [DataAccess].[IO_Custom_User_View_Access_To_Document_Info_Update_All_ByUserID] @UserID
+        SELECT @UserID = MIN([User_ID]) FROM [Operation].[User_Group_Record] WHERE [Group_ID] = @GroupID AND [User_ID] > @UserID
+    END
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByUserID] @UserID smallint
+AS
+    EXEC [DataAccess].[IO_Custom_User_View_Access_To_Document_Info_Update_All_ByUserID] @UserID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID int
+AS
+    DELETE FROM [Operation].[User_View_Access_To_Document_Info] WHERE [Document_ID] = @DocumentID
+    INSERT INTO [Operation].[User_View_Access_To_Document_Info] ([Document_ID], [User_ID])
+    SELECT @DocumentID, u.[User_ID] FROM [Operation].[User_Info] u
+    WHERE EXISTS (SELECT 1 FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](u.[User_ID], 1, 1) a WHERE a.[Document_ID] = @DocumentID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByPropertyValueId] @ValueId int
+AS
+    DECLARE @DocumentID int
+    SELECT @DocumentID = MIN([Document_ID]) FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueId
+    WHILE @DocumentID IS NOT NULL
+    BEGIN
+        EXEC [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID
+        SELECT @DocumentID = MIN([Document_ID]) FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueId AND [Document_ID] > @DocumentID
+    END
+GO
