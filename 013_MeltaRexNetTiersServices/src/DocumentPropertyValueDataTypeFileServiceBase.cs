@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Security;
 using System.Security.Permissions;
-using System.Transactions;
 using Microsoft.Practices.EnterpriseLibrary.Security;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;

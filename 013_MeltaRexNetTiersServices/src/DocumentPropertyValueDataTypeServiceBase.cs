@@ -1,6 +1,5 @@
 #region Using Directives
 using System;
-using System.Transactions;
 using System.ComponentModel;
 
 using MeltaRex.NetTiers;

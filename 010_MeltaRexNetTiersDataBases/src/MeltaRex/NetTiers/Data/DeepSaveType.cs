@@ -1,0 +1,14 @@
+namespace MeltaRex.NetTiers.Data
+{
+	/// <summary>
+	/// How a deep save reads the child types that it is given.
+	/// </summary>
+	public enum DeepSaveType
+	{
+		/// <summary>Only the given child types; all of them when none is given.</summary>
+		IncludeChildren,
+
+		/// <summary>Every child type except the given ones.</summary>
+		ExcludeChildren
+	}
+}
