@@ -398,16 +398,16 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "DocumentAdditionalXml|DocumentIdSource", deepLoadType, innerList) 
 				&& entity.DocumentIdSource == null)
 			{
-				// The tracker is checked for an existing Document with this key before querying.
+				// The tracker is checked for an existing DocumentAdditionalXml with this key before querying.
 				// The provider is only hit when no tracked instance is found. An already set
 				// DocumentIdSource is never replaced.
 				object[] pkItems = new object[1];
 				pkItems[0] = entity.DocumentId;
-				Document tmpEntity = EntityManager.LocateEntity<Document>(EntityLocator.ConstructKeyFromPkItems(typeof(Document), pkItems), DataRepository.Provider.EnableEntityTracking);
+				DocumentAdditionalXml tmpEntity = EntityManager.LocateEntity<DocumentAdditionalXml>(EntityLocator.ConstructKeyFromPkItems(typeof(DocumentAdditionalXml), pkItems), DataRepository.Provider.EnableEntityTracking);
 				if (tmpEntity != null)
 					entity.DocumentIdSource = tmpEntity;
 				else
-					entity.DocumentIdSource = DataRepository.DocumentProvider.GetByDocumentId(transactionManager, entity.DocumentId);
+					entity.DocumentIdSource = DataRepository.DocumentAdditionalXmlProvider.GetByDocumentId(transactionManager, entity.DocumentId);
 		
 				// Deep load child collections  - Herarchy Type
 				if (deep && entity.DocumentIdSource != null)
@@ -415,7 +415,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 					// SkipChildren is set only for the duration of the parent's deep load and
 					// cleared right after it.
 					innerList.SkipChildren = true;
-					DataRepository.DocumentProvider.DeepLoad(transactionManager, entity.DocumentIdSource, deep, deepLoadType, childTypes, innerList);
+					DataRepository.DocumentAdditionalXmlProvider.DeepLoad(transactionManager, entity.DocumentIdSource, deep, deepLoadType, childTypes, innerList);
 					innerList.SkipChildren = false;
 				}
 			}
@@ -507,7 +507,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepSave(entity, "DocumentAdditionalXml|DocumentIdSource", deepSaveType, innerList) 
 				&& entity.DocumentIdSource != null)
 			{
-				DataRepository.DocumentProvider.Save(transactionManager, entity.DocumentIdSource);
+				DataRepository.DocumentAdditionalXmlProvider.Save(transactionManager, entity.DocumentIdSource);
 				// This copies the parent's key after its save, so a key assigned during that save
 				// is picked up.
 				entity.DocumentId = entity.DocumentIdSource.DocumentId;

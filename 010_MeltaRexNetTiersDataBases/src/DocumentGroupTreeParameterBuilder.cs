@@ -1,7 +1,6 @@
 #region Using Directives
 using System;
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.Query;
 using MeltaRex.NetTiers.Entities;
 #endregion
 

@@ -4,7 +4,6 @@ using System;
 using MeltaRex.NetTiers;
 
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Query;
 using MeltaRex.NetTiers.Entities;
 #endregion
 

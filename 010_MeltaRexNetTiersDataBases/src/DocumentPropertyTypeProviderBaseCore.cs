@@ -7,7 +7,6 @@ using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using MeltaRex.NetTiers.Entities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Common;
 
 namespace MeltaRex.NetTiers.Data.Bases
 {

@@ -1,9 +1,7 @@
 using System.Data.SqlClient;
 
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.Common;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Properties;
 
 
 namespace MeltaRex.NetTiers.Data.Bases

@@ -85,4 +85,14 @@ namespace MeltaRex.NetTiers.Data.Bases
 	
 	#endregion
 	
+	#region ExternalDataSourceTypeEnumProviderBase
+
+	///<summary>
+	/// This class is the base class for any <see cref="ExternalDataSourceTypeEnumProviderBase"/> implementation.
+	/// </summary>
+	public abstract class ExternalDataSourceTypeEnumProviderBase : ExternalDataSourceTypeEnumProviderBaseCore
+	{
+	}
+
+	#endregion
 }

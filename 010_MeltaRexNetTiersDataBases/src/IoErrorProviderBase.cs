@@ -230,7 +230,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 							)
 						))
 					{
-						((INetTiersEntity)entity).SuppressEntityEvents = true;
+						((IEntity)entity).SuppressEntityEvents = true;
 						// Every column is cast directly with no NULL check, so a NULL in any of
 						// the three columns throws InvalidCastException.
 						entity.ErrorTime = (System.DateTime)reader[0];
@@ -240,7 +240,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 						// AcceptChanges makes the loaded values the unchanged baseline before
 						// events are switched back on.
 						entity.AcceptChanges();
-						((INetTiersEntity)entity).SuppressEntityEvents = false;
+						((IEntity)entity).SuppressEntityEvents = false;
 					}
 						
 					// A tracked entity that was not rebound still goes into the page with its

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 
 
 using MeltaRex.NetTiers;
@@ -433,7 +432,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 				pkItems[0] = entity.UserIdCreator ?? (short)0;		
 				// The entity cache is checked first, so an already tracked UserInfo is reused
 				// instead of being fetched from the database again.
-				MeltaRex.NetTiers.Entities.UserInfo tmpEntity = EntityManager.LocateEntity<MeltaRex.NetTiers.Entities.UserInfo>(EntityLocator.ConstructKeyFromPkItems(typeof(MeltaRex.NetTiers.Entities.UserInfo), pkItems), this.EnableEntityTracking);
+				MeltaRex.NetTiers.Entities.UserInfo tmpEntity = EntityManager.LocateEntity<MeltaRex.NetTiers.Entities.UserInfo>(EntityLocator.ConstructKeyFromPkItems(typeof(MeltaRex.NetTiers.Entities.UserInfo), pkItems), DataRepository.Provider.EnableEntityTracking);
 					
 				// Load data if it is not already tracked
 				entity.UserIdCreatorSource = (tmpEntity == null) ? entity.UserIdCreatorSource = DataRepository.UserInfoProvider.GetByUserId(transactionManager, (entity.UserIdCreator ?? (short)0)) : tmpEntity;
@@ -450,10 +449,6 @@ namespace MeltaRex.NetTiers.Data.Bases
 				}
 			}
 			#endregion 
-			
-			
-			// Call the base method. Loads the properties using the [LoadAttribute] (not loaded by default).
-			base.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes, innerList);
 		}
 		
 		/// <summary>

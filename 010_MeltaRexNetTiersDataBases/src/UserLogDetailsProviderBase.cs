@@ -228,7 +228,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 							)
 						))
 					{
-						((INetTiersEntity)entity).SuppressEntityEvents = true;
+						((IEntity)entity).SuppressEntityEvents = true;
 						entity.LogId = (System.Int32)reader[0];
 						// OriginalLogId is set equal to the loaded key. It records the key value
 						// the row had when it was read.
@@ -240,7 +240,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 						// AcceptChanges marks the freshly loaded values as the unchanged baseline,
 						// so loading by itself is never treated as an edit.
 						entity.AcceptChanges();
-						((INetTiersEntity)entity).SuppressEntityEvents = false;
+						((IEntity)entity).SuppressEntityEvents = false;
 					}
 						
 					// The entity is added whether or not its fields were bound, so a tracked

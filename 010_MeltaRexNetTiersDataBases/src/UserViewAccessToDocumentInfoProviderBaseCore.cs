@@ -7,7 +7,6 @@ using System.Diagnostics;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using MeltaRex.NetTiers.Data.Configuration;
 
 using MeltaRex.NetTiers.Entities;
 

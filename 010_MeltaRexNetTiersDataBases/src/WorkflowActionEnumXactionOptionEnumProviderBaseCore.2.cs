@@ -9,7 +9,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Utility;
 using MeltaRex.NetTiers.Data;
 
 namespace MeltaRex.NetTiers.Data.Bases
@@ -18,7 +17,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 	/// This class is the base class for any <see cref="WorkflowActionEnumXactionOptionEnumProviderBase"/> implementation.
 	/// It exposes all "unique" indexes - Get methods that access stored procedures that are associated with primary keys or 'unique' indexes.
 	///</summary>
-	public abstract class WorkflowActionEnumXactionOptionEnumProviderBaseCore : EntityProviderBase<MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnum, MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnumKey>
+	public abstract partial class WorkflowActionEnumXactionOptionEnumProviderBaseCore : EntityProviderBase<MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnum, MeltaRex.NetTiers.Entities.WorkflowActionEnumXactionOptionEnumKey>
 	{	
 		#region Get By Foreign Key Functions
 		

@@ -3,7 +3,6 @@
 using System.Data.SqlClient;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 
 
 using MeltaRex.NetTiers;

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using MeltaRex.NetTiers.Data.Configuration;
 
 using MeltaRex.NetTiers.Entities;
 namespace MeltaRex.NetTiers.Data.Bases

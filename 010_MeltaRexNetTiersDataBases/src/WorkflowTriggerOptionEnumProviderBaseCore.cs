@@ -70,7 +70,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public TList<WorkflowTriggerOptionEnum> GetByTriggerEnumIdFromWorkflowTriggerEnumXtriggerOptionEnum(System.Int16 _triggerEnumId)
 		{
 			// The total count is discarded here; callers that need it use the overload with an out
@@ -103,7 +103,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public TList<WorkflowTriggerOptionEnum> GetByTriggerEnumIdFromWorkflowTriggerEnumXtriggerOptionEnum(System.Int16 _triggerEnumId, int start, int pageLength)
 		{
 			// The count filled in by the paged call is not returned to the caller.
@@ -310,7 +310,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public WorkflowTriggerOptionEnum GetByTriggerOptionEnumId(System.Int16 _triggerOptionEnumId)
 		{
 			// Requests the whole result with start 0 and int.MaxValue; the lookup returns a single
@@ -342,7 +342,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public WorkflowTriggerOptionEnum GetByTriggerOptionEnumId(System.Int16 _triggerOptionEnumId, int start, int pageLength)
 		{
 			// The total count is discarded after the paged call.
@@ -475,7 +475,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public WorkflowTriggerOptionEnum GetByName(System.String _name)
 		{
 			// A name lookup returns one entity, so the name is treated as a unique key.
@@ -507,7 +507,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// A<see cref="WorkflowTriggerOptionEnum"/> class object.
 		/// </returns>
         /// <remarks>This method is overloaded.</remarks>		
-		[DataObjectMethod(DataObjectMethodType.Select, ComponentType = "EntityProvider")]		
+		[DataObjectMethod(DataObjectMethodType.Select)]		
 		public WorkflowTriggerOptionEnum GetByName(System.String _name, int start, int pageLength)
 		{
 			// The total count is not surfaced by this overload.

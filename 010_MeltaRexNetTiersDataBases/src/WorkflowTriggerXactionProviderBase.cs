@@ -6,7 +6,6 @@
 	using System.Data.Common;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 	using MeltaRex.NetTiers;
-	using MeltaRex.NetTiers.Utility;
 	using MeltaRex.NetTiers.Data;
 
     /// <summary>

@@ -140,6 +140,26 @@ namespace MeltaRex.NetTiers.Entities
 		#region Source Based Properties
 
 		///<summary>
+		/// Gets or sets the node of NodeId, when it is loaded.
+		///</summary>
+		[XmlIgnore, Browsable(false)]
+		public virtual DocumentGroupNode NodeIdSource
+		{
+			get { return this.entityData.NodeIdSource; }
+			set { this.entityData.NodeIdSource = value; }
+		}
+
+		///<summary>
+		/// Gets or sets the document of DocumentId, when it is loaded.
+		///</summary>
+		[XmlIgnore, Browsable(false)]
+		public virtual DocumentInfo DocumentIdSource
+		{
+			get { return this.entityData.DocumentIdSource; }
+			set { this.entityData.DocumentIdSource = value; }
+		}
+
+		///<summary>
 		/// Gets or sets the primary key of the record, bound to it.
 		///</summary>
 		[XmlIgnore, Browsable(false)]
@@ -456,6 +476,8 @@ namespace MeltaRex.NetTiers.Entities
 			public int OriginalNodeId;
 			public int DocumentId;
 			public int OriginalDocumentId;
+			public DocumentGroupNode NodeIdSource;
+			public DocumentInfo DocumentIdSource;
 			public EntityState EntityState = EntityState.Added;
 
 			/// <summary>

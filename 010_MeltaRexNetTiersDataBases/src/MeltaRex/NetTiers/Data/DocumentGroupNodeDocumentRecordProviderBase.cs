@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Text;
 
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.Common;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Properties;
 
 
 #region DocumentGroupNodeDocumentRecordFilterBuilder
