@@ -9,8 +9,6 @@ using System.ComponentModel.DataAnnotations;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.SubSonicProvider;
-using MeltaRex.NetTiers.Utilities;
 
 namespace MeltaRex.NetTiers.Entities
 {

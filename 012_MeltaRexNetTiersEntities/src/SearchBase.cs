@@ -16,7 +16,7 @@ using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
-using MeltaRex.NetTiers.Entities.Validation.CommonRules;
+using static MeltaRex.NetTiers.Entities.Validation.CommonRules;
 
 #endregion Using Directives
 

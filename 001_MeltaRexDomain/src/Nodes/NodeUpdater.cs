@@ -2,9 +2,7 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.DocGroups.Entities;
 using MeltaRex.Domain.Exceptions;
-using ImageInfo = MeltaRex.Domain.Images.ImageInfo;
 
 namespace MeltaRex.Domain.Nodes
 {

@@ -406,8 +406,9 @@ namespace MeltaRex.DataInterface.Helpers
                     }
                     message = string.Empty;
                     // Example: server "s", database "d", Windows mode gives "server=s; database=d;
-                    // Integrated Security=SSPI; Asynchronous Processing=true;".
-                    return string.Format("server={0}; database={1}; {2}{3} Asynchronous Processing=true;"
+                    // Integrated Security=SSPI;". No "Asynchronous Processing": BeginExecute* needs it
+                    // no more since .NET 4.5, and Mono's SqlClient refuses the keyword.
+                    return string.Format("server={0}; database={1}; {2}{3}"
                         , serverName, databaseName, integratedSecurity, usernameSecurity);
                 default:
                     message = "Not Implemented";
@@ -441,9 +442,8 @@ namespace MeltaRex.DataInterface.Helpers
             // is treated as XML.
             if (extension != null && extension.ToUpper() == ".UDL")
             {
-                // Splits on Environment.NewLine only, so a file that uses bare LF endings reads as
-                // a single line; the ';' split below still parses it.
-                string[] lines = x.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                // Splits on CR LF and on bare LF, so that no CR stays at the end of a value.
+                string[] lines = x.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < lines.Length; ++i)
                 {
                     string[] info = lines[i].Split(new char[] { ';' });

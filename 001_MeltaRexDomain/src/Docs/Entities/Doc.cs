@@ -15,43 +15,22 @@ using ZendaRex.Helper.List;
 using ZendaRex.Helper.MappedDrive;
 using ZendaRex.Helper.Xml;
 using MeltaRex.DataInterface;
-using MeltaRex.DataInterface.Clients;
-using MeltaRex.DataInterface.Enums;
 using MeltaRex.DataInterface.Helpers;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Cache;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CompositeObjects;
-using MeltaRex.Domain.DeleteObjects;
-using MeltaRex.Domain.DocMDOs;
-using MeltaRex.Domain.E_Mail;
 using MeltaRex.Domain.EFormMasters.Helpers;
-using MeltaRex.Domain.EForms.Dtos;
 using MeltaRex.Domain.EForms.Helper;
-using MeltaRex.Domain.EForms.ModuleObjects;
-using MeltaRex.Domain.Enums;
 using MeltaRex.Domain.Exceptions;
-using MeltaRex.Domain.Folders.Entities;
-using MeltaRex.Domain.Infrastructure.Cache;
-using MeltaRex.Domain.Infrastructure.CommonInterfaces;
-using MeltaRex.Domain.Infrastructure.Reflection;
-using MeltaRex.Domain.Infrastructure.SensitiveAccess.DatabaseAccess;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.Logging.Logger;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Mapping;
 using MeltaRex.Domain.Office;
-using MeltaRex.Domain.Office.Emails;
-using MeltaRex.Domain.Operations;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropValues.DTOs;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.TableFields;
-using MeltaRex.Domain.UniqueIdentifier;
-using MeltaRex.Domain.Users.Entities;
 using MeltaRex.FileMetadata;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
@@ -2189,12 +2168,12 @@ namespace MeltaRex.Domain.Docs.Entities
             _propValueAndTypes.RemoveAll(val => val == null);
         }
 
-        internal Image Create_Thumbnail(string filename, int width, int height)
+        internal System.Drawing.Image Create_Thumbnail(string filename, int width, int height)
         {
             return CreateThumbnail(filename, width, height);
         }
 
-        internal Image CreateThumbnail(string filename, int width, int height)
+        internal System.Drawing.Image CreateThumbnail(string filename, int width, int height)
         {
             Image thumbImage;
 
