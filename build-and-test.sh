@@ -5,6 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build MeltaRex.sln -c Debug -nologo -v q -clp:ErrorsOnly
+# The data tests reach the SQL Server stand-in (PostgreSQL behind it) on 127.0.0.1.
+stubs/SqlServer/start.sh
 
 # The assemblies of the parts that hold tests (their project files reference NUnit).
 assemblies=()
