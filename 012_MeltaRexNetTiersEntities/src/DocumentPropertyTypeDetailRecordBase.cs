@@ -11,7 +11,6 @@ using System.ComponentModel.DataAnnotations;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 
 #endregion
 

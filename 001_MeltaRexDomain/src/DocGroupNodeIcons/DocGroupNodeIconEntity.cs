@@ -3,11 +3,9 @@
 using System.Xml.Serialization;
 using log4net;
 using System.Drawing;
-using MeltaRex.DataInterface.DA;
 using MeltaRex.DataInterface.Objects;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Domain.UI_Controls.DocGroupNodeTreeView;
 
 #endregion Imports
 
@@ -66,7 +64,7 @@ namespace MeltaRex.Domain.DocGroupNodeIcons
 		/// A new Bitmap is built on every read; null or empty data gives no icon, and the caller
 		/// owns the returned image.
 		/// </summary>
-		public Image Node_Icon_Data
+		public System.Drawing.Image Node_Icon_Data
 		{
             get
             {

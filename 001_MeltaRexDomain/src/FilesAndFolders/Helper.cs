@@ -8,7 +8,6 @@ using MeltaRex.Domain.Managers;
 using System.IO;
 using MeltaRex.Domain.EFormReports.Helpers;
 using System.Diagnostics;
-using MeltaRex.Domain.EFormReports.ValueEventArgs;
 using MeltaRex.Domain.ErrorMessages;
 
 namespace MeltaRex.Domain.FilesAndFolders
@@ -227,7 +226,7 @@ namespace MeltaRex.Domain.FilesAndFolders
 
         public static bool GetTempOpenFileFolder(out string tempPath)
         {
-            tempPath = Consts.ConstsToRefactor.GetTempOpenFileFolder();
+            tempPath = ConstsToRefactor.GetTempOpenFileFolder();
 
             if (CheckDirectoryExists(tempPath, "Temp open file folder", false))
                 return true;
@@ -237,7 +236,7 @@ namespace MeltaRex.Domain.FilesAndFolders
 
         public static bool GetTempOpenFileFolder_WithDateTimeSubFolder(out string tempPath)
         {
-            tempPath = Consts.ConstsToRefactor.GetTempOpenFileFolder();
+            tempPath = ConstsToRefactor.GetTempOpenFileFolder();
             DirectoryInfo tempFolder = new DirectoryInfo(tempPath);
             // use a folder name that isnt too long
             tempFolder = tempFolder.CreateSubdirectory(DateTime.Now.ToString("yyyy-MM-dd HH.mm.ss.fff"));

@@ -1,21 +1,22 @@
 namespace ZendaRex.Helper.Desktop.Controls
 {
     /// <summary>
-    /// What a CacheObject, or a selected reference, stands for.
+    /// The kind of item that a CacheObject holds: a document, a folder node or a property value.
+    /// The other names that callers give one kind are aliases of it.
     /// </summary>
     public enum CacheItemStructEnum
     {
         Doc,
-        Docs,
-        Document,
-        CachedDocument,
-        DocInfoItem,
+        Docs = Doc,
+        Document = Doc,
+        DocInfoItem = Doc,
+        CachedDocument = Doc,
         Node,
-        IsNode,
-        DocGroupNode,
-        GroupTree,
-        Folder,
+        IsNode = Node,
+        Folder = Node,
+        DocGroupNode = Node,
+        GroupTree = Node,
         PropValue,
-        PropValues
+        PropValues = PropValue
     }
 }
