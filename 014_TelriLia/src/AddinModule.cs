@@ -1526,7 +1526,7 @@ namespace TelriLia
             | AddinExpress.OL.ADXOlExplorerAllowedDropRegions.OlDropRegionExplorer)));
             this.adxOlFormsCollectionItem2.ExplorerLayout = AddinExpress.OL.ADXOlExplorerLayout.olLayoutRight;
             this.adxOlFormsCollectionItem2.FolderName = "user@mailbox.example\\MeltaRex\\Dockable View 1";
-            this.adxOlFormsCollectionItem2.FormClassName = "TelriLia.ADXOlFormDocumentFolders";
+            this.adxOlFormsCollectionItem2.FormClassName = "TelriLia.ADXOlFormDocumentFolderTree";
             this.adxOlFormsCollectionItem2.IsDragDropAllowed = true;
             this.adxOlFormsCollectionItem2.UseOfficeThemeForBackground = true;
             // 

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Excel;
+using Microsoft.Office.Interop.Excel;
 using MeltaRex.Domain.Office;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;

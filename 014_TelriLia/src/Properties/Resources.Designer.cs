@@ -1,0 +1,63 @@
+namespace TelriLia.Properties
+{
+    /// <summary>
+    /// The add-in's message strings, read from Resources.resx.
+    /// </summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new global::System.Resources.ResourceManager("TelriLia.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static string AddinModuleManagerOutlookCheckDirectoriesCannotCreateTakeupDirectories
+        {
+            get { return ResourceManager.GetString("AddinModuleManagerOutlookCheckDirectoriesCannotCreateTakeupDirectories", resourceCulture); }
+        }
+
+        internal static string AddinModuleManagerPelsaRioPlugginHeader
+        {
+            get { return ResourceManager.GetString("AddinModuleManagerPelsaRioPlugginHeader", resourceCulture); }
+        }
+
+        internal static string ErrorCopyingToPelsaRio11Direct
+        {
+            get { return ResourceManager.GetString("ErrorCopyingToPelsaRio11Direct", resourceCulture); }
+        }
+
+        internal static string ErrorCopyingToPelsaRio9TakeUp
+        {
+            get { return ResourceManager.GetString("ErrorCopyingToPelsaRio9TakeUp", resourceCulture); }
+        }
+
+        internal static string ErrorMovingToPelsaRio9Direct
+        {
+            get { return ResourceManager.GetString("ErrorMovingToPelsaRio9Direct", resourceCulture); }
+        }
+
+        internal static string ErrorMovingToPelsaRio9TakeUp
+        {
+            get { return ResourceManager.GetString("ErrorMovingToPelsaRio9TakeUp", resourceCulture); }
+        }
+
+        internal static string ErrorStartingMeltaRexansier8pluggin
+        {
+            get { return ResourceManager.GetString("ErrorStartingMeltaRexansier8pluggin", resourceCulture); }
+        }
+    }
+}
