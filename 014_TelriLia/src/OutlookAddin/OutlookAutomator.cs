@@ -104,7 +104,7 @@ namespace TelriLia.OutlookAddin
 				WorkflowTriggerOption optionArchive =
 					wf.WorkflowTriggerOptionCollection.Find(
 						val =>
-						val.TriggerOptionEnumId == (int)TriggerOptionsEnum.Folders_to_Check);
+						val.TriggerOptionEnumId == (int)WorkflowTriggerOptionEnumList.Outlook_Folder_Name);
 
 				const string FOLDER_ARCHIVE = "Archive";
 

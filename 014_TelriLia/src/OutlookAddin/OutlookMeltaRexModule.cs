@@ -172,7 +172,7 @@ namespace TelriLia.OutlookAddin
                                     // Each chosen attachment becomes its own document that takes
                                     // the parent mail's user-defined properties, title and
                                     // summary. ParentDoc keeps the link back to the mail.
-                                    meltaRexOfficeItem.OutlookEmailType = (int)OutlookAddinModule.EmailType.AttachmentOnly;
+                                    meltaRexOfficeItem.OutlookEmailType = (int)OutlookAddinModule.EmailType.Attachment;
                                     meltaRexOfficeItem.OutlookItem = outlookAttachment;
                                     meltaRexOfficeItem.ParentDoc = officeDocInfo;
 
