@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
 
 using MeltaRex.NetTiers.Data;
  using MeltaRex.NetTiers.Data.Bases;
@@ -1045,9 +1042,9 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<CacheAuditDocumentPropertyRecord> entityCollection)
 		{			
-			// This goes through base.DeepLoad, which dispatches to the override below, so the
-			// permission check and transaction handling still apply.
-			base.DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
+			// This goes through the override below, so the permission check and transaction
+			// handling still apply.
+			DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		
@@ -1059,9 +1056,9 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<CacheAuditDocumentPropertyRecord> entityCollection, bool deep)
 		{			
-			// As above, the base call reaches the override, which does the authorization and
+			// As above, the call reaches the override, which does the authorization and
 			// transaction work.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>

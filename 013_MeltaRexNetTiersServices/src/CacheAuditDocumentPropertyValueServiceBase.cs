@@ -1309,7 +1309,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(TList<CacheAuditDocumentPropertyValue> entityCollection)
 		{
 			// Defaults are deep false, IncludeChildren, and no child types excluded.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren,  System.Type.EmptyTypes);
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren,  System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1318,7 +1318,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<CacheAuditDocumentPropertyValue> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren,  System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren,  System.Type.EmptyTypes);
 		}
 
 		/// <summary>

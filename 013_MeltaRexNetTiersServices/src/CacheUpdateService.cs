@@ -4,9 +4,6 @@ using System;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 #endregion
 

@@ -1,8 +1,6 @@
 #region Using Directives
 
 using System;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using System.Data;
 using System.ComponentModel;
 using System.Data.SqlTypes;

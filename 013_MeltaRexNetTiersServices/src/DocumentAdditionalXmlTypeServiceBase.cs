@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Entities;

@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data.Sql;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.DataAccessLayer;
 
 namespace MeltaRex.NetTiers.Services
 {

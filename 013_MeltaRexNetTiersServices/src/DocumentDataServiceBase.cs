@@ -1232,7 +1232,7 @@ namespace MeltaRex.NetTiers.Services
 		[System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Select, false)]		
 		public virtual void DeepLoad(TList<DocumentData> entityCollection)
 		{
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, Type.EmptyTypes);
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1242,7 +1242,7 @@ namespace MeltaRex.NetTiers.Services
 		[System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Select, false)]	
 		public virtual void DeepLoad(TList<DocumentData> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}
 		
 		/// <summary>

@@ -1134,7 +1134,7 @@ namespace MeltaRex.NetTiers.Services
 		
 		/// <summary>
 		/// Deep Loads the <see cref="IEntity"/> object with criteria based of the child
-		/// property collections only N Levels Deep based on the <see cref="DeepLoadType.EntityTypes"/>.
+		/// property collections only N Levels Deep based on the <see cref="DeepLoadType.IncludeChildren"/>.
 		/// </summary>
 		/// <remarks>
 		/// This method wont save any changes you made to the IEntity upon deep saving.
@@ -1146,12 +1146,12 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(DocumentGroupNodeDocumentRecord entity)
 		{
 			// The shallow default loads only direct child entity types, without recursing.
-			DeepLoad(entity, false, DeepLoadType.EntityTypes);
+			DeepLoad(entity, false, DeepLoadType.IncludeChildren);
 		}
 
 		/// <summary>
 		/// Deep Loads the <see cref="IEntity"/> object with criteria based of the child
-		/// property collections only N Levels Deep based on the <see cref="DeepLoadType.EntityTypes"/>.
+		/// property collections only N Levels Deep based on the <see cref="DeepLoadType.IncludeChildren"/>.
 		/// </summary>
 		/// <remarks>
 		/// This method wont save any changes you made to the IEntity upon deep saving.
@@ -1163,7 +1163,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(DocumentGroupNodeDocumentRecord entity, bool deep)
 		{
-			DeepLoad(entity, deep, DeepLoadType.EntityTypes);
+			DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
 		}
 
 		/// <summary>
@@ -1248,12 +1248,12 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(TList<DocumentGroupNodeDocumentRecord> entityCollection)
 		{
 			// The same shallow default applies to every item in the collection.
-			this.DeepLoad(entityCollection, false, DeepLoadType.EntityTypes);
+			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
 		}
 		
         /// <summary>
         /// Deep Loads the <see cref="IEntity"/> collection using property
-        /// collections only N Levels Deep based on the <see cref="DeepLoadType.EntityTypes"/>.
+        /// collections only N Levels Deep based on the <see cref="DeepLoadType.IncludeChildren"/>.
         /// <para>Deep Loads each <c>IEntity</c> in the <c>IList</c> to the specified levels deep 
         /// using batch fetching.</para>
         /// </summary>
@@ -1267,7 +1267,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DocumentGroupNodeDocumentRecord> entityCollection, bool deep)
 		{
-			this.DeepLoad(entityCollection, deep, DeepLoadType.EntityTypes);
+			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
 		}
 		/// <summary>
 		///  Deep Loads the <see cref="IEntity"/> collection using property collections only N Levels Deep based on the <see cref="DeepLoadType"/>.

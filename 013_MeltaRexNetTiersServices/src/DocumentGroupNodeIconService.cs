@@ -2,9 +2,6 @@
 
 using System.Web;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using MeltaRex.NetTiers.Data;
 
 #endregion

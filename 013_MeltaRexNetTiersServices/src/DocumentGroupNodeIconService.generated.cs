@@ -6,14 +6,10 @@ using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using DataRepository = MeltaRex.NetTiers.Data.DataRepository;
 
-using CslaGeneratorUnitSchema1DataTableAdapters = MeltaRex.NetTiers.Data.CslaGeneratorUnitSchema1DataTableAdapters;
 
 using MeltaRex.NetTiers.Entities;
 
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 #endregion
 
 namespace MeltaRex.NetTiers.Services

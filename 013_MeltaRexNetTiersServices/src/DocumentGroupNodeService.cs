@@ -10,9 +10,6 @@ using System.Data.Common;
 using System.Runtime.CompilerServices;
 
 	
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 	#endregion
 
 	///<summary>

@@ -10,7 +10,6 @@ using MeltaRex.NetTiers.Entities;
 
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 #endregion
 

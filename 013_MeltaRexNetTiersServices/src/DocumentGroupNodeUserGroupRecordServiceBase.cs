@@ -5,9 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 			
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;

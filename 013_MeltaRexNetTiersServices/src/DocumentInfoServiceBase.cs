@@ -4,7 +4,6 @@ using System.Data;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace MeltaRex.NetTiers.Services
 {

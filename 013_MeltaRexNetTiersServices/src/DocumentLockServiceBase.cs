@@ -1,7 +1,6 @@
 #region Using Directives
 using System;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;

@@ -4,13 +4,10 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using MeltaRex.NetTiers.Security;
-using MeltaRex.NetTiers.ExceptionHandling;
 
 #endregion
 

@@ -8,7 +8,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using MeltaRex.NetTiers.Services.Validation;
 
 #endregion
 

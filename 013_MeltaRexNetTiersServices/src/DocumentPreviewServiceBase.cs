@@ -4,7 +4,6 @@ namespace MeltaRex.NetTiers.Services
 	using System;
 	using System.ComponentModel;
 	
-	using Microsoft.Practices.EnterpriseLibrary.Logging;
 	
 	using MeltaRex.NetTiers.Entities;
 	using MeltaRex.NetTiers.Data;

@@ -7,8 +7,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 
 using System.Web.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 #endregion
 

@@ -10,7 +10,6 @@ using MeltaRex.NetTiers.Data.Bases;
 
 
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers;
 #endregion
 

@@ -3,8 +3,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
 using MeltaRex.NetTiers.Data;
 
-using EntLibLogger = Microsoft.Practices.EnterpriseLibrary.Logging.Logger;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace MeltaRex.NetTiers.Services
 {

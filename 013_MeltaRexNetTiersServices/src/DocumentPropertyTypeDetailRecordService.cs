@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using MeltaRex.NetTiers.Data;
 
-using MeltaRex.NetTiers.Services. Properties;
 using Entities = MeltaRex.NetTiers.Entities;
 #endregion
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Web;
 using System.Security;
 using System.Security.Principal;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using MeltaRex.NetTiers.Entities;

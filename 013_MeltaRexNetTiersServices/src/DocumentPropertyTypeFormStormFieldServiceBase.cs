@@ -2,9 +2,6 @@
 
 using System;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;

@@ -10,7 +10,6 @@ using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 
 #region Other Namespaces
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 #endregion
 
 namespace MeltaRex.NetTiers.Services

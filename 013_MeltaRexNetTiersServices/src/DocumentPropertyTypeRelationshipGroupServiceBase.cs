@@ -5,7 +5,6 @@ using System.Data;
 using System.Web;
 using System.Web.Caching;
 using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using ent=MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;

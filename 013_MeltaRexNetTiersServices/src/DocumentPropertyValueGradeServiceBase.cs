@@ -1,15 +1,12 @@
 using System;
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Entities.Validation;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using System.Resources;
 
 namespace MeltaRex.NetTiers.Services {
@@ -1209,9 +1206,8 @@ namespace MeltaRex.NetTiers.Services {
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DocumentPropertyValueGrade> entityCollection)
 		{
-			// Calls base.DeepLoad directly. Because the four-argument overload below overrides it,
-			// virtual dispatch still reaches that override, and its security check still runs.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Calls the four-argument overload below, so its security check still runs.
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1225,7 +1221,7 @@ namespace MeltaRex.NetTiers.Services {
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DocumentPropertyValueGrade> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>

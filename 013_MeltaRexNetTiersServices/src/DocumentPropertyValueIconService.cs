@@ -8,9 +8,6 @@ using MeltaRex.NetTiers.Services;
 
 
 using System.Security.Principal;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 #endregion
 
 namespace MeltaRex.NetTiers.Services

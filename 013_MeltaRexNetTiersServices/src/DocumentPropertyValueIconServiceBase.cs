@@ -3,7 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Web;
 
-using MSPL = Microsoft.Practices.EnterpriseLibrary.Logging;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
@@ -1095,9 +1094,8 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DocumentPropertyValueIcon> entityCollection)
 	    {
-	        // Goes through base.DeepLoad, so which overload runs, and whether the override below
-	        // is reached, depends on ServiceBase.
-	        base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+	        // Goes through the four-argument override below.
+	        DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 	    }
 		
 		/// <summary>
@@ -1108,7 +1106,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DocumentPropertyValueIcon> entityCollection, bool deep)
 	    {
-	        base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+	        DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 	    }
 		
 		/// <summary>

@@ -1,11 +1,7 @@
 using System;
 using System.Security.Principal;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Tracking;
 using MeltaRex.NetTiers.Entities.Validation;
 using MeltaRex.NetTiers.Data;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;

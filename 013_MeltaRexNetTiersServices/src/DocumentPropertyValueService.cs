@@ -8,8 +8,6 @@ using System.Data;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Text;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using EntityBase = MeltaRex.NetTiers.Entities.EntityBase;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;

@@ -8,8 +8,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 #endregion
 
 namespace MeltaRex.NetTiers.Services
@@ -1398,7 +1396,7 @@ namespace MeltaRex.NetTiers.Services
 			// When the lookup failed and the policy swallowed the error, the list is null and deep
 			// loading is skipped.
 			if (tmpEntity !=null)
-			base.DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
+			DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
 			
 			return tmpEntity;
 		}
@@ -1423,7 +1421,7 @@ namespace MeltaRex.NetTiers.Services
 					
 			TList<DocumentPropertyValue> tmpEntity = GetByPropertyTypeIdPropertyValueId(_propertyTypeId, _propertyValueId);
 			if (tmpEntity !=null)
-			base.DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
+			DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
 			
 			return tmpEntity;
 		}
@@ -1447,7 +1445,7 @@ namespace MeltaRex.NetTiers.Services
 					
 			TList<DocumentPropertyValue> tmpEntity = GetByPropertyTypeId(_propertyTypeId);
 			if (tmpEntity !=null)
-			base.DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
+			DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
 			
 			return tmpEntity;
 		}
@@ -1473,7 +1471,7 @@ namespace MeltaRex.NetTiers.Services
 					
 			TList<DocumentPropertyValue> tmpEntity = GetByPropertyTypeIdPropertyValueDisplayNamePropertyValueId(_propertyTypeId, _propertyValueDisplayName, _propertyValueId);
 			if (tmpEntity !=null)
-			base.DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
+			DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
 			
 			return tmpEntity;
 		}
@@ -1499,7 +1497,7 @@ namespace MeltaRex.NetTiers.Services
 					
 			TList<DocumentPropertyValue> tmpEntity = GetByPropertyTypeIdPropertyValueIdPropertyValueDisplayName(_propertyTypeId, _propertyValueId, _propertyValueDisplayName);
 			if (tmpEntity !=null)
-			base.DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
+			DeepLoad(tmpEntity, deep, deepLoadType, childTypes);
 			
 			return tmpEntity;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using MeltaRex.NetTiers.Data.DAL;
 using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.NetTiers.Services

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Linq;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;

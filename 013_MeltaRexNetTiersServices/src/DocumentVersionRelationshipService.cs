@@ -3,7 +3,6 @@
 using System;
 
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using MeltaRex.NetTiers.Entities;
 

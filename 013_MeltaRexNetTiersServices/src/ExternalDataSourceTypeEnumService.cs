@@ -2,8 +2,6 @@ using System;
 using System.Net.Mail;
 
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;

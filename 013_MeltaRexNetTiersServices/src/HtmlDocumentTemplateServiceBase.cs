@@ -11,9 +11,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Principal;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 

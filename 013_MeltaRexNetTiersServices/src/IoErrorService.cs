@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Transactions;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace MeltaRex.NetTiers.Services
 { 

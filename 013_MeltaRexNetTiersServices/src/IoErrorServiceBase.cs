@@ -1247,8 +1247,8 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(IoError entity)
 		{
-			// This passes deep as false with UseWhiteList and an empty type list.
-			DeepLoad(entity, false, DeepLoadType.UseWhiteList, Type.EmptyTypes);
+			// This passes deep as false with IncludeChildren and an empty type list.
+			DeepLoad(entity, false, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}				
 		
 		/// <summary>
@@ -1260,7 +1260,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(IoError entity, bool deep)
 		{
 			// Only deep varies here; the load type and child types are the same fixed defaults.
-			DeepLoad(entity, deep, DeepLoadType.UseWhiteList, Type.EmptyTypes);
+			DeepLoad(entity, deep, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1310,9 +1310,8 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
         public virtual void DeepLoad(TList<IoError> entityCollection)
 		{
-			// This calls the base class, which dispatches back to the virtual four-argument
-			// override below.
-			base.DeepLoad(entityCollection, false, DeepLoadType.UseWhiteList, Type.EmptyTypes);
+			// This calls the four-argument override below.
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1323,8 +1322,8 @@ namespace MeltaRex.NetTiers.Services
         [DataObjectMethod(DataObjectMethodType.Select)]
         public virtual void DeepLoad(TList<IoError> entityCollection, bool deep)
 		{
-			// This goes through the base class with the same fixed load type and empty child list.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.UseWhiteList, Type.EmptyTypes);
+			// This goes through that override with the same fixed load type and empty child list.
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, Type.EmptyTypes);
 		}
 				
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;

@@ -8,10 +8,6 @@ namespace MeltaRex.NetTiers.Services
 	using MeltaRex.NetTiers.Data.Bases;
 	using MeltaRex.NetTiers.Entities;
 	//Prefer using Enterprise Library Logging functionality
-	using Microsoft.Practices.EnterpriseLibrary.Logging;
-	using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
-	using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-	using Microsoft.Practices.EnterpriseLibrary.Security;
 	#endregion
 		
 	/// <summary>

@@ -118,7 +118,7 @@ namespace MeltaRex.NetTiers.Services
                 whereClause.IgnoreCase = true;
                 // Shared views come from every user, filtered on the shared flag and sorted by
                 // ordering.
-                whereClause.Append("AND", SavedViewColumn.IsShared1, "true", true);
+                whereClause.Append("AND", SavedViewColumn.IsShared, "true", true);
 
 				ISortColumnCollection sortColumns = new SavedViewSortBuilder();
                 sortColumns.GetSortColumns().SetCurrentColumn(SavedViewColumn.Ordering);

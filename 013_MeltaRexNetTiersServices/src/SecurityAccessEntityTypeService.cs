@@ -1,8 +1,6 @@
 #region  using directives
 
 using System;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Entities;
 
 #endregion

@@ -1,6 +1,5 @@
 using System;
 using MeltaRex.NetTiers.Entities;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace MeltaRex.NetTiers.Services
 {

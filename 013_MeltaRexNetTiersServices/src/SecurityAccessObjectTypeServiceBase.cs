@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data.Bases;
@@ -1143,9 +1142,9 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<SecurityAccessObjectType> entityCollection)
 		{
-			// Calls base.DeepLoad, which may reach the override below through virtual dispatch, so
+			// Calls the override below, so
 			// the authorization check and the transaction handling apply there.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, new System.Type[]{});
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, new System.Type[]{});
 		}
 		
 		
@@ -1157,7 +1156,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<SecurityAccessObjectType> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, new System.Type[]{});
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, new System.Type[]{});
 		}
 
 		/// <summary>

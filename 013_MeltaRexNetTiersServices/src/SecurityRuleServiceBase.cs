@@ -1,7 +1,6 @@
 using System; 
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Data;

@@ -6,8 +6,6 @@ namespace MeltaRex.NetTiers.Services
 	using System.Web; 
 	using System.Data.SqlClient;
 	
-	using Microsoft.Practices.EnterpriseLibrary.Logging;
-	using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 	
 
 	using MeltaRex.NetTiers.Entities;	

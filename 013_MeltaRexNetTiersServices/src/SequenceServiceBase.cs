@@ -3,9 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using MeltaRex.NetTiers.Data;
 using Entities = MeltaRex.NetTiers.Entities;

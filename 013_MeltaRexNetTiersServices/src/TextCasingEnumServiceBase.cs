@@ -3,10 +3,10 @@ using System.Data;
 using System.ComponentModel;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
+using MeltaRex.NetTiers.Data.Bases;
 using MeltaRex.NetTiers.Services;
 #region Custom Using
 using System.Security.Principal;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 #endregion
 
 namespace MeltaRex.NetTiers.Services

@@ -8,7 +8,6 @@ using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 #endregion
 	
 namespace MeltaRex.NetTiers.Services

@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;

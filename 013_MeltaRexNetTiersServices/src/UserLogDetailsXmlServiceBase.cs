@@ -7,9 +7,6 @@ using MeltaRex.NetTiers.Data.Bases;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Entities.Security;
 using MeltaRex.NetTiers.Data;
 
 namespace MeltaRex.NetTiers.Services

@@ -9,11 +9,7 @@ using System.Web.UI.HtmlControls;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.NetTiers.Services.Base;
  
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace MeltaRex.NetTiers.Services
 {

@@ -5,8 +5,6 @@ using System.ComponentModel;
 
 #region Custom Usings
 
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Entities;
@@ -1134,9 +1132,9 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<UserLog> entityCollection)
 		{
-            // Calls the base overload directly, which dispatches back to the override below, so
+            // Calls the override below, so
             // the same authorization and transaction handling apply.
-            base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, new Type[]{});
+            DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, new Type[]{});
 		}
 				
 		/// <summary>
@@ -1148,7 +1146,7 @@ namespace MeltaRex.NetTiers.Services
         [DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<UserLog> entityCollection, bool deep)
 		{
-            base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, new Type[]{});
+            DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, new Type[]{});
 		}
 
         /// <summary>

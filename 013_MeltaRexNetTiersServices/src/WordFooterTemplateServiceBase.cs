@@ -3,10 +3,10 @@ using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
+using MeltaRex.NetTiers.Data.Bases;
 using KeyNotFoundException = System.Collections.Generic.KeyNotFoundException;
 
 namespace MeltaRex.NetTiers.Services

@@ -2,9 +2,6 @@
 using System;
 using System.Data.SqlClient;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;

@@ -9,7 +9,6 @@ using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using MeltaRex.NetTiers.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 
 #endregion
 
@@ -1173,9 +1172,9 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethodAttribute(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(WorkflowActionEnumXactionOptionEnum entity)
 		{
-			// EXCLUDE with an empty type list leaves nothing excluded, which with deep false loads
+			// ExcludeChildren with an empty type list leaves nothing excluded, which with deep false loads
 			// only the directly related entities.
-			DeepLoad(entity, false, DeepLoadType.EXCLUDE, System.Type.EmptyTypes);
+			DeepLoad(entity, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 
 		///<summary>
@@ -1186,7 +1185,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethodAttribute(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(WorkflowActionEnumXactionOptionEnum entity, bool deep)
 		{
-			DeepLoad(entity, deep, DeepLoadType.EXCLUDE, System.Type.EmptyTypes);
+			DeepLoad(entity, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1224,15 +1223,15 @@ namespace MeltaRex.NetTiers.Services
 		}
 		
 		/// <summary>
-		/// Deep Loads the <see cref="WorkflowActionEnumXactionOptionEnum"/> object using DeepLoadType.EXCLUDE and excluding all child types.
+		/// Deep Loads the <see cref="WorkflowActionEnumXactionOptionEnum"/> object using DeepLoadType.ExcludeChildren and excluding all child types.
 		///</summary>
 		///<param name="entityCollection"><see cref="WorkflowActionEnumXactionOptionEnum"/> collection</param>
 		[DataObjectMethodAttribute(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<WorkflowActionEnumXactionOptionEnum> entityCollection)
 		{
-			// Calls the base class, whose override below does the authorization check and opens
+			// Calls the override below, which does the authorization check and opens
 			// the transaction.
-			base.DeepLoad(entityCollection, false, DeepLoadType.EXCLUDE, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 
 		///<summary>
@@ -1243,7 +1242,7 @@ namespace MeltaRex.NetTiers.Services
 		[DataObjectMethodAttribute(DataObjectMethodType.Select)]
 		public virtual void DeepLoad(TList<WorkflowActionEnumXactionOptionEnum> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.EXCLUDE, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		///<summary>
@@ -1285,13 +1284,13 @@ namespace MeltaRex.NetTiers.Services
 		#region DeepSave Methods
 
 		/// <summary>
-		/// Deep Saves the <see cref="WorkflowActionEnumXactionOptionEnum"/> object using DeepSaveType.IncludeChildrenWithPropertyAttribute and no child type filter.
+		/// Deep Saves the <see cref="WorkflowActionEnumXactionOptionEnum"/> object using DeepSaveType.IncludeChildren and no child type filter.
 		///</summary>
 		///<param name="entity"><see cref="WorkflowActionEnumXactionOptionEnum"/> instance</param>
 		[DataObjectMethodAttribute(DataObjectMethodType.Update)]
 		public override bool DeepSave(WorkflowActionEnumXactionOptionEnum entity)
 		{
-			return DeepSave(entity, DeepSaveType.IncludeChildrenWithPropertyAttribute, System.Type.EmptyTypes);
+			return DeepSave(entity, DeepSaveType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1341,13 +1340,13 @@ namespace MeltaRex.NetTiers.Services
 		}
 		
 		/// <summary>
-		/// Deep Save the <see cref="TList&lt;WorkflowActionEnumXactionOptionEnum&gt;"/> collection using DeepSaveType.IncludeChildrenWithPropertyAttribute and no child type filter.
+		/// Deep Save the <see cref="TList&lt;WorkflowActionEnumXactionOptionEnum&gt;"/> collection using DeepSaveType.IncludeChildren and no child type filter.
 		///</summary>
 		///<param name="entityCollection"><see cref="WorkflowActionEnumXactionOptionEnum"/> array</param>
 		[DataObjectMethodAttribute(DataObjectMethodType.Update)]
 		public virtual bool DeepSave(TList<WorkflowActionEnumXactionOptionEnum> entityCollection)
 		{
-			return DeepSave(entityCollection, DeepSaveType.IncludeChildrenWithPropertyAttribute, System.Type.EmptyTypes);
+			return DeepSave(entityCollection, DeepSaveType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data;
 using System.ComponentModel;
 using System.Security.Principal;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;

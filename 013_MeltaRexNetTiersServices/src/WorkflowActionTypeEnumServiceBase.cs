@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security.Permissions;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;

@@ -1221,7 +1221,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(MeltaRex.NetTiers.Entities.WorkflowLastProcesed entity)
 		{
 			// A shallow load with the default load type and no child type filter.
-			DeepLoad(entity, false, DeepLoadType.Default, System.Type.EmptyTypes);
+			DeepLoad(entity, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		///<summary>
@@ -1233,7 +1233,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(MeltaRex.NetTiers.Entities.WorkflowLastProcesed entity, bool deep)
 		{
 			// With no child types given, the load is not limited to particular child types.
-			DeepLoad(entity, deep, DeepLoadType.Default, System.Type.EmptyTypes);
+			DeepLoad(entity, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		///<summary>
 		/// Deep Loads the <see cref="WorkflowLastProcesed"/> object with criteria based of foreign key matching properties of <see cref="WorkflowLastProcesed"/> object.
@@ -1281,7 +1281,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(MeltaRex.NetTiers.Entities.TList<WorkflowLastProcesed> entityCollection)
 		{
 			// A shallow load of every entity in the collection.
-			DeepLoad(entityCollection, false, DeepLoadType.Default, System.Type.EmptyTypes);		
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);		
 		}
 
 		/// <summary>
@@ -1294,7 +1294,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual void DeepLoad(MeltaRex.NetTiers.Entities.TList<WorkflowLastProcesed> entityCollection, bool deep)
 		{
 			// With no child types given, the load is not limited to particular child types.
-			DeepLoad(entityCollection, deep, DeepLoadType.Default, System.Type.EmptyTypes);		
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);		
 		}
 
 		/// <summary>

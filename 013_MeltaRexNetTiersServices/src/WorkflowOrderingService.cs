@@ -6,7 +6,6 @@ using System.Data.Common;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 #endregion
 

@@ -7,7 +7,6 @@ namespace MeltaRex.NetTiers.Services
 	using MeltaRex.NetTiers.Entities;
 	using MeltaRex.NetTiers.Data;
 
-	using Microsoft.Practices.EnterpriseLibrary.Logging;
 	using MeltaRex.NetTiers.Data.Bases;
 	#endregion
 

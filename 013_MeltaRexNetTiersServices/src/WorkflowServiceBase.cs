@@ -3,7 +3,6 @@ namespace MeltaRex.NetTiers.Services
 	#region Using Directives
 	using System;
 	using System.ComponentModel;
-	using Microsoft.Practices.EnterpriseLibrary.Security;
 
 	using MeltaRex.NetTiers.Data;
 	using MeltaRex.NetTiers.Entities;

@@ -4,10 +4,8 @@ using System.Xml.Serialization;
 
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.DataAccess;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.NetTiers.Services.AuthenticationHelper;
 
 namespace MeltaRex.NetTiers.Services 
 {

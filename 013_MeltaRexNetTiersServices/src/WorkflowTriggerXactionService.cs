@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using MeltaRex.NetTiers.Services.Bases;
 using DB=MeltaRex.NetTiers.Entities;
 #endregion
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Data.Bases;
