@@ -1,11 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using MeltaRex.NetTiers;
-using MeltaRex.NetTiers.Query;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.SqlClient;
-using MeltaRex.NetTiers.Data.SqlClient.Internal;
-using MeltaRex.NetTiers.Data.DbCommandProcessors;
 
 namespace MeltaRex.NetTiers.Data.SqlClient
 {

@@ -11,7 +11,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.NetTiers.Properties;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 #region NetTiersProvider
