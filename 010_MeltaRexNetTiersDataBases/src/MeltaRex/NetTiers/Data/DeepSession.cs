@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 using MeltaRex.NetTiers.Entities;
 
@@ -13,6 +14,8 @@ namespace MeltaRex.NetTiers.Data
 	{
 		private readonly Type[] childTypes;
 		private readonly HashSet<string> done = new HashSet<string>();
+		private readonly ObjectIDGenerator objects = new ObjectIDGenerator();
+		private int skipDepth;
 
 		public DeepSession(Type[] childTypes)
 		{
@@ -21,9 +24,13 @@ namespace MeltaRex.NetTiers.Data
 
 		/// <summary>
 		/// Set while the parent of an entity is loaded or saved, so that the parent's child collections are left
-		/// alone and only its own parents follow.
+		/// alone and only its own parents follow. The loads nest: each true is undone by its own false.
 		/// </summary>
-		public bool SkipChildren { get; set; }
+		public bool SkipChildren
+		{
+			get { return this.skipDepth > 0; }
+			set { this.skipDepth = value ? this.skipDepth + 1 : Math.Max(0, this.skipDepth - 1); }
+		}
 
 		/// <summary>
 		/// Whether the relation, named "TypeName|PropertyName" (a collection's type as "List&lt;TypeName&gt;"), of
@@ -39,8 +46,12 @@ namespace MeltaRex.NetTiers.Data
 			if (includeChildren ? this.childTypes.Length > 0 && !listed : listed)
 				return false;
 
+			// A stored entity is known by its key, so that a row read again along a cycle ends it; a new entity, whose
+			// key is not yet its own, and a list are known as the object itself.
 			IEntity item = entity as IEntity;
-			string identity = item != null ? item.EntityTrackingKey : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(entity).ToString();
+			bool firstTime;
+			string identity = item != null && item.EntityState != EntityState.Added ? item.EntityTrackingKey
+				: entity == null ? "null" : "#" + this.objects.GetId(entity, out firstTime);
 			return this.done.Add(identity + "|" + key);
 		}
 
