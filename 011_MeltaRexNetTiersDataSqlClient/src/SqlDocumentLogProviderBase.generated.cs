@@ -74,7 +74,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override bool Delete(TransactionManager transactionManager, System.Int32 _logId)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Delete", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Delete", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@LogId", DbType.Int32, _logId);
 
 			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
@@ -111,7 +111,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				return new TList<DocumentLog>();
 
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Find", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Find", _useStoredProcedure);
 
 			bool searchUsingOr = whereClause.IndexOf(" OR ") > 0;
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOr);
@@ -195,7 +195,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			SqlFilterParameterCollection sqlParams = parameters == null ? new SqlFilterParameterCollection() : parameters.GetParameters();
 
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Find_Dynamic", typeof(DocumentLogColumn), sqlParams, orderBy, start, pageLength);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Find_Dynamic", typeof(DocumentLogColumn), sqlParams, orderBy, start, pageLength);
 
 			foreach (SqlFilterParameter param in sqlParams)
 			{
@@ -240,7 +240,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override TList<DocumentLog> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Get_List", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Get_List", _useStoredProcedure);
 
 			IDataReader reader = null;
 			TList<DocumentLog> rows = new TList<DocumentLog>();
@@ -276,7 +276,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override TList<DocumentLog> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_GetPaged", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_GetPaged", _useStoredProcedure);
 
 			if (commandWrapper.CommandType == CommandType.Text && commandWrapper.CommandText != null)
 			{
@@ -326,7 +326,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override TList<DocumentLog> GetByDocumentId(TransactionManager transactionManager, System.Int32 _documentId, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_GetByDocumentId", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_GetByDocumentId", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@DocumentId", DbType.Int32, _documentId);
 
 			IDataReader reader = null;
@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override TList<DocumentLog> GetByLogUserId(TransactionManager transactionManager, System.Int16 _logUserId, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_GetByLogUserId", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_GetByLogUserId", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@LogUserId", DbType.Int16, _logUserId);
 
 			IDataReader reader = null;
@@ -400,7 +400,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override MeltaRex.NetTiers.Entities.DocumentLog GetByLogId(TransactionManager transactionManager, System.Int32 _logId, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_GetByLogId", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_GetByLogId", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@LogId", DbType.Int32, _logId);
 
 			IDataReader reader = null;
@@ -514,7 +514,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override bool Insert(TransactionManager transactionManager, DocumentLog entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Insert", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Insert", _useStoredProcedure);
 
 			database.AddInParameter(commandWrapper, "@DocumentId", DbType.Int32, entity.DocumentId);
 			database.AddInParameter(commandWrapper, "@OperationType", DbType.String, entity.OperationType);
@@ -542,7 +542,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override bool Update(TransactionManager transactionManager, DocumentLog entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Operation.Document_Log_Update", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "Document.Document_Log_Update", _useStoredProcedure);
 
 			database.AddInParameter(commandWrapper, "@DocumentId", DbType.Int32, entity.DocumentId);
 			database.AddInParameter(commandWrapper, "@OperationType", DbType.String, entity.OperationType);
