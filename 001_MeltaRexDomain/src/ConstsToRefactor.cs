@@ -51,7 +51,7 @@ namespace MeltaRex.Domain
 
         // The SQL scripts that 006 embeds under SqlCreateDatabase.
         public const string TurnAutoCloseOffScriptPath = "TurnAutoCloseOff.sql";
-        public const string SetLanguageToBritsh = "SetLanguageToBritish.sql";
+        public const string SetLanguageToBritsh = "SetLanguageToBritsh.sql";
         public const string CheckMasterKeyEncryption = "CheckMasterKeyEncryption.sql";
         public const string CheckDbOwner = "CheckDbOwner.sql";
         public const string TurnOnBrokerScriptPath = "TurnOnBroker.sql";

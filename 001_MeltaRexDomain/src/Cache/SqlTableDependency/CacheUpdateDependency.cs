@@ -3,7 +3,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.NetTiers.Entities;
 using TableDependency.Enums;
 using TableDependency.EventArgs;
-using TableDependency.Mappers;
 using TableDependency.SqlClient;
 
 namespace MeltaRex.Domain.Cache.SqlTableDependency
@@ -36,7 +35,7 @@ namespace MeltaRex.Domain.Cache.SqlTableDependency
             Document_Property_Type_AutoIds = 14
         }
 
-        private SqlTableDependency<CacheUpdate> _tableMonitor;
+        private TableDependency.SqlClient.SqlTableDependency<CacheUpdate> _tableMonitor;
         private readonly SessionBase _session;
         internal TList<CacheUpdate> _notificationsSentByMe;
         private int _lastId = 0;
@@ -51,7 +50,7 @@ namespace MeltaRex.Domain.Cache.SqlTableDependency
         {
             // Only UPDATE statements raise events, so inserting or deleting a row in the table
             // triggers no reload.
-            _tableMonitor = new SqlTableDependency<CacheUpdate>(_session.FormattedConnectionString, _table, null, null, null, DmlTriggerType.Update, false);
+            _tableMonitor = new TableDependency.SqlClient.SqlTableDependency<CacheUpdate>(_session.FormattedConnectionString, _table, null, null, null, DmlTriggerType.Update, false);
             _tableMonitor.OnChanged += Notification_OnChanged;
             _tableMonitor.OnError += TableMonitorOnError;
             // Start is given 1200 and 1800 as its two timing arguments.

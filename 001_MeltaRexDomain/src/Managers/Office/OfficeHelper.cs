@@ -233,7 +233,7 @@ namespace MeltaRex.Domain.Managers.Office
 		public static string ConvertMsgFileToHtml(string msgFilePath, string previewPath, string htmlPath)
 		{
 			Reader mtsg = new Reader();
-			string[] htmlResult = mtsg.ExtractToFolder(msgFilePath, previewPath, true);
+			string[] htmlResult = mtsg.ExtractToFolder(msgFilePath, previewPath, ReaderHyperLinks.Both);
 			if (htmlResult.Length > 0)
 			{
 				return System.IO.File.ReadAllText(htmlResult[0]);

@@ -1,12 +1,13 @@
 using System;
 using java.lang;
-using java.lang.reflect;
 using java.util;
 using VEOToolkitV2.VEOGenerator;
 using File = java.io.File;
 
 namespace MeltaRex.Domain.Managers.Vers
 {
+    using DataSource = VEOToolkitV2.VEOGenerator.DataSource;
+
     /// <summary>
     ///     Converted from VEOToolkitV2.VEOGenerator.VEOCreator
     /// </summary>
@@ -312,6 +313,14 @@ namespace MeltaRex.Domain.Managers.Vers
             endVEO(vg);
             finalPath = veoFile.getPath();
             return finalPath;
+        }
+
+        /// <summary>
+        /// Signs the VEO that vg holds and writes it to its file.
+        /// </summary>
+        private static void endVEO(VEOGenerator vg)
+        {
+            vg.endVEO();
         }
     }
 }
