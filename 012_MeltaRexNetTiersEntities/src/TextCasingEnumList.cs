@@ -29,7 +29,13 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		///  Upper case - all letters are upper case
 		/// </summary>
-		Upper_case_all_letters_are_upper_case = 2
+		Upper_case_all_letters_are_upper_case = 2,
+
+		// The names that the domain (001) gives these members.
+		NONE = None,
+		Lowercase = Lower_case_all_letters_are_lower_case,
+		TitleCase = Title_case_first_letter_of_each_word_is_upper_case,
+		Uppercase = Upper_case_all_letters_are_upper_case
 	}
 	#endregion TextCasingEnumList
 }

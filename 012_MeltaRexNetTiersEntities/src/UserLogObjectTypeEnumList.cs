@@ -93,7 +93,18 @@ namespace MeltaRex.NetTiers.Entities
 		///  View
 		/// </summary>
 		[EnumTextValue("View")]
-		VIEW = 12
+		VIEW = 12,
+
+		// The names that the domain (001) gives these members.
+		Document = DOCUMENT, Doc = DOCUMENT, DocInfo = DOCUMENT, DOCUMENTINFO = DOCUMENT, IODocumentVersionRelationship = DOCUMENT,
+		User = USER,
+		Group = GROUP,
+		Node = NODE, FOLDER = NODE, DocGroupNode = NODE,
+		SystemInformation_SYSINFO = SYSTEM_INFORMATION,
+		ACCESSRULE = SECURITY_RULE,
+		Property_Value = INDEX_VALUE, PropertyValue = INDEX_VALUE, PROPERTYVALUE = INDEX_VALUE,
+		PROPERTY_TYPE = INDEX_TYPE, DOCUMENT_PROPERTY_TYPE = INDEX_TYPE,
+		TabularData = THUMBNAIL
 	}
 	#endregion UserLogObjectTypeEnumList
 }

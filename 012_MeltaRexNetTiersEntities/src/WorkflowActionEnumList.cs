@@ -255,7 +255,11 @@ namespace MeltaRex.NetTiers.Entities
 		///  3
 		/// </summary>
 		[EnumTextValue("3")]
-		TORVAVIA_Export_to_Attache_CSV = 40
+		TORVAVIA_Export_to_Attache_CSV = 40,
+
+		// The names that the domain (001) gives these members.
+		MeltaRexCloudReturnDocHyperlinkPhoenix = Phoenix_Return_Doc_Hyperlinks,
+		ReturnMeltaRexCloudDocHyperlinksFromSearchConditions = Return_MeltaRex_Cloud_Doc_Hyperlinks_From_Search_Conditions
 	}
 	#endregion WorkflowActionEnumList
 }

@@ -130,6 +130,9 @@ namespace MeltaRex.NetTiers.Entities
         /// eForm Master Doc Id : 
         /// </summary>
 		eForm_Master_Doc_Id = 31,
+
+		// The names that the domain (001) gives these members.
+		ExternalDataSourceName = External_Datasource_Name
 	}//End enum
 	#endregion WorkflowActionOptionEnumList Enum
 }

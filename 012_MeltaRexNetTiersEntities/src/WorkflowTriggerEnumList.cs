@@ -100,6 +100,15 @@ namespace MeltaRex.NetTiers.Entities
         /// </summary>
         [EnumTextValue("False")]
 		Process_all_Emails_in_Outlook_Folder_on_Automatic_Timer = 22,
+
+		// The names that the domain (001) gives these members.
+		AfterAutoTakeupDocumentIntoPelsaRio = After_auto_takeup_document_into_PelsaRio,
+		AfterIndexesSaved = After_indexes_saved,
+		AfterLoadingADocumentToAddFileScreen = After_loading_a_document_to_add_file_screen,
+		AfterSavingDocumentIntoPelsaRio = After_saving_a_document_into_PelsaRio,
+		MenuButton = Menu_Button,
+		OnTaskRunTrigger = Run_workflow_now,
+		WorkflowEndPoint = Workflow_EndPoint
 	}//End enum
 	#endregion WorkflowTriggerEnumList Enum
 }

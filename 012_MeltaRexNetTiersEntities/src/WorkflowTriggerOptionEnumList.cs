@@ -75,6 +75,11 @@ namespace MeltaRex.NetTiers.Entities
         /// </summary>
         [EnumTextValue("20")]
 		Generic_Call_Key = 13,
+
+		// The names that the domain (001) gives these members.
+		ChangedPropertyType = Changed_Property_Type_Filter,
+		ChangedPropertyValue = Changed_Property_Value_Filter,
+		ContainsPropertyType = Contains_Property_Type_Filter
 	}//End enum
 	#endregion WorkflowTriggerOptionEnumList Enum
 }

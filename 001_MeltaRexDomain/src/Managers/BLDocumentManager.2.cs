@@ -27,7 +27,7 @@ namespace MeltaRex.Domain.Managers
     public partial class BLDocumentManager
     {
         //--------------------------------
-        public bool SavePropValuesToDoc(Doc doc, PropType.EnumPropertyCategory category, List<PropValueAndType> propValuesToIgnore)
+        public bool SavePropValuesToDoc(Doc doc, PropType.EnumPropertyCategory category, List<PropValueAndType> propValuesToIgnore = null)
         {
             if (category == PropType.EnumPropertyCategory.DocumentInfo)
             {

@@ -52,6 +52,16 @@ namespace MeltaRex.Domain.UserLog
         {
         }
 
+        /// <summary>
+        /// The form that callers use with named arguments, or with the user id alone: the details and
+        /// the old and new values are optional.
+        /// </summary>
+        public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList uLogObjType, UserLogOperationTypeEnumList uLogOpType,
+            short uLogUserId, string uLogText = null, string uLogOldStringValue = null, string uLogNewStringValue = null)
+            : this(session, DateTime.Now, objectId, uLogObjType, uLogOpType, uLogText, null, uLogUserId, uLogOldStringValue, uLogNewStringValue)
+        {
+        }
+
         public short _userId { get; set; }
 
         public DateTime? _logDateTime { get; set; }

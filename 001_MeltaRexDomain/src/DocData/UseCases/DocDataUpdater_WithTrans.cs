@@ -1,3 +1,4 @@
+using MeltaRex.DataInterface.Helpers;
 using System;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
