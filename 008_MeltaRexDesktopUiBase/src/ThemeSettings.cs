@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Reflection;
 using System.IO;
+using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Resources.Properties;
 namespace MeltaRex.Desktop.Ui.Base
 {
@@ -294,7 +295,7 @@ namespace MeltaRex.Desktop.Ui.Base
 
         private Icon LoadIconFromResources(string imagefilename, Color? transparentColor)
         {
-            var assembly = Assembly.GetAssembly(typeof(Resources));
+            var assembly = Assembly.GetAssembly(typeof(Resources.Properties.Resources));
             var name = imagefilename;
             // Resources are named RootNamespace + ".Resources." + the given name, looked up in the
             // assembly that holds the Resources class; the colour argument is not used.
