@@ -2300,3 +2300,111 @@ AS
         SELECT @DocumentID = MIN([Document_ID]) FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueId AND [Document_ID] > @DocumentID
     END
 GO
+-- ---------------------------------------------------------------- saved searches, legacy ids, system objects
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_ByID] @SearchID int
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_List]
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] ORDER BY [Search_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_List_ByUserID] @UserID smallint
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] WHERE [User_ID_Creator] = @UserID ORDER BY [Search_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Search]
+    @SearchDisplayName varchar(400), @SearchSummary varchar(2000), @SearchDataXMLText varchar(8000), @SearchColumnsXMLText varchar(8000), @UserIDCreator int,
+    @SearchSortColumnID int, @SearchSortOrder int
+AS
+    INSERT INTO [Operation].[Search] ([User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text],
+        [Search_Sort_Column_Id], [Search_Sort_Order], [IsShared], [IsMenuButton], [IsFavourite], [Ordering], [CreatedOn])
+    VALUES (@UserIDCreator, @SearchDisplayName, @SearchSummary, @SearchDataXMLText, @SearchColumnsXMLText, @SearchSortColumnID, @SearchSortOrder, 0, 0, 0, 0, GETDATE())
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Search]
+    @SearchDisplayName varchar(400), @SearchSummary varchar(2000), @SearchDataXMLText varchar(8000), @SearchColumnsXMLText varchar(8000), @UserIDCreator int,
+    @SearchID int, @SearchSortColumnID int, @SearchSortOrder int
+AS
+    UPDATE [Operation].[Search]
+    SET [User_ID_Creator] = @UserIDCreator, [Search_Display_Name] = @SearchDisplayName, [Search_Summary] = @SearchSummary, [Search_Data_XML_Text] = @SearchDataXMLText,
+        [Search_Columns_XML_Text] = @SearchColumnsXMLText, [Search_Sort_Column_Id] = @SearchSortColumnID, [Search_Sort_Order] = @SearchSortOrder
+    WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Search] @SearchID int
+AS
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 2 AND [Object_ID] = @SearchID
+    DELETE FROM [Operation].[Search] WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Info_Legacy_Record] @DocumentID int, @LegacyID bigint, @LegacyTypeID int
+AS
+    INSERT INTO [Document].[Document_Info_Legacy_Record] ([Document_ID], [Legacy_ID], [Legacy_Type_ID]) VALUES (@DocumentID, @LegacyID, @LegacyTypeID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_Type_ByID] @TypeID int
+AS
+    SELECT [Object_Type_ID], [Object_Type_System_Name], [Object_Type_Display_Name], [Object_Type_GUID] FROM [Operation].[System_Object_Type] WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_Type_BySystemName] @TypeSystemName nvarchar(255)
+AS
+    SELECT [Object_Type_ID], [Object_Type_System_Name], [Object_Type_Display_Name], [Object_Type_GUID] FROM [Operation].[System_Object_Type] WHERE [Object_Type_System_Name] = @TypeSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_System_Object_Type] @TypeSystemName nvarchar(255), @TypeDisplayName nvarchar(255)
+AS
+    INSERT INTO [Operation].[System_Object_Type] ([Object_Type_System_Name], [Object_Type_Display_Name]) VALUES (@TypeSystemName, @TypeDisplayName)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_System_Object_Type] @TypeID int, @TypeSystemName nvarchar(255), @TypeDisplayName nvarchar(255)
+AS
+    UPDATE [Operation].[System_Object_Type] SET [Object_Type_System_Name] = @TypeSystemName, [Object_Type_Display_Name] = @TypeDisplayName WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_System_Object_Type] @TypeID int
+AS
+    DELETE FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @TypeID
+    DELETE FROM [Operation].[System_Object_Type] WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_ByID] @ObjectID int
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_ID] = @ObjectID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_BySystemName] @ObjectTypeID int, @ObjectSystemName nvarchar(255)
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @ObjectTypeID AND [Object_System_Name] = @ObjectSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_List_ByObjectTypeID] @ObjectTypeID int
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @ObjectTypeID ORDER BY [Object_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_System_Object]
+    @ObjectTypeID int, @ObjectSystemName nvarchar(255), @ObjectDisplayName nvarchar(255), @ObjectDescription nvarchar(2000), @ObjectOperation nvarchar(max), @AccessMask bigint
+AS
+    INSERT INTO [Operation].[System_Object] ([Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask])
+    VALUES (@ObjectTypeID, @ObjectSystemName, @ObjectDisplayName, @ObjectDescription, @ObjectOperation, @AccessMask)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_System_Object]
+    @ObjectID int, @ObjectSystemName nvarchar(255), @ObjectDisplayName nvarchar(255), @ObjectDescription nvarchar(2000), @ObjectOperation nvarchar(max), @AccessMask bigint
+AS
+    UPDATE [Operation].[System_Object]
+    SET [Object_System_Name] = @ObjectSystemName, [Object_Display_Name] = @ObjectDisplayName, [Object_Description] = @ObjectDescription,
+        [Object_Operation] = @ObjectOperation, [Access_Mask] = @AccessMask
+    WHERE [Object_ID] = @ObjectID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_System_Object] @ObjectID int
+AS
+    DELETE FROM [Operation].[System_Object] WHERE [Object_ID] = @ObjectID
+GO
