@@ -2,7 +2,7 @@ using System;
 using System.Data.Common;
 using System.Linq;
 using ZendaRex.Helper.ApplicationRoleSecurity;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using MeltaRex.Domain.ConsoleDisplay;
 using MeltaRex.Domain.UiViews;
 using MeltaRex.NetTiers.Data;
@@ -219,16 +219,16 @@ namespace MeltaRex.Domain.DbConnections
         {
             uicontroller.Log(
                 "ConnectionScope.Current.DataProvider.Name:" + ConnectionScope.Current.DataProvider.Name,
-                ConsoleTypeEnum.Info);
-            uicontroller.Log("DataRepository.Provider.Name:" + DataRepository.Provider.Name, ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
+            uicontroller.Log("DataRepository.Provider.Name:" + DataRepository.Provider.Name, ConsoleTypeEnum.Information);
             uicontroller.Log(
                 "DataRepository.Connectionstring:" + (DataRepository.Connections.First(
                                                           val => val.Key == "ConnectionScope.Current.ConnectionStringKey").Value),
-                ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
             uicontroller.Log(
                 "connectionstring:" + (DataRepository.Connections.First(
                                            val => val.Key == "ConnectionScope.Current.ConnectionStringKey").Value),
-                ConsoleTypeEnum.Info);
+                ConsoleTypeEnum.Information);
         }
     }
 }

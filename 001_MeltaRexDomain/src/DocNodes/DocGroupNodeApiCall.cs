@@ -2,7 +2,6 @@ namespace MeltaRex.Domain.DocNodes
 {
     using System;
     using ZendaRex.Helper.Patterns;
-    using MeltaRex.Config;
     using MeltaRex.Domain.Context;
     using MeltaRex.Domain.InvalidValue;
     using MeltaRex.Domain.Managers;
@@ -18,6 +17,13 @@ namespace MeltaRex.Domain.DocNodes
         public DocGroupNodeApiCall(SessionBase session)
         {
             _session = session;
+        }
+
+        /// <summary>
+        /// Empty, as in DocGroupTreeApi; the work is done through ReadParentNode and Read_Child_Node_List.
+        /// </summary>
+        public void Execute()
+        {
         }
 
 

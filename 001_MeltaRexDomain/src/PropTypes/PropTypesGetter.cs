@@ -6,7 +6,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.UserProfile;
-using MeltaRex.NetTiers.Utilities;
 using MeltaRex.DataInterface;
 
 namespace MeltaRex.Domain.PropTypes
@@ -19,7 +18,6 @@ namespace MeltaRex.Domain.PropTypes
     {
         #region Private Fields
 
-        private readonly ICacheSqlNotifiable _notifier;
         private readonly SessionBase _session;
         private Cache.ISqlDataCache _cache;
         private PropType.EnumPropertyCategory? _category;

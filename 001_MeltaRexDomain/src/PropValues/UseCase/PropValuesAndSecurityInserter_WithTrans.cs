@@ -5,21 +5,17 @@ using System.Data.SqlTypes;
 using System.Linq;
 using ZendaRex.Helper.Text;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.DocGroups.Entities;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.DocVersions;
 using MeltaRex.Domain.Exceptions;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Nodes;
-using MeltaRex.Domain.Properties;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.Security;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.SecurityAccess.UseCase;
 using MeltaRex.Domain.Transactions;
 using MeltaRex.Domain.UserLog;
 using MeltaRex.NetTiers.Entities;
-using DocProcessingLog = MeltaRex.Domain.DocProcessingLogs.DocProcessingLog;
 
 namespace MeltaRex.Domain.PropValues.UseCase
 {
