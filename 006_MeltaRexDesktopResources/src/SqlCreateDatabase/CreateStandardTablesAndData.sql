@@ -89,7 +89,7 @@ CREATE TABLE [Operation].[Document_Group_Node] (
     [User_ID_Creator] smallint NOT NULL,
     [Node_Active] bit NOT NULL,
     [Node_Static] bit NOT NULL,
-    CONSTRAINT [PK_Document_Group_Node] PRIMARY KEY ([Node_ID], [User_Group_ID], [Is_User])
+    CONSTRAINT [PK_Document_Group_Node] PRIMARY KEY ([Node_ID])
 )
 GO
 CREATE TABLE [Operation].[Document_Group_Node_Document_Record] (
@@ -102,7 +102,7 @@ CREATE TABLE [Operation].[Document_Group_Node_Icon] (
     [Node_ID] int NOT NULL,
     [Node_Icon_Data] varbinary(max) NULL,
     [Default_Node_System_Name] varchar(max) NULL,
-    CONSTRAINT [PK_Document_Group_Node_Icon] PRIMARY KEY ([Node_ID], [User_Group_ID], [Is_User])
+    CONSTRAINT [PK_Document_Group_Node_Icon] PRIMARY KEY ([Node_ID])
 )
 GO
 CREATE TABLE [Operation].[Document_Group_Node_User_Group_Record] (
@@ -1144,6 +1144,29 @@ RETURN
                   JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
                   WHERE sa.[Object_Type] = 0 AND sa.[Object_ID] = n.[Node_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0)
 GO
+-- The folders (object type 0) and documents (1) below @NodeID that the user may reach with
+-- @CheckBit: its child folders and the documents filed in it, and with @Recursive those of every
+-- folder below it. @ObjectTypeFilter picks folders (1), documents (2) or both (3).
+CREATE FUNCTION [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node] (@NodeID int, @Recursive bit, @ObjectTypeFilter int, @UserID int, @CheckBit bigint)
+RETURNS TABLE
+AS
+RETURN
+    WITH [Tree] AS (
+        SELECT [Node_ID], 0 AS [Depth] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID], t.[Depth] + 1 FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID]
+        WHERE @Recursive = 1 OR t.[Depth] = 0)
+    SELECT t.[Node_ID] AS [Object_ID], CAST(0 AS tinyint) AS [Object_Type]
+    FROM [Tree] t
+    WHERE t.[Depth] > 0 AND (@ObjectTypeFilter & 1) <> 0
+      AND t.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
+    UNION
+    SELECT r.[Document_ID], CAST(1 AS tinyint)
+    FROM [Tree] t
+    JOIN [Operation].[Document_Group_Node_Document_Record] r ON r.[Node_ID] = t.[Node_ID]
+    WHERE (@ObjectTypeFilter & 2) <> 0 AND (@Recursive = 1 OR t.[Depth] = 0)
+      AND r.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, 1))
+GO
 -- ---------------------------------------------------------------- server and database
 CREATE PROCEDURE [DataAccess].[IO_ReadDatabaseVersion]
 AS
@@ -1333,7 +1356,7 @@ AS
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_Profile_ByGroupID] @GroupID smallint
 AS
-    SELECT [Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File] FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
+    SELECT CAST([Group_ID] AS int) AS [Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File] FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Save_User_Group_Profile] @GroupID smallint, @GroupProfileXMLText nvarchar(1000), @GroupUIConfigFile varbinary(max)
 AS
@@ -1527,6 +1550,47 @@ AS
     DELETE FROM [Operation].[Security_Access]
     WHERE [Object_Type] = 0 AND [Object_ID] = @NodeID AND [Entity_ID] = @UserGroupID AND [Entity_Type] = CASE WHEN @IsUser = 1 THEN 1 ELSE 2 END
 GO
+-- A property view of a tree: a view named @ViewName of the documents filed in tree @TreeID with
+-- their values of property type @TypeID, and a top folder in the tree for each of those values.
+CREATE PROCEDURE [DataAccess].[IO_Create_Property_View] @ViewName varchar(255), @TreeID tinyint, @TypeID smallint
+AS
+    DECLARE @Sql nvarchar(max)
+    SET @Sql = N'CREATE VIEW [DataAccess].' + QUOTENAME(@ViewName) + N' AS
+    SELECT r.[Node_ID], r.[Document_ID], v.[Property_Value_ID], v.[Property_Value_Display_Name]
+    FROM [Operation].[Document_Group_Node_Document_Record] r
+    JOIN [Operation].[Document_Group_Node] n ON n.[Node_ID] = r.[Node_ID]
+    JOIN [Document].[Document_Property_Record] pr ON pr.[Document_ID] = r.[Document_ID]
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = pr.[Property_Value_ID]
+    WHERE n.[Tree_ID] = ' + CAST(@TreeID AS nvarchar(10)) + N' AND v.[Property_Type_ID] = ' + CAST(@TypeID AS nvarchar(10))
+    EXEC (@Sql)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_View] @ViewName varchar(255)
+AS
+    DECLARE @Sql nvarchar(max)
+    IF OBJECT_ID(N'[DataAccess].' + QUOTENAME(@ViewName), N'V') IS NOT NULL
+    BEGIN
+        SET @Sql = N'DROP VIEW [DataAccess].' + QUOTENAME(@ViewName)
+        EXEC (@Sql)
+    END
+GO
+-- A top folder of tree @TreeID for each value of property type @TypeID (its system name is the
+-- value's id), holding the documents that have the value.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Nodes_For_Property_Text_View] @TreeID tinyint, @TypeID smallint, @UserID smallint
+AS
+    INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order],
+        [User_ID_Creator], [Node_Active], [Node_Static])
+    SELECT CAST(v.[Property_Value_ID] AS nvarchar(255)), LEFT(ISNULL(v.[Property_Value_Display_Name], N''), 255), @TreeID, NULL, 1, 0, @UserID, 1, 0
+    FROM [Document].[Document_Property_Value] v
+    WHERE v.[Property_Type_ID] = @TypeID
+      AND NOT EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node] n WHERE n.[Tree_ID] = @TreeID AND n.[Node_System_Name] = CAST(v.[Property_Value_ID] AS nvarchar(255)))
+    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID])
+    SELECT n.[Node_ID], pr.[Document_ID]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Document].[Document_Property_Value] v ON CAST(v.[Property_Value_ID] AS nvarchar(255)) = n.[Node_System_Name] AND v.[Property_Type_ID] = @TypeID
+    JOIN [Document].[Document_Property_Record] pr ON pr.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE n.[Tree_ID] = @TreeID
+      AND NOT EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node_Document_Record] x WHERE x.[Node_ID] = n.[Node_ID] AND x.[Document_ID] = pr.[Document_ID])
+GO
 -- ---------------------------------------------------------------- folder and property value icons
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_Icon_List]
 AS
@@ -1665,9 +1729,57 @@ AS
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Relationship_List]
 AS
-    SELECT p.[TypeID] AS [Primary_Property_Type_ID], r.[TypeID] AS [Related_Property_Type_ID]
+    SELECT CAST(p.[TypeID] AS int) AS [Primary_Property_Type_ID], CAST(r.[TypeID] AS int) AS [Related_Property_Type_ID]
     FROM [Document].[Document_Property_Type_Relationship] p
     JOIN [Document].[Document_Property_Type_Relationship] r ON r.[ChainId] = p.[ChainId] AND r.[Id] <> p.[Id]
+GO
+-- Related property types share a chain: Document_Property_Type_Relationship holds a row for each
+-- type of a chain. A type's chain is made when it is first related.
+CREATE PROCEDURE [DataAccess].[IO_Select_Related_Document_Property_Type_List_ByPrimaryTypeID] @typeID int
+AS
+    SELECT t.[Property_Type_ID], t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Description], t.[Property_Type_Data_Type],
+           t.[Property_Type_Format_String], t.[Property_Type_Order_Type], t.[Property_Type_Static], t.[Property_Type_Ordering], t.[Property_Type_Category_ID]
+    FROM [Document].[Document_Property_Type_Relationship] p
+    JOIN [Document].[Document_Property_Type_Relationship] r ON r.[ChainId] = p.[ChainId] AND r.[Id] <> p.[Id]
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = r.[TypeID]
+    WHERE p.[TypeID] = @typeID
+    ORDER BY t.[Property_Type_Ordering], t.[Property_Type_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Type_Relationship] @PrimaryTypeID int, @RelatedTypeID int
+AS
+    SET NOCOUNT ON
+    DECLARE @ChainID int
+    SELECT @ChainID = MIN([ChainId]) FROM [Document].[Document_Property_Type_Relationship] WHERE [TypeID] = @PrimaryTypeID
+    IF @ChainID IS NULL
+    BEGIN
+        INSERT INTO [Document].[Document_Property_Type_Relationship_Chain] ([Name]) VALUES (NULL)
+        SET @ChainID = CAST(SCOPE_IDENTITY() AS int)
+        INSERT INTO [Document].[Document_Property_Type_Relationship] ([ChainId], [TypeID]) VALUES (@ChainID, @PrimaryTypeID)
+    END
+    SET NOCOUNT OFF
+    INSERT INTO [Document].[Document_Property_Type_Relationship] ([ChainId], [TypeID])
+    SELECT @ChainID, @RelatedTypeID
+    WHERE NOT EXISTS (SELECT 1 FROM [Document].[Document_Property_Type_Relationship] WHERE [ChainId] = @ChainID AND [TypeID] = @RelatedTypeID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Property_Type_Relationship] @PrimaryTypeID int, @RelatedTypeIDD int
+AS
+    DELETE FROM [Document].[Document_Property_Type_Relationship]
+    WHERE [TypeID] = @RelatedTypeIDD
+      AND [ChainId] IN (SELECT [ChainId] FROM [Document].[Document_Property_Type_Relationship] WHERE [TypeID] = @PrimaryTypeID)
+GO
+-- Links two property values, named by the caller's @PrimaryTypeID and @RelatedTypeID, in a new
+-- group of the type relationship @PropTypeRelationshipID.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Value_Relationship] @PrimaryTypeID int, @RelatedTypeID int, @PropTypeRelationshipID int
+AS
+    SET NOCOUNT ON
+    DECLARE @GroupID int
+    INSERT INTO [Document].[Document_Property_Type_Relationship_Group] ([Name]) VALUES (NULL)
+    SET @GroupID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] ([PropertyTypeRelationshipID], [GroupId], [ValueId], [TypeId])
+    SELECT @PropTypeRelationshipID, @GroupID, [Property_Value_ID], [Property_Type_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @PrimaryTypeID
+    SET NOCOUNT OFF
+    INSERT INTO [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] ([PropertyTypeRelationshipID], [GroupId], [ValueId], [TypeId])
+    SELECT @PropTypeRelationshipID, @GroupID, [Property_Value_ID], [Property_Type_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @RelatedTypeID
 GO
 -- ---------------------------------------------------------------- property values
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_ByID] @ValueID bigint
@@ -1814,6 +1926,7 @@ AS
     INSERT INTO [Document].[Document_Property_Value] ([Property_Value_Display_Name], [Property_Type_ID]) VALUES (@ValueDisplayName, @TypeID)
     DECLARE @NewID int
     SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
     INSERT INTO [Document].[Document_Property_Value_Data_Type] ([Property_Value_ID], [Property_Value_Bit], [Property_Value_Int], [Property_Value_BigInt],
         [Property_Value_Double], [Property_Value_Decimal], [Property_Value_DateTime])
     VALUES (@NewID, @ValueBit, @ValueInt, @ValueBigInt, @ValueDouble, @ValueDecimal, @ValueDateTime)
@@ -1821,7 +1934,6 @@ AS
     IF @IsIndexValueLoggingOn = 1
         INSERT INTO [Operation].[User_Log] ([User_ID], [Log_DateTime], [Object_Id], [Object_Type], [Operation_Type], [Value_From], [Value_To])
         VALUES (ISNULL(@UserId, 0), GETDATE(), @NewID, 'INDEX_VALUE', 'INSERTED', NULL, LEFT(@ValueDisplayName, 255))
-    SELECT @NewID
     RETURN @NewID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Update_Document_Property_Value] @ValueDisplayName nvarchar(400), @ValueID int, @TypeID smallint
@@ -2024,10 +2136,109 @@ CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID] @NodeID in
 AS
     EXEC [DataAccess].[IO_Select_Document_Info_List_ByNodeID_WithIndexes] @NodeID, @UserID, @CheckBit, @TreeID, 1
 GO
+-- The documents of a folder and of every folder below it, in the rows ReadDocInfoWithPropValues reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID_Recursively] @NodeID int, @UserID smallint, @CheckBit bigint, @IsActive bit
+AS
+    WITH [Tree] AS (
+        SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID] FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID])
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Info] di
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE di.[Document_ID] IN (SELECT n.[Document_ID] FROM [Operation].[Document_Group_Node_Document_Record] n JOIN [Tree] tr ON tr.[Node_ID] = n.[Node_ID])
+      AND di.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, ISNULL(@IsActive, 1)))
+    ORDER BY di.[Document_ID]
+GO
+-- The active documents the user may reach with @BitValue that hold a value whose name is like
+-- @SearchValue, in the rows ReadDocInfoWithPropValues reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_By_PropertyValueDisplayName] @SearchValue varchar(400), @UserID smallint, @BitValue bigint
+AS
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Info] di
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE di.[Document_ID] IN (SELECT pr.[Document_ID] FROM [Document].[Document_Property_Record] pr
+                               JOIN [Document].[Document_Property_Value] pv ON pv.[Property_Value_ID] = pr.[Property_Value_ID]
+                               WHERE pv.[Property_Value_Display_Name] LIKE @SearchValue)
+      AND di.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @BitValue, 1))
+    ORDER BY di.[Document_ID]
+GO
+-- Copies a document into a folder under a new id: its info, its values and, with @IsCopyData,
+-- its content and preview. It takes the folder's permissions with @ReplaceSecurity, else keeps
+-- its own. Returns the new id.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Document_To_Node] @DocumentID int, @NodeID int, @ReplaceSecurity bit, @IsCopyData bit
+AS
+    INSERT INTO [Document].[Document_Info] ([Document_Title], [Original_File_Name], [Output_File_Name], [File_Extension], [Document_Summary],
+        [Document_Size_Bytes], [Date_Archived], [Date_Last_Downloaded], [User_ID_Creator], [User_ID_Last_Downloaded], [Document_Active],
+        [Date_Last_Write_Time], [Display_File_Name])
+    SELECT [Document_Title], [Original_File_Name], [Output_File_Name], [File_Extension], [Document_Summary],
+        [Document_Size_Bytes], [Date_Archived], [Date_Last_Downloaded], [User_ID_Creator], [User_ID_Last_Downloaded], [Document_Active],
+        [Date_Last_Write_Time], [Display_File_Name]
+    FROM [Document].[Document_Info] WHERE [Document_ID] = @DocumentID
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Document].[Document_Property_Record] ([Document_ID], [Property_Value_ID])
+    SELECT @NewID, [Property_Value_ID] FROM [Document].[Document_Property_Record] WHERE [Document_ID] = @DocumentID
+    IF @IsCopyData = 1
+    BEGIN
+        INSERT INTO [Document].[Document_Data] ([Document_ID], [Document_Data], [Document_Type])
+        SELECT @NewID, [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+        INSERT INTO [Document].[Document_Preview] ([Document_ID], [Document_Preview_Data])
+        SELECT @NewID, [Document_Preview_Data] FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID
+    END
+    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID]) VALUES (@NodeID, @NewID)
+    IF @ReplaceSecurity = 1
+        EXEC [DataAccess].[IO_Copy_Security_Access] @NodeID, 0, @NewID, 1, 1
+    ELSE
+        EXEC [DataAccess].[IO_Copy_Security_Access] @DocumentID, 1, @NewID, 1, 1
+    RETURN @NewID
+GO
+-- Copies a folder, without its documents or folders, under @ParentNodeID. It takes the new
+-- parent's permissions with @ReplaceSecurity, else keeps its own. Returns the new id.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Node_To_Node] @NodeID int, @ParentNodeID int, @ReplaceSecurity bit
+AS
+    INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order],
+        [User_ID_Creator], [Node_Active], [Node_Static])
+    SELECT n.[Node_System_Name], n.[Node_Display_Name], p.[Tree_ID], p.[Node_ID], p.[Node_Level] + 1, n.[Node_Order], n.[User_ID_Creator], n.[Node_Active], n.[Node_Static]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Operation].[Document_Group_Node] p ON p.[Node_ID] = @ParentNodeID
+    WHERE n.[Node_ID] = @NodeID
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Node_Icon_Data], [Default_Node_System_Name])
+    SELECT @NewID, [Node_Icon_Data], [Default_Node_System_Name] FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] = @NodeID
+    IF @ReplaceSecurity = 1
+        EXEC [DataAccess].[IO_Copy_Security_Access] @ParentNodeID, 0, @NewID, 0, 1
+    ELSE
+        EXEC [DataAccess].[IO_Copy_Security_Access] @NodeID, 0, @NewID, 0, 1
+    RETURN @NewID
+GO
 -- ---------------------------------------------------------------- document content, preview, lock, log, versions
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Data] @DocumentID int
 AS
-    SELECT [Document_ID], [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+    SELECT CAST([Document_ID] AS int) AS [Document_ID], [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Data] @DocumentID int, @DocumentData varbinary(max), @DocumentType nvarchar(128)
 AS
@@ -2222,6 +2433,137 @@ AS
         WHERE sa.[Object_ID] = @ObjectID AND sa.[Object_Type] = @ObjectType AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0
           AND ((sa.[Entity_Type] = 2 AND sa.[Entity_ID] = @GroupID) OR sa.[Entity_Type] = 3)) THEN 1 ELSE 0 END AS bit) AS [Has_Access]
 GO
+-- The permissions of an object's parent: the folder above a folder, the folders holding a document.
+CREATE PROCEDURE [DataAccess].[IO_Select_Security_Access_Parent_List] @ObjectID int, @ObjectType tinyint
+AS
+    SELECT sa.[Object_ID], sa.[Object_Type], sa.[Entity_ID], sa.[Entity_Type], sa.[Bit_Access_Mask], sa.[Bit_Is_Set_Access_Mask]
+    FROM [Operation].[Security_Access] sa
+    WHERE sa.[Object_Type] = 0
+      AND ((@ObjectType = 0 AND sa.[Object_ID] IN (SELECT [Parent_Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @ObjectID))
+        OR (@ObjectType = 1 AND sa.[Object_ID] IN (SELECT [Node_ID] FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @ObjectID)))
+GO
+-- The parent of an object named by its type's system name (NODE, DOCUMENT).
+CREATE PROCEDURE [DataAccess].[IO_Read_Security_Access_ParentID_ByObject] @ObjectID int, @ObjectType varchar(50)
+AS
+    IF @ObjectType = 'NODE'
+        SELECT ISNULL([Parent_Node_ID], -1) AS [Ref_Parent_Object_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @ObjectID
+    ELSE IF @ObjectType = 'DOCUMENT'
+        SELECT TOP 1 [Node_ID] AS [Ref_Parent_Object_ID] FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @ObjectID ORDER BY [Node_ID]
+GO
+-- 1 when the user may reach the document with @CheckBit, else 0.
+CREATE PROCEDURE [DataAccess].[IO_Select_Security_My_Access_Multi_Document_WithActiveCheck_ByDocumentID] @UserID int, @CheckBit bigint, @DocumentID int, @IsActive tinyint
+AS
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, @IsActive) a
+                             WHERE a.[Document_ID] = @DocumentID) THEN 1 ELSE 0 END
+GO
+-- A security rule; @ObjectType names the object type (Security_Access_Object_Type). The table
+-- keeps no access level.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Security_Rule]
+    @AccessLevel varchar(50), @Active bit, @BitAccessMask bigint, @EntityType tinyint, @HasAccess bit, @ObjectType varchar(50), @PriorityOrder int
+AS
+    INSERT INTO [Operation].[Security_Rule] ([Bit_Access_Mask], [Entity_Type], [Has_Access], [Priority_Order], [Object_Type], [Active])
+    SELECT @BitAccessMask, @EntityType, @HasAccess, @PriorityOrder, ot.[Object_Type_ID], @Active
+    FROM [Operation].[Security_Access_Object_Type] ot
+    WHERE ot.[Object_Type_System_Name] = @ObjectType OR ot.[Object_Type_Display_Name] = @ObjectType
+GO
+-- ---------------------------------------------------------------- security of the objects below a folder
+-- Each works on the objects of IO_Fn_Security_Select_Objects_Under_Node and returns how many
+-- it changed as Items_Changed.
+-- The folder's own permissions are copied to the objects; @Replace drops theirs first.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Replace bit, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    IF @Replace = 1
+        DELETE sa FROM [Operation].[Security_Access] sa
+        JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], s.[Entity_ID], s.[Entity_Type], s.[Bit_Access_Mask], s.[Bit_Is_Set_Access_Mask]
+    FROM #Objects o
+    JOIN [Operation].[Security_Access] s ON s.[Object_ID] = @NodeID AND s.[Object_Type] = 0
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = s.[Entity_ID] AND t.[Entity_Type] = s.[Entity_Type])
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity's permission on each object is set to the given masks.
+CREATE PROCEDURE [DataAccess].[IO_Save_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    UPDATE sa SET [Bit_Access_Mask] = @BitAccessMask, [Bit_Is_Set_Access_Mask] = @BitIsSetAccessMask
+    FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, @BitAccessMask, @BitIsSetAccessMask
+    FROM #Objects o
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity is given the masks on each object that has no permission for it yet.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, @BitAccessMask, @BitIsSetAccessMask
+    FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit) o
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SET @Items = @@ROWCOUNT
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity's permission is removed from each object.
+CREATE PROCEDURE [DataAccess].[IO_Delete_Security_Access_FromObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    DELETE sa FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    SET @Items = @@ROWCOUNT
+    SELECT @Items AS [Items_Changed]
+GO
+-- The bits of @BitAccessMask of the entity's permission on each object become allowed (@Value
+-- YES), denied (NO) or unset (NOT_SET).
+CREATE PROCEDURE [DataAccess].[IO_Save_Bit_Change_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint, @Value varchar(20)
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    UPDATE sa
+    SET [Bit_Access_Mask] = CASE WHEN @Value = 'YES' THEN sa.[Bit_Access_Mask] | @BitAccessMask ELSE sa.[Bit_Access_Mask] & ~@BitAccessMask END,
+        [Bit_Is_Set_Access_Mask] = CASE WHEN @Value = 'NOT_SET' THEN sa.[Bit_Is_Set_Access_Mask] & ~@BitIsSetAccessMask ELSE sa.[Bit_Is_Set_Access_Mask] | @BitIsSetAccessMask END
+    FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    IF @Value <> 'NOT_SET'
+        INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+        SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, CASE WHEN @Value = 'YES' THEN @BitAccessMask ELSE 0 END, @BitIsSetAccessMask
+        FROM #Objects o
+        WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                          AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SELECT @Items AS [Items_Changed]
+GO
 -- ---------------------------------------------------------------- the .netTiers commands that 011 always runs as procedures
 CREATE PROCEDURE [DataAccess].[IO_Custom_Cache_Audit_Document_Property_Value_GetLastIdByTypeId] @TypeID int
 AS
@@ -2298,6 +2640,22 @@ AS
     BEGIN
         EXEC [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID
         SELECT @DocumentID = MIN([Document_ID]) FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueId AND [Document_ID] > @DocumentID
+    END
+GO
+-- @ValueXml lists the values as <Ids><Id>n</Id>...</Ids>.
+CREATE PROCEDURE [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByPropertyValueIds] @ValueXml xml
+AS
+    DECLARE @Ids nvarchar(max), @DocumentID int
+    SET @Ids = CAST(@ValueXml AS nvarchar(max))
+    CREATE TABLE #Documents ([Document_ID] int NOT NULL)
+    INSERT INTO #Documents ([Document_ID])
+    SELECT DISTINCT [Document_ID] FROM [Document].[Document_Property_Record]
+    WHERE CHARINDEX(N'<Id>' + CAST([Property_Value_ID] AS nvarchar(20)) + N'</Id>', @Ids) > 0
+    SELECT @DocumentID = MIN([Document_ID]) FROM #Documents
+    WHILE @DocumentID IS NOT NULL
+    BEGIN
+        EXEC [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID
+        SELECT @DocumentID = MIN([Document_ID]) FROM #Documents WHERE [Document_ID] > @DocumentID
     END
 GO
 -- ---------------------------------------------------------------- saved searches, legacy ids, system objects
