@@ -1015,9 +1015,10 @@ INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name],
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Users', N'Users', N'Users of the database', 1)
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Guests', N'Guests', N'Guests of the database', 1)
 GO
--- User 1 is the office account (UserInfoList.office); its password is the one that enum records.
+-- User 1 is the office account (UserInfoList.office). Its password is the one the tests sign in
+-- with, PASSWORD_PLACEHOLDER, kept as SaltedSecurityStorage keeps passwords: a salted hash and its salt.
 INSERT INTO [Operation].[User_Info] ([User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB], [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt])
-VALUES (N'office', N'TXBHqJjZaU7qqsOW2xeOPvpY', N'office', N'', N'', N'office', N'', N'', '19000101', 1, NULL, 1, NULL, NULL, NULL)
+VALUES (N'office', N'A/7C4FWO9CQMa5PCrXMkZeagdn3rEglCAnqf3UB6G5xfAlcQiG9UKgJ+jhYP0Bg0/+AXKDUP5beqaJVw8vj2oA==', N'office', N'', N'', N'office', N'', N'', '19000101', 1, NULL, 1, NULL, NULL, 'eNNmHnz5stLfKXtGFmcbbUbYy19XteNLD3WN6+6EzhQ=')
 INSERT INTO [Operation].[User_Group_Record] ([User_ID], [Group_ID], [Date_Start], [Date_End])
 SELECT u.[User_ID], g.[Group_ID], GETDATE(), NULL FROM [Operation].[User_Info] u, [Operation].[User_Group] g
 WHERE u.[User_Login_Name] = N'office' AND g.[Group_System_Name] IN (N'Administrators', N'Users')
@@ -1036,21 +1037,22 @@ INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity
 INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity_Type_Display_Name], [Entity_Type_System_Name]) VALUES (2, 'Group', 'GROUP')
 INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity_Type_Display_Name], [Entity_Type_System_Name]) VALUES (3, 'Everyone', 'EVERYONE')
 GO
--- The folder tree: tree 1 "Folder Structure"; node 1 Public Documents, node 2 the root of the
--- users' folders, node 3 the root of the groups' folders; then the office user's folders and
--- each group's folders, made as BLUserManager makes them for a new user or group.
+-- The folder tree: tree 1 "Folder Structure". Its top folders are Root User Documents (the users'
+-- folders), Root Group Documents (the groups') and Root Public Documents; below them the office
+-- user's folders and each group's folders, made as BLUserManager makes them for a new user or
+-- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId).
 INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (N'Folder Structure', N'Folder Structure')
-DECLARE @OfficeID smallint
+DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int
 SELECT @OfficeID = [User_ID] FROM [Operation].[User_Info] WHERE [User_Login_Name] = N'office'
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
-INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root User Documents', N'User Documents', 1, NULL, 1, 2, @OfficeID, 1, 1)
+SET @UserRoot = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root Group Documents', N'Group Documents', 1, NULL, 1, 3, @OfficeID, 1, 1)
+SET @GroupRoot = SCOPE_IDENTITY()
 -- Folders of the office user, under Root User Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'office', N'office', 1, 2, 2, 1, @OfficeID, 1, 1)
+VALUES (N'office', N'office', 1, @UserRoot, 2, 1, @OfficeID, 1, 1)
 DECLARE @OwnerNode int
 SET @OwnerNode = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
@@ -1059,26 +1061,28 @@ FROM (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Qu
 ORDER BY v.[Ordering]
 -- Folders of each group, under Root Group Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-SELECT g.[Group_System_Name], g.[Group_Display_Name], 1, 3, 2, g.[Group_ID], @OfficeID, 1, 1 FROM [Operation].[User_Group] g ORDER BY g.[Group_ID]
+SELECT g.[Group_System_Name], g.[Group_Display_Name], 1, @GroupRoot, 2, g.[Group_ID], @OfficeID, 1, 1 FROM [Operation].[User_Group] g ORDER BY g.[Group_ID]
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 SELECT g.[Group_System_Name] + N' ' + v.[Name], v.[Name], 1, n.[Node_ID], 3, v.[Ordering], @OfficeID, 1, 1
 FROM [Operation].[User_Group] g
-JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_System_Name] AND n.[Parent_Node_ID] = 3
+JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_System_Name] AND n.[Parent_Node_ID] = @GroupRoot
 CROSS JOIN (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Queue', 2 UNION ALL SELECT N'Recycler', 3) v
 ORDER BY g.[Group_ID], v.[Ordering]
+INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
+VALUES (N'Root Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
 INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data])
 SELECT [Node_ID], CASE WHEN [Node_Display_Name] = N'Index Queue' THEN 'Folder-IndexQueue' ELSE 'Folder-Recycler' END, NULL
 FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_Name] IN (N'Index Queue', N'Recycler')
 GO
 -- Folder permissions (node bits: view 1, open 2, edit 4, move 8, delete 16, add items 32, change
 -- permissions 128; all 191). Administrators may do all on every folder; everyone may view the
--- roots and work in Public Documents; the office user owns its folders; each group its own.
+-- top folders and work in Public Documents; the office user owns its folders; each group its own.
 DECLARE @AdminID smallint
 SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_Name] = N'Administrators'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_ID] = 1 THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Node_ID] IN (1, 2, 3)
+SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] IS NULL
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
