@@ -21,6 +21,15 @@ namespace MeltaRex.NetTiers.Entities
 		}
 
 		/// <summary>
+		/// Removes each of the items from the list.
+		/// </summary>
+		public void RemoveAll(IEnumerable<T> items)
+		{
+			foreach (T item in items)
+				this.Remove(item);
+		}
+
+		/// <summary>
 		/// Returns the first item that matches, or the default value.
 		/// </summary>
 		public T Find(Predicate<T> match)

@@ -1,3 +1,4 @@
+using MeltaRex.DataInterface.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Deployment.Application;

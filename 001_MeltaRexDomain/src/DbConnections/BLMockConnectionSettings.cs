@@ -1,3 +1,4 @@
+using MeltaRex.DataInterface.Helpers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Data.Bases;
 using MeltaRex.NetTiers.Data.SqlClient;

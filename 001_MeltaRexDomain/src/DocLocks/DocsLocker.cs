@@ -91,7 +91,7 @@ namespace MeltaRex.Domain.DocLocks
 
                 //get the user
                 BLUserManager uMngr = new BLUserManager(transaction);
-                UserInfo user = uMngr.Read_User_Info_ByID_FromDb(dl.Locking_User_ID);
+                MeltaRex.Domain.UserInfo.UserInfo user = uMngr.Read_User_Info_ByID_FromDb(dl.Locking_User_ID);
 
                 doc.Document_Locked_By_UserID = dl.Locking_User_ID;
                 doc.Document_Locked_By_DisplayName = user.Display_Name;

@@ -291,7 +291,7 @@ namespace MeltaRex.Domain.FilesAndFolders
             {
                 // FileShare.Delete lets this handle delete the file while it is still open, so the
                 // copy and delete happen under one open handle.
-                using (FileStream inputStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Delete))
+                using (System.IO.FileStream inputStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Delete))
                 {
                     long fileLockOffset = 0;
                     // For a 5-byte file the range is offset 0, length 4, which leaves the last

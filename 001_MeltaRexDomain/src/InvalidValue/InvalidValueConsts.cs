@@ -36,6 +36,12 @@ namespace MeltaRex.Domain.InvalidValue
             get { return -10000; }
         }
 
+        // String ---------------------------------------------
+        public static String InvalidValueString
+        {
+            get { return String.Empty; }
+        }
+
         // Functions ---------------------------------------------
 
         // Functions Int32

@@ -12,7 +12,7 @@ using ZendaRex.Helper;
 using ZendaRex.Helper.Enums;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
-using Vers = MeltaRex.Domain.Managers.Vers.VersHelper;
+using MeltaRex.Domain.Managers.Vers;
 using System.Data;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.PropValues.Entities;
@@ -264,17 +264,17 @@ namespace MeltaRex.Domain.Managers
                 RemoveExistingPropertyDetails(transaction, parentValueId, detailType.Type_ID);
                 //Do Vers Stuff
                 if (_session.IsVersCompliant)
-                    if (Vers.IsPropertyDisposalStatus(_session, detailType.Type_ID) && detailValueName.ToString().ToUpper() != Vers.DisposalStatusEnum.Unknown.ToString().ToUpper())
+                    if (VersHelper.IsPropertyDisposalStatus(_session, detailType.Type_ID) && detailValueName.ToString().ToUpper() != VersHelper.DisposalStatusEnum.Unknown.ToString().ToUpper())
                     {
-                         if (Vers.IsPropertyDisposalAuthorisationSetToNoDisposalCoverage(_session, parentValueId))
+                         if (VersHelper.IsPropertyDisposalAuthorisationSetToNoDisposalCoverage(_session, parentValueId))
                          {
                              transaction.Rollback();
                                 throw new Exception("Cannot change disposal status from 'unknown' when disposal authorisation is set to 'no disposal coverage'");
                          }
                     }
                     else
-                        if (Vers.IsPropertyDisposalAuthorisation(_session, detailType.Type_ID) &&
-                            detailValueName.ToString().ToUpper() == Vers.DisposalAuthorisationEnum.NoDisposalCoverage.GetEnumDescriptionAttributeValue().ToUpper())
+                        if (VersHelper.IsPropertyDisposalAuthorisation(_session, detailType.Type_ID) &&
+                            detailValueName.ToString().ToUpper() == ZendaRex.Helper.Enums.Helper.GetEnumDescriptionAttributeValue(VersHelper.DisposalAuthorisationEnum.NoDisposalCoverage).ToUpper())
                                 AddUnknownToDisposalStatus(transaction, parentValueId);
 
                 // A blank value leaves the detail removed, which clears it.
@@ -358,7 +358,7 @@ namespace MeltaRex.Domain.Managers
         void AddUnknownToDisposalStatus(TransactionManager transaction, int parentValueId)
         {
             var subPropType =
-                Read_Document_Property_Type_BySystemName_FromCache(Vers.DisposalStatusIndexSystemName, PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.SubProperty);
+                Read_Document_Property_Type_BySystemName_FromCache(VersHelper.DisposalStatusIndexSystemName, PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.SubProperty);
 
             // Without a disposal status type in the cache nothing is changed.
             if (subPropType == null)

@@ -270,9 +270,10 @@ namespace MeltaRex.Domain.Managers
                     }
                     docInfo.PopulateFileMetaDataFromWindows(path, docInfo.Original_File_Name, null, isCopiedLocally);
 
-                    PropTypesGetter pp = new PropTypesGetter(_session,
-                      static_type: PropType.Static_Type_Enum.ALL,
-                                       propCategory: PropType.EnumPropertyCategory.FileMetaData);
+                    PropTypesGetter pp = new PropTypesGetter(_session, null,
+                      staticType: PropType.Static_Type_Enum.ALL, filefilterList: null, emailfilterList: null,
+                                       category: PropType.EnumPropertyCategory.FileMetaData, inculdePropertyDetailTypes: false,
+                                       parentTypeIdToFilterBy: null, profileForSorting: null);
 
                     List<PropType> PropTypes = pp.GetPropTypes();
 
@@ -630,8 +631,8 @@ namespace MeltaRex.Domain.Managers
         {
             List<IDASearchCriteria> criterias = GetCriterias(lstCriteria, _session.SqlFullTextInstalled);
 
-            Int64 longCheckBit = Convert.ToInt64(Math.Pow(2, (int)SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.Search));
-            // Search is always done with the Search bit of the document access mask, whatever the
+            Int64 longCheckBit = Convert.ToInt64(Math.Pow(2, (int)SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.View));
+            // Search is always done with the View bit of the document access mask, whatever the
             // caller wants, and propertyTypeID must resolve in the data cache because
             // X_Property_Type is read from the result without a null check.
             PropType propType = _session.DbConnSettings.SqlDataCache.GetPropTypeById(propertyTypeID);

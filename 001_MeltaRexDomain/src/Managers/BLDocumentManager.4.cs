@@ -44,7 +44,7 @@ namespace MeltaRex.Domain.Managers
             var criteria = new List<SearchCriteria.SearchCriteria>();
             var criteriaObj = new SearchCriteria.SearchCriteria(_session);
             var sS = new SearchService();
-            Search se = sS.GetSearchBySearchId(savedSearchId);
+            NetTiers.Entities.Search se = sS.GetSearchBySearchId(savedSearchId);
             if (se.IsShared)
                 criteriaObj.Property_Type_Category = PropCategory.PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches;
             else

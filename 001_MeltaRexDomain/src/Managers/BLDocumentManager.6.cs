@@ -112,7 +112,7 @@ namespace MeltaRex.Domain.Managers
                     BLSecurityManager mgr = new BLSecurityManager(this._session);
                     // Rights are copied downward from the new parent id with the fixed mask and
                     // level shown. The result of this call is not checked.
-                    mgr.Copy_Security_Access_ToObjects_WithParentNodeID((long)groupNode.Parent_Node_ID,
+                    mgr.Copy_Security_Access_ToObjects_WithParentNodeID((int)groupNode.Parent_Node_ID,
                         true,
                         true,
                         3,
@@ -183,7 +183,7 @@ namespace MeltaRex.Domain.Managers
             return result;
         }
 
-        public List<DocNode> Select_Document_Group_Node_List(int? treeID, int? nodeLevel, int? parentNodeID)
+        public List<DocNode> Select_Document_Group_Node_List(int? treeID, int? nodeLevel, int? parentNodeID = null)
         {
             // The int parent id is widened to long? and null stays null, so no parent filter is
             // applied.

@@ -181,7 +181,7 @@ namespace MeltaRex.Domain.Managers
         {
             // Invalid ids return null without a database call, as do a missing row and a row that
             // fails the read check; callers must handle null.
-            if (!treeID.IsValid_ID_Int32())
+            if (!InvalidValueConsts.IsValid_ID_Int32(treeID))
                 return null;
 
             IDADocumentGroupTree documentGroupTree_IDO = _IO_Manager.Select_Document_Group_Tree_ByID(treeID);
@@ -221,7 +221,7 @@ namespace MeltaRex.Domain.Managers
         /// </summary>
         public bool ReplaceIndexValue(PropType type, PropValue value, string newValue, DateTime? newDateTimeValue)
         {
-            Logger.TxtFileLogger.Log(string.Format("ReplaceIndexValue: {0}, {1}, {2}, {3}", type.Type_ID, value.Value_Display_Name, value.Value_ID, newValue));
+            TxtFileLogger.Log(string.Format("ReplaceIndexValue: {0}, {1}, {2}, {3}", type.Type_ID, value.Value_Display_Name, value.Value_ID, newValue));
 
             PropValue property;
 
@@ -251,7 +251,7 @@ namespace MeltaRex.Domain.Managers
                         throw new Exception(error);
                 }
 
-                Logger.TxtFileLogger.Log(string.Format("Item not found"));
+                TxtFileLogger.Log(string.Format("Item not found"));
 
                 Domain.PropValues.UseCase.PropValueUpdater s = new PropValueUpdater(_session, value);
                 s.Execute();
@@ -263,8 +263,8 @@ namespace MeltaRex.Domain.Managers
                     throw new Exception("Property found is the same as exists. Cannot replace.");
 
 
-                Logger.TxtFileLogger.Log(string.Format("Item found: {0}", value.Value_ID));
-                Logger.TxtFileLogger.Log(string.Format("Merge From To: {0} {1}", value.Value_ID, property.Value_ID));
+                TxtFileLogger.Log(string.Format("Item found: {0}", value.Value_ID));
+                TxtFileLogger.Log(string.Format("Merge From To: {0} {1}", value.Value_ID, property.Value_ID));
                 // Merge happens before the delete so the document references move to the surviving
                 // value before the old value row is removed.
                 MergeDocumentPropertyValue(value.Value_ID, property.Value_ID);
@@ -438,7 +438,7 @@ namespace MeltaRex.Domain.Managers
         {
             // Null means an invalid id or no result from the data layer, while an empty list means
             // the document exists but has no version rows.
-            if (!documentID.IsValid_ID_Int64())
+            if (!InvalidValueConsts.IsValid_ID_Int64(documentID))
                 return null;
 
             List<IDADocumentVersionRelationship> documentVersions_IDOs = _IO_Manager.Select_Document_Version_Relationship_List_ByID(documentID);
@@ -458,7 +458,7 @@ namespace MeltaRex.Domain.Managers
 
         public DocVersion ReadDocumentVersionRelationshipByID(long documentID)
         {
-            if (!documentID.IsValid_ID_Int64())
+            if (!InvalidValueConsts.IsValid_ID_Int64(documentID))
                 return null;
 
             IDADocumentVersionRelationship documentVersion_IDO = _IO_Manager.Select_Document_Version_Relationship_ByID(documentID);
@@ -474,7 +474,7 @@ namespace MeltaRex.Domain.Managers
 
         public DocVersion ReadLatestVersionByID(long documentID)
         {
-            if (!documentID.IsValid_ID_Int64())
+            if (!InvalidValueConsts.IsValid_ID_Int64(documentID))
                 return null;
 
             IDADocumentVersionRelationship documentVersion_IDO = _IO_Manager.Select_Document_Version_Relationship_LatestVersion_ByID(documentID);
@@ -516,8 +516,8 @@ namespace MeltaRex.Domain.Managers
 
         internal bool InsertDocumentFromDiskWithTransaction(Doc doc, string path, int parentNodeID, int bufferSize,
             bool isIo7Import, out string errorMessage, bool giveEveryoneAccess, EnumVersionToAdd enumVersionToAdd,
-            long? oldDocId, IUserControlStatus progressBar, bool insertFileMetadata, bool prefixDocumentWithLegacyId, string originalFileName,
-            bool isUseTransaction, List<KeyValuePair<short, short>> _display_Name_Type_List)
+            long? oldDocId, IUserControlStatus progressBar = null, bool updateFileMetadata = false, bool prefixWithLEgacyIdToFileName = false, string original_file_name = null,
+            bool isUseTransaction = true, List<KeyValuePair<short, short>> DisplayNameTypeList = null)
         {
             errorMessage = string.Empty;
 
@@ -529,7 +529,7 @@ namespace MeltaRex.Domain.Managers
             {
                 //for some reason GetTrendDataProcessor does not like working with network paths (even though open file works fine throug .NET). To get around this we copy the file locally, even though we then have to remove it, after runnign this process (hence the try/catch
                 //this fix was done to allow the PDF to TIFF conversion process to work in version 9.0 Final
-                if (insertFileMetadata)
+                if (updateFileMetadata)
                 {
                     if (IsNetworkFile(path))
                         path = CopyNetworkFileLocally(path, out isNetworkFile);
@@ -557,16 +557,16 @@ namespace MeltaRex.Domain.Managers
                
                 PropValuesAndSecurityInserter_WithTrans _process = new PropValuesAndSecurityInserter_WithTrans(
                     _session
-                    , originalFileName
+                    , original_file_name
                     , parentNodeID
                     , isIo7Import
-                    , prefixDocumentWithLegacyId
+                    , prefixWithLEgacyIdToFileName
                     , giveEveryoneAccess
                     , enumVersionToAdd
                     , doc
                     , oldDocId
                     , isUseTransaction
-                    , _display_Name_Type_List
+                    , DisplayNameTypeList
                     );
 
                 _process.Execute();
@@ -675,7 +675,7 @@ namespace MeltaRex.Domain.Managers
             if (Doc.Is_Ext_Thumbnailable(insertedInfo.File_Extension_Without_Dot))
             {
                 // The thumbnail is bounded by 256 by 256 and is stored as PNG.
-                Image img = insertedInfo.Create_Thumbnail(path, 256, 256);
+                System.Drawing.Image img = insertedInfo.Create_Thumbnail(path, 256, 256);
                 if (img == null)
                 {
                 }

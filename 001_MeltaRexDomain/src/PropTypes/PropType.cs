@@ -23,6 +23,25 @@ namespace MeltaRex.Domain.PropTypes
         private DataInterface.Objects.IDADocumentPropertyType _Property_Type;
         public bool IsLogAction = true;
 
+        // The system names of the property types that every document carries.
+        public const string TYPE_DOCUMENT_TITLE = "Document_Title";
+        public const string TYPE_DOCUMENT_SUMMARY = "Document_Summary";
+        public const string TYPE_DOCUMENT_ACTIVE = "Document_Active";
+        public const string TYPE_DOCUMENT_SIZE_BYTES = "Document_Size_Bytes";
+        public const string TYPE_DATE_ARCHIVED = "Date_Archived";
+        public const string TYPE_DATE_LAST_DOWNLOADED = "Date_Last_Downloaded";
+        public const string TYPE_DATE_LAST_WRITE_TIME = "Date_Last_Write_Time";
+        public const string TYPE_PAPER_DOCUMENT = "Paper_Document";
+        public const string TYPE_DISPLAY_FILE_NAME = "Display_File_Name";
+        public const string TYPE_ROOT_FOLDER_NAME = "Root_Folder_Name";
+        public const string TYPE_GROUP_OWNER = "Group_Owner";
+
+        public static class PropNames
+        {
+            /// <summary>The lock type of a lock that the program itself takes on a document.</summary>
+            public const string TYPE_SYSTEM_NAME_FORMAT_INTERNAL = "Internal";
+        }
+
         #endregion Fields
 
         #region Constructors
@@ -417,7 +436,11 @@ namespace MeltaRex.Domain.PropTypes
             EForm = 7,
 
             [Description("Workflow")]
-            Workflow = 8
+            Workflow = 8,
+
+            /// <summary>Every category at once; no property type belongs to it.</summary>
+            [Description("All")]
+            ALL = 100
         }
 
         public enum OrderingEnum

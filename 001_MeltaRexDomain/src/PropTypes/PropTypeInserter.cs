@@ -22,7 +22,7 @@ namespace MeltaRex.Domain.PropTypes
         private readonly short? _parentPropertyTypeId;
         private PropType _propType;
         private SessionBase _session;
-        public PropTypeInserter(SessionBase session, PropType propType, short? parentPropertyTypeId)
+        public PropTypeInserter(SessionBase session, PropType propType, short? parentPropertyTypeId = null)
         {
             _parentPropertyTypeId = parentPropertyTypeId;
             _propType = propType;

@@ -1,3 +1,4 @@
+using MeltaRex.DataInterface.Helpers;
 using System.Windows.Forms;
 
 namespace MeltaRex.Domain.Tests

@@ -2175,7 +2175,7 @@ namespace MeltaRex.Domain.Docs.Entities
 
         internal System.Drawing.Image CreateThumbnail(string filename, int width, int height)
         {
-            Image thumbImage;
+            System.Drawing.Image thumbImage;
 
             System.IO.Packaging.ZipPackage package = null;
             Bitmap b = null;
@@ -2193,7 +2193,7 @@ namespace MeltaRex.Domain.Docs.Entities
                 if (ext == "DOCX" || ext == "XLSX" || ext == "PPTX")
                 {
                     // Try to parse, if gives an exception then just get a default thumbnail image.
-                    using (var fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (var fileStream = new System.IO.FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         try
                         {
@@ -2234,7 +2234,7 @@ namespace MeltaRex.Domain.Docs.Entities
                 }
                 else
                 {
-                    streamToReadFrom = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    streamToReadFrom = new System.IO.FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 }
 
                 // The stream must be readable before GDI+ decodes it.

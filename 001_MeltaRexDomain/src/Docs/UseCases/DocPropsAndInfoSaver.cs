@@ -29,7 +29,7 @@ namespace MeltaRex.Domain.Docs.UseCases
         /// manager on the session.
         /// </summary>
         public DocPropsAndInfoSaver(SessionBase session, Doc docInfo, bool updateDocumentActive,
-            bool moveIfInIndexQueue, List<KeyValuePair<short, short>> displayNameTypeList)
+            bool moveIfInIndexQueue, List<KeyValuePair<short, short>> displayNameTypeList = null)
             : this(session, docInfo, updateDocumentActive, moveIfInIndexQueue, displayNameTypeList, null)
         {
             _dManager = new BLDocumentManager(session);

@@ -80,9 +80,9 @@ namespace MeltaRex.Domain.EFormMasters.Helpers
                     , session.SqlFullTextInstalled
                     , excludeNodes
                                             
-                    , StartRow: 0
-                    , RowLimit: 200
-                    , EFormMasters: true);
+                    , rowNumberStart: 0
+                    , rowNumberEnd: 200
+                    , isactivedocs: true);
               return dispPage.Documents;
         }
     }

@@ -61,8 +61,8 @@ namespace MeltaRex.Domain.EFormReports.Helpers
             PropValueAndType result = null;
             foreach (var propValueAndType in propValueAndTypes)
             {
-                string catTitle = propValueAndType.Property_Type_Category.
-                    GetEnumDescriptionAttributeValue();
+                string catTitle = ZendaRex.Helper.Enums.Helper.GetEnumDescriptionAttributeValue(
+                    propValueAndType.Property_Type_Category);
                 string fieldName = string.Format("[{0}].[{1}]",
                     catTitle,
                     propValueAndType.Property_Type_System_Name);

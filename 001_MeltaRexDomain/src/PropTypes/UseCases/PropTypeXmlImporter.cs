@@ -103,8 +103,8 @@ namespace MeltaRex.Domain.PropTypes.UseCases
                 // Subtraction clears the edit and delete bits only if both are inside the maximum
                 // mask. Each removed bit must be a distinct single bit, or the result is wrong.
                 access.Bit_Access_Mask = MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits() -
-                                          MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.ConvertToBit(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.ALLOW_EDIT_TYPE) -
-                                          MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.ConvertToBit(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.ALLOW_DELETE_TYPE);
+                                          MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.ConvertToBit((int)MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Edit) -
+                                          MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.ConvertToBit((int)MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Delete);
                 // Every bit is marked as set explicitly, so the bits left out of the access mask
                 // act as denials.
                 access.Bit_Is_Set_Access_Mask = MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits();

@@ -286,7 +286,7 @@ namespace MeltaRex.Domain.PropValues.Entities
         /// set on a parse failure; throws for kinds not listed, and for a DATETIME display name
         /// left without a date.
         /// </summary>
-        public bool TrySetDatatypeFromDisplayValue(PropType.PropertyDataTypeEnum dataType, string value, out string errorMessage, bool tryConvertingDateTime)
+        public bool TrySetDatatypeFromDisplayValue(PropType.PropertyDataTypeEnum dataType, string value, out string errorMessage, bool tryConvertingDateTime = true)
         {
             errorMessage = String.Empty;
             switch (dataType)

@@ -149,7 +149,7 @@ namespace MeltaRex.Domain.PropValues.Utility
             return propertyValue;
         }
 
-        public static PropType GetUserDefinedPropTypeFromText(SessionBase session, string text, bool isCreateIfDoesntExist, PropType.PropertyDataTypeEnum? propTypeDataType)
+        public static PropType GetUserDefinedPropTypeFromText(SessionBase session, string text, bool isCreateIfDoesntExist = false, PropType.PropertyDataTypeEnum? propTypeDataType = null)
         {
             return GetUserDefinedPropTypeFromText(session, text, PropType.Static_Type_Enum.ALL, isCreateIfDoesntExist, propTypeDataType);
         }
@@ -281,7 +281,7 @@ namespace MeltaRex.Domain.PropValues.Utility
         /// Unlike CreateNewProperty, this also fills the typed field from the display value. It
         /// ignores the success result of that call.
         /// </summary>
-        public static PropValueAndType CreateNewPropValueAndType(SessionBase session, PropType propType, string content, DateTime? dateTimeContent)
+        public static PropValueAndType CreateNewPropValueAndType(SessionBase session, PropType propType, string content, DateTime? dateTimeContent = null)
         {
             var propertyValue = new PropValueAndType(session);
             propertyValue.Property_Type_Category = propType.Type_Category;

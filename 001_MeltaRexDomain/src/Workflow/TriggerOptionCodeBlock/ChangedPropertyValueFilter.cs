@@ -7,6 +7,8 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.SelectValueForms;
+using FormSelectPropertyTypeAndValue = MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue;
+using UcWorkflowValueCondition = MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
 
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock
 {

@@ -1,3 +1,6 @@
+using FormSelectPropertyTypeAndValue = MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue;
+using UcWorkflowValueCondition = MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
+
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     /// <summary>
     /// Trigger option that passes only when a document holds a value of the configured property

@@ -26,7 +26,7 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
         public static List<PropValueAndType> FilterByContainsPropertyType(SessionBase session,
                                                                           List<PropValueAndType> containedValues,
                                                                           TriggerOptionClass containsPropertyTypeOption,
-                                                                          PropType.PropertyDataTypeEnum? propTypeDataType) {
+                                                                          PropType.PropertyDataTypeEnum? propTypeDataType = null) {
             var result = new List<PropValueAndType>();
             var type = PropValueUtility.GetUserDefinedPropTypeFromText(session, containsPropertyTypeOption.Value, false, propTypeDataType);
             // Matches on category plus system name, not on type id.

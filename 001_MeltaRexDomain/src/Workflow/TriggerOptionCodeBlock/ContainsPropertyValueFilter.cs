@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using FormSelectPropertyTypeAndValue = MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue;
+using UcWorkflowValueCondition = MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
 
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     /// <summary>

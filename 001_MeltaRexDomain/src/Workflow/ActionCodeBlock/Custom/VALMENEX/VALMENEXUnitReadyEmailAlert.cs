@@ -122,7 +122,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
             {
                 // Stored in ISO 8601 so that date parsing elsewhere does not depend on the
                 // culture.
-                eFormDoc.SetDocInfoProperty("Start Date", PropType.EnumPropertyCategory.UserDefined, startDate.ToString(DateTimeHelper.Universal_DateTime_Format_ISO8601));
+                eFormDoc.SetDocInfoProperty("Start Date", PropType.EnumPropertyCategory.UserDefined, startDate.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601));
             }
         }
 

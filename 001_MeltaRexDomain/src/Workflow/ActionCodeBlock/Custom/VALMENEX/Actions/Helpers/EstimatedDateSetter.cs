@@ -36,7 +36,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX.Actions.Helpe
                     return;
 
                 // Throws if Start Date exists but holds no date value.
-                string estimatedDateValue = startDatePropValue.Value_DateTime.Value.AddDays(days).ToString(DateTimeHelper.Universal_DateTime_Format_ISO8601);
+                string estimatedDateValue = startDatePropValue.Value_DateTime.Value.AddDays(days).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
                 d1.AddPropValue(session, estimatedDateValue, (int)estimatedDatePropType.Type_ID, true, false);
                 d1.SavePropValues(PropType.EnumPropertyCategory.UserDefined);
                 session.UiController.Log("Updating estimated date to " + estimatedDateValue, ConsoleTypeEnum.Workflow);
