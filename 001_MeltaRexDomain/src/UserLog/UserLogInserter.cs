@@ -41,7 +41,7 @@ namespace MeltaRex.Domain.UserLog
         }
 
         public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, string details, short userId,
-            string from, string to)
+            string from, string to = null)
             : this(session, DateTime.Now, objectId, objectType, operationType, details, null, userId, from, to)
         {
         }
@@ -49,6 +49,16 @@ namespace MeltaRex.Domain.UserLog
         public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, short userId,
             string from, string to)
             : this(session, DateTime.Now, objectId, objectType, operationType, null, null, userId, from, to)
+        {
+        }
+
+        /// <summary>
+        /// The form that callers use with named arguments, or with the user id alone: the details and
+        /// the old and new values are optional.
+        /// </summary>
+        public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList uLogObjType, UserLogOperationTypeEnumList uLogOpType,
+            short uLogUserId, string uLogText = null, string uLogOldStringValue = null, string uLogNewStringValue = null)
+            : this(session, DateTime.Now, objectId, uLogObjType, uLogOpType, uLogText, null, uLogUserId, uLogOldStringValue, uLogNewStringValue)
         {
         }
 
