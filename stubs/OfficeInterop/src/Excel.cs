@@ -4,6 +4,15 @@ using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Excel
 {
+    /// <summary>The running Excel that an add-in is given.</summary>
+    public interface _Application
+    {
+        /// <summary>What is selected in the active sheet; null when no workbook is open.</summary>
+        object Selection { get; }
+
+        Workbook ActiveWorkbook { get; }
+    }
+
     public class Application
     {
         public Application()
@@ -27,9 +36,14 @@ namespace Microsoft.Office.Interop.Excel
 
     public interface Workbook
     {
+        /// <summary>The file name; a workbook never saved has a name with no extension.</summary>
+        string Name { get; }
+
+        void SaveCopyAs(object filename);
+
         void SaveAs(object fileName, object fileFormat, object password, object writeResPassword,
             object readOnlyRecommended, object createBackup, XlSaveAsAccessMode accessMode, object conflictResolution,
-            object addToMru, object textCodepage, object textVisualLayout, object local);
+            object addToMru, object textCodepage, object textVisualLayout, object local = null);
 
         void Close(object saveChanges, object filename, object routeWorkbook);
     }

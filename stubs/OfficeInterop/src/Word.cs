@@ -4,6 +4,15 @@ using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Word
 {
+    /// <summary>The running Word that an add-in is given.</summary>
+    public interface _Application
+    {
+        Document ActiveDocument { get; }
+
+        /// <summary>The selection in the active document; null when no document is open.</summary>
+        object Selection { get; }
+    }
+
     public class Application
     {
         public Application()
@@ -27,7 +36,16 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Document
     {
-        void SaveAs(object fileName, object fileFormat);
+        /// <summary>The folder of the file; empty for a document never saved.</summary>
+        string Path { get; }
+
+        string Name { get; }
+
+        string FullName { get; }
+
+        void SaveAs(object fileName, object fileFormat = null);
+
+        void Close();
     }
 
     public enum WdSaveFormat

@@ -1,0 +1,128 @@
+// Stand-in for Word and Excel, host programs of the add-in: each holds one document in memory, the
+// active one, which the host stand-in opens. Saving writes the document's content to the file.
+using System.IO;
+
+namespace Microsoft.Office.Core
+{
+    /// <summary>
+    /// A document held in memory: its content, and the file it was last saved to (none at first).
+    /// </summary>
+    public abstract class MemoryOfficeFile
+    {
+        private readonly byte[] _content;
+
+        protected MemoryOfficeFile(string name, byte[] content)
+        {
+            Name = name;
+            FullName = name;
+            Path = string.Empty;
+            _content = content;
+        }
+
+        public string Name { get; private set; }
+
+        public string FullName { get; private set; }
+
+        public string Path { get; private set; }
+
+        protected void WriteTo(object fileName)
+        {
+            File.WriteAllBytes((string)fileName, _content);
+        }
+
+        /// <summary>
+        /// Writes the file and from then on is that file.
+        /// </summary>
+        protected void SaveTo(object fileName)
+        {
+            WriteTo(fileName);
+            FullName = (string)fileName;
+            // The add-in's paths use backslashes, which Path doesn't split on here.
+            string unixPath = FullName.Replace('\\', '/');
+            Name = System.IO.Path.GetFileName(unixPath);
+            Path = FullName.Substring(0, FullName.Length - Name.Length).TrimEnd('\\', '/');
+        }
+    }
+}
+
+namespace Microsoft.Office.Interop.Word
+{
+    public class MemoryWordApplication : _Application
+    {
+        public Document ActiveDocument { get; set; }
+
+        /// <summary>
+        /// The insertion point, in the active document.
+        /// </summary>
+        public object Selection
+        {
+            get { return ActiveDocument; }
+        }
+    }
+
+    public class MemoryDocument : Microsoft.Office.Core.MemoryOfficeFile, Document
+    {
+        private readonly MemoryWordApplication _word;
+
+        public MemoryDocument(MemoryWordApplication word, string name, byte[] content) : base(name, content)
+        {
+            _word = word;
+        }
+
+        public void SaveAs(object fileName, object fileFormat = null)
+        {
+            SaveTo(fileName);
+        }
+
+        public void Close()
+        {
+            if (_word.ActiveDocument == this) _word.ActiveDocument = null;
+        }
+    }
+}
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public class MemoryExcelApplication : _Application
+    {
+        public Workbook ActiveWorkbook { get; set; }
+
+        /// <summary>
+        /// The selected cells, in the active workbook.
+        /// </summary>
+        public object Selection
+        {
+            get { return ActiveWorkbook; }
+        }
+    }
+
+    public class MemoryWorkbook : Microsoft.Office.Core.MemoryOfficeFile, Workbook
+    {
+        private readonly MemoryExcelApplication _excel;
+
+        public MemoryWorkbook(MemoryExcelApplication excel, string name, byte[] content) : base(name, content)
+        {
+            _excel = excel;
+        }
+
+        public void SaveAs(object fileName, object fileFormat, object password, object writeResPassword,
+            object readOnlyRecommended, object createBackup, XlSaveAsAccessMode accessMode, object conflictResolution,
+            object addToMru, object textCodepage, object textVisualLayout, object local = null)
+        {
+            SaveTo(fileName);
+        }
+
+        /// <summary>
+        /// Writes a copy; the workbook stays bound to its own file.
+        /// </summary>
+        public void SaveCopyAs(object filename)
+        {
+            WriteTo(filename);
+        }
+
+        public void Close(object saveChanges, object filename, object routeWorkbook)
+        {
+            if (_excel.ActiveWorkbook == this) _excel.ActiveWorkbook = null;
+        }
+    }
+}
