@@ -1,25 +1,16 @@
 using ZendaRex.Helper.Desktop;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Forms;
-using MeltaRex.Domain.Context.Enums;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Office;
 using MeltaRex.Domain.Registry;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.Scheduling.Scheduler.ScheduleWorks;
-using MeltaRex.Scheduling.Scheduler.ScheduleWorks.WorkItems;
-using MeltaRex.Scheduling.Scheduler.WorkFlowSchedulerWin;
 using TelriLia.OutlookAddin;
 using TelriLia;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using MeltaRex.Domain;
-using MeltaRex.Domain.Workflow.WorkflowExecution;
 using System.Windows.Forms;
-using ZendaRex.Helper.OutlookInterop;
-using SettingsManager;
 using MeltaRex.Desktop.Ui.Base;
-using MeltaRex.Desktop.Ui.Managers.MovingItems;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.UiViews;
 

@@ -220,7 +220,7 @@ namespace TelriLia
             if (!SaveDocs(tempSaveToPath, false, officeDocs.Cast<OfficeDocInfo>().ToList())) return;
             List<MeltaRex.Domain.Docs.Entities.Doc> docList =
                 OfficePropsView.GetDocsFromSavedOfficePaths(officeDocs.Cast<OfficeDocInfo>().ToList(),
-                                                            MeltaRex.Domain.ComFileIn.ComDocumentIn.Enum_Document_Sender.ExcelAddin);
+                                                            MeltaRex.Domain.ComFileIn.ComDocumentIn.Enum_Document_Sender.Excel);
             // Under the move setting, the workbook is closed only after its copy is saved and
             // converted to docs, so the content is already on disk.
             if (MeltaRex.Desktop.Ui.Context.DesktopContextBase.UserProfile.UserProfileSettings.IsOfficeAddinsMoveDocuments)

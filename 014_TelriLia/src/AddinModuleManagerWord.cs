@@ -7,10 +7,9 @@ using ZendaRex.Helper.Guids;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Managers.Forms;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
 using MeltaRex.Domain.AddFile.Exceptions;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using static MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.FolderPaths;
@@ -21,12 +20,9 @@ using TelriLia.Properties;
 using Word = Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
 using ZendaRex.Helper.Desktop;
-using SettingsManager;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Views.Login;
 using MeltaRex.Domain;
-using MeltaRex.Domain.Context.Enums;
-using MeltaRex.Desktop.Ui.UiViews;
 using MeltaRex.Desktop.Ui.Managers;
 
 namespace TelriLia
@@ -159,7 +155,7 @@ namespace TelriLia
             // entry.
             if (!SaveDocs(sSaveToPath, false, doclist.Cast<OfficeDocInfo>().ToList())) return;
 
-            OfficePropsView.GetDocsFromSavedOfficePaths(doclist.Cast<OfficeDocInfo>().ToList(), Enum_Document_Sender.WordAddinExportToApp);
+            OfficePropsView.GetDocsFromSavedOfficePaths(doclist.Cast<OfficeDocInfo>().ToList(), Enum_Document_Sender.Word);
 
 
             // If user has requested closing documents (only for sent to app not index)

@@ -1,4 +1,3 @@
-using SettingsManager;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -11,22 +10,15 @@ using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Views.Console;
 using MeltaRex.Desktop.Ui.Views.Login;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
-using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.AddFile.Exceptions;
-using MeltaRex.Domain.ConfigOptions.GlobalProperties;
-using MeltaRex.Domain.ConfigOptions.Settings.FolderPathSettings;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using MeltaRex.Domain.Connection;
-using MeltaRex.Domain.Containers;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Context.Enums;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.FolderPaths;
 using MeltaRex.Domain.Office;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.UiViews;
-using MeltaRex.WinForms;
 using MeltaRex.Desktop.Ui.Managers;
 using log4net;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -41,10 +33,6 @@ using Publisher = Microsoft.Office.Interop.Publisher;
 // ReSharper restore InconsistentNaming
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.NetTiers.Services.DataPresentationWinForms.DataLayer;
-using MeltaRex.Domain.NetTierSupport.Extentions;
-using MeltaRex.Domain.Workflow.WorkflowExecution;
-using MeltaRex.Desktop.Ui.Managers.Forms;
 using ZendaRex.Helper.Desktop;
 
 namespace TelriLia

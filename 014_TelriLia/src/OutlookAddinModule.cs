@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn.ComDocumentInEmail;
-using MeltaRex.Domain.Context.Enums;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.FolderPaths;
 using MeltaRex.Domain.Office;
@@ -12,15 +10,11 @@ using MeltaRex.Domain.Registry;
 using MeltaRex.Domain;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.Scheduling.Scheduler.ScheduleWorks.WorkItems;
-using MeltaRex.Scheduling.Scheduler.WorkFlowSchedulerWin;
 using TelriLia.OutlookAddin;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using System.Linq;
-using ZendaRex.Helper.OutlookInterop;
 using log4net;
 using System.Reflection;
-using SettingsManager;
 
 namespace TelriLia
 {

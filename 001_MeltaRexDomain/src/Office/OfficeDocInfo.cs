@@ -28,5 +28,10 @@ namespace MeltaRex.Domain.Office
         public bool IsFiled { get; set; }
 
         public bool IsFilingError { get; set; }
+
+        /// <summary>
+        /// The watched Outlook folder that the item was found in, when an automation run files it.
+        /// </summary>
+        public FolderProcessor FoldersToProcess { get; set; }
     }
 }

@@ -12,7 +12,7 @@ using ZendaRex.Helper.Xml;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using static MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using ZendaRex.Helper.Guids;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.AddEmailInfo;
@@ -710,7 +710,7 @@ namespace TelriLia.OutlookAddin
             }
 
             List<Doc> saveDocuments = OfficePropsView.GetDocsFromSavedOfficePaths(savedOutDocuments,
-                Enum_Document_Sender.MeltaRexanizerOutlook);
+                Enum_Document_Sender.Outlook);
 
             AddDocumentsDirectFromOffice(saveDocuments, nodeId, item, isMoveEmailToDeleted);
             return false;

@@ -6,10 +6,6 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.Office;
 using MeltaRex.Domain.ConsoleDisplay;
 using MeltaRex.Desktop.Ui;
-using MeltaRex.Desktop.Ui.WinExplorer;
-using MeltaRexOfficeInterfaces.OutlookAddin;
-using MeltaRexOfficeInterfaces.InterfaceOffice;
-using MeltaRex.Desktop.Ui.Office;
 using MeltaRex.Domain.FolderPaths;
 using Microsoft.Office.Interop.Outlook;
 

@@ -6,17 +6,12 @@ namespace TelriLia.OutlookAddin
     using System.Linq;
     using AddinExpress.OL;
     using MeltaRex.Desktop.Ui;
-    using MeltaRex.Desktop.Ui.Base.Forms.CommonForms;
-    using MeltaRex.Desktop.Ui.Collections;
     using MeltaRex.Desktop.Ui.Context;
     using MeltaRex.Desktop.Ui.Controls;
-    using MeltaRex.Desktop.Ui.Enums;
     using MeltaRex.Desktop.Ui.Managers;
     using MeltaRex.Domain;
     using MeltaRex.Domain.ConsoleDisplay;
     using MeltaRex.Domain.Context;
-    using MeltaRex.Domain.Core.Object;
-    using MeltaRex.Domain.Enums;
     using MeltaRex.Domain.Office;
     using Outlook = Microsoft.Office.Interop.Outlook;
     using ZendaRex.Helper;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.Desktop.Ui.Base.Forms;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers;
 using MeltaRex.Desktop.Ui.Context;
 using Schedule;
-using MeltaRex.Desktop.Ui.Helper;
 using MeltaRex.Domain.ConsoleDisplay;
 using Outlook = Microsoft.Office.Interop.Outlook;
 

@@ -1,5 +1,4 @@
 using AddinExpress.MSO;
-using MeltaRex.Desktop.Ui.Views.Bookmarks;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
 using MeltaRex.Desktop.Ui.Views.Preview;
 using MeltaRex.Desktop.Ui.Views.Search;
