@@ -1,0 +1,132 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using MeltaRex.DataInterface.Helpers;
+using MeltaRex.DataInterface.Managers;
+using MeltaRex.DataInterface.Objects;
+using NUnit.Framework;
+
+namespace MeltaRex.Data.MsSql.Tests
+{
+    /// <summary>
+    /// Document contents through the data layer as the program loads it, against a new database
+    /// made by the program's create scripts on the SQL Server stand-in that
+    /// stubs/SqlServer/SqlServer.conf describes; ignored when the stand-in does not answer.
+    /// </summary>
+    [TestFixture]
+    public class DAManagerDocumentDataTests
+    {
+        private string _server, _user, _password, _database, _folder;
+        private DAFactory _factory;
+        private IDAManager _manager;
+
+        private string ConnectionString(string database)
+        {
+            string message;
+            return DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, _server, null, database, "SQL", _user, _password, out message);
+        }
+
+        /// <summary>
+        /// As NewDatabaseView runs a script of 006: its placeholders replaced, one batch per "\r\nGO".
+        /// </summary>
+        private void RunScript(string database, string scriptName)
+        {
+            Assembly resources = Assembly.LoadFrom(Path.Combine(TestContext.CurrentContext.TestDirectory, "MeltaRex.Desktop.Resources.dll"));
+            string script;
+            using (StreamReader reader = new StreamReader(resources.GetManifestResourceStream("MeltaRex.Desktop.Resources.SqlCreateDatabase." + scriptName)))
+                script = reader.ReadToEnd().Replace("-DATABASE_NAME-", _database).Replace("-DATABASE_DIRECTORY-", _folder)
+                    .Replace("-TRIAL_LICENSE_KEY-", string.Empty);
+            using (SqlConnection connection = new SqlConnection(ConnectionString(database)))
+            {
+                connection.Open();
+                foreach (string batch in script.Split(new[] { "\r\nGO" }, StringSplitOptions.RemoveEmptyEntries))
+                    new SqlCommand(batch, connection).ExecuteNonQuery();
+            }
+        }
+
+        [OneTimeSetUp]
+        public void CreateDatabase()
+        {
+            // The stand-in's address and login, from its settings.
+            string settings = File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../stubs/SqlServer/SqlServer.conf"));
+            string[] login = Regex.Match(settings, @"^login=(.*)$", RegexOptions.Multiline).Groups[1].Value.Trim().Split(':');
+            _server = "127.0.0.1," + Regex.Match(settings, @"^port=(\d+)", RegexOptions.Multiline).Groups[1].Value;
+            _user = login[0];
+            _password = login[1];
+            _database = "DAManagerTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            _folder = Path.Combine(Path.GetTempPath(), _database);
+            Directory.CreateDirectory(_folder);
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(ConnectionString("master") + "Connect Timeout=5;"))
+                    connection.Open();
+            }
+            catch (SqlException e)
+            {
+                Assert.Ignore("The SQL Server stand-in is not reachable at " + _server + ": " + e.Message);
+            }
+            RunScript("master", "CreateStandardDatabase.sql");
+            RunScript(_database, "CreateStandardTablesAndData.sql");
+
+            _factory = new DAFactory(null, EnumDatabaseType.MSSQL);
+            _manager = _factory.Create_Instance<IDAManager>(ConnectionString(_database));
+        }
+
+        [OneTimeTearDown]
+        public void DropDatabase()
+        {
+            Directory.Delete(_folder, true);
+            if (_manager == null)
+                return;
+            SqlConnection.ClearAllPools();
+            RunScript("master", "DeleteDatabase.sql");
+        }
+
+        private int InsertDocument()
+        {
+            IDADocumentInfo info = _factory.Create_Instance<IDADocumentInfo>();
+            info.Original_File_Name = info.Output_File_Name = "notes.txt";
+            info.File_Extension = ".txt";
+            info.Document_Size_Bytes = 0;
+            info.Date_Archived = DateTime.Now;
+            info.User_ID_Owner = 1;
+            info.Document_Active = true;
+            Assert.IsTrue(_manager.Insert_Document_Info(info));
+            return info.Document_ID;
+        }
+
+        [Test]
+        public void DocumentData_WrittenInChunks_ReadsBackWhole_AndAnUpdateReplacesIt()
+        {
+            string input = Path.Combine(_folder, "in.txt"), output = Path.Combine(_folder, "out.txt");
+            File.WriteAllText(input, new string('a', 10000) + "end");
+
+            _manager.Start_Transaction();
+            int documentId = InsertDocument();
+            Assert.AreEqual(10003, _manager.Insert_Document_Data_FromDisk(documentId, input, 4096));
+            _manager.Commit_Transaction();
+
+            Assert.AreEqual(output, _manager.Read_Document_Data_ByID_ToDisk(documentId, output, 1000));
+            Assert.AreEqual(File.ReadAllText(input), File.ReadAllText(output));
+
+            File.WriteAllText(input, "shorter");
+            Assert.AreEqual(7, _manager.Update_Document_Data_FromDisk(documentId, input, 4096));
+            _manager.Read_Document_Data_ByID_ToDisk(documentId, output, 1000);
+            Assert.AreEqual("shorter", File.ReadAllText(output));
+        }
+
+        [Test]
+        public void Preview_HandedOnJustWritten_IsStoredFromItsStart()
+        {
+            int documentId = InsertDocument();
+            MemoryStream preview = new MemoryStream();
+            preview.Write(new byte[] { 1, 2, 3, 4, 5 }, 0, 5);
+
+            Assert.AreEqual(5, _manager.Insert_Document_Preview_FromStream(documentId, preview, 2));
+
+            CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5 }, _manager.Read_Preview_Data_ByID_ToStream(documentId, 2).ToArray());
+        }
+    }
+}
