@@ -41,7 +41,7 @@ namespace MeltaRex.Domain.UserLog
         }
 
         public UserLogInserter(SessionBase session, int? objectId, UserLogObjectTypeEnumList objectType, UserLogOperationTypeEnumList operationType, string details, short userId,
-            string from, string to = null)
+            string from = null, string to = null)
             : this(session, DateTime.Now, objectId, objectType, operationType, details, null, userId, from, to)
         {
         }

@@ -1,0 +1,8 @@
+// Stand-in for the ActiveX Data Objects interop assembly (ADODB): the project names only the type
+// of a field, DataTypeEnum, and none of its members.
+namespace ADODB
+{
+    public enum DataTypeEnum
+    {
+    }
+}
