@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MeltaRex.Domain.Connection;
+using MeltaRex.Domain.CustomUrlProtocol;
+using MeltaRex.Domain.Registry;
+using MeltaRex.Domain.Sql;
+using MeltaRex.Domain.SystemInfo;
+using MeltaRex.Domain.TakeUp.Utilities;
+using NUnit.Framework;
+
+namespace MeltaRex.Domain.Tests
+{
+    /// <summary>
+    /// The rules that the domain's jobs rest on and that need no database.
+    /// </summary>
+    [TestFixture]
+    public class DomainRulesTests
+    {
+        private string _multiDbConnSettings;
+        private string _sqlUserName;
+        private string _sqlPassword;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _multiDbConnSettings = RegistryConnector.MultiDbConnSettings;
+            _sqlUserName = RegistryConnector.Connection_User_Name;
+            _sqlPassword = RegistryManager.GetRegistryKey("Connection", "SqlPassword");
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            RegistryConnector.MultiDbConnSettings = _multiDbConnSettings;
+            RegistryConnector.Connection_User_Name = _sqlUserName;
+            RegistryManager.SetRegistryKey("Connection", "SqlPassword", _sqlPassword);
+        }
+
+        [Test]
+        public void DesktopDocLinkMaker_LinksToTheDocumentThroughTheProgramsUrlProtocol()
+        {
+            var maker = new DesktopDocLinkMaker(42);
+            maker.Execute();
+
+            Assert.AreEqual("meltarex:42", maker.GetIrlLink());
+            Assert.AreEqual("<p><a href='meltarex:42'>Desktop Link</a></p>", maker.GetHtmlLink());
+        }
+
+        [Test]
+        public void MultiDbConnections_AreReadBackAsTheXmlCreatorWroteThem()
+        {
+            var conns = new List<MultiDbConnSettings>
+            {
+                new MultiDbConnSettings("SRV1", "Docs", "winUser", "winPass", true, false, "ann", "secret",
+                    true, true, false, true, false),
+                new MultiDbConnSettings("SRV2\\SQLEXPRESS", "Archive & Old", null, null, false, true, "bob", null,
+                    false, false, true, false, true)
+            };
+            RegistrySettingGetter.GetRegistryUserConnectionSettings().MultiDbConnSettings =
+                new MultiDbConnXmlCreator(conns).GenerateXml();
+
+            var read = new MultiDbConnXmlReader(null).GetMultiDbConns();
+
+            Assert.AreEqual(2, read.Count);
+            for (int i = 0; i < conns.Count; i++)
+            {
+                Assert.AreEqual(conns[i].ServerName, read[i].ServerName);
+                Assert.AreEqual(conns[i].Database, read[i].Database);
+                Assert.AreEqual(conns[i].UserName, read[i].UserName);
+                Assert.AreEqual(conns[i].Password, read[i].Password);
+                Assert.AreEqual(conns[i].UseWindowsAuthentication, read[i].UseWindowsAuthentication);
+                Assert.AreEqual(conns[i].UseActiveDirectory, read[i].UseActiveDirectory);
+                Assert.AreEqual(conns[i].RememberedUserName, read[i].RememberedUserName);
+                Assert.AreEqual(conns[i].IsRememberPassword, read[i].IsRememberPassword);
+                Assert.AreEqual(conns[i].IsSignInAutomatically, read[i].IsSignInAutomatically);
+            }
+        }
+
+        [Test]
+        public void MultiDbConnections_AreAnEmptyListWhenNoneAreStored()
+        {
+            RegistryConnector.MultiDbConnSettings = string.Empty;
+
+            Assert.AreEqual(0, new MultiDbConnXmlReader(null).GetMultiDbConns().Count);
+        }
+
+        [Test]
+        public void ConnectionPassword_IsStoredEncryptedAndReadBackAsWritten()
+        {
+            RegistryConnector.Connection_User_Name = "sa";
+            RegistryConnector.Connection_Password = "p@ss word";
+
+            Assert.AreEqual("p@ss word", RegistryConnector.Connection_Password);
+            StringAssert.DoesNotContain("p@ss", RegistryManager.GetRegistryKey("Connection", "SqlPassword"));
+        }
+
+        [Test]
+        public void SqlUpdateVersions_AreOrderedPartByPart()
+        {
+            Assert.Less(SqlUpdate.ConvertVersionToNumber("8.1.18.69"), SqlUpdate.ConvertVersionToNumber("8.2.0.0"));
+            Assert.Less(SqlUpdate.ConvertVersionToNumber("9.99.99999.1"), SqlUpdate.ConvertVersionToNumber("10.0.0.0"));
+            Assert.Less(SqlUpdate.ConvertVersionToNumber("110.27.2.5"), SqlUpdate.ConvertVersionToNumber("110.27.2.7"));
+            Assert.AreEqual(SqlUpdate.ConvertVersionToNumber("8.2.0.0"), SqlUpdate.ConvertVersionToNumber("8.2"));
+            Assert.AreEqual(-1, SqlUpdate.ConvertVersionToNumber("8.x.1"));
+            Assert.AreEqual(-1, SqlUpdate.ConvertVersionToNumber(""));
+        }
+
+        [Test]
+        public void FileDescriptionTypes_AreReadBackFromTheirSettingInTheirOrder()
+        {
+            var xml = SystemInfo.SystemInfo.Make_XML_From_DisplayNameList(new List<KeyValuePair<short, short>>
+            {
+                new KeyValuePair<short, short>(12, 2), new KeyValuePair<short, short>(7, 1)
+            });
+
+            CollectionAssert.AreEqual(new[] { new KeyValuePair<short, short>(7, 1), new KeyValuePair<short, short>(12, 2) },
+                SystemInfo.SystemInfo.Get_DisplayNameList_From_XML(xml));
+        }
+
+        [Test]
+        public void TakeUpExcludeFilters_MatchWholeFileNamesWithWildcards()
+        {
+            var tmp = TakeUpUtility.WildcardToRegex("*.tmp");
+            var office = TakeUpUtility.WildcardToRegex("~$?oc*");
+
+            Assert.IsTrue(Regex.IsMatch("report.tmp", tmp));
+            Assert.IsFalse(Regex.IsMatch("report.tmp.pdf", tmp));
+            Assert.IsTrue(Regex.IsMatch("~$doc1.docx", office));
+            Assert.IsFalse(Regex.IsMatch("a~$doc1.docx", office));
+        }
+    }
+}
