@@ -89,7 +89,7 @@ CREATE TABLE [Operation].[Document_Group_Node] (
     [User_ID_Creator] smallint NOT NULL,
     [Node_Active] bit NOT NULL,
     [Node_Static] bit NOT NULL,
-    CONSTRAINT [PK_Document_Group_Node] PRIMARY KEY ([Node_ID], [User_Group_ID], [Is_User])
+    CONSTRAINT [PK_Document_Group_Node] PRIMARY KEY ([Node_ID])
 )
 GO
 CREATE TABLE [Operation].[Document_Group_Node_Document_Record] (
@@ -102,7 +102,7 @@ CREATE TABLE [Operation].[Document_Group_Node_Icon] (
     [Node_ID] int NOT NULL,
     [Node_Icon_Data] varbinary(max) NULL,
     [Default_Node_System_Name] varchar(max) NULL,
-    CONSTRAINT [PK_Document_Group_Node_Icon] PRIMARY KEY ([Node_ID], [User_Group_ID], [Is_User])
+    CONSTRAINT [PK_Document_Group_Node_Icon] PRIMARY KEY ([Node_ID])
 )
 GO
 CREATE TABLE [Operation].[Document_Group_Node_User_Group_Record] (
@@ -1015,9 +1015,10 @@ INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name],
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Users', N'Users', N'Users of the database', 1)
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Guests', N'Guests', N'Guests of the database', 1)
 GO
--- User 1 is the office account (UserInfoList.office); its password is the one that enum records.
+-- User 1 is the office account (UserInfoList.office). Its password is the one the tests sign in
+-- with, PASSWORD_PLACEHOLDER, kept as SaltedSecurityStorage keeps passwords: a salted hash and its salt.
 INSERT INTO [Operation].[User_Info] ([User_Login_Name], [User_Password], [First_Name], [Middle_Name], [Last_Name], [Display_Name], [Title], [Gender], [DOB], [User_Active], [Login_Time], [Is_Password_Encrypted], [EmailAddress], [ActiveDirectoryLogonName], [Salt])
-VALUES (N'office', N'TXBHqJjZaU7qqsOW2xeOPvpY', N'office', N'', N'', N'office', N'', N'', '19000101', 1, NULL, 1, NULL, NULL, NULL)
+VALUES (N'office', N'A/7C4FWO9CQMa5PCrXMkZeagdn3rEglCAnqf3UB6G5xfAlcQiG9UKgJ+jhYP0Bg0/+AXKDUP5beqaJVw8vj2oA==', N'office', N'', N'', N'office', N'', N'', '19000101', 1, NULL, 1, NULL, NULL, 'eNNmHnz5stLfKXtGFmcbbUbYy19XteNLD3WN6+6EzhQ=')
 INSERT INTO [Operation].[User_Group_Record] ([User_ID], [Group_ID], [Date_Start], [Date_End])
 SELECT u.[User_ID], g.[Group_ID], GETDATE(), NULL FROM [Operation].[User_Info] u, [Operation].[User_Group] g
 WHERE u.[User_Login_Name] = N'office' AND g.[Group_System_Name] IN (N'Administrators', N'Users')
@@ -1036,21 +1037,22 @@ INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity
 INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity_Type_Display_Name], [Entity_Type_System_Name]) VALUES (2, 'Group', 'GROUP')
 INSERT INTO [Operation].[Security_Access_Entity_Type] ([Entity_Type_ID], [Entity_Type_Display_Name], [Entity_Type_System_Name]) VALUES (3, 'Everyone', 'EVERYONE')
 GO
--- The folder tree: tree 1 "Folder Structure"; node 1 Public Documents, node 2 the root of the
--- users' folders, node 3 the root of the groups' folders; then the office user's folders and
--- each group's folders, made as BLUserManager makes them for a new user or group.
+-- The folder tree: tree 1 "Folder Structure". Its top folders are Root User Documents (the users'
+-- folders), Root Group Documents (the groups') and Root Public Documents; below them the office
+-- user's folders and each group's folders, made as BLUserManager makes them for a new user or
+-- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId).
 INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (N'Folder Structure', N'Folder Structure')
-DECLARE @OfficeID smallint
+DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int
 SELECT @OfficeID = [User_ID] FROM [Operation].[User_Info] WHERE [User_Login_Name] = N'office'
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
-INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root User Documents', N'User Documents', 1, NULL, 1, 2, @OfficeID, 1, 1)
+SET @UserRoot = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root Group Documents', N'Group Documents', 1, NULL, 1, 3, @OfficeID, 1, 1)
+SET @GroupRoot = SCOPE_IDENTITY()
 -- Folders of the office user, under Root User Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'office', N'office', 1, 2, 2, 1, @OfficeID, 1, 1)
+VALUES (N'office', N'office', 1, @UserRoot, 2, 1, @OfficeID, 1, 1)
 DECLARE @OwnerNode int
 SET @OwnerNode = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
@@ -1059,26 +1061,28 @@ FROM (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Qu
 ORDER BY v.[Ordering]
 -- Folders of each group, under Root Group Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-SELECT g.[Group_System_Name], g.[Group_Display_Name], 1, 3, 2, g.[Group_ID], @OfficeID, 1, 1 FROM [Operation].[User_Group] g ORDER BY g.[Group_ID]
+SELECT g.[Group_System_Name], g.[Group_Display_Name], 1, @GroupRoot, 2, g.[Group_ID], @OfficeID, 1, 1 FROM [Operation].[User_Group] g ORDER BY g.[Group_ID]
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 SELECT g.[Group_System_Name] + N' ' + v.[Name], v.[Name], 1, n.[Node_ID], 3, v.[Ordering], @OfficeID, 1, 1
 FROM [Operation].[User_Group] g
-JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_System_Name] AND n.[Parent_Node_ID] = 3
+JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_System_Name] AND n.[Parent_Node_ID] = @GroupRoot
 CROSS JOIN (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Queue', 2 UNION ALL SELECT N'Recycler', 3) v
 ORDER BY g.[Group_ID], v.[Ordering]
+INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
+VALUES (N'Root Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
 INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data])
 SELECT [Node_ID], CASE WHEN [Node_Display_Name] = N'Index Queue' THEN 'Folder-IndexQueue' ELSE 'Folder-Recycler' END, NULL
 FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_Name] IN (N'Index Queue', N'Recycler')
 GO
 -- Folder permissions (node bits: view 1, open 2, edit 4, move 8, delete 16, add items 32, change
 -- permissions 128; all 191). Administrators may do all on every folder; everyone may view the
--- roots and work in Public Documents; the office user owns its folders; each group its own.
+-- top folders and work in Public Documents; the office user owns its folders; each group its own.
 DECLARE @AdminID smallint
 SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_Name] = N'Administrators'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_ID] = 1 THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Node_ID] IN (1, 2, 3)
+SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] IS NULL
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
@@ -1143,6 +1147,29 @@ RETURN
     WHERE EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
                   JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
                   WHERE sa.[Object_Type] = 0 AND sa.[Object_ID] = n.[Node_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0)
+GO
+-- The folders (object type 0) and documents (1) below @NodeID that the user may reach with
+-- @CheckBit: its child folders and the documents filed in it, and with @Recursive those of every
+-- folder below it. @ObjectTypeFilter picks folders (1), documents (2) or both (3).
+CREATE FUNCTION [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node] (@NodeID int, @Recursive bit, @ObjectTypeFilter int, @UserID int, @CheckBit bigint)
+RETURNS TABLE
+AS
+RETURN
+    WITH [Tree] AS (
+        SELECT [Node_ID], 0 AS [Depth] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID], t.[Depth] + 1 FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID]
+        WHERE @Recursive = 1 OR t.[Depth] = 0)
+    SELECT t.[Node_ID] AS [Object_ID], CAST(0 AS tinyint) AS [Object_Type]
+    FROM [Tree] t
+    WHERE t.[Depth] > 0 AND (@ObjectTypeFilter & 1) <> 0
+      AND t.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
+    UNION
+    SELECT r.[Document_ID], CAST(1 AS tinyint)
+    FROM [Tree] t
+    JOIN [Operation].[Document_Group_Node_Document_Record] r ON r.[Node_ID] = t.[Node_ID]
+    WHERE (@ObjectTypeFilter & 2) <> 0 AND (@Recursive = 1 OR t.[Depth] = 0)
+      AND r.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, 1))
 GO
 -- ---------------------------------------------------------------- server and database
 CREATE PROCEDURE [DataAccess].[IO_ReadDatabaseVersion]
@@ -1333,7 +1360,7 @@ AS
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_User_Group_Profile_ByGroupID] @GroupID smallint
 AS
-    SELECT [Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File] FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
+    SELECT CAST([Group_ID] AS int) AS [Group_ID], [Group_Profile_XML_Text], [Group_UI_Config_File] FROM [Operation].[User_Group_Profile] WHERE [Group_ID] = @GroupID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Save_User_Group_Profile] @GroupID smallint, @GroupProfileXMLText nvarchar(1000), @GroupUIConfigFile varbinary(max)
 AS
@@ -1527,6 +1554,47 @@ AS
     DELETE FROM [Operation].[Security_Access]
     WHERE [Object_Type] = 0 AND [Object_ID] = @NodeID AND [Entity_ID] = @UserGroupID AND [Entity_Type] = CASE WHEN @IsUser = 1 THEN 1 ELSE 2 END
 GO
+-- A property view of a tree: a view named @ViewName of the documents filed in tree @TreeID with
+-- their values of property type @TypeID, and a top folder in the tree for each of those values.
+CREATE PROCEDURE [DataAccess].[IO_Create_Property_View] @ViewName varchar(255), @TreeID tinyint, @TypeID smallint
+AS
+    DECLARE @Sql nvarchar(max)
+    SET @Sql = N'CREATE VIEW [DataAccess].' + QUOTENAME(@ViewName) + N' AS
+    SELECT r.[Node_ID], r.[Document_ID], v.[Property_Value_ID], v.[Property_Value_Display_Name]
+    FROM [Operation].[Document_Group_Node_Document_Record] r
+    JOIN [Operation].[Document_Group_Node] n ON n.[Node_ID] = r.[Node_ID]
+    JOIN [Document].[Document_Property_Record] pr ON pr.[Document_ID] = r.[Document_ID]
+    JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = pr.[Property_Value_ID]
+    WHERE n.[Tree_ID] = ' + CAST(@TreeID AS nvarchar(10)) + N' AND v.[Property_Type_ID] = ' + CAST(@TypeID AS nvarchar(10))
+    EXEC (@Sql)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_View] @ViewName varchar(255)
+AS
+    DECLARE @Sql nvarchar(max)
+    IF OBJECT_ID(N'[DataAccess].' + QUOTENAME(@ViewName), N'V') IS NOT NULL
+    BEGIN
+        SET @Sql = N'DROP VIEW [DataAccess].' + QUOTENAME(@ViewName)
+        EXEC (@Sql)
+    END
+GO
+-- A top folder of tree @TreeID for each value of property type @TypeID (its system name is the
+-- value's id), holding the documents that have the value.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Nodes_For_Property_Text_View] @TreeID tinyint, @TypeID smallint, @UserID smallint
+AS
+    INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order],
+        [User_ID_Creator], [Node_Active], [Node_Static])
+    SELECT CAST(v.[Property_Value_ID] AS nvarchar(255)), LEFT(ISNULL(v.[Property_Value_Display_Name], N''), 255), @TreeID, NULL, 1, 0, @UserID, 1, 0
+    FROM [Document].[Document_Property_Value] v
+    WHERE v.[Property_Type_ID] = @TypeID
+      AND NOT EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node] n WHERE n.[Tree_ID] = @TreeID AND n.[Node_System_Name] = CAST(v.[Property_Value_ID] AS nvarchar(255)))
+    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID])
+    SELECT n.[Node_ID], pr.[Document_ID]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Document].[Document_Property_Value] v ON CAST(v.[Property_Value_ID] AS nvarchar(255)) = n.[Node_System_Name] AND v.[Property_Type_ID] = @TypeID
+    JOIN [Document].[Document_Property_Record] pr ON pr.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE n.[Tree_ID] = @TreeID
+      AND NOT EXISTS (SELECT 1 FROM [Operation].[Document_Group_Node_Document_Record] x WHERE x.[Node_ID] = n.[Node_ID] AND x.[Document_ID] = pr.[Document_ID])
+GO
 -- ---------------------------------------------------------------- folder and property value icons
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Group_Node_Icon_List]
 AS
@@ -1665,9 +1733,57 @@ AS
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Relationship_List]
 AS
-    SELECT p.[TypeID] AS [Primary_Property_Type_ID], r.[TypeID] AS [Related_Property_Type_ID]
+    SELECT CAST(p.[TypeID] AS int) AS [Primary_Property_Type_ID], CAST(r.[TypeID] AS int) AS [Related_Property_Type_ID]
     FROM [Document].[Document_Property_Type_Relationship] p
     JOIN [Document].[Document_Property_Type_Relationship] r ON r.[ChainId] = p.[ChainId] AND r.[Id] <> p.[Id]
+GO
+-- Related property types share a chain: Document_Property_Type_Relationship holds a row for each
+-- type of a chain. A type's chain is made when it is first related.
+CREATE PROCEDURE [DataAccess].[IO_Select_Related_Document_Property_Type_List_ByPrimaryTypeID] @typeID int
+AS
+    SELECT t.[Property_Type_ID], t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Description], t.[Property_Type_Data_Type],
+           t.[Property_Type_Format_String], t.[Property_Type_Order_Type], t.[Property_Type_Static], t.[Property_Type_Ordering], t.[Property_Type_Category_ID]
+    FROM [Document].[Document_Property_Type_Relationship] p
+    JOIN [Document].[Document_Property_Type_Relationship] r ON r.[ChainId] = p.[ChainId] AND r.[Id] <> p.[Id]
+    JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = r.[TypeID]
+    WHERE p.[TypeID] = @typeID
+    ORDER BY t.[Property_Type_Ordering], t.[Property_Type_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Type_Relationship] @PrimaryTypeID int, @RelatedTypeID int
+AS
+    SET NOCOUNT ON
+    DECLARE @ChainID int
+    SELECT @ChainID = MIN([ChainId]) FROM [Document].[Document_Property_Type_Relationship] WHERE [TypeID] = @PrimaryTypeID
+    IF @ChainID IS NULL
+    BEGIN
+        INSERT INTO [Document].[Document_Property_Type_Relationship_Chain] ([Name]) VALUES (NULL)
+        SET @ChainID = CAST(SCOPE_IDENTITY() AS int)
+        INSERT INTO [Document].[Document_Property_Type_Relationship] ([ChainId], [TypeID]) VALUES (@ChainID, @PrimaryTypeID)
+    END
+    SET NOCOUNT OFF
+    INSERT INTO [Document].[Document_Property_Type_Relationship] ([ChainId], [TypeID])
+    SELECT @ChainID, @RelatedTypeID
+    WHERE NOT EXISTS (SELECT 1 FROM [Document].[Document_Property_Type_Relationship] WHERE [ChainId] = @ChainID AND [TypeID] = @RelatedTypeID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Property_Type_Relationship] @PrimaryTypeID int, @RelatedTypeIDD int
+AS
+    DELETE FROM [Document].[Document_Property_Type_Relationship]
+    WHERE [TypeID] = @RelatedTypeIDD
+      AND [ChainId] IN (SELECT [ChainId] FROM [Document].[Document_Property_Type_Relationship] WHERE [TypeID] = @PrimaryTypeID)
+GO
+-- Links two property values, named by the caller's @PrimaryTypeID and @RelatedTypeID, in a new
+-- group of the type relationship @PropTypeRelationshipID.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Property_Value_Relationship] @PrimaryTypeID int, @RelatedTypeID int, @PropTypeRelationshipID int
+AS
+    SET NOCOUNT ON
+    DECLARE @GroupID int
+    INSERT INTO [Document].[Document_Property_Type_Relationship_Group] ([Name]) VALUES (NULL)
+    SET @GroupID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] ([PropertyTypeRelationshipID], [GroupId], [ValueId], [TypeId])
+    SELECT @PropTypeRelationshipID, @GroupID, [Property_Value_ID], [Property_Type_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @PrimaryTypeID
+    SET NOCOUNT OFF
+    INSERT INTO [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] ([PropertyTypeRelationshipID], [GroupId], [ValueId], [TypeId])
+    SELECT @PropTypeRelationshipID, @GroupID, [Property_Value_ID], [Property_Type_ID] FROM [Document].[Document_Property_Value] WHERE [Property_Value_ID] = @RelatedTypeID
 GO
 -- ---------------------------------------------------------------- property values
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_ByID] @ValueID bigint
@@ -1814,6 +1930,7 @@ AS
     INSERT INTO [Document].[Document_Property_Value] ([Property_Value_Display_Name], [Property_Type_ID]) VALUES (@ValueDisplayName, @TypeID)
     DECLARE @NewID int
     SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
     INSERT INTO [Document].[Document_Property_Value_Data_Type] ([Property_Value_ID], [Property_Value_Bit], [Property_Value_Int], [Property_Value_BigInt],
         [Property_Value_Double], [Property_Value_Decimal], [Property_Value_DateTime])
     VALUES (@NewID, @ValueBit, @ValueInt, @ValueBigInt, @ValueDouble, @ValueDecimal, @ValueDateTime)
@@ -1821,7 +1938,6 @@ AS
     IF @IsIndexValueLoggingOn = 1
         INSERT INTO [Operation].[User_Log] ([User_ID], [Log_DateTime], [Object_Id], [Object_Type], [Operation_Type], [Value_From], [Value_To])
         VALUES (ISNULL(@UserId, 0), GETDATE(), @NewID, 'INDEX_VALUE', 'INSERTED', NULL, LEFT(@ValueDisplayName, 255))
-    SELECT @NewID
     RETURN @NewID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Update_Document_Property_Value] @ValueDisplayName nvarchar(400), @ValueID int, @TypeID smallint
@@ -2024,10 +2140,109 @@ CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID] @NodeID in
 AS
     EXEC [DataAccess].[IO_Select_Document_Info_List_ByNodeID_WithIndexes] @NodeID, @UserID, @CheckBit, @TreeID, 1
 GO
+-- The documents of a folder and of every folder below it, in the rows ReadDocInfoWithPropValues reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_ByNodeID_Recursively] @NodeID int, @UserID smallint, @CheckBit bigint, @IsActive bit
+AS
+    WITH [Tree] AS (
+        SELECT [Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
+        UNION ALL
+        SELECT c.[Node_ID] FROM [Operation].[Document_Group_Node] c JOIN [Tree] t ON c.[Parent_Node_ID] = t.[Node_ID])
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Info] di
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE di.[Document_ID] IN (SELECT n.[Document_ID] FROM [Operation].[Document_Group_Node_Document_Record] n JOIN [Tree] tr ON tr.[Node_ID] = n.[Node_ID])
+      AND di.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, ISNULL(@IsActive, 1)))
+    ORDER BY di.[Document_ID]
+GO
+-- The active documents the user may reach with @BitValue that hold a value whose name is like
+-- @SearchValue, in the rows ReadDocInfoWithPropValues reads.
+CREATE PROCEDURE [DataAccess].[IO_Select_Document_Info_List_By_PropertyValueDisplayName] @SearchValue varchar(400), @UserID smallint, @BitValue bigint
+AS
+    SELECT di.[Document_ID], di.[Document_Title], di.[Original_File_Name], di.[Output_File_Name], di.[File_Extension], di.[Document_Summary],
+           di.[Document_Size_Bytes], di.[Date_Archived], di.[Date_Last_Downloaded], di.[User_ID_Creator], di.[User_ID_Last_Downloaded], di.[Document_Active],
+           di.[Date_Last_Write_Time], di.[Display_File_Name], dvr.[Document_Version], dl.[Locking_User_ID], lu.[Display_Name],
+           v.[Property_Value_ID], v.[Property_Value_Display_Name], d.[Property_Value_Bit], d.[Property_Value_Int], d.[Property_Value_BigInt], d.[Property_Value_Double],
+           d.[Property_Value_Decimal], d.[Property_Value_DateTime], t.[Property_Type_ID], t.[Property_Type_Category_ID], t.[Property_Type_Data_Type],
+           t.[Property_Type_System_Name], t.[Property_Type_Display_Name], t.[Property_Type_Static]
+    FROM [Document].[Document_Info] di
+    LEFT JOIN [Document].[Document_Version_Relationship] dvr ON dvr.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[Document_Lock] dl ON dl.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Operation].[User_Info] lu ON lu.[User_ID] = dl.[Locking_User_ID]
+    LEFT JOIN [Document].[Document_Property_Record] r ON r.[Document_ID] = di.[Document_ID]
+    LEFT JOIN [Document].[Document_Property_Value] v ON v.[Property_Value_ID] = r.[Property_Value_ID]
+    LEFT JOIN [Document].[Document_Property_Type] t ON t.[Property_Type_ID] = v.[Property_Type_ID]
+    LEFT JOIN [Document].[Document_Property_Value_Data_Type] d ON d.[Property_Value_ID] = v.[Property_Value_ID]
+    WHERE di.[Document_ID] IN (SELECT pr.[Document_ID] FROM [Document].[Document_Property_Record] pr
+                               JOIN [Document].[Document_Property_Value] pv ON pv.[Property_Value_ID] = pr.[Property_Value_ID]
+                               WHERE pv.[Property_Value_Display_Name] LIKE @SearchValue)
+      AND di.[Document_ID] IN (SELECT [Document_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @BitValue, 1))
+    ORDER BY di.[Document_ID]
+GO
+-- Copies a document into a folder under a new id: its info, its values and, with @IsCopyData,
+-- its content and preview. It takes the folder's permissions with @ReplaceSecurity, else keeps
+-- its own. Returns the new id.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Document_To_Node] @DocumentID int, @NodeID int, @ReplaceSecurity bit, @IsCopyData bit
+AS
+    INSERT INTO [Document].[Document_Info] ([Document_Title], [Original_File_Name], [Output_File_Name], [File_Extension], [Document_Summary],
+        [Document_Size_Bytes], [Date_Archived], [Date_Last_Downloaded], [User_ID_Creator], [User_ID_Last_Downloaded], [Document_Active],
+        [Date_Last_Write_Time], [Display_File_Name])
+    SELECT [Document_Title], [Original_File_Name], [Output_File_Name], [File_Extension], [Document_Summary],
+        [Document_Size_Bytes], [Date_Archived], [Date_Last_Downloaded], [User_ID_Creator], [User_ID_Last_Downloaded], [Document_Active],
+        [Date_Last_Write_Time], [Display_File_Name]
+    FROM [Document].[Document_Info] WHERE [Document_ID] = @DocumentID
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Document].[Document_Property_Record] ([Document_ID], [Property_Value_ID])
+    SELECT @NewID, [Property_Value_ID] FROM [Document].[Document_Property_Record] WHERE [Document_ID] = @DocumentID
+    IF @IsCopyData = 1
+    BEGIN
+        INSERT INTO [Document].[Document_Data] ([Document_ID], [Document_Data], [Document_Type])
+        SELECT @NewID, [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+        INSERT INTO [Document].[Document_Preview] ([Document_ID], [Document_Preview_Data])
+        SELECT @NewID, [Document_Preview_Data] FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID
+    END
+    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID]) VALUES (@NodeID, @NewID)
+    IF @ReplaceSecurity = 1
+        EXEC [DataAccess].[IO_Copy_Security_Access] @NodeID, 0, @NewID, 1, 1
+    ELSE
+        EXEC [DataAccess].[IO_Copy_Security_Access] @DocumentID, 1, @NewID, 1, 1
+    RETURN @NewID
+GO
+-- Copies a folder, without its documents or folders, under @ParentNodeID. It takes the new
+-- parent's permissions with @ReplaceSecurity, else keeps its own. Returns the new id.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Node_To_Node] @NodeID int, @ParentNodeID int, @ReplaceSecurity bit
+AS
+    INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order],
+        [User_ID_Creator], [Node_Active], [Node_Static])
+    SELECT n.[Node_System_Name], n.[Node_Display_Name], p.[Tree_ID], p.[Node_ID], p.[Node_Level] + 1, n.[Node_Order], n.[User_ID_Creator], n.[Node_Active], n.[Node_Static]
+    FROM [Operation].[Document_Group_Node] n
+    JOIN [Operation].[Document_Group_Node] p ON p.[Node_ID] = @ParentNodeID
+    WHERE n.[Node_ID] = @NodeID
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Node_Icon_Data], [Default_Node_System_Name])
+    SELECT @NewID, [Node_Icon_Data], [Default_Node_System_Name] FROM [Operation].[Document_Group_Node_Icon] WHERE [Node_ID] = @NodeID
+    IF @ReplaceSecurity = 1
+        EXEC [DataAccess].[IO_Copy_Security_Access] @ParentNodeID, 0, @NewID, 0, 1
+    ELSE
+        EXEC [DataAccess].[IO_Copy_Security_Access] @NodeID, 0, @NewID, 0, 1
+    RETURN @NewID
+GO
 -- ---------------------------------------------------------------- document content, preview, lock, log, versions
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Data] @DocumentID int
 AS
-    SELECT [Document_ID], [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
+    SELECT CAST([Document_ID] AS int) AS [Document_ID], [Document_Data], [Document_Type] FROM [Document].[Document_Data] WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Data] @DocumentID int, @DocumentData varbinary(max), @DocumentType nvarchar(128)
 AS
@@ -2222,6 +2437,137 @@ AS
         WHERE sa.[Object_ID] = @ObjectID AND sa.[Object_Type] = @ObjectType AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0
           AND ((sa.[Entity_Type] = 2 AND sa.[Entity_ID] = @GroupID) OR sa.[Entity_Type] = 3)) THEN 1 ELSE 0 END AS bit) AS [Has_Access]
 GO
+-- The permissions of an object's parent: the folder above a folder, the folders holding a document.
+CREATE PROCEDURE [DataAccess].[IO_Select_Security_Access_Parent_List] @ObjectID int, @ObjectType tinyint
+AS
+    SELECT sa.[Object_ID], sa.[Object_Type], sa.[Entity_ID], sa.[Entity_Type], sa.[Bit_Access_Mask], sa.[Bit_Is_Set_Access_Mask]
+    FROM [Operation].[Security_Access] sa
+    WHERE sa.[Object_Type] = 0
+      AND ((@ObjectType = 0 AND sa.[Object_ID] IN (SELECT [Parent_Node_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @ObjectID))
+        OR (@ObjectType = 1 AND sa.[Object_ID] IN (SELECT [Node_ID] FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @ObjectID)))
+GO
+-- The parent of an object named by its type's system name (NODE, DOCUMENT).
+CREATE PROCEDURE [DataAccess].[IO_Read_Security_Access_ParentID_ByObject] @ObjectID int, @ObjectType varchar(50)
+AS
+    IF @ObjectType = 'NODE'
+        SELECT ISNULL([Parent_Node_ID], -1) AS [Ref_Parent_Object_ID] FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @ObjectID
+    ELSE IF @ObjectType = 'DOCUMENT'
+        SELECT TOP 1 [Node_ID] AS [Ref_Parent_Object_ID] FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @ObjectID ORDER BY [Node_ID]
+GO
+-- 1 when the user may reach the document with @CheckBit, else 0.
+CREATE PROCEDURE [DataAccess].[IO_Select_Security_My_Access_Multi_Document_WithActiveCheck_ByDocumentID] @UserID int, @CheckBit bigint, @DocumentID int, @IsActive tinyint
+AS
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Multi_Document_WithActiveCheck](@UserID, @CheckBit, @IsActive) a
+                             WHERE a.[Document_ID] = @DocumentID) THEN 1 ELSE 0 END
+GO
+-- A security rule; @ObjectType names the object type (Security_Access_Object_Type). The table
+-- keeps no access level.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Security_Rule]
+    @AccessLevel varchar(50), @Active bit, @BitAccessMask bigint, @EntityType tinyint, @HasAccess bit, @ObjectType varchar(50), @PriorityOrder int
+AS
+    INSERT INTO [Operation].[Security_Rule] ([Bit_Access_Mask], [Entity_Type], [Has_Access], [Priority_Order], [Object_Type], [Active])
+    SELECT @BitAccessMask, @EntityType, @HasAccess, @PriorityOrder, ot.[Object_Type_ID], @Active
+    FROM [Operation].[Security_Access_Object_Type] ot
+    WHERE ot.[Object_Type_System_Name] = @ObjectType OR ot.[Object_Type_Display_Name] = @ObjectType
+GO
+-- ---------------------------------------------------------------- security of the objects below a folder
+-- Each works on the objects of IO_Fn_Security_Select_Objects_Under_Node and returns how many
+-- it changed as Items_Changed.
+-- The folder's own permissions are copied to the objects; @Replace drops theirs first.
+CREATE PROCEDURE [DataAccess].[IO_Copy_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Replace bit, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    IF @Replace = 1
+        DELETE sa FROM [Operation].[Security_Access] sa
+        JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], s.[Entity_ID], s.[Entity_Type], s.[Bit_Access_Mask], s.[Bit_Is_Set_Access_Mask]
+    FROM #Objects o
+    JOIN [Operation].[Security_Access] s ON s.[Object_ID] = @NodeID AND s.[Object_Type] = 0
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = s.[Entity_ID] AND t.[Entity_Type] = s.[Entity_Type])
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity's permission on each object is set to the given masks.
+CREATE PROCEDURE [DataAccess].[IO_Save_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    UPDATE sa SET [Bit_Access_Mask] = @BitAccessMask, [Bit_Is_Set_Access_Mask] = @BitIsSetAccessMask
+    FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, @BitAccessMask, @BitIsSetAccessMask
+    FROM #Objects o
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity is given the masks on each object that has no permission for it yet.
+CREATE PROCEDURE [DataAccess].[IO_Insert_Security_Access_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+    SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, @BitAccessMask, @BitIsSetAccessMask
+    FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit) o
+    WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                      AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SET @Items = @@ROWCOUNT
+    SELECT @Items AS [Items_Changed]
+GO
+-- The entity's permission is removed from each object.
+CREATE PROCEDURE [DataAccess].[IO_Delete_Security_Access_FromObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    DELETE sa FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    SET @Items = @@ROWCOUNT
+    SELECT @Items AS [Items_Changed]
+GO
+-- The bits of @BitAccessMask of the entity's permission on each object become allowed (@Value
+-- YES), denied (NO) or unset (NOT_SET).
+CREATE PROCEDURE [DataAccess].[IO_Save_Bit_Change_ToObjects_WithParentNodeID]
+    @NodeID int, @Recursive bit, @ObjectTypeFilter smallint, @UserID smallint, @CheckBit bigint,
+    @EntityID int, @EntityType tinyint, @BitAccessMask bigint, @BitIsSetAccessMask bigint, @Value varchar(20)
+AS
+    DECLARE @Items int
+    CREATE TABLE #Objects ([Object_ID] int NOT NULL, [Object_Type] tinyint NOT NULL)
+    INSERT INTO #Objects ([Object_ID], [Object_Type])
+    SELECT [Object_ID], [Object_Type] FROM [DataAccess].[IO_Fn_Security_Select_Objects_Under_Node](@NodeID, @Recursive, @ObjectTypeFilter, @UserID, @CheckBit)
+    SET @Items = @@ROWCOUNT
+    UPDATE sa
+    SET [Bit_Access_Mask] = CASE WHEN @Value = 'YES' THEN sa.[Bit_Access_Mask] | @BitAccessMask ELSE sa.[Bit_Access_Mask] & ~@BitAccessMask END,
+        [Bit_Is_Set_Access_Mask] = CASE WHEN @Value = 'NOT_SET' THEN sa.[Bit_Is_Set_Access_Mask] & ~@BitIsSetAccessMask ELSE sa.[Bit_Is_Set_Access_Mask] | @BitIsSetAccessMask END
+    FROM [Operation].[Security_Access] sa
+    JOIN #Objects o ON o.[Object_ID] = sa.[Object_ID] AND o.[Object_Type] = sa.[Object_Type]
+    WHERE sa.[Entity_ID] = @EntityID AND sa.[Entity_Type] = @EntityType
+    IF @Value <> 'NOT_SET'
+        INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
+        SELECT o.[Object_ID], o.[Object_Type], @EntityID, @EntityType, CASE WHEN @Value = 'YES' THEN @BitAccessMask ELSE 0 END, @BitIsSetAccessMask
+        FROM #Objects o
+        WHERE NOT EXISTS (SELECT 1 FROM [Operation].[Security_Access] t WHERE t.[Object_ID] = o.[Object_ID] AND t.[Object_Type] = o.[Object_Type]
+                          AND t.[Entity_ID] = @EntityID AND t.[Entity_Type] = @EntityType)
+    SELECT @Items AS [Items_Changed]
+GO
 -- ---------------------------------------------------------------- the .netTiers commands that 011 always runs as procedures
 CREATE PROCEDURE [DataAccess].[IO_Custom_Cache_Audit_Document_Property_Value_GetLastIdByTypeId] @TypeID int
 AS
@@ -2299,4 +2645,128 @@ AS
         EXEC [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID
         SELECT @DocumentID = MIN([Document_ID]) FROM [Document].[Document_Property_Record] WHERE [Property_Value_ID] = @ValueId AND [Document_ID] > @DocumentID
     END
+GO
+-- @ValueXml lists the values as <Ids><Id>n</Id>...</Ids>.
+CREATE PROCEDURE [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByPropertyValueIds] @ValueXml xml
+AS
+    DECLARE @Ids nvarchar(max), @DocumentID int
+    SET @Ids = CAST(@ValueXml AS nvarchar(max))
+    CREATE TABLE #Documents ([Document_ID] int NOT NULL)
+    INSERT INTO #Documents ([Document_ID])
+    SELECT DISTINCT [Document_ID] FROM [Document].[Document_Property_Record]
+    WHERE CHARINDEX(N'<Id>' + CAST([Property_Value_ID] AS nvarchar(20)) + N'</Id>', @Ids) > 0
+    SELECT @DocumentID = MIN([Document_ID]) FROM #Documents
+    WHILE @DocumentID IS NOT NULL
+    BEGIN
+        EXEC [DataAccess].[IO_Update_User_View_Access_To_Document_Info_ByDocumentID] @DocumentID
+        SELECT @DocumentID = MIN([Document_ID]) FROM #Documents WHERE [Document_ID] > @DocumentID
+    END
+GO
+-- ---------------------------------------------------------------- saved searches, legacy ids, system objects
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_ByID] @SearchID int
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_List]
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] ORDER BY [Search_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_Search_List_ByUserID] @UserID smallint
+AS
+    SELECT [Search_ID], [User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text], [Search_Sort_Column_Id], [Search_Sort_Order]
+    FROM [Operation].[Search] WHERE [User_ID_Creator] = @UserID ORDER BY [Search_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Search]
+    @SearchDisplayName varchar(400), @SearchSummary varchar(2000), @SearchDataXMLText varchar(8000), @SearchColumnsXMLText varchar(8000), @UserIDCreator int,
+    @SearchSortColumnID int, @SearchSortOrder int
+AS
+    INSERT INTO [Operation].[Search] ([User_ID_Creator], [Search_Display_Name], [Search_Summary], [Search_Data_XML_Text], [Search_Columns_XML_Text],
+        [Search_Sort_Column_Id], [Search_Sort_Order], [IsShared], [IsMenuButton], [IsFavourite], [Ordering], [CreatedOn])
+    VALUES (@UserIDCreator, @SearchDisplayName, @SearchSummary, @SearchDataXMLText, @SearchColumnsXMLText, @SearchSortColumnID, @SearchSortOrder, 0, 0, 0, 0, GETDATE())
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_Search]
+    @SearchDisplayName varchar(400), @SearchSummary varchar(2000), @SearchDataXMLText varchar(8000), @SearchColumnsXMLText varchar(8000), @UserIDCreator int,
+    @SearchID int, @SearchSortColumnID int, @SearchSortOrder int
+AS
+    UPDATE [Operation].[Search]
+    SET [User_ID_Creator] = @UserIDCreator, [Search_Display_Name] = @SearchDisplayName, [Search_Summary] = @SearchSummary, [Search_Data_XML_Text] = @SearchDataXMLText,
+        [Search_Columns_XML_Text] = @SearchColumnsXMLText, [Search_Sort_Column_Id] = @SearchSortColumnID, [Search_Sort_Order] = @SearchSortOrder
+    WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_Search] @SearchID int
+AS
+    DELETE FROM [Operation].[Security_Access] WHERE [Object_Type] = 2 AND [Object_ID] = @SearchID
+    DELETE FROM [Operation].[Search] WHERE [Search_ID] = @SearchID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Info_Legacy_Record] @DocumentID int, @LegacyID bigint, @LegacyTypeID int
+AS
+    INSERT INTO [Document].[Document_Info_Legacy_Record] ([Document_ID], [Legacy_ID], [Legacy_Type_ID]) VALUES (@DocumentID, @LegacyID, @LegacyTypeID)
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_Type_ByID] @TypeID int
+AS
+    SELECT [Object_Type_ID], [Object_Type_System_Name], [Object_Type_Display_Name], [Object_Type_GUID] FROM [Operation].[System_Object_Type] WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_Type_BySystemName] @TypeSystemName nvarchar(255)
+AS
+    SELECT [Object_Type_ID], [Object_Type_System_Name], [Object_Type_Display_Name], [Object_Type_GUID] FROM [Operation].[System_Object_Type] WHERE [Object_Type_System_Name] = @TypeSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_System_Object_Type] @TypeSystemName nvarchar(255), @TypeDisplayName nvarchar(255)
+AS
+    INSERT INTO [Operation].[System_Object_Type] ([Object_Type_System_Name], [Object_Type_Display_Name]) VALUES (@TypeSystemName, @TypeDisplayName)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_System_Object_Type] @TypeID int, @TypeSystemName nvarchar(255), @TypeDisplayName nvarchar(255)
+AS
+    UPDATE [Operation].[System_Object_Type] SET [Object_Type_System_Name] = @TypeSystemName, [Object_Type_Display_Name] = @TypeDisplayName WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_System_Object_Type] @TypeID int
+AS
+    DELETE FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @TypeID
+    DELETE FROM [Operation].[System_Object_Type] WHERE [Object_Type_ID] = @TypeID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_ByID] @ObjectID int
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_ID] = @ObjectID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_BySystemName] @ObjectTypeID int, @ObjectSystemName nvarchar(255)
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @ObjectTypeID AND [Object_System_Name] = @ObjectSystemName
+GO
+CREATE PROCEDURE [DataAccess].[IO_Select_System_Object_List_ByObjectTypeID] @ObjectTypeID int
+AS
+    SELECT [Object_ID], [Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask], [Object_GUID]
+    FROM [Operation].[System_Object] WHERE [Object_Type_ID] = @ObjectTypeID ORDER BY [Object_Display_Name]
+GO
+CREATE PROCEDURE [DataAccess].[IO_Insert_System_Object]
+    @ObjectTypeID int, @ObjectSystemName nvarchar(255), @ObjectDisplayName nvarchar(255), @ObjectDescription nvarchar(2000), @ObjectOperation nvarchar(max), @AccessMask bigint
+AS
+    INSERT INTO [Operation].[System_Object] ([Object_Type_ID], [Object_System_Name], [Object_Display_Name], [Object_Description], [Object_Operation], [Access_Mask])
+    VALUES (@ObjectTypeID, @ObjectSystemName, @ObjectDisplayName, @ObjectDescription, @ObjectOperation, @AccessMask)
+    DECLARE @NewID int
+    SET @NewID = CAST(SCOPE_IDENTITY() AS int)
+    SELECT @NewID
+    RETURN @NewID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Update_System_Object]
+    @ObjectID int, @ObjectSystemName nvarchar(255), @ObjectDisplayName nvarchar(255), @ObjectDescription nvarchar(2000), @ObjectOperation nvarchar(max), @AccessMask bigint
+AS
+    UPDATE [Operation].[System_Object]
+    SET [Object_System_Name] = @ObjectSystemName, [Object_Display_Name] = @ObjectDisplayName, [Object_Description] = @ObjectDescription,
+        [Object_Operation] = @ObjectOperation, [Access_Mask] = @AccessMask
+    WHERE [Object_ID] = @ObjectID
+GO
+CREATE PROCEDURE [DataAccess].[IO_Delete_System_Object] @ObjectID int
+AS
+    DELETE FROM [Operation].[System_Object] WHERE [Object_ID] = @ObjectID
 GO
