@@ -28,5 +28,10 @@ namespace MeltaRex.Domain.Office
         public bool IsFiled { get; set; }
 
         public bool IsFilingError { get; set; }
+
+        /// <summary>
+        /// The folder that a timer-triggered workflow took this e-mail from.
+        /// </summary>
+        public FolderProcessor FoldersToProcess { get; set; }
     }
 }
