@@ -1,7 +1,5 @@
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.CustomUrlProtocol;
-using MeltaRex.Domain.Ioc.StandardLibrary.Interfaces.Singletons;
-using MeltaRex.Ioc.Standard;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard

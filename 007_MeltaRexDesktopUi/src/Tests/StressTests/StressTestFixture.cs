@@ -25,7 +25,7 @@ namespace MeltaRex.Desktop.Ui.Tests.StressTests
     /// belong to the desktop UI.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class StressTestFixture
     {        
   

@@ -31,7 +31,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
 
     using RowMode = Domain.PropValueState.PropValueState.RowMode;
 
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class ExternalDatasourceTests
     {
         [SetUp]

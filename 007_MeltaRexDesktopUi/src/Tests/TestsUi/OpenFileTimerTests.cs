@@ -28,10 +28,10 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using PropValueAndType = Domain.PropValues.Entities.PropValueAndType;
 
     /// <summary>
-    /// Every fixture here uses RequiresSTA because the Windows Forms views and presenters they
+    /// Every fixture here uses Apartment(STA) because the Windows Forms views and presenters they
     /// drive must run on a single-threaded apartment thread.
     /// </summary>
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class OpenFileTimerTests
     {
         [SetUp]

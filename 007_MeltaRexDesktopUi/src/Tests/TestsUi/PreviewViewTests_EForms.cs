@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager;
     using MeltaRex.Desktop.Ui.Tests.Standard.Doc;
 
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class PreviewViewTests_EForms
     {
         [SetUp]

@@ -21,7 +21,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using PropValueAndType = Domain.PropValues.Entities.PropValueAndType;
     using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
 
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class PropToolTests
     {
         [SetUp]
@@ -38,7 +38,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
         }
      
         [TestCase()]
-        [RequiresSTA]
+        [Apartment(System.Threading.ApartmentState.STA)]
         public void Test()
         {
             var propType = QuickTests.InsertUserDefinedTextPropType("test", "test");
@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
         }
 
         [TestCase()]
-        [RequiresSTA]
+        [Apartment(System.Threading.ApartmentState.STA)]
         public void TestAddingDifferentCaseDirect()
         {
             var propType = QuickTests.InsertUserDefinedTextPropType("test", "test");

@@ -31,7 +31,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     /// <summary>
     /// Tests for handling of all new documents that are on takeup - both personal and shared takeup
     /// </summary>
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class SharedTakeupTests
     {    
         [SetUp]

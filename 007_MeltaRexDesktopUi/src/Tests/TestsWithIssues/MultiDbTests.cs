@@ -18,7 +18,7 @@ using NUnit.Framework;
 namespace MeltaRex.Desktop.Ui.Tests.TestsWithIssues
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     internal class MultiDbTests
     {
         [TestCase]

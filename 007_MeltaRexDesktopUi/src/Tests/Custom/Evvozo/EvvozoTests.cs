@@ -26,7 +26,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Custom.Evvozo
     /// pump UI events.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     internal class EvvozoTests
     {
         [SetUp]

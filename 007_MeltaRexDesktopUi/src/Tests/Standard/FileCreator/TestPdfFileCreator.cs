@@ -1,5 +1,7 @@
+using System.IO;
+using ZendaRex.Helper.Folder;
 using ZendaRex.Helper.Guids;
-using MeltaRex.Domain.Service;
+using PdfSharp.Pdf;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Resources;
 
@@ -7,14 +9,20 @@ using MeltaRex.Desktop.Resources;
 namespace MeltaRex.Desktop.Ui.Tests.Standard.FileCreator
 {
     /// <summary>
-    /// Saves natun.pdf under its own name; the document helpers use it as their source file.
+    /// Makes a one-page natun.pdf in a new temporary folder; the document helpers use it as their
+    /// source file.
     /// </summary>
     public class TestPdfFileCreator
     {
         private string _path = string.Empty;
         public TestPdfFileCreator()
         {
-            _path = ResourceGetter.SaveResourceAsFile(ResourceGetter.RootNamespace + ".Tests.Doc.natun.pdf", "natun.pdf");
+            _path = Path.Combine(FolderUtility.CreateTempFolderWithShortGuid(), "natun.pdf");
+            using (var document = new PdfDocument())
+            {
+                document.AddPage();
+                document.Save(_path);
+            }
         }
 
         public string GetPath()

@@ -10,11 +10,11 @@ using MeltaRex.Desktop.Ui.Views.Main;
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class MegaViewTests
     {
         [TestCase()]
-        [Ignore()]
+        [Ignore("")]
         public static void MegaViewTest()
         {
             QuickUiTests.SetupTest();

@@ -4,7 +4,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 
     using NUnit.Framework;
 
-    [TestFixture, RequiresSTA]
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     class MultiDbViewTests
     {
         [TestCase()]

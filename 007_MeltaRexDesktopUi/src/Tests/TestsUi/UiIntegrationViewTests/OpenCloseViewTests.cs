@@ -16,11 +16,11 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 {
     /// <summary>
     /// Each test builds its own environment and tears it down itself, since this fixture has no
-    /// SetUp or TearDown. RequiresSTA keeps the Windows Forms views on a single-threaded apartment
+    /// SetUp or TearDown. Apartment(STA) keeps the Windows Forms views on a single-threaded apartment
     /// thread.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class OpenCloseViewTests
     {
         [TestCase()]

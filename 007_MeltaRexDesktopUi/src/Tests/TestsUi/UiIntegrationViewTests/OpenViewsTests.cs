@@ -12,7 +12,7 @@ using MeltaRex.Domain.Docs.Entities;
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class OpenViewsTests
     {
        [SetUp]

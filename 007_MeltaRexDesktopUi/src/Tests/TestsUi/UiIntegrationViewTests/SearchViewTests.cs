@@ -13,7 +13,7 @@ using ZendaRex.Helper.Attributes;
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class SearchViewTests
     {
         /// <summary>
@@ -70,7 +70,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 
 
         [TestCase()]
-        [Ignore()]
+        [Ignore("")]
         public static void PressAllMainMenuButtons()
         {            
             // This relies on SetUp having opened the search view and keeps it focused between
@@ -80,7 +80,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
         }
 
         [TestCase()]
-        [Ignore()]
+        [Ignore("")]
         public static void PressAllMainMenuButtonsWithSelectedDoc()
         {
             QuickTests.InsertDoc_WithCacheUpdateWait();

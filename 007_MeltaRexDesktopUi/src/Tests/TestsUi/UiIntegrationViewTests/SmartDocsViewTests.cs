@@ -20,7 +20,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
     /// DesktopContext, so these tests run in sequence against shared desktop state.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class SmartDocsViewTests
     {
         [SetUp]

@@ -16,7 +16,7 @@ using System.Diagnostics;
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class SmartFoldersViewTests
     {
         [SetUp]
@@ -52,7 +52,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
         }
 
         [TestCase()]
-        [Ignore()]
+        [Ignore("")]
         public void PressAllMainMenuButtonsWithSelectedDoc()
         {
             SmartFoldersPresenter sfPresenter = (SmartFoldersPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.SmartFoldersView);

@@ -23,7 +23,7 @@ using NUnit.Framework;
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
 {
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class AddDocViewTests
     {
         /// <summary>

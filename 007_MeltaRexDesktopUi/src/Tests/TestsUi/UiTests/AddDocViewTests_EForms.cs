@@ -11,7 +11,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
     /// starting state as AddDocViewTests.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class AddDocViewTests_EForms
     {
         [SetUp]

@@ -22,7 +22,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
     /// thread because the views are Windows Forms controls.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class AddDocViewTests_TakeUp
     {
         #region general setup

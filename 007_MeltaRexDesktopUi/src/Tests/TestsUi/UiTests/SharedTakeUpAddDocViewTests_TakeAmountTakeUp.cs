@@ -18,7 +18,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
     /// views are Windows Forms.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     internal class SharedTakeUpAddDocViewTests_TakeAmountTakeUp
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.SmartDocsView
     /// single view open.
     /// </summary>
     [TestFixture]
-    [RequiresSTA]
+    [Apartment(System.Threading.ApartmentState.STA)]
     class SmartDocsViewTesting_Reuse
     {
        
