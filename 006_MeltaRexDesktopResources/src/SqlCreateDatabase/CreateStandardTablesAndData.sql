@@ -762,6 +762,18 @@ CREATE TABLE [Operation].[System_Object] (
     CONSTRAINT [PK_System_Object] PRIMARY KEY ([Object_ID])
 )
 GO
+-- The user log as the .netTiers view IoViewUserLog reads it: each entry with its details, the
+-- user's login name and, for a document, its legacy id (0 when it has none).
+CREATE VIEW [Operation].[IO_View_User_Log]
+AS
+    SELECT ul.[User_ID], ul.[Log_DateTime], ul.[Object_Id], ul.[Object_Type], ul.[Operation_Type], ul.[Value_From], ul.[Value_To], ul.[Log_ID],
+           ul.[OperationTypeEnumId], ul.[ObjectTypeEnumId], d.[Details], ISNULL(u.[User_Login_Name], N'') AS [User_Login_Name],
+           ISNULL(lr.[Legacy_ID], 0) AS [Legacy_ID]
+    FROM [Operation].[User_Log] ul
+    LEFT JOIN [Operation].[User_Info] u ON u.[User_ID] = ul.[User_ID]
+    LEFT JOIN [Operation].[User_Log_Details] d ON d.[LogId] = ul.[Log_ID]
+    LEFT JOIN [Document].[Document_Info_Legacy_Record] lr ON lr.[Document_ID] = ul.[Object_Id] AND ul.[Object_Type] = 'DOCUMENT'
+GO
 INSERT INTO [Operation].[TextCasingEnum] ([Id], [Name]) VALUES (0, 'None')
 INSERT INTO [Operation].[TextCasingEnum] ([Id], [Name]) VALUES (1, 'Title case first letter of each word is upper case')
 INSERT INTO [Operation].[TextCasingEnum] ([Id], [Name]) VALUES (2, 'Upper case all letters are upper case')
@@ -2607,6 +2619,17 @@ AS
                           WHERE g.[TypeId] = @TypeId AND g.[ValueId] = @ValueId AND g.[PropertyTypeRelationshipID] = @PropertyTypeRelationshipID)
       AND (SELECT COUNT(*) FROM [Document].[Document_Property_Type_RelationshipXDocument_Property_Value] c WHERE c.[GroupId] = x.[GroupId]) = @NumOfItems
     ORDER BY x.[GroupId], x.[Id]
+GO
+-- The workflow's last processed time as it stood (no row when it had none), which then becomes
+-- @NewProcessedTime when that is later; a time left null (a workflow run once only) stays null.
+CREATE PROCEDURE [DataAccess].[IO_Custom_WorkflowLastProcesed_GetLastProcessedAndUpdateToNewProcessedDateTime] @WorkflowId smallint, @NewProcessedTime datetime
+AS
+    SELECT [LastProcessed] FROM [Operation].[WorkflowLastProcesed] WHERE [WorkflowId] = @WorkflowId
+    IF @@ROWCOUNT = 0
+        INSERT INTO [Operation].[WorkflowLastProcesed] ([WorkflowId], [LastProcessed]) VALUES (@WorkflowId, @NewProcessedTime)
+    ELSE
+        UPDATE [Operation].[WorkflowLastProcesed] SET [LastProcessed] = @NewProcessedTime
+        WHERE [WorkflowId] = @WorkflowId AND [LastProcessed] < @NewProcessedTime
 GO
 -- User_View_Access_To_Document_Info holds, for each user, the documents it may view.
 CREATE PROCEDURE [DataAccess].[IO_Custom_User_View_Access_To_Document_Info_Update_All_ByUserID] @UserID int
