@@ -1,8 +1,8 @@
 namespace MeltaRex.Domain.Office
 {
     /// <summary>
-    /// One Outlook folder that a workflow watches: the e-mails found in it are run through the
-    /// workflow and then moved to the archive folder of the same store.
+    /// An Outlook folder that a timer-triggered workflow processes: the folder whose e-mails it
+    /// checks, the folder that they are archived to, and the workflow.
     /// </summary>
     public class FolderProcessor
     {
@@ -10,6 +10,6 @@ namespace MeltaRex.Domain.Office
 
         public string ArchiveFolderId { get; set; }
 
-        public MeltaRex.NetTiers.Entities.Workflow Workflow { get; set; }
+        public NetTiers.Entities.Workflow Workflow { get; set; }
     }
 }

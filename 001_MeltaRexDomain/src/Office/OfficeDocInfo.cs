@@ -30,7 +30,7 @@ namespace MeltaRex.Domain.Office
         public bool IsFilingError { get; set; }
 
         /// <summary>
-        /// The watched Outlook folder that the item was found in, when an automation run files it.
+        /// The folder that a timer-triggered workflow took this e-mail from.
         /// </summary>
         public FolderProcessor FoldersToProcess { get; set; }
     }

@@ -1,5 +1,6 @@
 // Stand-in for Word and Excel, host programs of the add-in: each holds one document in memory, the
 // active one, which the host stand-in opens. Saving writes the document's content to the file.
+using System;
 using System.IO;
 
 namespace Microsoft.Office.Core
@@ -47,16 +48,39 @@ namespace Microsoft.Office.Core
 
 namespace Microsoft.Office.Interop.Word
 {
-    public class MemoryWordApplication : _Application
+    public class MemoryWordApplication : Application
     {
+        public bool Visible { get; set; } = true;
+
+        /// <summary>
+        /// Word held in memory has the active document only.
+        /// </summary>
+        public Documents Documents
+        {
+            get { throw new NotSupportedException("The Word held in memory has no document collection."); }
+        }
+
         public Document ActiveDocument { get; set; }
 
         /// <summary>
         /// The insertion point, in the active document.
         /// </summary>
-        public object Selection
+        public Selection Selection
         {
-            get { return ActiveDocument; }
+            get { return ActiveDocument == null ? null : new MemoryWordSelection(); }
+        }
+
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+            ActiveDocument = null;
+        }
+
+        private class MemoryWordSelection : Selection
+        {
+            public Fields Fields
+            {
+                get { throw new NotSupportedException("The Word held in memory keeps no fields."); }
+            }
         }
     }
 
@@ -69,14 +93,36 @@ namespace Microsoft.Office.Interop.Word
             _word = word;
         }
 
-        public void SaveAs(object fileName, object fileFormat = null)
+        public Sections Sections
         {
-            SaveTo(fileName);
+            get { throw new NotSupportedException("The Word held in memory keeps no sections."); }
         }
 
-        public void Close()
+        public Window ActiveWindow
+        {
+            get { throw new NotSupportedException("The Word held in memory has no windows."); }
+        }
+
+        public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
+            ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
+            ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding,
+            ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks)
+        {
+            SaveTo(FileName);
+        }
+
+        public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
         {
             if (_word.ActiveDocument == this) _word.ActiveDocument = null;
+        }
+
+        public object get_AttachedTemplate()
+        {
+            return null;
+        }
+
+        public void set_AttachedTemplate(ref object prop)
+        {
         }
     }
 }
