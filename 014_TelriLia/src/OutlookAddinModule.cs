@@ -167,9 +167,8 @@ namespace TelriLia
 
         public void ProcessEmailsWithWorkflow(string ids, RunWorklflowTypeEnum processAllEmailsInOutlookFolderWithScheduler)
         {
-            // Callers cannot set the email-received trigger through this path; it is always passed
-            // as false.
-            _meltaRexModule.ProcessEmailsWithWorkflow(ids, processAllEmailsInOutlookFolderWithScheduler, isSetTriggerEmailReceived: false);
+            // The scheduler's timer calls this in the background, so no progress bar is shown.
+            _meltaRexModule.ProcessEmailsWithWorkflow(ids, processAllEmailsInOutlookFolderWithScheduler, isShowProgressBar: false);
         }
         
 		public Action<OfficeDocInfo, Workflow> GetWorkflowFileEmailDelegate()

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using ZendaRex.Helper;
+using Logger = ZendaRex.Helper.Logger;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;

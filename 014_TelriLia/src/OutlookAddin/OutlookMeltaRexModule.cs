@@ -577,12 +577,12 @@ namespace TelriLia.OutlookAddin
         {
             int nodeIdToAddTo = OfficePropsView.GetNodeToAddTo();
             bool isMoveEmailToDeleted = false;
-            // Only the first Addfile action and its FileMoveOrCopy option decide this. Any value
+            // Only the first File Email action and its copy-or-move option decide this. Any value
             // other than exactly "Move" copies and leaves the email in place.
-            WorkflowAction action = workflow.WorkflowActionCollection.Find(val => val.ActionEnumId == (int)MeltaRex.Domain.Workflow.Enums.WorkflowActionTypeEnum.Addfile);
+            WorkflowAction action = workflow.WorkflowActionCollection.Find(val => val.ActionEnumId == (int)WorkflowActionEnumList.File_Email);
             if (action != null)
             {
-                WorkflowActionOption option = action.WorkflowActionOptionCollection.Find(val => val.ActionOptionEnumId == (int)MeltaRex.Domain.Workflow.Enums.AddFileOptionPropertiesEnum.FileMoveOrCopy);
+                WorkflowActionOption option = action.WorkflowActionOptionCollection.Find(val => val.ActionOptionEnumId == (int)WorkflowActionOptionEnumList.Operation_Type_Copy_or_Move);
                 if (option != null)
                 {
                     isMoveEmailToDeleted = option.Value == "Move";

@@ -1122,7 +1122,7 @@ namespace TelriLia.OutlookAddin
                     //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                     //are corrupted, but there's no way of checking their type
                     ZendaRex.Helper.Logger.TxtFileLogger.Log(exp.Message);
-                    OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, MeltaRex.Desktop.Ui.OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                    OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
                 }
                 finally
                 {
@@ -1201,7 +1201,7 @@ namespace TelriLia.OutlookAddin
                 //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                 //are corrupted, but there's no way of checking their type
                 ((SessionBase)DesktopContextBase.CurrentSession).UiController.Log(exp.Message, ConsoleTypeEnum.Debug);
-                OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, MeltaRex.Desktop.Ui.OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
             }
             finally
     {
