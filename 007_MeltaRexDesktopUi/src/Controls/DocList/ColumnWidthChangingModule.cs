@@ -23,7 +23,9 @@ namespace MeltaRex.Desktop.Ui.Controls.DocList
             if (_ucDocListView.ParentView() != null)
             {
                 var parentView = _ucDocListView.ParentView();
-                if (!parentView.DockHandler.IsSuspendSetDockState)
+                // DockPanelSuite keeps IsSuspendSetDockState internal.
+                if (!(bool) typeof(WeifenLuo.WinFormsUI.Docking.DockContentHandler).GetProperty("IsSuspendSetDockState",
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(parentView.DockHandler))
                     _ucDocListView.ChangeColumnWidth();
             }
         }
