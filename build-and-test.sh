@@ -15,7 +15,7 @@ for proj in $(grep -l 'Include="NUnit"' 0*/*.csproj); do
 done
 runner=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)
 # Tests left out here, with the reason, are listed in README.md (Tests).
-where=$(grep -v '^\s*#' tests-left-out.txt | grep -v '^\s*$' | sed 's/.*/not (&)/' | paste -sd'&' - | sed "s/&/ and /g" || true)
+where=$(grep -v '^\s*#' tests-left-out.txt | grep -v '^\s*$' | sed 's/.*/!(&)/' | paste -sd'&' - | sed "s/&/ and /g" || true)
 run=(mono "$runner" "${assemblies[@]}" --noresult --inprocess --skipnontestassemblies)
 [ -n "$where" ] && run+=(--where "$where")
 if [ -z "${DISPLAY:-}" ]; then
