@@ -144,9 +144,8 @@ namespace MeltaRex.Domain.Managers
         {
             EnumDatabaseType dbTypeInFile_tmp;
             string res = DAFactory.Get_Connection_String_From_File(type, path, out dbTypeInFile_tmp, out message);
-            // The asynchronous flag is appended unless the string already ends with it. For
-            // example, "Data Source=x" becomes "Data Source=x;Asynchronous Processing=true;".
-            if (!res.EndsWith("Asynchronous Processing=true;")) res += ";Asynchronous Processing=true;";
+            // No "Asynchronous Processing" is appended: BeginExecute* needs it no more since .NET 4.5,
+            // and Mono's SqlClient refuses the keyword (as DAFactory.Format_ConnectionString).
             dbTypeInFile = dbTypeInFile_tmp;
             return res;
         }
