@@ -98,7 +98,7 @@ namespace MeltaRex.Desktop.Ui.Context
             if (!Sessions.Contains(newSession))
                 Sessions.Add(newSession);
 
-            var progressBar = new LoadingDialog.UiProgressBar();
+            var progressBar = new Managers.LoadingDialog.UiProgressBar();
             progressBar.ShowLoadingDialog("Switching Database...");
 
             try

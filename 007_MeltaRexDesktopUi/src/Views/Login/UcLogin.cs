@@ -12,16 +12,14 @@ using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Domain.Context;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using System.Data.SqlClient;
-using MeltaRex.Domain.LanguageManagers;
-using MeltaRex.Domain.Managers.Connection;
 using Microsoft.SqlServer.Management.Smo;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Controls;
 using System.Linq;
 using System.Drawing;
 using MeltaRex.Domain.DbConnections;
+using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Domain.ActiveDirectory.DefaultProvider;
 using MeltaRex.Domain.Licensing;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.InvalidValue;
@@ -303,7 +301,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
       {
         // This tests the settings last applied to _connectionSettings, not unapplied edits in the
         // panel.
-        var factory = new BLFactory(string.Empty, EnumDatabaseType.SqlServer);
+        var factory = new BLFactory(string.Empty, EnumDatabaseType.MSSQL);
         this.TestConnection(factory);
         MessageManager.Show_Information("Connection successful");
       }
@@ -517,7 +515,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
     private void Init_Database_Type_List()
     {
       // Only SQL Server is offered. A saved type not in the list falls back to the first entry.
-      this.comboBoxDatabaseType.Items.Add(EnumDatabaseType.SqlServer.ToString());
+      this.comboBoxDatabaseType.Items.Add(EnumDatabaseType.MSSQL.ToString());
       if (this.comboBoxDatabaseType.Items.Count > 0)
       {
         var index = this.comboBoxDatabaseType.Items.IndexOf(this._connectionSettings.ConnectionDatabaseType.ToString());
@@ -561,7 +559,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
         this.Enabled = false;
         this.Refresh();
 
-        var factory = new BLFactory(factoryPath, EnumDatabaseType.SqlServer);
+        var factory = new BLFactory(factoryPath, EnumDatabaseType.MSSQL);
         // TestConnection reads _connectionSettings, not the controls, so the panel values must be
         // saved first or the previously saved connection would be tested.
         SaveConnectionSettings();
@@ -741,27 +739,27 @@ namespace MeltaRex.Desktop.Ui.Views.Login
 
       // Each failure status sets the message label and selects the field to retry. A status not
       // listed falls to the generic error.
-      if (status == Login_Status.Login_Successful)
+      if (status == Login_Status.Success)
       { }
-      else if (status == Login_Status.IgnoranceErrorInvalidInput)
+      else if (status == Login_Status.Error_Pass_Must_Be_Encrypted)
       {
         this.txtLoginUserName.SelectAll();
         this.lblErrorMessage.Text = "Pass must be encrypted at the databae";
         return null;
       }
-      else if (status == Login_Status.Login_InvalidUser)
+      else if (status == Login_Status.Error_Login_Name)
       {
         this.txtLoginUserName.SelectAll();
         this.lblErrorMessage.Text = "Invalid user or pass";
         return null;
       }
-      else if (status == Login_Status.Login_InvalidPass)
+      else if (status == Login_Status.Error_Password)
       {
         this.txtLoginPassword.SelectAll();
         this.lblErrorMessage.Text = "Invalid user or pass";
         return null;
       }
-      else if (status == Login_Status.Login_DatabaseNotValid)
+      else if (status == Login_Status.Error_Invalid_Database)
       {
         this.cmbDatabaseName.Select();
         this.lblErrorMessage.Text = "This is not a valid MeltaRex database";
@@ -978,7 +976,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
     {
       // In connection-file mode the check box's Enabled state is left unchanged.
       if (this.radUseConnectionDetails.Checked)
-        if (this.comboBoxDatabaseType.Text == EnumDatabaseType.SqlServer.ToString())
+        if (this.comboBoxDatabaseType.Text == EnumDatabaseType.MSSQL.ToString())
           this.chkUseWindowsAuthentication.Enabled = true;
         else
           this.chkUseWindowsAuthentication.Enabled = false;
@@ -991,7 +989,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
     {
       // For SQL Server, username and password apply only without Windows authentication.
       if (this.radUseConnectionDetails.Checked)
-        if (this.comboBoxDatabaseType.Text == EnumDatabaseType.SqlServer.ToString())
+        if (this.comboBoxDatabaseType.Text == EnumDatabaseType.MSSQL.ToString())
           pnlConnectionLogin.Enabled = !this.chkUseWindowsAuthentication.Checked;
         else
           pnlConnectionLogin.Enabled = true;

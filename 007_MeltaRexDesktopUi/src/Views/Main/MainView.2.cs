@@ -6,18 +6,14 @@ using System.IO;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.GridSearch;
 using MeltaRex.Desktop.Ui.Managers.MainMenuButton;
 using MeltaRex.Desktop.Ui.Managers.SendTo;
-using MeltaRex.Desktop.Ui.PrivilegesUi;
-using MeltaRex.Desktop.Ui.Services;
 using MeltaRex.Desktop.Ui.Theme;
 using MeltaRex.Domain;
 using MeltaRex.Domain.BulkEmail;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.EFormMasters.Helpers;
-using MeltaRex.Domain.Metadata;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.UserProfile;
 using MeltaRex.NetTiers.Entities;
@@ -26,6 +22,8 @@ using Microsoft.Win32;
 
 namespace MeltaRex.Desktop.Ui.Views.Main
 {
+    using Search = MeltaRex.NetTiers.Entities.Search;
+
     public partial class MainView : MeltaRexDockableView
     {
         private void SetupHighlightedButtons()

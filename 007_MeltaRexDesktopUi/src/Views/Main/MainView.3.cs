@@ -206,8 +206,8 @@ namespace MeltaRex.Desktop.Ui.Views.Main
             btn.Tag = CheckedInOutStatusEnum.Locked;
             btn.Enabled = true;
             btn.Text = "Check In";
-            btn.Image = Resources.lock_closed;
-            ((RibbonButton)btn).SmallImage = Resources.small_lock_closed;
+            btn.Image = Properties.Resources.lock_closed;
+            ((RibbonButton)btn).SmallImage = Properties.Resources.small_lock_closed;
             HighlightButton("CheckInOut");
         }
 
@@ -219,8 +219,8 @@ namespace MeltaRex.Desktop.Ui.Views.Main
             btn.Tag = CheckedInOutStatusEnum.UnLocked;
             btn.Enabled = true;
             btn.Text = "Check Out";
-            btn.Image = Resources.lock_open;
-            ((RibbonButton)btn).SmallImage = Resources.small_lock_open;
+            btn.Image = Properties.Resources.lock_open;
+            ((RibbonButton)btn).SmallImage = Properties.Resources.small_lock_open;
             UnHighlightButton("CheckInOut");
         }
 

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Resources;
-using MeltaRex.Desktop.UI.Classes.FolderViews;
-using MeltaRex.NetTiers.Utility;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace MeltaRex.Desktop.Ui.Views.Main {
@@ -217,6 +215,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main {
             // 
             // dockPanel_Main
             // 
+            dockPanel_Main.Theme = new Base.MeltaRexDockPanelTheme();
             dockPanel_Main.BackColor = Color.Transparent;
             dockPanel_Main.Dock = DockStyle.Fill;
             dockPanel_Main.DockBackColor = Color.Transparent;
