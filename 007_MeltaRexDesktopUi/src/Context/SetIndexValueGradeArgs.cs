@@ -1,0 +1,8 @@
+namespace MeltaRex.Desktop.Ui.Context {
+    /// <summary>
+    /// Arguments passed to SetIndexValueGradeView.
+    /// </summary>
+    public class SetIndexValueGradeArgs {
+        public int indexId;
+    }
+}

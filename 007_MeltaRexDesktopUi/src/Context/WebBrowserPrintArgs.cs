@@ -1,0 +1,8 @@
+namespace MeltaRex.Desktop.Ui.Context {
+    /// <summary>
+    /// Arguments passed to WebBrowserPrintView.
+    /// </summary>
+    public class WebBrowserPrintArgs {
+        public string pathToPrint;
+    }
+}
