@@ -1,0 +1,28 @@
+namespace MeltaRex.Desktop.Ui.Views.CsvAutoComplete
+{
+    partial class CsvAutoCompleteView
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Text = "Csv Auto Complete";
+        }
+
+        #endregion
+    }
+}
