@@ -95,18 +95,18 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 
             // Any condition other than EQUALS, "=", CONTAINS or STARTSWITH falls back to equals.
             // Word conditions are compared in upper case, so their case does not matter.
-            UcWorkflowValueCondition.SelectSearchTextTypeEnum selection = UcWorkflowValueCondition.SelectSearchTextTypeEnum.EqualsText;
+            SelectSearchTextTypeEnum selection = SelectSearchTextTypeEnum.Equals;
             if (parter.ifCondition.ToUpper()=="EQUALS" ||parter.ifCondition=="=")
             {
-                selection = UcWorkflowValueCondition.SelectSearchTextTypeEnum.EqualsText;
+                selection = SelectSearchTextTypeEnum.Equals;
             }
             else if (parter.ifCondition.ToUpper() == "CONTAINS")
             {
-                selection = UcWorkflowValueCondition.SelectSearchTextTypeEnum.ContainsText;
+                selection = SelectSearchTextTypeEnum.Contains;
             }
             else if (parter.ifCondition.ToUpper() == "STARTSWITH")
             {
-                selection = UcWorkflowValueCondition.SelectSearchTextTypeEnum.StartsWithText;
+                selection = SelectSearchTextTypeEnum.StartsWith;
             }
 
             // The type id comes from the first value, but all values of the IF type are passed to
