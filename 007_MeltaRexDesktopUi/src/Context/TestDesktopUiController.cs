@@ -6,7 +6,6 @@ using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Properties;
 using MeltaRex.Desktop.Ui.Views;
-using MeltaRex.Desktop.Ui.Views.AdminGeneral;
 using MeltaRex.Desktop.Ui.Views.AdminIndexes;
 using MeltaRex.Desktop.Ui.Views.AdminSuper;
 using MeltaRex.Desktop.Ui.Views.Console;

@@ -8,7 +8,6 @@ using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Resources.Properties;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.PropValues.Services;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Controls;
 

@@ -1,32 +1,20 @@
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager;
-using MeltaRex.Desktop.Ui.Controls.AllMetaData;
 using MeltaRex.Desktop.Ui.Controls.CommonIndexes;
-using MeltaRex.Desktop.Ui.Controls.DocProperties.PropertyStructures;
-using MeltaRex.Desktop.Ui.Controls.Relationships;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
-using MeltaRex.Desktop.Ui.Managers.Security.UserAccess;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
-using MeltaRex.Desktop.Ui.Views.Core;
 using MeltaRex.Desktop.Ui.Views.DocProps;
-using MeltaRex.Desktop.Ui.Views.HistoryTree;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
-using MeltaRex.Desktop.Ui.Views.OutLookProps;
-using MeltaRex.Desktop.Ui.Views.Relationship;
 using MeltaRex.Desktop.Ui.Views.Search;
-using MeltaRex.Desktop.Ui.Views.SecurityItem;
 using MeltaRex.Desktop.Ui.Views.SmartDocs;
 using MeltaRex.Desktop.Ui.Views.UserDefinedProps;
-using MeltaRex.Desktop.Ui.Views.WebDocProps;
 using MeltaRex.Desktop.Ui.Views.WorkflowProps;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Tranform.Ui;
 using System.Collections.Generic;
-using MeltaRex.Desktop.Ui.Views.AddDoc.DataDictionary;
 using FormManager = MeltaRex.Desktop.Ui.Managers.FormManagement.FormManager;
 
 namespace MeltaRex.Desktop.Ui.Context.PropsUi

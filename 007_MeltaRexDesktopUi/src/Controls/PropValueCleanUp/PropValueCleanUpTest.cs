@@ -1,7 +1,5 @@
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.Test.ProfileManagement;
 using ZendaRex.Helper;
-using MeltaRex.Domain.ChangeHistory.Entities;
 
 namespace MeltaRex.Desktop.Ui.Controls.PropValueCleanUp
 {

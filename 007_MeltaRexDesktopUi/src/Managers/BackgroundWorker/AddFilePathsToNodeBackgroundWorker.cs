@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Utils;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Docs.Entities;

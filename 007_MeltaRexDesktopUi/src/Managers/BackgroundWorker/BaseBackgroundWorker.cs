@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Utils;
 using MeltaRex.Desktop.Ui.Views.Status;
 
 namespace MeltaRex.Desktop.Ui.Managers.BackgroundWorker

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Utils;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.SearchCriteria;

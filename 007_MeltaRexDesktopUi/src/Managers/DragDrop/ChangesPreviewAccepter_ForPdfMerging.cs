@@ -1,7 +1,5 @@
 using MeltaRex.Desktop.Ui.Views.ChangesPreview;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Docs.Factories;
-using MeltaRex.Domain.Logs;
 
 namespace MeltaRex.Desktop.Ui.Managers.DragDrop
 {

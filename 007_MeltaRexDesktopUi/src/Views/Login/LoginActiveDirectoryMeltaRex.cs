@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Desktop.Ui.Views.Base.BaseDialogs;
 
 using NetTiersServices = MeltaRex.NetTiers.Services;
 using NetTiersEntities = MeltaRex.NetTiers.Entities;

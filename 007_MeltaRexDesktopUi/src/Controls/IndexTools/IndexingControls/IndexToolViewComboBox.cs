@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
 using MeltaRex.Desktop.Ui.Controls.IndexTools.Base;
-using MeltaRex.Desktop.Ui.Controls.IndexTools.Search;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Desktop.Ui.Views;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Relational;
-using MeltaRex.Desktop.Ui.Core;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.PropValueState;
 using MeltaRex.Domain.PropValues.Entities;

@@ -11,12 +11,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using MeltaRex.Desktop.Ui.Managers;
-using MeltaRex.Desktop.Ui.Managers.BPRunLib.Library;
 using MeltaRex.Desktop.Ui.Controls.IndexTools.Base;
 using MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Relational;
-using MeltaRex.Desktop.Ui.Workflows;
 
 namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SearchCriteria;
 using System.Xml.Serialization;
-using MeltaRex.Domain.WindowsPropExplorerObjects;
 using ZendaRex.Helper.List;
 using MeltaRex.Domain.Relational;
 

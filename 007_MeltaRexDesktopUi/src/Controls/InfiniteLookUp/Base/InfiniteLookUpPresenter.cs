@@ -2,7 +2,6 @@ using ZendaRex.Helper.Desktop.Controls;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base.InfiniteSuggestions;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Entities;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropValues.Entities;
 using System;

@@ -11,10 +11,7 @@ using MeltaRex.Domain;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
-using MeltaRex.Desktop.Ui.Domain;
-using MeltaRex.Desktop.Ui.Preferences;
 using MeltaRex.DataInterface;
-using MeltaRex.Desktop.Ui.Views.ExceptionHandling;
 using MeltaRex.Domain.PropValues.Entities;
 
 namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002

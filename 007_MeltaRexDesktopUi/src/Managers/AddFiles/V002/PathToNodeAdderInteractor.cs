@@ -1,5 +1,3 @@
-using MeltaRex.Desktop.Ui.Forms.FormMdi;
-using MeltaRex.Desktop.Ui.Utilities;
 
 namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
 {

@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Excel.Enumerations;
 using System;
 using System.Collections;
 using System.Reflection;
