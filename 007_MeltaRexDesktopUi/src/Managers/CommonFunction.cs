@@ -180,17 +180,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                         cat = PropType.EnumPropertyCategory.DocumentInfo;
                         break;
                     case "File Metadata":
-                        cat = PropType.EnumPropertyCategory.FileMetadata;
+                        cat = PropType.EnumPropertyCategory.FileMetaData;
                         break;
                     case "Email Metadata":
-                        cat = PropType.EnumPropertyCategory.EmailMetadata;
+                        cat = PropType.EnumPropertyCategory.EmailMetaData;
                         break;
 
                     case "External Metadata":
-                        cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                        cat = PropType.EnumPropertyCategory.ExternalMetaData;
                         break;
                     case "Formstorm Metadata":
-                        cat = PropType.EnumPropertyCategory.Formstorm;
+                        cat = PropType.EnumPropertyCategory.FormStormMetaData;
                         break;
                     case "Property Details":
                         cat = PropType.EnumPropertyCategory.SubProperty;
@@ -1413,7 +1413,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 displayNameList.Sort(ComparisonDisplayFileNameList);
                 List<short> retList = displayNameList.Select(i => i.Key).ToList();
 
-                PropType displayNameProperyType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Display_File_Name", PropType.Static_Type_Enum.Static, PropType.EnumPropertyCategory.DocumentInfo);
+                PropType displayNameProperyType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Display_File_Name", PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.DocumentInfo);
 
                 // Every document matched by an empty search-anywhere query is rebuilt one at a
                 // time, so the run is as long as the document count. Cancelling stops it after the
@@ -1445,7 +1445,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                         {
                             string propValueString = string.Empty;
 
-                            if (tempPropInfo.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                            if (tempPropInfo.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                             {
                                 if (tempPropInfo.Value_DateTime.HasValue)
                                     propValueString = tempPropInfo.Value_DateTime.Value.ToString(DesktopContextBase.CurrentSession.DateTime_Format);
@@ -1984,17 +1984,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                         cat = PropType.EnumPropertyCategory.DocumentInfo;
                         break;
                     case "File Metadata":
-                        cat = PropType.EnumPropertyCategory.FileMetadata;
+                        cat = PropType.EnumPropertyCategory.FileMetaData;
                         break;
                     case "Email Metadata":
-                        cat = PropType.EnumPropertyCategory.EmailMetadata;
+                        cat = PropType.EnumPropertyCategory.EmailMetaData;
                         break;
 
                     case "External Metadata":
-                        cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                        cat = PropType.EnumPropertyCategory.ExternalMetaData;
                         break;
                     case "Formstorm Metadata":
-                        cat = PropType.EnumPropertyCategory.Formstorm;
+                        cat = PropType.EnumPropertyCategory.FormStormMetaData;
                         break;
                     case "Property Details":
                         cat = PropType.EnumPropertyCategory.SubProperty;
@@ -2012,7 +2012,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 }
             }
 
-	        PropType propType = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.Static,
+	        PropType propType = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
                                                                          cat);
 	        return propType;
         }
@@ -2043,17 +2043,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                     cat = PropType.EnumPropertyCategory.DocumentInfo;
                     break;
                 case "File Metadata":
-                    cat = PropType.EnumPropertyCategory.FileMetadata;
+                    cat = PropType.EnumPropertyCategory.FileMetaData;
                     break;
                 case "Email Metadata":
-                    cat = PropType.EnumPropertyCategory.EmailMetadata;
+                    cat = PropType.EnumPropertyCategory.EmailMetaData;
                     break;
 
                 case "External Metadata":
-                    cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                    cat = PropType.EnumPropertyCategory.ExternalMetaData;
                     break;
                 case "Formstorm Metadata":
-                    cat = PropType.EnumPropertyCategory.Formstorm;
+                    cat = PropType.EnumPropertyCategory.FormStormMetaData;
                     break;
                 case "Property Details":
                     cat = PropType.EnumPropertyCategory.SubProperty;
@@ -2063,7 +2063,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                     break;
             }
 
-            var type = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.Static,
+            var type = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
                                                                                      cat);
             if (type == null) return retprop;
 

@@ -161,7 +161,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
         {
             CreateFileSystemWatcher(FolderPathsConsts.PERSONAL_TAKEUP_FOLDER,
                                     ComDocumentIn.Enum_Document_Sender.FileOpen,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, false);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, false);
 
             // Folders to drop are collected first and removed after the loop, because removing
             // from the list while the foreach runs over it would throw.
@@ -176,7 +176,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
                     }
                     else
                     {
-                        CreateFileSystemWatcher(folder, ComDocumentIn.Enum_Document_Sender.FileOpen, ComDocumentIn.Sending_Type_Enum.Takeup, false);
+                        CreateFileSystemWatcher(folder, ComDocumentIn.Enum_Document_Sender.FileOpen, ComDocumentIn.Sending_Type_Enum.TakeUp, false);
                     }                    
                 }
                 else
@@ -193,24 +193,24 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_Excel_Takeup_Folder,
                                     ComDocumentIn.Enum_Document_Sender.Excel,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_Outlook_Takeup_Folder,
                                     ComDocumentIn.Enum_Document_Sender.Outlook,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_SendTo_Takeup_Folder,
                                     ComDocumentIn.Enum_Document_Sender.SendTo,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_Word_Takeup_Folder,
                                     ComDocumentIn.Enum_Document_Sender.Word,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_FormStorm_Direct_Folder,
-                                    ComDocumentIn.Enum_Document_Sender.Formstorm,
+                                    ComDocumentIn.Enum_Document_Sender.FormStorm,
                                     ComDocumentIn.Sending_Type_Enum.Direct, true);
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_FormStorm_TakeUp_Folder,
-                                    ComDocumentIn.Enum_Document_Sender.Formstorm,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Enum_Document_Sender.FormStorm,
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_SmartSoft_Direct_Folder,
                                     ComDocumentIn.Enum_Document_Sender.SmartSoft,
@@ -218,7 +218,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_SmartSoft_TakeUp_Folder,
                                     ComDocumentIn.Enum_Document_Sender.SmartSoft,
-                                    ComDocumentIn.Sending_Type_Enum.Takeup, true);
+                                    ComDocumentIn.Sending_Type_Enum.TakeUp, true);
 
             CreateFileSystemWatcher(FolderPathsConsts.Static_Com_Files_In_Excel_Direct_Folder,
                                     ComDocumentIn.Enum_Document_Sender.Excel,
@@ -554,7 +554,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
             // here keep the FileSystemWatcher default filter.
             if (enum_Document_Sender == ComDocumentIn.Enum_Document_Sender.Outlook)
                 fileSystemWatcher.Filter = "*.msg";
-            else if (enum_Document_Sender == ComDocumentIn.Enum_Document_Sender.Formstorm)
+            else if (enum_Document_Sender == ComDocumentIn.Enum_Document_Sender.FormStorm)
                 fileSystemWatcher.Filter = "*.pdf|*.tif";
             else if (enum_Document_Sender == ComDocumentIn.Enum_Document_Sender.SmartSoft)
                 fileSystemWatcher.Filter = "*.pdf";
@@ -659,7 +659,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
                         item.StatusEnum = ComDocumentIn.Status_Enum.Undeletable;
                     }
                 }
-                else if (item.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.Formstorm)
+                else if (item.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.FormStorm)
                 {
                     try
                     {
@@ -755,7 +755,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
 
                         // Excluded files from the user's own takeup folders go to the Recycle Bin,
                         // so they can be recovered. All other files are deleted permanently.
-                        if (item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.Takeup && item.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.FileOpen && item.StatusEnum == ComDocumentIn.Status_Enum.Excluded)
+                        if (item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.TakeUp && item.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.FileOpen && item.StatusEnum == ComDocumentIn.Status_Enum.Excluded)
                         {
                             FileSystem.DeleteFile(item.Path, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
                             RemoveComFileIn_Synchronized(item.Path);
@@ -786,7 +786,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
             {
                 files = Directory.GetFiles(folder, "*.msg");
             }
-            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.Formstorm)
+            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.FormStorm)
             {
                 List<string> fileList = new List<string>();
                 fileList.AddRange(new List<string>(GetFiles(folder, "*.pdf|*.tif", System.IO.SearchOption.TopDirectoryOnly)));
@@ -900,7 +900,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
         {
             _comDocumentsIn.RemoveAll(val => val == null);
 
-            List<ComDocumentIn> listComDocumentsIn = _comDocumentsIn.FindAll(item => item.StatusEnum == ComDocumentIn.Status_Enum.Inserted && item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.Takeup);
+            List<ComDocumentIn> listComDocumentsIn = _comDocumentsIn.FindAll(item => item.StatusEnum == ComDocumentIn.Status_Enum.Inserted && item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.TakeUp);
 
             if (listComDocumentsIn.Count == 0) return;
 
@@ -919,7 +919,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
         {
             _comDocumentsIn.RemoveAll(val => val == null);
 
-            List<ComDocumentIn> listComDocumentsIn = _comDocumentsIn.FindAll(item => item.StatusEnum == ComDocumentIn.Status_Enum.Inserted && item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.Takeup);
+            List<ComDocumentIn> listComDocumentsIn = _comDocumentsIn.FindAll(item => item.StatusEnum == ComDocumentIn.Status_Enum.Inserted && item.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.TakeUp);
 
             if (listComDocumentsIn.Count == 0) return;
 

@@ -151,7 +151,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 
 
             //**********************************************BUILD LINES
-            if (_userDefinedPropsPresenter.HasPropertyTypeStructureChanged(PropType.EnumPropertyCategory.User_Defined))
+            if (_userDefinedPropsPresenter.HasPropertyTypeStructureChanged(PropType.EnumPropertyCategory.UserDefined))
             {
                 _userDefinedPropsPresenter.SetDocmentInfoList(_docs);
                 _userDefinedPropsPresenter.PopulateAddIndexToolines();
@@ -369,7 +369,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             if (InvalidValueConsts.IsValid_ID_Int64(item.Document_ID))
                 if (DesktopContextBase.CurrentSession.IsSecurityEnabled &&
                     !sManager.User_Has_Access_To_Document(DesktopContextBase.CurrentSession.Current_User_ID, item.Document_ID,
-                                                          SecurityAccess.EnumBitAccessMaskDocument.Write))
+                                                          SecurityAccess.EnumBitAccessMaskDocument.Edit))
                 {
                     MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Document, item.Document_ID));
                     return false;
@@ -429,7 +429,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                 if (InvalidValueConsts.IsValid_ID_Int64(item.Document_ID))
                     if (DesktopContextBase.CurrentSession.IsSecurityEnabled &&
                         !sManager.User_Has_Access_To_Document(DesktopContextBase.CurrentSession.Current_User_ID, item.Document_ID,
-                                                              SecurityAccess.EnumBitAccessMaskDocument.Write))
+                                                              SecurityAccess.EnumBitAccessMaskDocument.Edit))
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Document, item.Document_ID));
                         return;
@@ -699,11 +699,11 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             string notesHeader = "Notes    ";
             // Headers are looked up by category key here, but Dispose, DoTabSorting and
             // SaveDocUnSavedIndexes read them by list position.
-            string documentInfoHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.Document).Value;
-            string fileMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.MetaData).Value;
-            string emailMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.Email).Value;
-            string formStormMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.FormStorm).Value;
-            string externalMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.External_Providers).Value;
+            string documentInfoHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.DocumentInfo).Value;
+            string fileMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.FileMetaData).Value;
+            string emailMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.EmailMetaData).Value;
+            string formStormMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.FormStormMetaData).Value;
+            string externalMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.ExternalMetaData).Value;
             string ioTemplateMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.IO_Template).Value;
 
 
@@ -763,10 +763,10 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                             value == InvalidValueConsts.InvalidValueInt64.ToString()) value = string.Empty;
                         // Dates ignore the display name. A null date or DateTime.MinValue shows
                         // empty, and any other date uses the session format.
-                        if (pvt.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                        if (pvt.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                             value = pvt.Value_DateTime != null && pvt.Value_DateTime != DateTime.MinValue ? pvt.Value_DateTime.Value.ToString(DesktopContextBase.CurrentSession.DateTime_Format) : string.Empty;
 
-                        if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.Document)
+                        if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(documentInfoHeader))
                             {
@@ -777,25 +777,25 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[documentInfoHeader].Controls[0]).propertyGridEx.Item[pos].Tag = pvt;
                             }
                         }
-                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.MetaData)
+                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.FileMetaData)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(fileMetaDataHeader))
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[fileMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
                                                                                                                           pvt.Property_Type_Static, fileMetaDataHeader, pvt.Property_Type_System_Name.ToString(), true);
                         }
-                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.Email)
+                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.EmailMetaData)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(emailMetaDataHeader))
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[emailMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
                                                                                                                           pvt.Property_Type_Static, emailMetaDataHeader, pvt.Property_Type_System_Name.ToString(), true);
                         }
-                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.FormStorm)
+                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.FormStormMetaData)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(formStormMetaDataHeader))
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[formStormMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
                                                                                                                           pvt.Property_Type_Static, formStormMetaDataHeader, pvt.Property_Type_System_Name.ToString(), true);
                         }
-                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.External_Providers)
+                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.ExternalMetaData)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(externalMetaDataHeader))
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[externalMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
@@ -855,13 +855,13 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         private void CreateDocumentInfoTab(List<Doc> listDocInfo, string documentInfoHeader)
         {
             //================Load Document Info Tab
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.Document))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(documentInfoHeader) < 0)
                 {
                     _docPropsPresenter.tabControl1.TabPages.Add(documentInfoHeader, documentInfoHeader);
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.Document)
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.DocumentInfo)
                               {Dock = DockStyle.Fill};
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
                 }
@@ -901,12 +901,12 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         }
         private void CreateFileTab(List<Doc> listDocInfo, string fileMetaDataHeader)
         {
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.MetaData))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.FileMetaData))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(fileMetaDataHeader) < 0)
                 {
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.MetaData);
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.FileMetaData);
                     _docPropsPresenter.tabControl1.TabPages.Add(fileMetaDataHeader, fileMetaDataHeader);
                     upc.Dock = DockStyle.Fill;
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
@@ -921,13 +921,13 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         }
         private void CreateEmailTab(List<Doc> listDocInfo, string emailMetaDataHeader)
         {
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.Email))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.EmailMetaData))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(emailMetaDataHeader) < 0)
                 {
                     _docPropsPresenter.tabControl1.TabPages.Add(emailMetaDataHeader, emailMetaDataHeader);
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.Email) {Dock = DockStyle.Fill};
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.EmailMetaData) {Dock = DockStyle.Fill};
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
                 }
             }
@@ -940,13 +940,13 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         }
         private void CreateExternalTab(List<Doc> listDocInfo, string externalMetaDataHeader)
         {
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.External_Providers))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.ExternalMetaData))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(externalMetaDataHeader) < 0)
                 {
                     _docPropsPresenter.tabControl1.TabPages.Add(externalMetaDataHeader, externalMetaDataHeader);
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.External_Providers) {Dock = DockStyle.Fill};
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.ExternalMetaData) {Dock = DockStyle.Fill};
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
                 }
             }
@@ -981,14 +981,14 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 
         private void CreateFormstormTab(List<Doc> listDocInfo, string formStormMetaDataHeader)
         {
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.FormStorm))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.FormStormMetaData))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(formStormMetaDataHeader) < 0)
                 {
                     //Add a normal Page
                     _docPropsPresenter.tabControl1.TabPages.Add(formStormMetaDataHeader, formStormMetaDataHeader);
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.FormStorm) {Dock = DockStyle.Fill};
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.FormStormMetaData) {Dock = DockStyle.Fill};
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
                 }
             }
