@@ -253,6 +253,7 @@ namespace SqlServerStandIn
             long rows = 0;
             bool results = false;
             int affected = 0;
+            var declared = DeclaredColumns();
             Run(tr.Sql, ps, r =>
             {
                 do
@@ -266,7 +267,7 @@ namespace SqlServerStandIn
                     }
                     else
                     {
-                        rows = SendResultSet(r, tr);
+                        rows = SendResultSet(r, tr, results ? null : declared);
                         results = true;
                         WriteDone(f, (ushort)(NoCount ? 0 : 0x10), 0xC1, rows);
                     }
@@ -275,7 +276,7 @@ namespace SqlServerStandIn
             bool dml = tr.Kind == "INSERT" || tr.Kind == "UPDATE" || tr.Kind == "DELETE" || tr.Kind == "MERGE" || tr.Kind == "SELECT" && tr.SchemaChange;
             if (dml) rows = affected;
             RowCount = rows;
-            if (tr.SchemaChange) _identitySequences.Clear();
+            if (tr.SchemaChange) SchemaChanged();
             if (tr.Kind == "INSERT" && tr.Table != null && affected > 0)
             {
                 var seq = IdentitySequence(tr.Table);
@@ -321,7 +322,10 @@ namespace SqlServerStandIn
                 new List<NpgsqlParameter> { new NpgsqlParameter { Value = seq } }, null);
         }
 
-        private long SendResultSet(NpgsqlDataReader r, Translation tr)
+        /// <summary>Sends a result set; each column goes out in the T-SQL type it was declared with: that of the table column it
+        /// comes from (declared holds those of the tsql domains), else that of the CAST, CONVERT or variable that gives it
+        /// (first result set only), else the one that stands for its PostgreSQL type.</summary>
+        private long SendResultSet(NpgsqlDataReader r, Translation tr, Dictionary<(uint, int), TsType> declared)
         {
             int n = r.FieldCount;
             var rows = new List<object[]>();
@@ -337,13 +341,17 @@ namespace SqlServerStandIn
                 rows.Add(row);
             }
             var types = new TdsTypeInfo[n];
+            var schema = r.GetColumnSchema();
             for (int i = 0; i < n; i++)
             {
                 var pgType = r.GetDataTypeName(i);
                 if (pgType.Contains('.')) pgType = pgType.Substring(pgType.LastIndexOf('.') + 1);
                 pgType = System.Text.RegularExpressions.Regex.Replace(pgType, @"\([^)]*\)", "");
                 int col = i;
-                types[i] = TdsTypeInfo.ForResult(pgType, rows.Select(x => x[col]));
+                TsType type = null;
+                if (declared != null && !(schema[i].TableOID != 0 && declared.TryGetValue((schema[i].TableOID, (int)(schema[i].ColumnAttributeNumber ?? 0)), out type)) && i < tr.ItemTypes.Count)
+                    type = tr.ItemTypes[i];
+                types[i] = TdsTypeInfo.ForResult(pgType, type, schema[i].NumericPrecision, schema[i].NumericScale, rows.Select(x => x[col]));
             }
             _out.Byte(0x81);
             _out.UShort(n);
@@ -352,7 +360,7 @@ namespace SqlServerStandIn
                 _out.UInt(0);
                 _out.UShort(0x0001 | 0x0008);
                 types[i].Write(_out);
-                _out.BVarchar(ColumnName(r.GetName(i), tr));
+                _out.BVarchar(ColumnName(r.GetName(i), tr, schema[i].TableOID != 0));
             }
             foreach (var row in rows)
             {
@@ -362,10 +370,10 @@ namespace SqlServerStandIn
             return rows.Count;
         }
 
-        private static string ColumnName(string pgName, Translation tr)
+        private static string ColumnName(string pgName, Translation tr, bool tableColumn)
         {
             // SQL Server leaves expressions without an alias unnamed; PostgreSQL names them after their function or type.
-            if (pgName == "?column?" || TypeNames.Contains(pgName) || tr.Functions.Contains(pgName)) return "";
+            if (!tableColumn && (pgName == "?column?" || TypeNames.Contains(pgName) || tr.Functions.Contains(pgName))) return "";
             if (tr.Names.TryGetValue(pgName, out var s)) return s;
             if (Names.TryGetValue(pgName, out s)) return s;
             return pgName;
@@ -388,6 +396,52 @@ namespace SqlServerStandIn
                     new List<NpgsqlParameter> { new NpgsqlParameter { Value = name } }, null);
             }
             catch (PostgresException) { }
+        }
+
+        // ---- Declared types ------------------------------------------------------------------------------
+
+        private static long _schemaVersion;
+        private bool _schemaChangedInTransaction;
+        /// <summary>Per database: the columns whose type is one of the tsql domains (tinyint, money, ...), or an identity column that a comment gives one, by table and column
+        /// number, with the schema version that they were read at.</summary>
+        private static readonly ConcurrentDictionary<string, (long Version, Dictionary<(uint, int), TsType> Columns)> DomainColumns =
+            new ConcurrentDictionary<string, (long, Dictionary<(uint, int), TsType>)>();
+        /// <summary>The parameter types of user functions by database|schema.name; null for a name that is no function.</summary>
+        private static readonly ConcurrentDictionary<string, IList<string>> FunctionTypes = new ConcurrentDictionary<string, IList<string>>();
+
+        /// <summary>After tables or functions are made, changed or dropped.</summary>
+        public void SchemaChanged()
+        {
+            _identitySequences.Clear();
+            Interlocked.Increment(ref _schemaVersion);
+            FunctionTypes.Clear();
+            // Other sessions see the change once it is committed.
+            if (TranCount > 0) _schemaChangedInTransaction = true;
+        }
+
+        private Dictionary<(uint, int), TsType> DeclaredColumns()
+        {
+            long version = Interlocked.Read(ref _schemaVersion);
+            if (DomainColumns.TryGetValue(Database, out var known) && known.Version == version) return known.Columns;
+            var columns = new Dictionary<(uint, int), TsType>();
+            Run("SELECT a.attrelid, a.attnum::integer, t.typname::text FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid " +
+                "WHERE t.typnamespace = 'tsql'::regnamespace AND t.typtype = 'd' AND a.attnum > 0 AND NOT a.attisdropped " +
+                "UNION ALL SELECT objoid, objsubid, substr(description, 6) FROM pg_description WHERE classoid = 'pg_class'::regclass AND objsubid > 0 AND description LIKE 'tsql.%'", null,
+                r => { while (r.Read()) columns[(r.GetFieldValue<uint>(0), r.GetInt32(1))] = new TsType(r.GetString(2)); });
+            DomainColumns[Database] = (version, columns);
+            return columns;
+        }
+
+        public IList<string> FunctionParams(string name)
+        {
+            var key = Database + "|" + name;
+            if (FunctionTypes.TryGetValue(key, out var types)) return types;
+            var parts = name.Split('.');
+            Run("SELECT array(SELECT format_type(t, NULL) FROM unnest(p.proargtypes) t) FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = $1 AND p.proname = $2",
+                new List<NpgsqlParameter> { new NpgsqlParameter { Value = parts[0] }, new NpgsqlParameter { Value = parts[1] } },
+                r => { if (r.Read()) types = r.GetFieldValue<string[]>(0); });
+            FunctionTypes[key] = types;
+            return types;
         }
 
         // ---- Requests ------------------------------------------------------------------------------------
@@ -563,6 +617,7 @@ namespace SqlServerStandIn
         private void EndTransaction(byte envType)
         {
             TranCount = 0;
+            if (_schemaChangedInTransaction) { _schemaChangedInTransaction = false; SchemaChanged(); }
             _savepoints.Clear();
             var id = _transactionId;
             _out.Token(0xE3, w => { w.Byte(envType); w.Byte(0); w.Byte(8); w.Bytes(id); });

@@ -6,7 +6,7 @@ namespace SqlServerStandIn.Postgres
 {
     public static class Setup
     {
-        public const string Version = "5";
+        public const string Version = "6";
 
         public const string Sql = @"
 CREATE EXTENSION IF NOT EXISTS citext;
@@ -17,6 +17,19 @@ CREATE SCHEMA IF NOT EXISTS tds;
 CREATE TABLE IF NOT EXISTS tds.procedures (object_id serial PRIMARY KEY, name citext UNIQUE NOT NULL, source text NOT NULL,
   create_date timestamp NOT NULL DEFAULT localtimestamp, modify_date timestamp NOT NULL DEFAULT localtimestamp);
 CREATE TABLE IF NOT EXISTS tds.names (lower_name text PRIMARY KEY, name text NOT NULL);
+-- The database's application roles (CREATE APPLICATION ROLE): PostgreSQL's roles belong to the whole cluster.
+CREATE TABLE IF NOT EXISTS tds.application_roles (name citext PRIMARY KEY, default_schema citext);
+
+-- T-SQL types that PostgreSQL lacks, as domains, so that columns keep their declared type.
+DO $$ DECLARE d text[]; BEGIN
+  FOREACH d SLICE 1 IN ARRAY ARRAY[['tinyint', 'smallint CHECK (VALUE BETWEEN 0 AND 255)'], ['datetime2', 'timestamp'],
+    ['smalldatetime', 'timestamp'], ['money', 'numeric(19,4)'], ['smallmoney', 'numeric(10,4)']] LOOP
+    IF to_regtype('tsql.' || d[1]) IS NULL THEN EXECUTE 'CREATE DOMAIN tsql.' || d[1] || ' AS ' || d[2]; END IF;
+  END LOOP;
+END $$;
+-- COUNT is int in T-SQL (COUNT_BIG is bigint).
+CREATE OR REPLACE AGGREGATE tsql.count(*) (SFUNC = int8inc, STYPE = bigint, INITCOND = '0', FINALFUNC = int4);
+CREATE OR REPLACE AGGREGATE tsql.count(""any"") (SFUNC = int8inc_any, STYPE = bigint, INITCOND = '0', FINALFUNC = int4);
 
 -- bit is boolean: 1 and 0 may be stored into it and compared with it.
 UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
@@ -271,10 +284,14 @@ CREATE OR REPLACE VIEW sys.indexes AS
   FROM pg_index i JOIN pg_class c ON c.oid = i.indexrelid JOIN sys.objects o ON o.object_id = i.indrelid::integer;
 CREATE OR REPLACE VIEW sys.types AS
   SELECT typname::citext AS name, oid::integer AS system_type_id, oid::integer AS user_type_id FROM pg_type WHERE typtype = 'b';
-CREATE OR REPLACE VIEW sys.database_principals AS
+CREATE OR REPLACE VIEW sys.server_principals AS
   SELECT rolname::citext AS name, oid::integer AS principal_id, (CASE WHEN rolcanlogin THEN 'S' ELSE 'R' END)::citext AS type, 0 AS sid,
     'us_english'::citext AS default_language_name FROM pg_roles;
-CREATE OR REPLACE VIEW sys.server_principals AS SELECT * FROM sys.database_principals;
+DROP VIEW IF EXISTS sys.database_principals;
+CREATE VIEW sys.database_principals AS
+  SELECT name, principal_id, type, sid, default_language_name, NULL::citext AS default_schema_name FROM sys.server_principals
+  UNION ALL
+  SELECT name, 1000000000 + row_number() OVER (ORDER BY name)::integer, 'A'::citext, NULL, NULL, default_schema FROM tds.application_roles;
 -- SQL Server's full-text catalogs, Service Broker queues and FILESTREAM files have no counterpart in PostgreSQL: none exist.
 CREATE OR REPLACE VIEW sys.fulltext_catalogs AS SELECT NULL::citext AS name, NULL::integer AS fulltext_catalog_id, NULL::boolean AS is_default WHERE false;
 CREATE OR REPLACE VIEW sys.fulltext_indexes AS SELECT NULL::integer AS object_id, NULL::integer AS fulltext_catalog_id, NULL::boolean AS is_enabled WHERE false;

@@ -58,6 +58,7 @@ namespace SqlServerStandIn.TSql
             public bool IsTableVar(string name) => _f.Vars.TryGetValue(name, out var v) && v.Table != null;
             public string Database => _i._s.Database;
             public object SystemValue(string name, out string pgType) => _i.SystemValue(name, _f, out pgType);
+            public IList<string> FunctionParams(string name) => _i._s.FunctionParams(name);
         }
 
         // ---- Batches -----------------------------------------------------------------------------------
@@ -230,6 +231,7 @@ namespace SqlServerStandIn.TSql
                     var sql = tr.Sql.Replace(Translator.Quote("#" + v.Name.Substring(1).ToLowerInvariant()), name);
                     _s.Run("DROP TABLE IF EXISTS " + name, null, null);
                     _s.Run(sql, null, null);
+                    _s.SchemaChanged();
                     _s.RememberNames(tr);
                     f.Vars[v.Name] = new Variable { Table = name, Type = new TsType("table") };
                     f.TempTables.Add(name);
@@ -384,8 +386,7 @@ namespace SqlServerStandIn.TSql
                 var decl = Parser.ParseBatch("CREATE PROCEDURE p " + string.Join(" ", toks.Skip(i + 1).TakeWhile(t => t.K != TK.RParen || false).Select(t => t.ToString())) + " AS RETURN");
                 foreach (var prm in ((CreateProcStmt)decl.Body[0]).Params)
                 {
-                    var type = prm.Type.PgBase == "smallint" ? new TsType("int") : prm.Type;
-                    f.Vars[prm.Name] = new Variable { Type = type };
+                    f.Vars[prm.Name] = new Variable { Type = prm.Type };
                     names.Add(prm.Name);
                 }
                 int depth = 0;
@@ -413,6 +414,7 @@ namespace SqlServerStandIn.TSql
                       string.Join(", ", columns) + ") LANGUAGE sql STABLE AS $tsql$ " + tr.Sql + " $tsql$";
             _s.Run("DROP FUNCTION IF EXISTS " + fname, null, null);
             _s.Run(sql, null, null);
+            _s.SchemaChanged();
             tr.Declared.AddRange(tr.Names.Values);
             _s.RememberNames(tr);
             _s.SendDone(caller, 0, 0, 0);

@@ -387,6 +387,10 @@ namespace SqlServerStandIn.TSql
             string w = t.V.ToUpperInvariant();
             bool isInsert = head == "INSERT" || withHead && toks.Any(x => x.Is("INSERT"));
             bool isUpdate = head == "UPDATE" || withHead && toks.Any(x => x.Is("UPDATE"));
+            // INSERT ... VALUES (...) has its source already: a SELECT or EXEC after it starts the next statement.
+            if (isInsert && toks.Any(x => x.Is("VALUES"))) insertSourceSeen = true;
+            // GRANT SELECT, INSERT, ... ON ...: the permissions are words of the statement.
+            if ((head == "GRANT" || head == "DENY" || head == "REVOKE") && (prev.K == TK.Comma || prev.Is(head)) && w != "GRANT" && w != "DENY" && w != "REVOKE") return true;
             switch (w)
             {
                 case "SELECT":

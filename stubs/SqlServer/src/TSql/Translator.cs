@@ -27,6 +27,8 @@ namespace SqlServerStandIn.TSql
         string Database { get; }
         /// <summary>The value of @@ROWCOUNT and the other system values, with the PostgreSQL type that carries it.</summary>
         object SystemValue(string name, out string pgType);
+        /// <summary>The parameter types of a user function (schema.name as PostgreSQL reads it), or null when there is none.</summary>
+        IList<string> FunctionParams(string name);
     }
 
     public sealed class Translation
@@ -43,6 +45,8 @@ namespace SqlServerStandIn.TSql
         public bool SchemaChange;
         /// <summary>The functions called, whose names PostgreSQL gives to unnamed result columns.</summary>
         public HashSet<string> Functions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The T-SQL types of the result columns that a CAST, CONVERT or variable gives (null where unknown), by position.</summary>
+        public List<TsType> ItemTypes = new List<TsType>();
     }
 
     public sealed class Translator
@@ -74,7 +78,7 @@ namespace SqlServerStandIn.TSql
             ["fulltextserviceproperty"] = "tsql.fulltextserviceproperty", ["fulltextcatalogproperty"] = "tsql.fulltextcatalogproperty",
             ["objectproperty"] = "tsql.objectproperty", ["columnproperty"] = "tsql.columnproperty", ["is_srvrolemember"] = "tsql.is_srvrolemember",
             ["is_member"] = "tsql.is_member", ["has_dbaccess"] = "tsql.has_dbaccess", ["ident_current"] = "tsql.ident_current",
-            ["count_big"] = "count", ["square"] = "tsql.square", ["log"] = "ln", ["log10"] = "log", ["atn2"] = "atan2", ["stuff"] = "tsql.stuff",
+            ["count"] = "tsql.count", ["count_big"] = "count", ["square"] = "tsql.square", ["log"] = "ln", ["log10"] = "log", ["atn2"] = "atan2", ["stuff"] = "tsql.stuff",
             ["patindex"] = "tsql.patindex", ["rand"] = "random", ["round"] = "tsql.round", ["char"] = "chr", ["nchar"] = "chr",
             ["unicode"] = "ascii", ["quotename"] = "tsql.quotename", ["eomonth"] = "tsql.eomonth", ["col_length"] = "tsql.col_length",
             ["type_id"] = "tsql.type_id", ["ltrim"] = "tsql.ltrim", ["rtrim"] = "tsql.rtrim", ["left"] = "tsql.left", ["right"] = "tsql.right",
@@ -186,6 +190,53 @@ namespace SqlServerStandIn.TSql
             }
             Range(0, _t.Count, true);
             Finish();
+            if (_r.Kind == "SELECT") ItemTypes();
+        }
+
+        /// <summary>The types of the main select list's items that are a CAST, CONVERT, variable or ISNULL of one; up to a *.</summary>
+        private void ItemTypes()
+        {
+            int depth = 0, s = -1;
+            for (int j = 0; j < _t.Count && s < 0; j++)
+            {
+                if (_t[j].K == TK.LParen) depth++;
+                else if (_t[j].K == TK.RParen) depth--;
+                else if (depth == 0 && _t[j].Is("SELECT")) s = j + 1;
+            }
+            if (s < 0) return;
+            if (At(s).Is("DISTINCT") || At(s).Is("ALL")) s++;
+            if (At(s).Is("TOP")) { s = SkipTop(s); if (At(s).Is("WITH") && At(s + 1).Is("TIES")) s += 2; }
+            int e = s;
+            for (depth = 0; e < _t.Count && !(depth == 0 && IsSelectListEnd(_t[e])); e++)
+            {
+                if (_t[e].K == TK.LParen) depth++;
+                else if (_t[e].K == TK.RParen) depth--;
+            }
+            foreach (var (a, b) in Args(s, e))
+            {
+                if (At(b - 1).IsOp("*")) return;
+                int x = At(a).IsName && At(a + 1).IsOp("=") ? a + 2 : a;
+                _r.ItemTypes.Add(ExprType(x, b, true));
+            }
+        }
+
+        /// <summary>The type of the expression from k to end (an alias may follow when item is set), where the tokens tell it.</summary>
+        private TsType ExprType(int k, int end, bool item)
+        {
+            bool Whole(int after) => after == end || item && (At(after).Is("AS") && after + 2 == end || after + 1 == end && (At(after).IsName || At(after).K == TK.Str));
+            var t = At(k);
+            if (t.K == TK.Var && !t.V.StartsWith("@@") && Whole(k + 1)) return _ctx.VarType(t.V);
+            if (t.K != TK.Word || At(k + 1).K != TK.LParen) return null;
+            int c = Close(k + 1);
+            if (!Whole(c + 1)) return null;
+            if (t.Is("CAST") || t.Is("TRY_CAST"))
+            {
+                int asAt = TopLevel(k + 2, "AS");
+                return asAt > k && asAt < c ? TypeAt(asAt + 1, out _) : null;
+            }
+            if (t.Is("CONVERT") || t.Is("TRY_CONVERT")) return TypeAt(k + 2, out _);
+            if (t.Is("ISNULL")) { var a = Args(k + 2, c); return ExprType(a[0].Item1, a[0].Item2, false); }
+            return null;
         }
 
         private void Finish()
@@ -295,6 +346,23 @@ namespace SqlServerStandIn.TSql
             {
                 var t = _t[i];
                 var next = i + 1 < end ? _t[i + 1] : new Tok(TK.End, "");
+                // schema.function(...): the arguments are converted to the declared parameter types, as SQL Server does.
+                if (t.IsName && next.K == TK.LParen && i - 2 >= start && _t[i - 1].K == TK.Dot && _t[i - 2].IsName &&
+                    _ctx.FunctionParams(_t[i - 2].V.ToLowerInvariant() + "." + t.V.ToLowerInvariant()) is IList<string> types)
+                {
+                    int c = Close(i + 1);
+                    Emit(Ident(t)); Emit("(");
+                    var a = Args(i + 2, c);
+                    for (int k = 0; k < a.Count; k++)
+                    {
+                        if (k > 0) Emit(",");
+                        if (k < types.Count) { Emit("CAST("); Range(a[k].Item1, a[k].Item2); Emit("AS " + types[k] + ")"); }
+                        else Range(a[k].Item1, a[k].Item2);
+                    }
+                    Emit(")");
+                    i = c;
+                    continue;
+                }
                 switch (t.K)
                 {
                     case TK.LParen:
@@ -597,7 +665,7 @@ namespace SqlServerStandIn.TSql
             if (a.Count > 2)
             {
                 if (type.Pg == "citext") { Emit("tsql.convert_text("); Range(a[1].Item1, a[1].Item2); Emit(","); Range(a[2].Item1, a[2].Item2); Emit(")"); return c; }
-                if (type.Pg == "timestamp" || type.Pg == "date") { Emit("CAST(tsql.to_datetime(("); Range(a[1].Item1, a[1].Item2); Emit(")::text,"); Range(a[2].Item1, a[2].Item2); Emit(") AS " + type.Pg + ")"); return c; }
+                if (type.PgBase == "timestamp" || type.PgBase == "date") { Emit("CAST(tsql.to_datetime(("); Range(a[1].Item1, a[1].Item2); Emit(")::text,"); Range(a[2].Item1, a[2].Item2); Emit(") AS " + type.Pg + ")"); return c; }
             }
             CastTo(a[1].Item1, a[1].Item2, type);
             return c;
@@ -665,6 +733,17 @@ namespace SqlServerStandIn.TSql
                 Finish();
                 return true;
             }
+            if (what.Is("APPLICATION") && At(k + 1).Is("ROLE"))
+            {
+                // CREATE APPLICATION ROLE name WITH PASSWORD = '...', DEFAULT_SCHEMA = schema: kept in tds.application_roles;
+                // the stand-in's sessions run with the login's rights, so the role and its rights have no effect.
+                if (_t[0].Is("ALTER")) { _r.NoOp = true; return true; }
+                int ds = TopLevel(k + 3, "DEFAULT_SCHEMA");
+                Emit("INSERT INTO tds.application_roles (name, default_schema) VALUES (" + Param(new Binding { Value = At(k + 2).V, PgType = "text" }) + ", " +
+                     Param(new Binding { Value = ds < 0 ? null : At(ds + 2).V, PgType = "text" }) + ")");
+                Finish();
+                return true;
+            }
             if (what.Is("FULLTEXT") || what.Is("USER") || what.Is("LOGIN") || what.Is("ROLE") || what.Is("QUEUE") || what.Is("SERVICE") ||
                 what.Is("STATISTICS") || what.Is("AUTHORIZATION") || what.Is("MESSAGE") || what.Is("CONTRACT") || what.Is("ROUTE") || what.Is("EVENT") || what.Is("TRIGGER") || what.Is("MASTER"))
             {
@@ -704,6 +783,12 @@ namespace SqlServerStandIn.TSql
                 if (At(k).Is("IF")) k += 2;
                 _r.SchemaChange = true;
                 Emit("DROP FUNCTION IF EXISTS " + NameAt(k, out _));
+                Finish();
+                return true;
+            }
+            if (what.Is("APPLICATION") && At(2).Is("ROLE"))
+            {
+                Emit("DELETE FROM tds.application_roles WHERE name = " + Param(new Binding { Value = At(3).V, PgType = "text" }));
                 Finish();
                 return true;
             }
@@ -777,8 +862,13 @@ namespace SqlServerStandIn.TSql
             Emit("CREATE " + (temp ? "TEMP " : "") + "TABLE " + table);
             if (At(open).Is("AS") || At(open).Is("SELECT")) { Range(open, _t.Count); Finish(); return; }
             ColumnList(open, Close(open));
+            foreach (var (column, type) in _identityTypes) Emit("; COMMENT ON COLUMN " + table + "." + column + " IS 'tsql." + type + "'");
             Finish();
         }
+
+        /// <summary>Identity columns of a domain type (tinyint): PostgreSQL's identity columns are of its integer types, so the
+        /// column is of the domain's base type and a comment keeps its declared type.</summary>
+        private readonly List<(string, string)> _identityTypes = new List<(string, string)>();
 
         /// <summary>A parenthesized list of column definitions and table constraints.</summary>
         public void ColumnList(int open, int close)
@@ -846,7 +936,12 @@ namespace SqlServerStandIn.TSql
                 return;
             }
             var type = TypeAt(j, out j);
-            Emit(type.Pg);
+            if (type.Pg.StartsWith("tsql.") && _t.Skip(j).Take(e - j).Any(x => x.Is("IDENTITY")))
+            {
+                Emit(type.PgBase);
+                _identityTypes.Add((Ident(nameTok), type.Name));
+            }
+            else Emit(type.Pg);
             // A rowversion (timestamp) column gets a new value from the database on insert.
             if (type.Name == "timestamp" || type.Name == "rowversion") Emit("DEFAULT tsql.rowversion()");
             for (; j < e; j++)
@@ -1028,6 +1123,7 @@ namespace SqlServerStandIn.TSql
                 var item = new FromItem { start = j };
                 if (At(j).K == TK.LParen) { int c = Close(j); item.name = "(" + Sub(j + 1, c) + ")"; j = c + 1; }
                 else item.name = NameAt(j, out j);
+                if (At(j).K == TK.LParen) j = Close(j) + 1;
                 if (At(j).Is("WITH") && At(j + 1).K == TK.LParen) j = Close(j + 1) + 1;
                 if (At(j).Is("AS")) j++;
                 if (j < e && At(j).IsName && !IsJoinWord(At(j)) && !At(j).Is("ON")) { item.alias = At(j).V; j++; }

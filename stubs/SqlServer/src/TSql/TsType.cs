@@ -1,6 +1,8 @@
 // Stand-in for Microsoft SQL Server: the T-SQL data types and the PostgreSQL types that stand for them.
 // Character types are citext (SQL Server compares text without regard to case), bit is boolean, datetime is
-// timestamp, uniqueidentifier is uuid, and the binary types are bytea.
+// timestamp, uniqueidentifier is uuid, and the binary types are bytea. The types that PostgreSQL has no
+// counterpart of are domains in the tsql schema (tinyint, datetime2, smalldatetime, money, smallmoney), so that a
+// column keeps the type it was declared with and its values go back to the client in that type.
 using System;
 using System.Globalization;
 
@@ -20,8 +22,21 @@ namespace SqlServerStandIn.TSql
             else Length = length;
         }
 
-        /// <summary>The PostgreSQL type name, as written in SQL and in parameter bindings.</summary>
+        /// <summary>The PostgreSQL type name, as written in declarations and casts.</summary>
         public string Pg
+        {
+            get
+            {
+                switch (Name)
+                {
+                    case "tinyint": case "money": case "smallmoney": case "datetime2": case "smalldatetime": return "tsql." + Name;
+                    default: return Base;
+                }
+            }
+        }
+
+        /// <summary>The PostgreSQL base type, as bound to parameters.</summary>
+        private string Base
         {
             get
             {
@@ -50,7 +65,7 @@ namespace SqlServerStandIn.TSql
         /// <summary>The parameter type name that Npgsql binds (without type modifiers).</summary>
         public string PgBase
         {
-            get { var pg = Pg; int i = pg.IndexOf('('); return i < 0 ? pg : pg.Substring(0, i); }
+            get { var pg = Base; int i = pg.IndexOf('('); return i < 0 ? pg : pg.Substring(0, i); }
         }
 
         public bool IsKnown

@@ -356,9 +356,19 @@ namespace SqlServerStandIn.Tds
 
         private static void Write3(TdsWriter w, int v) { w.Byte((byte)v); w.Byte((byte)(v >> 8)); w.Byte((byte)(v >> 16)); }
 
-        /// <summary>The TDS type that a result column of the given PostgreSQL type is sent as.</summary>
-        public static TdsTypeInfo ForResult(string pgType, IEnumerable<object> values)
+        /// <summary>The TDS type that a result column is sent as: that of its declared T-SQL type where one is known (the types
+        /// that PostgreSQL lacks, and a decimal's precision and scale), else the one that stands for its PostgreSQL type.</summary>
+        public static TdsTypeInfo ForResult(string pgType, TsType declared, int? precision, int? scale, IEnumerable<object> values)
         {
+            switch (declared?.Name)
+            {
+                case "tinyint": return new TdsTypeInfo { Type = IntN, MaxLength = 1 };
+                case "money": return new TdsTypeInfo { Type = MoneyN, MaxLength = 8 };
+                case "smallmoney": return new TdsTypeInfo { Type = MoneyN, MaxLength = 4 };
+                case "smalldatetime": return new TdsTypeInfo { Type = DateTimN, MaxLength = 4 };
+                case "datetime2": return new TdsTypeInfo { Type = DateTime2N, Scale = 7 };
+                case "decimal": case "numeric": precision = declared.Precision; scale = declared.Scale; break;
+            }
             switch (pgType)
             {
                 case "smallint": return new TdsTypeInfo { Type = IntN, MaxLength = 2 };
@@ -369,10 +379,11 @@ namespace SqlServerStandIn.Tds
                 case "double precision": return new TdsTypeInfo { Type = FltN, MaxLength = 8 };
                 case "numeric":
                     {
-                        int scale = values.Where(v => v is decimal).Select(v => (int)((decimal.GetBits((decimal)v)[3] >> 16) & 0xFF)).DefaultIfEmpty(0).Max();
-                        return new TdsTypeInfo { Type = DecimalN, MaxLength = 17, Precision = 38, Scale = (byte)Math.Min(scale, 38) };
+                        if (precision > 0) return new TdsTypeInfo { Type = DecimalN, MaxLength = 17, Precision = (byte)precision, Scale = (byte)(scale ?? 0) };
+                        int valueScale = values.Where(v => v is decimal).Select(v => (int)((decimal.GetBits((decimal)v)[3] >> 16) & 0xFF)).DefaultIfEmpty(0).Max();
+                        return new TdsTypeInfo { Type = DecimalN, MaxLength = 17, Precision = 38, Scale = (byte)Math.Min(valueScale, 38) };
                     }
-                case "timestamp without time zone": return new TdsTypeInfo { Type = DateTime2N, Scale = 7 };
+                case "timestamp without time zone": return new TdsTypeInfo { Type = DateTimN, MaxLength = 8 };
                 case "timestamp with time zone": return new TdsTypeInfo { Type = DateTimeOffsetN, Scale = 7 };
                 case "date": return new TdsTypeInfo { Type = DateN };
                 case "time without time zone": return new TdsTypeInfo { Type = TimeN, Scale = 7 };
