@@ -733,6 +733,7 @@ namespace SqlServerStandIn.TSql
             switch (bare)
             {
                 case "sp_executesql": return ExecuteSql(args, f);
+                case "sp_procedure_params_100_managed": return ProcedureParams(args, f);
                 case "sp_addrolemember": case "sp_droprolemember": case "sp_addlogin": case "sp_adduser": case "sp_grantdbaccess":
                 case "sp_changedbowner": case "sp_fulltext_database": case "sp_fulltext_catalog": case "sp_fulltext_table": case "sp_fulltext_column":
                 case "sp_configure": case "sp_dboption": case "sp_addsrvrolemember": case "sp_reset_connection": case "sp_updatestats": case "sp_recompile":
@@ -755,6 +756,40 @@ namespace SqlServerStandIn.TSql
             }
             var p = FindProc(name) ?? throw new TsqlException(2812, "Could not find stored procedure '" + name + "'.", 16, 62);
             return CallProc(p, args, f);
+        }
+
+        /// <summary>sp_procedure_params_100_managed @procedure_name, @procedure_schema, which SqlCommandBuilder.DeriveParameters
+        /// calls: a row for the return value and one for each parameter of the kept procedure, none when there is no such procedure.</summary>
+        private int ProcedureParams(List<Arg> args, Frame f)
+        {
+            string Value(string name) => TsValue.ToText(args.FirstOrDefault(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase))?.Value);
+            var schema = Value("@procedure_schema");
+            var p = FindProc((schema == null ? "" : schema + ".") + Value("@procedure_name"));
+            var ps = new List<(string Name, short Direction, TsType Type)>();
+            if (p != null) ps.Add(("@RETURN_VALUE", 4, new TsType("int")));
+            if (p != null) ps.AddRange(p.Params.Select(x => (x.Name, (short)(x.Output ? 2 : 1), x.Type)));
+            short SqlDbType(TsType t) => (short)(t.Name == "numeric" ? System.Data.SqlDbType.Decimal : t.Name == "integer" ? System.Data.SqlDbType.Int :
+                t.Name == "sysname" ? System.Data.SqlDbType.NVarChar : t.Name == "rowversion" ? System.Data.SqlDbType.Timestamp :
+                t.Name == "sql_variant" ? System.Data.SqlDbType.Variant : Enum.Parse<System.Data.SqlDbType>(t.Name, true));
+            var tr = new Translation
+            {
+                Kind = "SELECT",
+                Sql = "SELECT p.*, NULL::citext AS \"TYPE_NAME\", NULL::citext AS \"XML_CATALOGNAME\", NULL::citext AS \"XML_SCHEMANAME\", NULL::citext AS \"XML_SCHEMACOLLECTIONNAME\" " +
+                      "FROM unnest($1::text[], $2::smallint[], $3::smallint[], $4::integer[], $5::smallint[], $6::smallint[]) WITH ORDINALITY AS " +
+                      "p(\"PARAMETER_NAME\", \"PARAMETER_TYPE\", \"MANAGED_DATA_TYPE\", \"CHARACTER_MAXIMUM_LENGTH\", \"NUMERIC_PRECISION\", \"NUMERIC_SCALE\", \"ORDINAL_POSITION\")"
+            };
+            var values = new List<NpgsqlParameter>
+            {
+                MakeParam(ps.Select(x => x.Name).ToArray(), "text[]"),
+                MakeParam(ps.Select(x => x.Direction).ToArray(), "smallint[]"),
+                MakeParam(ps.Select(x => SqlDbType(x.Type)).ToArray(), "smallint[]"),
+                // Characters or bytes; 0 for max.
+                MakeParam(ps.Select(x => x.Type.PgBase == "citext" || x.Type.PgBase == "bytea" ? (int?)Math.Max(x.Type.Length, 0) : null).ToArray(), "integer[]"),
+                MakeParam(ps.Select(x => x.Type.Precision > 0 ? (short?)x.Type.Precision : null).ToArray(), "smallint[]"),
+                MakeParam(ps.Select(x => x.Type.Precision > 0 ? (short?)x.Type.Scale : null).ToArray(), "smallint[]"),
+            };
+            _s.ExecuteStatement(tr, values, f);
+            return 0;
         }
 
         /// <summary>sp_executesql @stmt, @params, @p1 = ..., ...: the statement runs with the declared parameters.</summary>
