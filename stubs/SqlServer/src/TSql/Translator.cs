@@ -455,6 +455,18 @@ namespace SqlServerStandIn.TSql
                     case "OPTION":
                         if (next.K == TK.LParen && depth == 0) { i = Close(i + 1); continue; }
                         break;
+                    case "OFFSET":
+                    case "FETCH":
+                        {
+                            // OFFSET @n ROWS FETCH NEXT @m ROWS ONLY: PostgreSQL takes a typed parameter there only in parentheses.
+                            int v = w == "FETCH" && (next.Is("NEXT") || next.Is("FIRST")) ? i + 2 : i + 1;
+                            if (At(v).K != TK.Var || At(v).V.StartsWith("@@") || v > i + 1 && v >= end) break;
+                            Emit(w);
+                            if (v > i + 1) Emit(next.V.ToUpperInvariant());
+                            Emit("(" + VarParam(At(v).V) + ")");
+                            i = v;
+                            continue;
+                        }
                     case "COLLATE":
                         Emit(next.V.IndexOf("_CS_", StringComparison.OrdinalIgnoreCase) >= 0 || next.V.EndsWith("_BIN", StringComparison.OrdinalIgnoreCase) || next.V.EndsWith("_BIN2", StringComparison.OrdinalIgnoreCase) ? "::text" : "::citext");
                         i++;
