@@ -15,6 +15,12 @@ namespace Microsoft.Office.Interop.Word
 
         Documents Documents { get; }
 
+        /// <summary>The document that has the focus.</summary>
+        Document ActiveDocument { get; }
+
+        /// <summary>The selection in the active document; null when no document is open.</summary>
+        Selection Selection { get; }
+
         void Quit([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
     }
 
@@ -46,6 +52,13 @@ namespace Microsoft.Office.Interop.Word
     [ComImport, Guid("C5C1B4A0-2E0A-4C51-9D1B-3A6E1C0F0A04")]
     public interface _Document
     {
+        /// <summary>The folder of the file; empty for a document never saved.</summary>
+        string Path { get; }
+
+        string Name { get; }
+
+        string FullName { get; }
+
         Sections Sections { get; }
 
         Window ActiveWindow { get; }
