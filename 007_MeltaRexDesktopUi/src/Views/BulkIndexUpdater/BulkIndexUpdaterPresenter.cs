@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MeltaRex.Desktop.Ui.Base;
+using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
 using MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard;

@@ -8,6 +8,7 @@ using System;
 using MeltaRex.Domain.Workflow.SelectValueForms;
 using ZendaRex.Helper.Xml;
 using MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
+using FormSelectPropertyTypeAndValue = MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRule
 {
