@@ -128,5 +128,20 @@ namespace MeltaRex.Data.MsSql.Tests
 
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5 }, _manager.Read_Preview_Data_ByID_ToStream(documentId, 2).ToArray());
         }
+
+        [Test]
+        public void NodeIcon_SavedInChunks_ReadsBackWithItsName_AndASecondSaveReplacesIt()
+        {
+            // Folder 19 of the first-start data, as BLUserManager saves the icons of a new user's folders.
+            MemoryStream icon = new MemoryStream(new byte[] { 1, 2, 3, 4, 5 });
+            Assert.AreEqual(5, _manager.Save_Document_Group_Node_Icon_FromStream(19, icon, "Folder-Recycler", 2));
+            Assert.AreEqual(2, _manager.Save_Document_Group_Node_Icon_FromStream(19, new MemoryStream(new byte[] { 9, 8 }), "Folder-IndexQueue", 2));
+
+            IDADocumentGroupNodeIcon read = _manager.Read_Document_Group_Node_Icon_By_NodeId(19, 2);
+            Assert.AreEqual("Folder-IndexQueue", read.Default_Node_System_Name);
+            MemoryStream data = new MemoryStream();
+            read.Node_Icon_Data.CopyTo(data);
+            CollectionAssert.AreEqual(new byte[] { 9, 8 }, data.ToArray());
+        }
     }
 }

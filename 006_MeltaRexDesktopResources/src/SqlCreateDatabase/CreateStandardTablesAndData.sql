@@ -1620,12 +1620,14 @@ CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_Icon_By_Default_Node_
 AS
     SELECT TOP 1 [Node_ID], [Node_Icon_Data] FROM [Operation].[Document_Group_Node_Icon] WHERE [Default_Node_System_Name] = @NodeSystemName AND [Node_Icon_Data] IS NOT NULL
 GO
--- The caller writes the icon data afterwards; this keeps the row and its icon name.
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Group_Node_Icon] @NodeID int, @SystemName varchar(max)
+-- Run once per chunk of the icon (DA_Data_Engine.WriteVarBinaryToDB): the first chunk (@Offset 0, @Length NULL)
+-- replaces the whole value, the later ones (@Offset NULL) append; the row and its icon name are kept.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Group_Node_Icon] @NodeID int, @SystemName varchar(max), @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Operation].[Document_Group_Node_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Node_ID] = @NodeID
+    UPDATE [Operation].[Document_Group_Node_Icon] SET [Default_Node_System_Name] = @SystemName, [Node_Icon_Data] = ISNULL([Node_Icon_Data], 0x) WHERE [Node_ID] = @NodeID
     IF @@ROWCOUNT = 0
-        INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name]) VALUES (@NodeID, @SystemName)
+        INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data]) VALUES (@NodeID, @SystemName, 0x)
+    UPDATE [Operation].[Document_Group_Node_Icon] SET [Node_Icon_Data] .WRITE(@Data, @Offset, @Length) WHERE [Node_ID] = @NodeID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_Icon_List]
 AS
@@ -1635,11 +1637,13 @@ CREATE PROCEDURE [DataAccess].[IO_Read_Document_Property_Value_Icon_By_ValueId] 
 AS
     SELECT [Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data] FROM [Document].[Document_Property_Value_Icon] WHERE [Property_Value_ID] = @ValueId
 GO
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Value_Icon] @PropertyValueID bigint, @SystemName varchar(max)
+-- Run once per chunk, as IO_Save_Document_Group_Node_Icon.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Value_Icon] @PropertyValueID bigint, @SystemName varchar(max), @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Property_Value_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Property_Value_ID] = @PropertyValueID
+    UPDATE [Document].[Document_Property_Value_Icon] SET [Default_Node_System_Name] = @SystemName, [Property_Value_Icon_Data] = ISNULL([Property_Value_Icon_Data], 0x) WHERE [Property_Value_ID] = @PropertyValueID
     IF @@ROWCOUNT = 0
-        INSERT INTO [Document].[Document_Property_Value_Icon] ([Property_Value_ID], [Default_Node_System_Name]) VALUES (@PropertyValueID, @SystemName)
+        INSERT INTO [Document].[Document_Property_Value_Icon] ([Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data]) VALUES (@PropertyValueID, @SystemName, 0x)
+    UPDATE [Document].[Document_Property_Value_Icon] SET [Property_Value_Icon_Data] .WRITE(@Data, @Offset, @Length) WHERE [Property_Value_ID] = @PropertyValueID
 GO
 -- ---------------------------------------------------------------- property types (@StaticType: 0 non-static, 1 static, 2 all)
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Category_List]
@@ -2268,10 +2272,11 @@ CREATE PROCEDURE [DataAccess].[IO_Update_Document_Data] @DocumentID int, @Docume
 AS
     UPDATE [Document].[Document_Data] SET [Document_Data] = @DocumentData WHERE [Document_ID] = @DocumentID
 GO
--- Empties the content before the caller writes it again in chunks.
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Data] @DocumentID int
+-- Run once per chunk of the content (DA_Data_Engine.WriteVarBinaryToDB): the first chunk (@Offset 0, @Length NULL)
+-- replaces the whole value, the later ones (@Offset NULL) append.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Data] @DocumentID int, @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Data] SET [Document_Data] = 0x WHERE [Document_ID] = @DocumentID
+    UPDATE [Document].[Document_Data] SET [Document_Data] .WRITE(@Data, @Offset, @Length) WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Data] @DocumentID int
 AS
@@ -2293,9 +2298,12 @@ CREATE PROCEDURE [DataAccess].[IO_Update_Document_Preview] @DocumentID int, @Doc
 AS
     UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = @DocumentPreviewData WHERE [Document_ID] = @DocumentID
 GO
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Preview] @DocumentID int
+-- Run once per chunk, as IO_Save_Document_Data; the caller inserts no row first.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Preview] @DocumentID int, @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = 0x WHERE [Document_ID] = @DocumentID
+    IF NOT EXISTS (SELECT * FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID)
+        INSERT INTO [Document].[Document_Preview] ([Document_ID], [Document_Preview_Data]) VALUES (@DocumentID, 0x)
+    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] .WRITE(@Data, @Offset, @Length) WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Lock] @DocumentID int
 AS
