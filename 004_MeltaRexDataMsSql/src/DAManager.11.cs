@@ -339,7 +339,7 @@ namespace MeltaRex.Data.MsSql
         /// </summary>
         public bool Insert_Access_Rule(IDASecurityRule rule)
         {
-            SqlCommand command = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Insert_Access_Rule);
+            SqlCommand command = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Insert_Security_Rule);
             command.Parameters.Add("@AccessLevel", SqlDbType.VarChar).Value = rule.Access_Level;
             command.Parameters.Add("@Active", SqlDbType.Bit).Value = rule.Active;
             command.Parameters.Add("@BitAccessMask", SqlDbType.BigInt).Value = rule.Bit_Access_Mask;
