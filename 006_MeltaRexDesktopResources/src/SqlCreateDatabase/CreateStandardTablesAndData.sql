@@ -979,6 +979,8 @@ INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Va
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'VersCompliant', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsForceAllDocumentsToBeFiledInSelectedFolder', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsOnlyShowFolderViewToAdministrators', N'False')
+-- The date (yyyy/MM/dd) that UserManagementView counts a week from before it offers ReindexDatabase.sql.
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'LastReIndexDate', CONVERT(nvarchar(10), GETDATE(), 111))
 GO
 -- Property type categories (PropType.EnumPropertyCategory); "Property Details" holds the detail
 -- types that SessionBase leaves out of its list.
@@ -1192,9 +1194,10 @@ CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_Installed]
 AS
     SELECT CAST(ISNULL(FULLTEXTSERVICEPROPERTY('IsFullTextInstalled'), 0) AS bit)
 GO
+-- With data: the documents' contents (the searches' CONTAINS on Document_Data) have a full-text index.
 CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_InstalledWithData]
 AS
-    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM sys.fulltext_indexes) THEN 1 ELSE 0 END AS bit)
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM sys.fulltext_indexes WHERE [object_id] = OBJECT_ID('Document.Document_Data')) THEN 1 ELSE 0 END AS bit)
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_DB_Version_Latest]
 AS
