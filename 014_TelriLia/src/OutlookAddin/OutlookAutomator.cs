@@ -5,34 +5,17 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using ZendaRex.Helper;
+using Logger = ZendaRex.Helper.Logger;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Docs.ItemManagers;
 using MeltaRex.Domain.Exceptions;
-using MeltaRex.Domain.Messaging.Enums;
 using MeltaRex.Domain.Office;
-using MeltaRex.Domain.Office.EventArgsClasses;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.Workflow.Engine;
-using MeltaRex.Domain.Workflow.Engine.BlockAssist.ActionCodeAndDestinationBlock.ActionCode.GenericActions;
-using MeltaRex.Domain.Workflow.Engine.BlockAssist.ActionCodeAndDestinationBlock.Destination;
-using MeltaRex.Domain.Workflow.Engine.BlockAssist.EmailActionCodeAndDestinationBlock.ActionCode.Actions;
-using MeltaRex.Domain.Workflow.Engine.BlockAssist.TriggerCodeBlock;
-using MeltaRex.Domain.Workflow.Engine.BlockAssist.TriggerCodeBlock.MailTriggers;
-using MeltaRex.Domain.Workflow.Engine.Delegates;
 using MeltaRex.Desktop.Ui;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Enums;
-using MeltaRex.Desktop.Ui.Managers.Contacts;
-using MeltaRex.Desktop.Ui.Managers.Docs;
-using MeltaRex.Desktop.Ui.Managers.Docs.MetaData;
-using MeltaRex.Desktop.Ui.Managers.Projects;
-using MeltaRex.Desktop.Ui.Managers.Utilities;
-using MeltaRex.Desktop.Ui.Managers.Utilities.Office;
-using MeltaRex.Desktop.Ui.Managers.Utilities.Office.Email;
 using MeltaRex.Desktop.Ui.Managers.Workflow;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Engine;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers;
@@ -104,7 +87,7 @@ namespace TelriLia.OutlookAddin
 				WorkflowTriggerOption optionArchive =
 					wf.WorkflowTriggerOptionCollection.Find(
 						val =>
-						val.TriggerOptionEnumId == (int)TriggerOptionsEnum.Folders_to_Check);
+						val.TriggerOptionEnumId == (int)WorkflowTriggerOptionEnumList.Outlook_Folder_Name);
 
 				const string FOLDER_ARCHIVE = "Archive";
 

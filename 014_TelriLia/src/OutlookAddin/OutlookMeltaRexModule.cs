@@ -12,7 +12,7 @@ using ZendaRex.Helper.Xml;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Views.OfficeProps;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using static MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using ZendaRex.Helper.Guids;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.AddEmailInfo;
@@ -172,7 +172,7 @@ namespace TelriLia.OutlookAddin
                                     // Each chosen attachment becomes its own document that takes
                                     // the parent mail's user-defined properties, title and
                                     // summary. ParentDoc keeps the link back to the mail.
-                                    meltaRexOfficeItem.OutlookEmailType = (int)OutlookAddinModule.EmailType.AttachmentOnly;
+                                    meltaRexOfficeItem.OutlookEmailType = (int)OutlookAddinModule.EmailType.Attachment;
                                     meltaRexOfficeItem.OutlookItem = outlookAttachment;
                                     meltaRexOfficeItem.ParentDoc = officeDocInfo;
 
@@ -577,12 +577,12 @@ namespace TelriLia.OutlookAddin
         {
             int nodeIdToAddTo = OfficePropsView.GetNodeToAddTo();
             bool isMoveEmailToDeleted = false;
-            // Only the first Addfile action and its FileMoveOrCopy option decide this. Any value
+            // Only the first File Email action and its copy-or-move option decide this. Any value
             // other than exactly "Move" copies and leaves the email in place.
-            WorkflowAction action = workflow.WorkflowActionCollection.Find(val => val.ActionEnumId == (int)MeltaRex.Domain.Workflow.Enums.WorkflowActionTypeEnum.Addfile);
+            WorkflowAction action = workflow.WorkflowActionCollection.Find(val => val.ActionEnumId == (int)WorkflowActionEnumList.File_Email);
             if (action != null)
             {
-                WorkflowActionOption option = action.WorkflowActionOptionCollection.Find(val => val.ActionOptionEnumId == (int)MeltaRex.Domain.Workflow.Enums.AddFileOptionPropertiesEnum.FileMoveOrCopy);
+                WorkflowActionOption option = action.WorkflowActionOptionCollection.Find(val => val.ActionOptionEnumId == (int)WorkflowActionOptionEnumList.Operation_Type_Copy_or_Move);
                 if (option != null)
                 {
                     isMoveEmailToDeleted = option.Value == "Move";
@@ -710,7 +710,7 @@ namespace TelriLia.OutlookAddin
             }
 
             List<Doc> saveDocuments = OfficePropsView.GetDocsFromSavedOfficePaths(savedOutDocuments,
-                Enum_Document_Sender.MeltaRexanizerOutlook);
+                Enum_Document_Sender.Outlook);
 
             AddDocumentsDirectFromOffice(saveDocuments, nodeId, item, isMoveEmailToDeleted);
             return false;

@@ -6,17 +6,12 @@ namespace TelriLia.OutlookAddin
     using System.Linq;
     using AddinExpress.OL;
     using MeltaRex.Desktop.Ui;
-    using MeltaRex.Desktop.Ui.Base.Forms.CommonForms;
-    using MeltaRex.Desktop.Ui.Collections;
     using MeltaRex.Desktop.Ui.Context;
     using MeltaRex.Desktop.Ui.Controls;
-    using MeltaRex.Desktop.Ui.Enums;
     using MeltaRex.Desktop.Ui.Managers;
     using MeltaRex.Domain;
     using MeltaRex.Domain.ConsoleDisplay;
     using MeltaRex.Domain.Context;
-    using MeltaRex.Domain.Core.Object;
-    using MeltaRex.Domain.Enums;
     using MeltaRex.Domain.Office;
     using Outlook = Microsoft.Office.Interop.Outlook;
     using ZendaRex.Helper;
@@ -1127,7 +1122,7 @@ namespace TelriLia.OutlookAddin
                     //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                     //are corrupted, but there's no way of checking their type
                     ZendaRex.Helper.Logger.TxtFileLogger.Log(exp.Message);
-                    OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, MeltaRex.Desktop.Ui.OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                    OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
                 }
                 finally
                 {
@@ -1206,7 +1201,7 @@ namespace TelriLia.OutlookAddin
                 //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                 //are corrupted, but there's no way of checking their type
                 ((SessionBase)DesktopContextBase.CurrentSession).UiController.Log(exp.Message, ConsoleTypeEnum.Debug);
-                OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, MeltaRex.Desktop.Ui.OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
             }
             finally
     {
