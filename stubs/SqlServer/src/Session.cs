@@ -267,7 +267,7 @@ namespace SqlServerStandIn
                     }
                     else
                     {
-                        rows = SendResultSet(r, tr, results ? null : declared);
+                        rows = SendResultSet(r, tr, declared, !results);
                         results = true;
                         WriteDone(f, (ushort)(NoCount ? 0 : 0x10), 0xC1, rows);
                     }
@@ -325,7 +325,7 @@ namespace SqlServerStandIn
         /// <summary>Sends a result set; each column goes out in the T-SQL type it was declared with: that of the table column it
         /// comes from (declared holds those of the tsql domains), else that of the CAST, CONVERT or variable that gives it
         /// (first result set only), else the one that stands for its PostgreSQL type.</summary>
-        private long SendResultSet(NpgsqlDataReader r, Translation tr, Dictionary<(uint, int), TsType> declared)
+        private long SendResultSet(NpgsqlDataReader r, Translation tr, Dictionary<(uint, int), TsType> declared, bool first)
         {
             int n = r.FieldCount;
             var rows = new List<object[]>();
@@ -349,8 +349,8 @@ namespace SqlServerStandIn
                 pgType = System.Text.RegularExpressions.Regex.Replace(pgType, @"\([^)]*\)", "");
                 int col = i;
                 TsType type = null;
-                if (declared != null && !(schema[i].TableOID != 0 && declared.TryGetValue((schema[i].TableOID, (int)(schema[i].ColumnAttributeNumber ?? 0)), out type)) && i < tr.ItemTypes.Count)
-                    type = tr.ItemTypes[i];
+                if (schema[i].TableOID != 0) declared.TryGetValue((schema[i].TableOID, (int)(schema[i].ColumnAttributeNumber ?? 0)), out type);
+                if (type == null && first && i < tr.ItemTypes.Count) type = tr.ItemTypes[i];
                 types[i] = TdsTypeInfo.ForResult(pgType, type, schema[i].NumericPrecision, schema[i].NumericScale, rows.Select(x => x[col]));
             }
             _out.Byte(0x81);
@@ -402,8 +402,8 @@ namespace SqlServerStandIn
 
         private static long _schemaVersion;
         private bool _schemaChangedInTransaction;
-        /// <summary>Per database: the columns whose type is one of the tsql domains (tinyint, money, ...), or an identity column that a comment gives one, by table and column
-        /// number, with the schema version that they were read at.</summary>
+        /// <summary>Per database: the columns whose type is one of the tsql domains (tinyint, money, ...), or that a comment gives
+        /// one (identity columns), by table and column number, with the schema version that they were read at.</summary>
         private static readonly ConcurrentDictionary<string, (long Version, Dictionary<(uint, int), TsType> Columns)> DomainColumns =
             new ConcurrentDictionary<string, (long, Dictionary<(uint, int), TsType>)>();
         /// <summary>The parameter types of user functions by database|schema.name; null for a name that is no function.</summary>
