@@ -37,7 +37,7 @@ namespace SqlServerStandIn
         public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
         private static readonly HashSet<string> TypeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "citext", "text", "int4", "int8", "int2", "numeric", "bool", "timestamp", "date", "uuid", "bytea", "float8", "float4", "varchar", "time", "timestamptz"
+            "citext", "text", "int4", "int8", "int2", "numeric", "bool", "timestamp", "date", "uuid", "bytea", "float8", "float4", "varchar", "time", "timestamptz", "tinyint", "datetime2", "smalldatetime", "money", "smallmoney"
         };
 
         public readonly int Spid = Interlocked.Increment(ref _nextSpid);
