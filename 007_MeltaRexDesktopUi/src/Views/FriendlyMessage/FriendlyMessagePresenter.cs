@@ -30,5 +30,17 @@ namespace MeltaRex.Desktop.Ui.Views.FriendlyMessage
             _view.Close();
         }
 
+        public override void InitalizeControl()
+        {
+        }
+
+        public override void RefreshControl()
+        {
+        }
+
+        public override void ReInitalizeControl()
+        {
+        }
+
     }
 }

@@ -29,7 +29,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notifications {
 
         void NotificationsPresenter_CacheChanged(object sender, EventArgs e) {
             // Shows the notice before reloading, so it appears even if a grid refresh then fails.
-            DesktopTimers.UiRefresher.UiRefreshQueueTimer.ShowNewNotificationReceived_OnMainThread();
+            Context.DesktopTimers.UiRefresher.UiRefreshQueueTimer.ShowNewNotificationReceived_OnMainThread();
             RefreshControl();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Desktop.Ui.Managers;

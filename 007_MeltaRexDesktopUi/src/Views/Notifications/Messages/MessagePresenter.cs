@@ -32,8 +32,8 @@ namespace MeltaRex.Desktop.Ui.Views.Notifications.Messages
 
         /// <summary>
         /// Nothing is sent when sendToUser is null, empty or whitespace. The new notification is
-        /// stored as unread and unopened, with the current user id passed in both user slots and
-        /// the local time as its timestamp.
+        /// stored as unread and unopened, from the current user to the user of that login name,
+        /// with the local time as its timestamp.
         /// </summary>
         public void Send(string sendToUser, string message, string savedSearchId)
         {
@@ -49,7 +49,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notifications.Messages
                                                          false,
                                                          false,
                                                          DesktopContextBase.CurrentUserId,
-                                                         DesktopContextBase.CurrentUserId,
+                                                         DesktopContextBase.CurrentSession.SqlDataCache.GetUserInfoByLoginName(sendToUser).User_ID,
                                                          short.Parse(savedSearchId),
                                                          DateTime.Now,
                                                          null);
