@@ -38,7 +38,10 @@ namespace MeltaRex.Domain.ComFileIn
             Inserted,
             Inserting = 4,
             Removed,
-            Ignore
+            Ignore,
+            Completed,
+            Excluded,
+            Undeletable
         }
 
         /// <summary>
@@ -53,7 +56,8 @@ namespace MeltaRex.Domain.ComFileIn
             WinExplorer,
             FormStorm,
             External = 7,
-            SmartSoft //SmartSoft.DocInsert.dll 
+            SmartSoft, //SmartSoft.DocInsert.dll 
+            FileOpen
         }
     }
 }

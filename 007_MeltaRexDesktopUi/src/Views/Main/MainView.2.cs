@@ -124,7 +124,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                                 DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.TakeUp_Method.
                                     ToString();
                             // Any take-up method other than On_Demand checks the button.
-                            itemToCheck.Checked = value == UserProfile.TakeUp_Method.On_Demand.ToString() ? false : true;
+                            itemToCheck.Checked = value == UserProfile.TakeUp_Method.Manual.ToString() ? false : true;
                         }
                     }
                 }

@@ -364,7 +364,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
                 if (close_down_takeup_option_if_security_fails)
                 {
                     DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method =
-                        UserProfile.TakeUp_Method.OnRequest.ToString();
+                        UserProfile.TakeUp_Method.Manual.ToString();
                     _isBlockTakeUp = true;
                     MessageManager.Show_Warning(MessageStrings.Message_No_Security_Rights_To_TakeUp_Folder_Disabling);
                 }
@@ -378,7 +378,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
                 if (close_down_takeup_option_if_security_fails)
                 {
                     DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method =
-                        UserProfile.TakeUp_Method.OnRequest.ToString();
+                        UserProfile.TakeUp_Method.Manual.ToString();
                     _isBlockTakeUp = true;
                     MessageManager.Show_Warning(MessageStrings.Message_No_Security_Rights_To_TakeUp_Folder_Disabling);
                 }
@@ -392,7 +392,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
                 if (close_down_takeup_option_if_security_fails)
                 {
                     DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method =
-                        UserProfile.TakeUp_Method.OnRequest.ToString();
+                        UserProfile.TakeUp_Method.Manual.ToString();
                     _isBlockTakeUp = true;
                     MessageManager.Show_Warning(MessageStrings.Message_Error_Attempting_Takeup_Disabled);
                 }

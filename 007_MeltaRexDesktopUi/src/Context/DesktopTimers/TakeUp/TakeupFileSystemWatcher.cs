@@ -1,5 +1,5 @@
 using System.IO;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using MeltaRex.Domain.ComFileIn;
 
 namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
 {
