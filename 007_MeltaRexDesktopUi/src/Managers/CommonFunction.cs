@@ -15,10 +15,8 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
-using MeltaRex.Desktop.Ui.Managers.Report;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Engine;
-using MeltaRex.Desktop.Ui.Managers.Workflow.FormRules;
 using MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers;
 using MeltaRex.Desktop.Ui.Views;
@@ -45,7 +43,6 @@ using MeltaRex.Domain.IoErrorHandling.IoCloud;
 using MeltaRex.Domain.OpenFile;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.Sequence;
-using ZendaRex.Helper.Extensions.ComponentModel;
 using ZendaRex.Helper.Folder;
 using MeltaRex.Desktop.Ui.Views.SmartFolders;
 using MeltaRex.Desktop.Ui.Views.SmartDocs;
@@ -54,7 +51,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ComponentModel;
 using System.Security.Permissions;
-using MeltaRex.Desktop.Ui.DockContents;
 
 namespace MeltaRex.Desktop.Ui.Managers
 {
@@ -63,21 +59,12 @@ namespace MeltaRex.Desktop.Ui.Managers
     using ZendaRex.Helper.Desktop.Controls;
     using ZendaRex.Helper.List;
     using ZendaRex.Helper.Registry;
-    using ZendaRex.Helper.Shell;
     using ZendaRex.Helper.Sql;
     using ZendaRex.Helper.Xml;
-    using ZendaRex.Widgets.DialogForms;
 
-    using MeltaRex.Domain.Context.MeltaRexWs.CallBacks;
-    using MeltaRex.Domain.DocData.Entities;
-    using MeltaRex.Domain.Docs.Entities.Ocr;
-    using MeltaRex.Domain.DocStructures;
     using MeltaRex.Domain.SecurityAccess.Entities;
     using MeltaRex.Domain.Sequence;
     using MeltaRex.Domain.SystemInfo;
-    using MeltaRex.Domain.Views.DocGroupTrees;
-    using MeltaRex.Domain.Views.DocNodes;
-    using MeltaRex.Domain.WorkflowEngine;
     using MeltaRex.NetTiers.Data;
     using MeltaRex.NetTiers.Entities;
     using MeltaRex.NetTiers.Services;

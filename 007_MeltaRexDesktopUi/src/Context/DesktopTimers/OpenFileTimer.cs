@@ -15,7 +15,6 @@ using MeltaRex.Domain.DocData.UseCases;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.Exceptions;
 using MeltaRex.Domain.FilesAndFolders;
-using MeltaRex.Domain.FilesAndFolders.Services;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.OpenFile;
 using MeltaRex.Domain.SecurityAccess.Entities;

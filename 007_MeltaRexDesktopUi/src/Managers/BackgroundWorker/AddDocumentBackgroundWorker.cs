@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Errors;
-using MeltaRex.Desktop.Ui.Tools;
-using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.NetTiers.Services;

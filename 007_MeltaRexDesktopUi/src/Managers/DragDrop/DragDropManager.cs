@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using MeltaRex.Domain.InvalidValue;
-using MeltaRex.Desktop.Ui.Managers.ToSourceTarget;
 
 namespace MeltaRex.Desktop.Ui.Managers.DragDrop
 {

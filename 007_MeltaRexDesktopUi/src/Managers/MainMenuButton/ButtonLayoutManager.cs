@@ -8,7 +8,6 @@ using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Entities;
 using System.Drawing;
 using System;
-using MeltaRex.Desktop.Ui.Tools;
 using MeltaRex.Desktop.Ui.Properties;
 
 namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton

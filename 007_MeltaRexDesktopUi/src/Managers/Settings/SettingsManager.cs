@@ -1,4 +1,3 @@
-using ZendaRex.Helper.Timing;
 using MeltaRex.Domain.DbConnections;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.DocNodes;

@@ -8,7 +8,6 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
     using Domain.PropValueState.PropValueState;
     using Domain.Relational;
     using ZendaRex.Helper.DateAndTime;
-    using ZendaRex.Helper.IO;
     using ZendaRex.Helper.List;
     using System;
     using System.Collections.Generic;

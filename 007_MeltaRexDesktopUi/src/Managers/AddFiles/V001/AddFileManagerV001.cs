@@ -22,9 +22,7 @@ using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocData.UseCases;
 using MeltaRex.Domain.DocNodes;
-using MeltaRex.Domain.DocNodes.Data;
 using MeltaRex.Domain.DocVersions;
-using MeltaRex.Domain.Docs.Data;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.EFormMasters.DataStructs;
@@ -32,17 +30,12 @@ using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Managers.Office;
 using MeltaRex.Domain.Managers.Office.OutlookStorage;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.Managers.Office.OutlookStorage.RTF;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using log4net;
 using MeltaRex.Domain.AddFile.Exceptions;
-using MeltaRex.Desktop.Ui.Managers.FileMetadata;
 using MeltaRex.Domain.ComFileIn;
-using MeltaRex.Domain.AddEmailInfo;
-using MeltaRex.Domain.LogStatements;
-using MeltaRex.Domain.PropValues.Data;
 using MeltaRex.Domain.SystemInfo;
 
 namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001

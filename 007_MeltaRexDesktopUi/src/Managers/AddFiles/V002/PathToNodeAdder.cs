@@ -1,8 +1,5 @@
-using MeltaRex.Desktop.Ui.Forms.FormMdi;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Subforms.SubFormAddFileFolder;
-using MeltaRex.Desktop.Ui.Utilities;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Desktop.Ui.Views.Status;
 using MeltaRex.Domain.ComFileIn.ComDocumentIn;

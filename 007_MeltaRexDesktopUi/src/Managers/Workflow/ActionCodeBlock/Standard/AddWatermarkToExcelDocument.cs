@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using ZendaRex.Helper.Conversion;
 using ZendaRex.Helper.Files;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.DocStyleTemplates;
 using MeltaRex.Domain.FilesAndFolders;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Managers.Excel;
-using MeltaRex.Domain.Security.Entities;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
@@ -21,7 +18,6 @@ using WorkflowActionOptionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionOp
 using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Resources.Properties;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Design;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 
