@@ -8,7 +8,6 @@ using ZendaRex.Helper.Desktop.Controls;
 using WeifenLuo.WinFormsUI.Docking;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
-using TorroRa.ProcessMonitor;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using MeltaRex.Desktop.Ui.Views;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
