@@ -1,7 +1,7 @@
 // Stand-in for Add-in Express's add-in module (AddinExpress.MSO.ADXAddinModule): the base class that an
 // Office host loads. Office can't run here, so the host's part is done by whoever creates the module:
 // ConnectToHost hands it the host application and raises AddinStartupComplete, BeginShutdown raises
-// AddinBeginShutdown, RaiseKeyDown raises OnKeyDown.
+// AddinBeginShutdown.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -96,14 +96,6 @@ namespace AddinExpress.MSO
         public void BeginShutdown()
         {
             AddinBeginShutdown?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// A key pressed in the host while the module handles shortcuts.
-        /// </summary>
-        public void RaiseKeyDown(int virtualKey)
-        {
-            if (HandleShortcuts) OnKeyDown?.Invoke(this, new ADXKeyDownEventArgs(virtualKey));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
-// Stand-in for Add-in Express's application-event components of Outlook, Word and Excel. The host
-// programs can't run here, so the Raise… methods are the host's part: they raise the events that the
-// application would.
+// Stand-in for Add-in Express's application-event components of Outlook, Word and Excel: the events
+// that the add-in handles. The host programs can't run here, so nothing raises them.
 using System;
 using System.ComponentModel;
 
@@ -46,30 +45,6 @@ namespace AddinExpress.MSO
         public event ADXOlNewMailEx_EventHandler NewMailEx;
 
         public event ADXOlExplorer_EventHandler ExplorerSelectionChange;
-
-        /// <summary>
-        /// An item is about to be sent; gives false when a handler cancelled the send.
-        /// </summary>
-        public bool RaiseItemSend(object item)
-        {
-            var e = new ADXOlItemSendEventArgs(item);
-            ItemSend?.Invoke(this, e);
-            return !e.Cancel;
-        }
-
-        /// <summary>
-        /// New items arrived in the inbox; entryIDCollection holds their entry ids, comma separated.
-        /// </summary>
-        public void RaiseNewMail(string entryIDCollection)
-        {
-            NewMail?.Invoke(this, EventArgs.Empty);
-            NewMailEx?.Invoke(this, entryIDCollection);
-        }
-
-        public void RaiseExplorerSelectionChange(object explorer)
-        {
-            ExplorerSelectionChange?.Invoke(this, explorer);
-        }
     }
 
     public class ADXWordAppEvents : Component
@@ -80,11 +55,6 @@ namespace AddinExpress.MSO
         }
 
         public event ADXHostWindow_EventHandler WindowActivate;
-
-        public void RaiseWindowActivate(object document, object window)
-        {
-            WindowActivate?.Invoke(this, document, window);
-        }
     }
 
     public class ADXExcelAppEvents : Component

@@ -1,8 +1,7 @@
 // Stand-in for Add-in Express's Outlook forms (AddinExpress.OL): forms that Outlook shows inside its
-// explorer for the folders they are set up for. ShowForms is the host's part when the explorer opens a
-// folder: each item set up for it gets its form, created from the class name in the add-in's assembly.
+// explorer for the folders they are set up for, kept as the designer sets them up. Outlook can't run
+// here, so no explorer shows them.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -66,8 +65,6 @@ namespace AddinExpress.OL
 
     public class ADXOlFormsManager : Component
     {
-        private ADXAddinModule _owner;
-
         public ADXOlFormsManager(IContainer container)
         {
             container.Add(this);
@@ -75,27 +72,11 @@ namespace AddinExpress.OL
 
         public Collection<ADXOlFormsCollectionItem> Items { get; } = new Collection<ADXOlFormsCollectionItem>();
 
+        /// <summary>
+        /// The module whose assembly holds the forms' classes; nothing shows the forms here.
+        /// </summary>
         public void SetOwner(ADXAddinModule owner)
         {
-            _owner = owner;
-        }
-
-        /// <summary>
-        /// Creates and shows the form of each item set up for the folder; the class names are looked
-        /// up in the owner's assembly.
-        /// </summary>
-        public List<ADXOlForm> ShowForms(string folderName)
-        {
-            var forms = new List<ADXOlForm>();
-            foreach (ADXOlFormsCollectionItem item in Items)
-            {
-                if (!string.Equals(item.FolderName, folderName, StringComparison.OrdinalIgnoreCase)) continue;
-                Type formType = _owner.GetType().Assembly.GetType(item.FormClassName, true);
-                var form = (ADXOlForm)Activator.CreateInstance(formType);
-                form.Show();
-                forms.Add(form);
-            }
-            return forms;
         }
     }
 }

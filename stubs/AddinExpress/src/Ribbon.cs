@@ -1,6 +1,5 @@
 // Stand-in for Add-in Express's ribbon components (tabs, groups, menus, buttons, check boxes). There is
-// no Office ribbon here: the components keep what the designer sets, and RaiseOnClick is the host's
-// part when the user clicks a button or check box.
+// no Office ribbon here: the components keep what the designer sets.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -102,7 +101,7 @@ namespace AddinExpress.MSO
     }
 
     /// <summary>
-    /// A ribbon control that can be clicked; a toggle keeps its pressed state between clicks.
+    /// A ribbon control that can be clicked: a button or a check box.
     /// </summary>
     public class ADXRibbonClickable : ADXRibbonComponent
     {
@@ -115,34 +114,6 @@ namespace AddinExpress.MSO
         public bool Pressed { get; set; }
 
         public event ADXRibbonOnAction_EventHandler OnClick;
-
-        protected virtual bool IsToggle
-        {
-            get { return true; }
-        }
-
-        /// <summary>
-        /// The host's part: the user clicked the control in the window given as context.
-        /// </summary>
-        public void RaiseOnClick(object context)
-        {
-            if (!Enabled) return;
-            if (IsToggle) Pressed = !Pressed;
-            OnClick?.Invoke(this, new RibbonControl(Id, context), Pressed);
-        }
-
-        private class RibbonControl : IRibbonControl
-        {
-            public RibbonControl(string id, object context)
-            {
-                Id = id;
-                Context = context;
-            }
-
-            public string Id { get; private set; }
-
-            public object Context { get; private set; }
-        }
     }
 
     public class ADXRibbonButton : ADXRibbonClickable
@@ -164,11 +135,6 @@ namespace AddinExpress.MSO
         public bool ToggleButton { get; set; }
 
         public bool Visible { get; set; } = true;
-
-        protected override bool IsToggle
-        {
-            get { return ToggleButton; }
-        }
     }
 
     public class ADXRibbonCheckBox : ADXRibbonClickable
