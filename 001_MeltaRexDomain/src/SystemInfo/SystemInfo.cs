@@ -10,6 +10,63 @@ using MeltaRex.Domain.DbConnections;
 
 namespace MeltaRex.Domain.SystemInfo
 {
+#if false // a repeat: EnumSystemInformationKey.cs is the copy built
+    /// <summary>
+    /// Setting keys are stored by name, so renaming a member breaks reading of rows already saved.
+    /// None marks a missing or unknown key.
+    /// </summary>
+    public enum EnumSystemInformationKey { None, SearchFilter, BrowseFilter, Default_Doc_Node_Name, Default_Save_File_Type, Default_Print_Location,
+        IndexWorkPlan,
+        PreviewFileTypes,
+        DocPreview_RenumberPageAfterPositionBy,
+        Default_Global_PDF_Print_Position,
+        DefaultDocumentPagesToPrintCount,
+        DefaultTabletPort,
+        LiveClient_XML_Filename,
+        SearchSuggestionsPropertyList,
+        Custom_System_Name,
+        Custom_System_Logo,
+        Custom_System_Logo_File_Name,
+        LiveClient_Custom_XML_Filename,
+        DefaultMaximumActiveSearchTreeGroups,
+        Default_Doc_MinHeight,
+        Default_Doc_ListView_RecordCount,
+        Doc_Detail_Displayname_Display_MethodID,
+        Doc_Preview_SearchMatches_ShowMode,
+        Doc_ListView_AutoArrange,
+        Doc_ListView_Grouping,
+        Doc_ListView_StackingItems,
+        Doc_ListView_CheckBoxes,
+        Doc_ListView_ShowInGroups,
+        Doc_ListView_View,
+        Doc_ListView_SortOrder,
+        Doc_ListView_CanMoveItems,
+        Doc_List_BreadCrumbs_FoderPath_ShowFullPath,
+        Doc_List_BreadCrumbs_Access,
+        Doc_List_ColumnWidth,
+        Doc_List_AccessRightsColumnHide,
+        Doc_Tree_AccessRightsColumnHide,
+        Doc_List_ConversionTypeColumnHide,
+        Doc_Tree_ConversionTypeColumnHide,
+        Doc_List_ProjectToolsMenuColumnHide,
+        Doc_Tree_ProjectToolsMenuColumnHide,
+        Doc_List_FolderPathColumnHide,
+        Doc_Tree_FolderPathColumnHide,
+        DocPreview_VisibleViewItems_PhysicalFileDate,
+        DocPreview_VisibleViewItems_FileSize,
+        DocPreview_VisibleViewItems_NoOfPages,
+        DocPropView_MinWidth,
+        DocPropView_MaxWidth,
+        RecentSearch_SaveMax,
+        SearchDefault_IgnorePunctuation,
+        SearchDefault_Linked_Document,
+        View_VisibleTabs_InformationTab,
+        View_VisibleTabs_PreviewTab,
+        View_VisibleTabs_AddResultsTab,
+        Doc_List_Show_Properties_NumberOfLines,
+    };
+#endif
+
     /// <summary>
     /// A single key/value system setting, with static helpers that pack lists into the value
     /// string.
