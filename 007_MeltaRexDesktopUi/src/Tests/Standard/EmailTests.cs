@@ -4,12 +4,6 @@ using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Domain.BulkEmail;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Ioc.StandardLibrary;
-using MeltaRex.Domain.Ioc.StandardLibrary.Interfaces.Singletons;
-using MeltaRex.Domain.Ioc.Standard.Keys;
-using MeltaRex.Domain.SharedEmailSqlServer;
-using MeltaRex.Domain.Utility.Email;
-using MeltaRex.Ioc.Standard;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard

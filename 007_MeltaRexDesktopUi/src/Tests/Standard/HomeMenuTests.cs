@@ -1,7 +1,5 @@
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Desktop.Ui.Views.Main;
-using MeltaRex.Desktop.ViewModels.Extensions;
-using MeltaRex.Desktop.ViewModels.MenuRibbon;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard

@@ -1,9 +1,6 @@
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Domain.IoErrorHandling.IoCloud;
-using MeltaRex.Domain.Utility.Cryptography;
-using MeltaRex.Ioc.Standard;
-using MeltaRex.Ioc.Standard.Cryptography.UseCasesImpl;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard

@@ -1,5 +1,4 @@
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Domain.IoErrorHandling.IoCloud.Entities;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard

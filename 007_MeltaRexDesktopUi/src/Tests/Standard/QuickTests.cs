@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZendaRex.Helper.Folder;
 using ZendaRex.Helper.List;
-using ZendaRex.Helper.Nunit;
-using ZendaRex.Helper.Sql.SqlEnums;
-using ZendaRex.Helper.Smo;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
@@ -19,7 +17,6 @@ using MeltaRex.Desktop.Ui.Tests.Standard.Setup;
 using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Domain;
-using MeltaRex.Domain.BLSettings.InfoGlasses;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.DocNodes;
@@ -42,7 +39,6 @@ using MeltaRex.Domain.Workflow;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.NetTiers.Services.Views;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard
 {

@@ -1,13 +1,11 @@
 using NUnit.Framework;
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Desktop.Ui.Tests.Standard.Base;
 using MeltaRex.Desktop.Ui.Tests.Standard.Doc;
 using System;
 using log4net;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Domain.LogInLogOut;
 using MeltaRex.Domain.Licensing;
 using ZendaRex.Helper.Extensions;
 using ZendaRex.Helper.List;
@@ -15,8 +13,6 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;
 using System.Collections.Generic;
-using MeltaRex.Desktop.Ui.Tests.Standard.Base.PropValue;
-using MeltaRex.Domain.RelationalValues;
 
 namespace MeltaRex.Desktop.Ui.Tests.StressTests
 {

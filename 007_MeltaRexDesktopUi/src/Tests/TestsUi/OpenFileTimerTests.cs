@@ -3,8 +3,6 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using System;
     using Base;
     using Context;
-    using Context.DesktopWorkspace;
-    using Docs.Entities;
     using Domain.Docs;
     using Domain.Managers;
     using Domain.OpenFile;
@@ -19,7 +17,6 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using MeltaRex.Desktop.Ui.Tests.Standard.FileCreator;
     using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
 
-    using IoC.NetTierData.Services;
 
     using NetTiers.Entities;
 

@@ -24,7 +24,6 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
     using MeltaRex.Desktop.Ui.Views.UserDefinedProps;
     using MeltaRex.Desktop.Ui.Views.WorkflowProps;
 
-    using IoC.NetTierData.Services;
 
     using NetTiers.Entities;
 

@@ -2,28 +2,18 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
 {
     using Desktop.Ui.Tests.Standard;
     using Domain.Managers;
-    using Test.Base;
     using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
     using MeltaRex.Domain.FolderPaths;
 
     using System.IO;
     using Context;
-    using Context.DesktopWorkspace;
-    using Context.PageController;
-    using Docs.Entities;
     using Domain;
     using Domain.Docs;
-    using Domain.Docs.Thumbnails;
     using Domain.FolderPaths;
-    using Domain.Indexing;
     using Domain.OpenFile;
-    using Domain.Ptf;
-    using Exceptions;
-    using OfficeTranslated;
     using Standard.Doc;
     using Standard.FileCreator;
     using Views.Search;
-    using Views.Search.QuickSearch;
 
     using ZendaRex.Helper;
     using NUnit.Framework;

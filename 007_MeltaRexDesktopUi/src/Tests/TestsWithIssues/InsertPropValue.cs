@@ -2,7 +2,6 @@ using NUnit.Framework;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropValues.Enums;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -8,8 +8,6 @@ using MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.ZenroMex;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO;
 using MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex;
-using MeltaRex.Domain.DataInterface.Services;
-using MeltaRex.Domain.Settings;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.ActionCodeBlock;
 using MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock;

@@ -1,16 +1,9 @@
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.DocumentDatePropertyHasExpired;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.DocumentsCheckedIn;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.DocumentsCreated;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.DocumentsModified;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.WindowsFolderChanged;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.WindowsFolderChanged.FileChanged;
-using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.WindowsFolderChangedType;
 using MeltaRex.Domain.Workflow;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock;
 using MeltaRex.NetTiers.Entities;
-using MeltaRex.Domain.Settings;
 using System.Collections.Generic;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.Engine

@@ -1,10 +1,6 @@
-using MeltaRex.Domain.DataInterface.Services;
-using MeltaRex.Domain.Workflow.ActionCodeBlock.Assorted;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.EntitySpaces;
 using MeltaRex.Domain.Workflow;
 using MeltaRex.Domain.Workflow.Engine;
-using MeltaRex.NetTiers.Common;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using System;
@@ -12,8 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Settings;
-using MeltaRex.Domain.Workflow.Options;
 using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.Engine

@@ -8,7 +8,6 @@ using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Views;
-using MeltaRex.Desktop.Ui.Views.MailDropDown;
 using MeltaRex.Domain.BulkEmail;
 using MeltaRex.Domain.Managers;
 using MeltaRex.NetTiers.Data;

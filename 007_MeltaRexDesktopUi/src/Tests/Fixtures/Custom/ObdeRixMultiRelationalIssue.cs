@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NUnit.Framework;
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Desktop.Ui.Enums;
 using MeltaRex.Domain;
 using MeltaRex.Domain.PropValues.Entities;
 using ZendaRex.Helper.List;
 using MeltaRex.Domain.Relational;
-using MeltaRex.Domain.Entities;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard.Doc;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NUnit.Framework;
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Desktop.Ui.Enums;
 using System.IO;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard.Doc;

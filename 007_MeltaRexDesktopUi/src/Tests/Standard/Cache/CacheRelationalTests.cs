@@ -1,20 +1,13 @@
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.DocumentVersion;
-using MeltaRex.Domain.ExceptionManagement.Clasifications;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.Root.Folders.EventArguments;
-using MeltaRex.Domain.Root.Folders.Explorer;
-using MeltaRex.Domain.Search.SearchSuggestions;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SearchCriteria.Entities;
 using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.Workflow;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.NetTiers.Services.Relationship.Chaining;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache

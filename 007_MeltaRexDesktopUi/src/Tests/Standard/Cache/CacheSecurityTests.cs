@@ -1,4 +1,3 @@
-using MeltaRex.Domain.SecurityAccess.ModuleAccess.Entities;
 using NUnit.Framework;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache

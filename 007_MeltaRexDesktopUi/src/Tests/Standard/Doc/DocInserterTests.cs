@@ -1,6 +1,5 @@
 using System.IO;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Doc;
 using MeltaRex.Desktop.Ui.Tests.Standard.FileCreator;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Domain.Context;

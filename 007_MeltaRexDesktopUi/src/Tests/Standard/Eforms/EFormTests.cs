@@ -4,7 +4,6 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.IoErrorHandling.IoCloud;
-using MeltaRex.Domain.GeneralSettings;
 
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.Eforms

@@ -1,5 +1,4 @@
 using ZendaRex.Helper.Guids;
-using MeltaRex.Domain.Service;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Resources;
 

@@ -1,7 +1,6 @@
 using System.IO;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Service;
 using MeltaRex.Desktop.Ui.Context;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.FileCreator

@@ -1,6 +1,5 @@
 using System.IO;
 using ZendaRex.Helper.Guids;
-using MeltaRex.Domain.Service;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Resources;
 

@@ -1,6 +1,5 @@
 using MeltaRex.Domain.EFormMasters;
 using MeltaRex.Domain.EFormMasters.DataStructs;
-using MeltaRex.Domain.Service;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Resources;
 

@@ -1,6 +1,5 @@
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Service;
 using MeltaRex.Desktop.Ui.Context;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.FileCreator

@@ -3,7 +3,6 @@ using NUnit.Framework;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.PropTypes.PropTypeCollection;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base.InfiniteSuggestions;

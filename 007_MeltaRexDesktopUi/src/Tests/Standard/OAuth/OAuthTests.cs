@@ -1,6 +1,5 @@
 using System;
 using MeltaRex.Domain.IoErrorHandling.IoCloud;
-using MeltaRex.Domain.OAuth;
 using MeltaRex.Desktop.Ui.Context;
 using NUnit.Framework;
 

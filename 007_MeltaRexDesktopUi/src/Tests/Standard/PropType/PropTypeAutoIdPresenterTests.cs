@@ -1,7 +1,5 @@
-using MeltaRex.Desktop.Ui.Forms.Views.DataGlue;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Domain;
-using MeltaRex.Domain.DataGlue.Classification.Enums;
 using MeltaRex.Domain.Managers;
 using NUnit.Framework;
 

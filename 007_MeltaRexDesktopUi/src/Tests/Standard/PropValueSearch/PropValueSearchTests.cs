@@ -5,7 +5,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
     using System.Collections.Generic;
 
     using ZendaRex.Helper.List;
-    using ZendaRex.Helper.Sql.SqlEnums;
+    using static ZendaRex.Helper.Sql.SqlEnums;
 
     using MeltaRex.Domain.Managers;
     using MeltaRex.Domain.PagedPropValueGroup;

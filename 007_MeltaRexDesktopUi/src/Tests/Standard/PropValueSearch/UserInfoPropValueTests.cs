@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZendaRex.Helper.List;
-using ZendaRex.Helper.Sql.SqlEnums;
+using static ZendaRex.Helper.Sql.SqlEnums;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PagedPropValueGroup;
 using MeltaRex.Domain.PropTypes;

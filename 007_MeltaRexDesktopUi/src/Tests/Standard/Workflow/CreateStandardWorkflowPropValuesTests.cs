@@ -6,9 +6,6 @@ using MeltaRex.Domain.UserGroup.Entities;
 using NUnit.Framework;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Domain.Workflow.Managers;
-using MeltaRex.Domain.Workflow.Entities;
-using MeltaRex.Domain.Workflow.DbServices;
 using MeltaRex.Desktop.Ui.Tests.Standard.DocSearch;
 using MeltaRex.Domain.Managers;
 

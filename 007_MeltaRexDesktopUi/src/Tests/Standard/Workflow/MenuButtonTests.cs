@@ -9,7 +9,6 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Tests;
 using MeltaRex.Domain.Workflow;
 using NUnit.Framework;
-using ZendaRex.Helper.Lookups;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.Desktop.Ui.Context;

@@ -1,26 +1,14 @@
-using MeltaRex.Desktop.Ui.MainForms.ValueViews.UsersAndGroups;
-using MeltaRex.Desktop.Ui.MainForms.ValueViews.Document;
 using NUnit.Framework;
 using MeltaRex.Domain.PropValueState;
-using MeltaRex.Domain.Exceptions.History;
-using MeltaRex.Domain.History;
-using MeltaRex.Domain.Misc;
 using MeltaRex.Domain.PropValues.Entities;
 using ZendaRex.Helper.Extensions;
 using ZendaRex.Helper.List;
-using MeltaRex.Desktop.Ui.Tests.CompareData.Base;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Desktop.Ui.Tests.Standard.Doc;
-using MeltaRex.Domain.IDataServices;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Relational;
-using MeltaRex.Domain.Relational.Entities;
-using MeltaRex.Domain.Relational.Enum;
-using MeltaRex.Domain.RelationalValues;
 using MeltaRex.Domain.Security;
 using MeltaRex.Domain.UserInfo;
-using MeltaRex.Desktop.Ui.Interface.Tables;
-using MeltaRex.Desktop.Ui.Forms.Base;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
@@ -29,7 +17,6 @@ using log4net;
 
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MeltaRex.Desktop.Ui.Forms;
 
 namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
 {

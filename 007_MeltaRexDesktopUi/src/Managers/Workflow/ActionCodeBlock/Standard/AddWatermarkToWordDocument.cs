@@ -14,7 +14,6 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using Microsoft.Office.Interop.Word;
-using Task = MeltaRex.Domain.Workflow.Engine.Task;
 using WorkflowActionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionEnumList;
 using WorkflowActionOptionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList;
 using MeltaRex.Desktop.Ui.Context;

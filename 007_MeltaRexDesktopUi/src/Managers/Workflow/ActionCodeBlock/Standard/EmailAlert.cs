@@ -8,7 +8,6 @@ using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.ButtonClickTriggers;

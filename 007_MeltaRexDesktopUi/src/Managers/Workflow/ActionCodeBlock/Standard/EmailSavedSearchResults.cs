@@ -4,23 +4,17 @@ using ZendaRex.Helper;
 using ZendaRex.Helper.Conversion;
 using MeltaRex.Domain.BulkEmail;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.DocStyleTemplates;
 using MeltaRex.Domain.FilesAndFolders;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Security.Entities;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.NetTiers.Services;
-using Task = MeltaRex.Domain.Workflow.Engine.Task;
 using WorkflowActionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionEnumList;
 using WorkflowActionOptionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Design;
-using MeltaRex.Desktop.Ui.Managers.ProcessingDocuments;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers;
-using MeltaRex.Desktop.Ui.UserProfileSettings;
 using Document = MeltaRex.Domain.Docs.Entities.Doc;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard

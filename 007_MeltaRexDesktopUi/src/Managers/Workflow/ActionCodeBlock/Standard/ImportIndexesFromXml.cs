@@ -6,7 +6,6 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     using MeltaRex.Desktop.Ui.Context;
     using MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock;
     using MeltaRex.Domain.ComFileIn;
-    using MeltaRex.Domain.DocList.Entities;
     using MeltaRex.Domain.Docs.Entities;
     using MeltaRex.Domain.Managers;
     using MeltaRex.Domain.Workflow.Engine;

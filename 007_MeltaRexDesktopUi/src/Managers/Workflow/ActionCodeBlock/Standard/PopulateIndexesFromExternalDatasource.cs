@@ -19,7 +19,6 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     using MeltaRex.Domain.Managers;
     using MeltaRex.Domain.Managers.DataSource;
     using MeltaRex.Domain.Managers.DataSource.Exceptions;
-    using MeltaRex.Domain.Managers.FileIn;
     using MeltaRex.Domain.Office;
     using MeltaRex.Domain.PropValues.Entities;
     using MeltaRex.Domain.Workflow.Engine;

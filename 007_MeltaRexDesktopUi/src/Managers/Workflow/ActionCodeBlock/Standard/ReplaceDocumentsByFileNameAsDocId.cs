@@ -1,6 +1,5 @@
 using System;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Globals;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;

@@ -6,7 +6,6 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
-using MeltaRex.Domain.Logging;
 using System.Reflection;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Desktop.Ui.Context;

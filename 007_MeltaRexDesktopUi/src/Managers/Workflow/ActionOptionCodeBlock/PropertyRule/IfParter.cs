@@ -1,10 +1,4 @@
-using MeltaRex.Domain.Folders.Entities;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.PropValues.Services;
-using MeltaRex.Domain.PropValues.Services.Clients;
-using MeltaRex.Helpers;
-using MeltaRex.NetTiers.Services.TypedServices.Services.Interfaces;
-using MeltaRex.NetTiers.Services.TypedServices.Services.Services;
 using System;
 using System.Collections.Generic;
 

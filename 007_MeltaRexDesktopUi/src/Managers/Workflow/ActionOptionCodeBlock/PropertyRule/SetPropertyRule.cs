@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule.SetRule;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.PropRights.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Workflow.Engine;

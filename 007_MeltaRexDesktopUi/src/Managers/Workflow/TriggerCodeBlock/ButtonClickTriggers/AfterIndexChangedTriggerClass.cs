@@ -7,7 +7,6 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.Configuration;
 using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock;
 using MeltaRex.Desktop.Ui.Context;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.Query;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 
@@ -11,7 +10,6 @@ using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues;
-using MeltaRex.Domain.Configuration;
 using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock;
 
 using MeltaRex.Desktop.Ui.Context;

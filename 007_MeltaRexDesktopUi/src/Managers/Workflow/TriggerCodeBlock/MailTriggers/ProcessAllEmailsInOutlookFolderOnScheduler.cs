@@ -9,7 +9,6 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.Workflow.TriggerOptionCodeBlock;
 
-using MeltaRex.Domain.Configuration;
 
 using System.Reflection;
 using MeltaRex.Desktop.Ui.Context;

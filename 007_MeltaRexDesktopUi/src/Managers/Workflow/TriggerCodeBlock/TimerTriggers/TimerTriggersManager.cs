@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlTypes;
 
 using MeltaRex.NetTiers.Data;
-using MeltaRex.NetTiers.Data.Query;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 

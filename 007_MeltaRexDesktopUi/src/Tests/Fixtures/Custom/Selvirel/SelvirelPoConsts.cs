@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Domain.Entities;
 
 namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.Selvirel
 {

@@ -1,28 +1,21 @@
 using FastMember;
 using ZendaRex.Helper.List;
 using MeltaRex.Desktop.Ui.Tests.Standard;
-using MeltaRex.Desktop.Ui.Tests.Standard.IntegrationTests;
 using MeltaRex.Desktop.Ui.Tests.Standard.Setup;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Docs.UseCases;
-using MeltaRex.Domain.ImportExcel;
-using MeltaRex.Domain.IRequestResponse;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropTypes.Entities;
 using MeltaRex.Domain.PropTypes.UseCases;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValues.Utility;
-using MeltaRex.Domain.Utility.PropValues.Entities;
 using MeltaRex.Domain.Workflow;
 using MeltaRex.Domain.Workflow.ActionCodeBlock;
 using MeltaRex.Domain.Workflow.Engine;
-using MeltaRex.Domain.Workflow.RequestResponses;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
-using Microsoft.VisualBasic.FileIO;
 using Newtonsoft.Json;
 using NUnit.Framework;
-using PropValue = MeltaRex.Domain.Docs.Entities.PropValue;
+using PropValue = MeltaRex.Domain.PropValues.Entities.PropValue;
 
 namespace MeltaRex.Desktop.Ui.Tests.Setup.Custom.Advantage
 {

@@ -1,14 +1,10 @@
-using MeltaRex.Desktop.Ui.Tests.Standard.SD;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Desktop.Ui.Views.SmartDocs;
 using NUnit.Framework;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.SdPropRelations;
-using MeltaRex.Domain.SdPropRelations.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
-using MeltaRex.Desktop.Ui.Tests.Standard.SD.Helper;
 
 namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.UiPropsTestings
 {

@@ -16,11 +16,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
     using Domain.Workflow;
     using Domain.Workflow.Engine;
     using Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
-    using ZendaRex.Helper.File;
     using ZendaRex.Helper.Folder;
     using NetTiers.Entities;
     using Context;
-    using Forms;
     using Managers.FormManagement;
     using Views.AddDoc;
 

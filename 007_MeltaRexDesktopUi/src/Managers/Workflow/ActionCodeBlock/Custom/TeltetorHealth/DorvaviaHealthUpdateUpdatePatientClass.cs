@@ -19,7 +19,6 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
     using ZendaRex.Helper.Folder;
     using NetTiers.Entities;
     using Context;
-    using Forms;
     using Managers.AddFiles;
     using Managers.FormManagement;
 

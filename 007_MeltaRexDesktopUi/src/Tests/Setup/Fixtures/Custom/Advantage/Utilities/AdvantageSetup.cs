@@ -1,10 +1,8 @@
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.PropTypes.Entities;
 using MeltaRex.Domain.PropTypes.UseCases;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.PropValues.UseCases;
 using MeltaRex.Domain.PropValues.Utility;
 using MeltaRex.Domain.Workflow.UseCases;
 using MeltaRex.NetTiers.Entities;
