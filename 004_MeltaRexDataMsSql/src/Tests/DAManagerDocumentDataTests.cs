@@ -11,7 +11,7 @@ using NUnit.Framework;
 namespace MeltaRex.Data.MsSql.Tests
 {
     /// <summary>
-    /// Document contents through the data layer as the program loads it, against a new database
+    /// Document contents and folders through the data layer as the program loads them, against a new database
     /// made by the program's create scripts on the SQL Server stand-in that
     /// stubs/SqlServer/SqlServer.conf describes; ignored when the stand-in does not answer.
     /// </summary>
@@ -127,6 +127,14 @@ namespace MeltaRex.Data.MsSql.Tests
             Assert.AreEqual(5, _manager.Insert_Document_Preview_FromStream(documentId, preview, 2));
 
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5 }, _manager.Read_Preview_Data_ByID_ToStream(documentId, 2).ToArray());
+        }
+
+        [Test]
+        public void TopFolders_AreFound_AsTheFolderTreeAsksForThem()
+        {
+            // BLDocumentManager.Select_Root_Folder_List: office (user 1), tree 1, the invalid id as parent, the View bit.
+            var folders = _manager.Select_Folder_List(1, 1, -10000, 1, false).ConvertAll(n => n.Node_Display_Name);
+            CollectionAssert.AreEqual(new[] { "Public Documents", "User Documents", "Group Documents" }, folders);
         }
 
         [Test]

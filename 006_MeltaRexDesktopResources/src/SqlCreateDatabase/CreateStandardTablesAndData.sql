@@ -1054,15 +1054,17 @@ GO
 -- The folder tree: tree 1 "Folder Structure". Its top folders are Root User Documents (the users'
 -- folders), Root Group Documents (the groups') and Root Public Documents; below them the office
 -- user's folders and each group's folders, made as BLUserManager makes them for a new user or
--- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId).
+-- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId). A top
+-- folder's parent is -10000, the program's invalid id (InvalidValueConsts), as DocNode makes it and
+-- Select_Root_Folder_List asks for it.
 INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (N'Folder Structure', N'Folder Structure')
 DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int
 SELECT @OfficeID = [User_ID] FROM [Operation].[User_Info] WHERE [User_Login_Name] = N'office'
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root User Documents', N'User Documents', 1, NULL, 1, 2, @OfficeID, 1, 1)
+VALUES (N'Root User Documents', N'User Documents', 1, -10000, 1, 2, @OfficeID, 1, 1)
 SET @UserRoot = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root Group Documents', N'Group Documents', 1, NULL, 1, 3, @OfficeID, 1, 1)
+VALUES (N'Root Group Documents', N'Group Documents', 1, -10000, 1, 3, @OfficeID, 1, 1)
 SET @GroupRoot = SCOPE_IDENTITY()
 -- Folders of the office user, under Root User Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
@@ -1083,7 +1085,7 @@ JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_Syst
 CROSS JOIN (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Queue', 2 UNION ALL SELECT N'Recycler', 3) v
 ORDER BY g.[Group_ID], v.[Ordering]
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
+VALUES (N'Root Public Documents', N'Public Documents', 1, -10000, 1, 1, @OfficeID, 1, 1)
 INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data])
 SELECT [Node_ID], CASE WHEN [Node_Display_Name] = N'Index Queue' THEN 'Folder-IndexQueue' ELSE 'Folder-Recycler' END, NULL
 FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_Name] IN (N'Index Queue', N'Recycler')
@@ -1096,7 +1098,7 @@ SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_N
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] IS NULL
+SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
@@ -1417,7 +1419,7 @@ AS
     DELETE FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID
     DELETE FROM [Operation].[Document_Group_Tree] WHERE [Tree_ID] = @TreeID
 GO
--- The folders of a tree under @ParentNodeID (the top folders when it is null) that the user may
+-- The folders of a tree under @ParentNodeID (the top folders when it is -10000) that the user may
 -- reach with @CheckBit, with their icons and whether they have child folders.
 CREATE PROCEDURE [DataAccess].[IO_Select_Folder_List] @CheckBit int, @UserID smallint, @TreeID tinyint, @ParentNodeID int
 AS
@@ -1428,7 +1430,7 @@ AS
     FROM [Operation].[Document_Group_Node] n
     LEFT JOIN [Operation].[Document_Group_Node_Icon] i ON i.[Node_ID] = n.[Node_ID]
     WHERE n.[Tree_ID] = @TreeID
-      AND ((@ParentNodeID IS NULL AND n.[Parent_Node_ID] IS NULL) OR n.[Parent_Node_ID] = @ParentNodeID)
+      AND n.[Parent_Node_ID] = @ParentNodeID
       AND n.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
     ORDER BY n.[Node_Order], n.[Node_Display_Name]
 GO
