@@ -12,7 +12,6 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.NetTiers.Services;
-using Task = MeltaRex.Domain.Workflow.Engine.Task;
 using WorkflowActionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionEnumList;
 using WorkflowActionOptionEnumList = MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList;
 using MeltaRex.Desktop.Resources;

@@ -15,7 +15,7 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock;
 using Newtonsoft.Json;
 using NUnit.Framework;
-using PropValue = MeltaRex.Domain.Docs.Entities.PropValue;
+using PropValue = MeltaRex.Domain.PropValues.Entities.PropValue;
 
 namespace MeltaRex.Desktop.Ui.Tests.Setup.Custom.Advantage
 {

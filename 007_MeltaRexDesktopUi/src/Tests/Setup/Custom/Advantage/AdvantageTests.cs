@@ -21,7 +21,7 @@ using ZendaRex.Helper.List;
 using MeltaRex.Desktop.Ui.Tests.Standard.Setup;
 using Newtonsoft.Json;
 using NUnit.Framework;
-using PropValue = MeltaRex.Domain.Docs.Entities.PropValue;
+using PropValue = MeltaRex.Domain.PropValues.Entities.PropValue;
 
 namespace MeltaRex.Desktop.Ui.Tests.Setup.Custom.Advantage
 {
