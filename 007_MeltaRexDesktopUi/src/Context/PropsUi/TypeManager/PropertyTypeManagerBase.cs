@@ -28,6 +28,7 @@ using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropValueState;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.NetTiers.Entities;
+using PropertyGridEx;
 
 namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 {

@@ -57,13 +57,13 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager {
                 foreach (Doc doc in docs) {
                     // One document without write access makes the whole panel read-only.
                     if (DesktopContextBase.CurrentSession.IsSecurityEnabled)
-                        if (_blSecurityManager.User_Has_Access_To_Document(DesktopContextBase.CurrentSession.Current_User_ID, doc.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Write_Access) == false)
+                        if (_blSecurityManager.User_Has_Access_To_Document(DesktopContextBase.CurrentSession.Current_User_ID, doc.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Edit) == false)
                             isDocReadOnly = true;
                     if (reuseIndexes == false) {
                         var _blDocManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
                         // Reloads indexes from the database unless the caller passes indexes to
                         // reuse on the documents.
-                        doc.PropValueAndTypes = _blDocManager.Select_Document_Property_Value_And_Type_List_ByDocumentID(doc.Document_ID, PropType.Static_Type_Enum.Both);
+                        doc.PropValueAndTypes = _blDocManager.Select_Document_Property_Value_And_Type_List_ByDocumentID(doc.Document_ID, PropType.Static_Type_Enum.ALL);
                     }
 
                     // A document with no indexes aborts filling the panel rather than showing an

@@ -71,7 +71,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 
                     if (DesktopContextBase.CurrentSession.IsSecurityEnabled
                         &&
-                        !bLSecurityManager.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, item.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Write)
+                        !bLSecurityManager.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, item.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Edit)
                         )
                         hasNoAccess = true;
 
