@@ -862,7 +862,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         {
             if (!File.Exists(xmlPath)) return;
 
-            DataSet ds = Utility.GetDataSetFromXmlFile(xmlPath);
+            DataSet ds = ZendaRex.Helper.Xml.Utility.GetDataSetFromXmlFile(xmlPath);
 
             foreach (DataRow row in ds.Tables[0].Rows)
             {
@@ -890,7 +890,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 xml = xml.Replace("\"", "&quot;");
                 File.WriteAllText(xmlPath, xml);
 
-                DataSet ds = Utility.GetDataSetFromXmlFile(xmlPath);
+                DataSet ds = ZendaRex.Helper.Xml.Utility.GetDataSetFromXmlFile(xmlPath);
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
