@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ZendaRex.Helper.List;
-using MeltaRex.Desktop.Resources.ResourceManagement;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Views.Preview;
 using MeltaRex.Domain;

@@ -53,6 +53,7 @@ using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.UserInfo;
 using MeltaRex.NetTiers.Entities;
+using UserInfo = MeltaRex.Domain.UserInfo.UserInfo;
 using MeltaRex.Desktop.Ui.Managers.Workflow;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Management;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Management.WorkflowTemplates;

@@ -37,7 +37,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
             BLSystemInformationManager _SystemInformationManager = new BLSystemInformationManager(new DbConnOnlyAdminSessionWithNoCache(tempConn));
             // When no group name is stored in the database, the group name from local settings is
             // used instead.
-            string requiredGroupName = _SystemInformationManager.Read_System_Information_ByKey_FromDb(SystemInfo.EnumSystemInformationKey.ActiveDirectoryLogonGroupName, Settings.SettingsManager.DefaultActiveDirectoryLogonGroupName);
+            string requiredGroupName = _SystemInformationManager.Read_System_Information_ByKey_FromDb(Domain.SystemInfo.EnumSystemInformationKey.ActiveDirectoryLogonGroupName, Managers.Settings.SettingsManager.DefaultActiveDirectoryLogonGroupName);
 
             if (!dl.IsCurrentUserInActiveDirectoryGroup(requiredGroupName))
             {
