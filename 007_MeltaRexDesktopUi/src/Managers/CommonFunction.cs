@@ -69,8 +69,6 @@ namespace MeltaRex.Desktop.Ui.Managers
     using MeltaRex.NetTiers.Entities;
     using MeltaRex.NetTiers.Services;
 
-    using MeltaRexWs.v11;
-    using MeltaRexWs.v11.DataTransferObject;
 
     using Microsoft.Win32;
 
