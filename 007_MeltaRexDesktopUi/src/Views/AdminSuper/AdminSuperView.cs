@@ -307,7 +307,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             short searchId = short.Parse(formSelectTemplate.GetGeneratedValue());
             SearchService ss = new SearchService();
 
-            Search search = ss.GetSearchBySearchId(searchId);
+            MeltaRex.NetTiers.Entities.Search search = ss.GetSearchBySearchId(searchId);
             // The search XML is copied into the session as well as stored, so the current session
             // uses it without reloading.
             DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml = search.SearchDataXmlText;
@@ -332,7 +332,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             short searchId = short.Parse(formSelectTemplate.GetGeneratedValue());
             SearchService ss = new SearchService();
 
-            Search search = ss.GetSearchBySearchId(searchId);
+            MeltaRex.NetTiers.Entities.Search search = ss.GetSearchBySearchId(searchId);
             DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml = search.SearchDataXmlText;
             BLSystemInformationManager blSysManager = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
             blSysManager.Save_System_Information(EnumSystemInformationKey.IndexViewFilterOffSavedSearchXml, search.SearchDataXmlText);

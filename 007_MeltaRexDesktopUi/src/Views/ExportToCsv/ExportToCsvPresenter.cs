@@ -119,22 +119,22 @@ namespace MeltaRex.Desktop.Ui.Views.ExportToCsv
                             // "A" and "B" this gives "A | B | " before trimming.
                             switch (props[0].Property_Type_Data_Type)
                             {
-                                case PropType.PropertyDataTypeEnum.BigInt:
+                                case PropType.PropertyDataTypeEnum.BIGINT:
                                     export[ch.Text] = props[0].Value_BigInt;
                                     break;
-                                case PropType.PropertyDataTypeEnum.Boolean:
+                                case PropType.PropertyDataTypeEnum.BIT:
                                     export[ch.Text] = props[0].Value_Bit;
                                     break;
-                                case PropType.PropertyDataTypeEnum.DateTime:
+                                case PropType.PropertyDataTypeEnum.DATETIME:
                                     export[ch.Text] = props[0].Value_DateTime;
                                     break;
-                                case PropType.PropertyDataTypeEnum.Decimal:
+                                case PropType.PropertyDataTypeEnum.DECIMAL:
                                     export[ch.Text] = props[0].Value_Decimal;
                                     break;
-                                case PropType.PropertyDataTypeEnum.Double:
+                                case PropType.PropertyDataTypeEnum.FLOAT:
                                     export[ch.Text] = props[0].Value_Double;
                                     break;
-                                case PropType.PropertyDataTypeEnum.Integer:
+                                case PropType.PropertyDataTypeEnum.INT:
                                     export[ch.Text] = props[0].Value_Int;
                                     break;
                                 default:

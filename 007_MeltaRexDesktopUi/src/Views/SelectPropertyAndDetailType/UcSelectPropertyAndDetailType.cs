@@ -5,7 +5,7 @@ using MeltaRex.Desktop.Ui.Views.SelectPropertyType;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.Desktop.Ui.Context;
 using System.Windows.Forms;
@@ -140,7 +140,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyAndDetailType
             BLDocumentManager mngr = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
             List<PropType> list =
-                mngr.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.Read,
+                mngr.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View,
                                               PropType.Static_Type_Enum.Property, null, null,
                                               PropType.EnumPropertyCategory.MetaData_And_Document_Property, true, typeId);
             // Index 0 holds a blank PropType, so the user can choose no detail.
@@ -168,7 +168,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyAndDetailType
         {
             PropType selectedType = GetSelectedType();
             // No selection counts as not a date.
-            if (selectedType != null && selectedType.Type_Data_Type == PropType.PropertyDataTypeEnum.Date)
+            if (selectedType != null && selectedType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 return true;
 
             return false;

@@ -133,7 +133,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
             // Only standard types that the current session can read are offered.
             var types = mgr.SelectPropTypesFromCache
                 (
-                      SecurityAccess.EnumBitAccessMaskPropertyType.Read,
+                      SecurityAccess.EnumBitAccessMaskPropertyType.View,
                       PropType.Static_Type_Enum.Standard
                       , null
                       , null
@@ -165,7 +165,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
         {
             // Style types are detail types that cmbType does not list, so their parent type is
             // selected instead; ParentTypeIdForDetailTypes must then have a value.
-            if (type.Type_Category == PropType.EnumPropertyCategory.Style)
+            if (type.Type_Category == PropType.EnumPropertyCategory.SubProperty)
                 type = GetTypeByTypeId(type.ParentTypeIdForDetailTypes.Value);
 
             // Items are matched by Type_ID because the given type may be a different instance from
@@ -181,7 +181,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
 
         internal void SelectCmbCategoryByType(PropType type)
         {
-            if (type.Type_Category == PropType.EnumPropertyCategory.Style)
+            if (type.Type_Category == PropType.EnumPropertyCategory.SubProperty)
                 type = GetTypeByTypeId(type.ParentTypeIdForDetailTypes.Value);
 
             foreach (KeyValuePair<byte, string> item in cmbCategory.Items)
@@ -222,7 +222,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
         {
             var type = GetSelectedType();
 
-            if (type != null && type.Type_Data_Type == PropType.PropertyDataTypeEnum.Date)
+            if (type != null && type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 return true;
 
             return false;

@@ -611,12 +611,12 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
                 dataGridUserList.Columns.Clear();
                 DataGridViewImageColumn imageColumn;
                 imageColumn = new DataGridViewImageColumn();
-                imageColumn.Image = Resources.GroupSmall;
+                imageColumn.Image = Properties.Resources.GroupSmall;
                 dataGridUserList.Columns.Add(imageColumn);
                 dataGridUserList.Columns.Add("Group Display Name", "Group Display Name");
                 dataGridUserList.Columns.Add("Group Id", "Group Id");
                 dataGridUserList.Columns.Add("Unique Name", "Unique Name");
-                var list = blUser.Select_User_Group_List(UserGroup.IsActive_Enum.NA);
+                var list = blUser.Select_User_Group_List(UserGroup.IsActive_Enum.NON_ACTIVE);
                 if (list == null)
                     return;
                 list.Sort((x, y) => x.Group_Display_Name.CompareTo(y.Group_Display_Name)); 
@@ -637,7 +637,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
                 dataGridUserList.Columns.Clear();
                 DataGridViewImageColumn imageColumn;
                 imageColumn = new DataGridViewImageColumn();
-                imageColumn.Image = Resources.UserSmall;
+                imageColumn.Image = Properties.Resources.UserSmall;
                 dataGridUserList.Columns.Add(imageColumn);
 
                 DataGridViewCheckBoxColumn chkbx = new DataGridViewCheckBoxColumn();
@@ -678,13 +678,13 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
                 cmd2.UseColumnTextForButtonValue = true;
                 dataGridUserList.Columns.Add(cmd2);
 
-                // -1 asks for users with IsActive_Enum.NA, EVERYONE asks for active users only,
+                // -1 asks for users with IsActive_Enum.NON_ACTIVE, EVERYONE asks for active users only,
                 // and any other ID asks for active members of that group.
                 var userInfoList = _selectedGroup.Group_ID == -1
-                    ? blUser.Select_User_Info_List(UserInfo.IsActive_Enum.NA)
+                    ? blUser.Select_User_Info_List(UserInfo.IsActive_Enum.NON_ACTIVE)
                     : _selectedGroup.Group_ID == EVERYONE
-                        ? blUser.Select_User_Info_List(UserInfo.IsActive_Enum.YES)
-                        : blUser.Select_User_Info_List_ByGroupID((int)_selectedGroup.Group_ID, UserInfo.IsActive_Enum.YES);
+                        ? blUser.Select_User_Info_List(UserInfo.IsActive_Enum.ACTIVE)
+                        : blUser.Select_User_Info_List_ByGroupID((int)_selectedGroup.Group_ID, UserInfo.IsActive_Enum.ACTIVE);
 
                 if (userInfoList == null)
                     return;
@@ -787,7 +787,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
             toolStripUserGroupList.ImageList = SettingsManager.Current_Theme_ImageList;
 
             var groupList = new List<UserGroup>();
-            groupList.AddRange(blUser.Select_User_Group_List(UserGroup.IsActive_Enum.YES));
+            groupList.AddRange(blUser.Select_User_Group_List(UserGroup.IsActive_Enum.ACTIVE));
 
             groupList.Sort((x, y) => x.Group_Display_Name.CompareTo(y.Group_Display_Name));
 
@@ -798,7 +798,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
             // Refresh_User_List and btn_MouseDown, so the three must stay distinct.
             everyone.Group_ID = EVERYONE;
             var btn1 = new ToolStripButton(everyone.Group_Display_Name);
-            btn1.Image = Resources.GroupSmall;
+            btn1.Image = Properties.Resources.GroupSmall;
             btn1.TextImageRelation = TextImageRelation.ImageBeforeText;
             btn1.ImageAlign = ContentAlignment.MiddleLeft;
             btn1.TextAlign = ContentAlignment.MiddleLeft;
@@ -811,7 +811,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
             foreach (UserGroup group in groupList)
             {
                 var btn = new ToolStripButton(group.Group_Display_Name);
-                btn.Image = Resources.GroupSmall;
+                btn.Image = Properties.Resources.GroupSmall;
                 btn.TextImageRelation = TextImageRelation.ImageBeforeText;
                 btn.ImageAlign = ContentAlignment.MiddleLeft;
                 btn.TextAlign = ContentAlignment.MiddleLeft;
@@ -827,7 +827,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
             deactivatedUsers.Group_System_Name = "Deactivated users";
             deactivatedUsers.Group_ID = (short) Deactivated_Type_Enum.USERS;
             var btn2 = new ToolStripButton(deactivatedUsers.Group_Display_Name);
-            btn2.Image = Resources.GroupSmall;
+            btn2.Image = Properties.Resources.GroupSmall;
             btn2.TextImageRelation = TextImageRelation.ImageBeforeText;
             btn2.ImageAlign = ContentAlignment.MiddleLeft;
             btn2.TextAlign = ContentAlignment.MiddleLeft;
@@ -841,7 +841,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
             deactivatedGroups.Group_System_Name = "Deactivated groups";
             deactivatedGroups.Group_ID = (short)Deactivated_Type_Enum.GROUPS;
             var btn3 = new ToolStripButton(deactivatedGroups.Group_Display_Name);
-            btn3.Image = Resources.GroupSmall;
+            btn3.Image = Properties.Resources.GroupSmall;
             btn3.TextImageRelation = TextImageRelation.ImageBeforeText;
             btn3.ImageAlign = ContentAlignment.MiddleLeft;
             btn3.TextAlign = ContentAlignment.MiddleLeft;
