@@ -15,10 +15,8 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
-using MeltaRex.Desktop.Ui.Managers.Report;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Engine;
-using MeltaRex.Desktop.Ui.Managers.Workflow.FormRules;
 using MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers;
 using MeltaRex.Desktop.Ui.Views;
@@ -45,7 +43,6 @@ using MeltaRex.Domain.IoErrorHandling.IoCloud;
 using MeltaRex.Domain.OpenFile;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.Sequence;
-using ZendaRex.Helper.Extensions.ComponentModel;
 using ZendaRex.Helper.Folder;
 using MeltaRex.Desktop.Ui.Views.SmartFolders;
 using MeltaRex.Desktop.Ui.Views.SmartDocs;
@@ -54,7 +51,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ComponentModel;
 using System.Security.Permissions;
-using MeltaRex.Desktop.Ui.DockContents;
 
 namespace MeltaRex.Desktop.Ui.Managers
 {
@@ -63,21 +59,12 @@ namespace MeltaRex.Desktop.Ui.Managers
     using ZendaRex.Helper.Desktop.Controls;
     using ZendaRex.Helper.List;
     using ZendaRex.Helper.Registry;
-    using ZendaRex.Helper.Shell;
     using ZendaRex.Helper.Sql;
     using ZendaRex.Helper.Xml;
-    using ZendaRex.Widgets.DialogForms;
 
-    using MeltaRex.Domain.Context.MeltaRexWs.CallBacks;
-    using MeltaRex.Domain.DocData.Entities;
-    using MeltaRex.Domain.Docs.Entities.Ocr;
-    using MeltaRex.Domain.DocStructures;
     using MeltaRex.Domain.SecurityAccess.Entities;
     using MeltaRex.Domain.Sequence;
     using MeltaRex.Domain.SystemInfo;
-    using MeltaRex.Domain.Views.DocGroupTrees;
-    using MeltaRex.Domain.Views.DocNodes;
-    using MeltaRex.Domain.WorkflowEngine;
     using MeltaRex.NetTiers.Data;
     using MeltaRex.NetTiers.Entities;
     using MeltaRex.NetTiers.Services;
@@ -180,17 +167,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                         cat = PropType.EnumPropertyCategory.DocumentInfo;
                         break;
                     case "File Metadata":
-                        cat = PropType.EnumPropertyCategory.FileMetadata;
+                        cat = PropType.EnumPropertyCategory.FileMetaData;
                         break;
                     case "Email Metadata":
-                        cat = PropType.EnumPropertyCategory.EmailMetadata;
+                        cat = PropType.EnumPropertyCategory.EmailMetaData;
                         break;
 
                     case "External Metadata":
-                        cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                        cat = PropType.EnumPropertyCategory.ExternalMetaData;
                         break;
                     case "Formstorm Metadata":
-                        cat = PropType.EnumPropertyCategory.Formstorm;
+                        cat = PropType.EnumPropertyCategory.FormStormMetaData;
                         break;
                     case "Property Details":
                         cat = PropType.EnumPropertyCategory.SubProperty;
@@ -875,7 +862,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         {
             if (!File.Exists(xmlPath)) return;
 
-            DataSet ds = Utility.GetDataSetFromXmlFile(xmlPath);
+            DataSet ds = ZendaRex.Helper.Xml.Utility.GetDataSetFromXmlFile(xmlPath);
 
             foreach (DataRow row in ds.Tables[0].Rows)
             {
@@ -903,7 +890,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 xml = xml.Replace("\"", "&quot;");
                 File.WriteAllText(xmlPath, xml);
 
-                DataSet ds = Utility.GetDataSetFromXmlFile(xmlPath);
+                DataSet ds = ZendaRex.Helper.Xml.Utility.GetDataSetFromXmlFile(xmlPath);
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -1413,7 +1400,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 displayNameList.Sort(ComparisonDisplayFileNameList);
                 List<short> retList = displayNameList.Select(i => i.Key).ToList();
 
-                PropType displayNameProperyType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Display_File_Name", PropType.Static_Type_Enum.Static, PropType.EnumPropertyCategory.DocumentInfo);
+                PropType displayNameProperyType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Display_File_Name", PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.DocumentInfo);
 
                 // Every document matched by an empty search-anywhere query is rebuilt one at a
                 // time, so the run is as long as the document count. Cancelling stops it after the
@@ -1445,7 +1432,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                         {
                             string propValueString = string.Empty;
 
-                            if (tempPropInfo.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                            if (tempPropInfo.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                             {
                                 if (tempPropInfo.Value_DateTime.HasValue)
                                     propValueString = tempPropInfo.Value_DateTime.Value.ToString(DesktopContextBase.CurrentSession.DateTime_Format);
@@ -1984,17 +1971,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                         cat = PropType.EnumPropertyCategory.DocumentInfo;
                         break;
                     case "File Metadata":
-                        cat = PropType.EnumPropertyCategory.FileMetadata;
+                        cat = PropType.EnumPropertyCategory.FileMetaData;
                         break;
                     case "Email Metadata":
-                        cat = PropType.EnumPropertyCategory.EmailMetadata;
+                        cat = PropType.EnumPropertyCategory.EmailMetaData;
                         break;
 
                     case "External Metadata":
-                        cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                        cat = PropType.EnumPropertyCategory.ExternalMetaData;
                         break;
                     case "Formstorm Metadata":
-                        cat = PropType.EnumPropertyCategory.Formstorm;
+                        cat = PropType.EnumPropertyCategory.FormStormMetaData;
                         break;
                     case "Property Details":
                         cat = PropType.EnumPropertyCategory.SubProperty;
@@ -2012,7 +1999,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 }
             }
 
-	        PropType propType = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.Static,
+	        PropType propType = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
                                                                          cat);
 	        return propType;
         }
@@ -2043,17 +2030,17 @@ namespace MeltaRex.Desktop.Ui.Managers
                     cat = PropType.EnumPropertyCategory.DocumentInfo;
                     break;
                 case "File Metadata":
-                    cat = PropType.EnumPropertyCategory.FileMetadata;
+                    cat = PropType.EnumPropertyCategory.FileMetaData;
                     break;
                 case "Email Metadata":
-                    cat = PropType.EnumPropertyCategory.EmailMetadata;
+                    cat = PropType.EnumPropertyCategory.EmailMetaData;
                     break;
 
                 case "External Metadata":
-                    cat = PropType.EnumPropertyCategory.ExternalMetadata;
+                    cat = PropType.EnumPropertyCategory.ExternalMetaData;
                     break;
                 case "Formstorm Metadata":
-                    cat = PropType.EnumPropertyCategory.Formstorm;
+                    cat = PropType.EnumPropertyCategory.FormStormMetaData;
                     break;
                 case "Property Details":
                     cat = PropType.EnumPropertyCategory.SubProperty;
@@ -2063,7 +2050,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                     break;
             }
 
-            var type = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.Static,
+            var type = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
                                                                                      cat);
             if (type == null) return retprop;
 
