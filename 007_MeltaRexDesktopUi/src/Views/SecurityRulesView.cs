@@ -2,18 +2,15 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using MeltaRex.Domain.Entities;
 
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Entities.Move;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.CustomExceptions;
 
 namespace MeltaRex.Desktop.Ui.Views
 {

@@ -23,7 +23,6 @@ using MeltaRex.NetTiers.Services;
 using MeltaRex.Desktop.Ui.Views.BulkIndexUpdater;
 using MeltaRex.FileMetadata;
 using MeltaRex.Domain;
-using Settings_Desktop = MeltaRex.Desktop.Ui.Properties.Settings;
 
 namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
 {

@@ -1,28 +1,7 @@
 using System;
-using MeltaRex.Domain.Forms.Entities;
 using System.Windows.Forms;
-using MeltaRex.NetTiers.Services.FormServices;
-using MeltaRex.Domain.Forms;
-using MeltaRex.NetTiers.Services.FormDetailServices;
-using MeltaRex.System.NetTiers.Services.EntityPropertyTypeServices;
-using MeltaRex.Domain.PersonDetail.Entities;
-using MeltaRex.System.ApplicationSettings;
-using MeltaRex.Domain.Document.Entities;
-using MeltaRex.Data._dSystemsView;
-using MeltaRex.Domain.Systems_View.Entities;
-using MeltaRex.PresentationTransfer.IoLog;
-using MeltaRex.NetTiers.Services.IoLogServices;
-using MeltaRex.Domain.Reference.Entities;
-using MeltaRex.Domain.Logging;
-using MeltaRex.Domain.Logging.Managers;
-using MeltaRex.Domain.Abstract;
-using MeltaRex.Domain.Shared;
-using MeltaRex.NetTiers.Services.EntityPropertyServices;
-using MeltaRex.Helpers;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Controls;
-using MeltaRex.Desktop.Ui.Shared;
-using MeltaRex.Domain.PersonOrgGrp.Entities;
 
 namespace MeltaRex.Desktop.Ui.Views.CsvAutoComplete
 {

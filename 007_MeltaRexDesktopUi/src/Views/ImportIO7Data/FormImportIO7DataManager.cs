@@ -33,6 +33,9 @@ using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using MeltaRex.NetTiers.Data;
+using MeltaRex.DataInterface.Helpers;
+using UserInfo = MeltaRex.Domain.UserInfo.UserInfo;
+using UserGroup = MeltaRex.Domain.UserGroup.Entities.UserGroup;
 
 namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 {
@@ -55,7 +58,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 			// why.
 			string connectionString = GetConnectionString(useConnectionFile, connectionFileItem, dbType, serverName, databaseName, useWindowsAuthentication, userName, password, out message);
 
-			BLFactory factory = new BLFactory(DesktopContextBase.CurrentSession.DamssqlPath, EnumDatabaseType.SqlServer);
+			BLFactory factory = new BLFactory(DesktopContextBase.CurrentSession.DamssqlPath, EnumDatabaseType.MSSQL);
 
 			var bl_db = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
 

@@ -16,8 +16,6 @@ using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
 
 using MeltaRex.Domain.DbConnections;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Managers.Workcache;
-using MeltaRex.Domain.Managers.Factories;
 
 using System.IO;
 

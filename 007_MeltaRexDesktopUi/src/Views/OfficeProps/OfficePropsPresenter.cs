@@ -1,9 +1,7 @@
 using ZendaRex.Helper.Desktop.Controls;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Managers.Tasks;
 using MeltaRex.Desktop.Ui.Properties;
-using MeltaRex.Desktop.Ui.Views.Starter;
 using MeltaRex.Domain.SelectedReference;
 
 namespace MeltaRex.Desktop.Ui.Views.OfficeProps

@@ -1,26 +1,11 @@
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Domain.Admin.Entities;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Controls;
-using MeltaRex.Domain.Copyright.Entities;
-using MeltaRex.Domain.Copyright.Helpers;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Docs.Helper;
-using MeltaRex.Domain.EFormMasters.Dao;
-using MeltaRex.Domain.EFormMasters.Entities;
 using MeltaRex.Domain.EFormMasters.Helpers;
-using MeltaRex.Domain.EForms.Entities;
 using MeltaRex.Domain.EForms.Helper;
-using MeltaRex.Domain.External.Dao;
-using MeltaRex.Domain.External.Entities;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.OrgLibStatistics.Entities;
-using MeltaRex.Domain.Params.Entities;
-using MeltaRex.Domain.Print.EntitiesOld;
-using MeltaRex.Domain.Search.Entities;
-using MeltaRex.Domain.Security.Entities;
 using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.Desktop.Ui.Views.Preview

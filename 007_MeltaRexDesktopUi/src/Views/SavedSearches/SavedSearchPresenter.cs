@@ -3,6 +3,7 @@ using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.Desktop.Ui.Views.SavedSearches
 {
+    using Search = MeltaRex.NetTiers.Entities.Search;
     internal class SavedSearchPresenter : MeltaRexAbstractPresenter
     {
 

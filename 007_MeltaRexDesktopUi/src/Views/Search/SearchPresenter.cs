@@ -9,11 +9,9 @@ using ZendaRex.Helper.Sql;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base;
-using MeltaRex.Desktop.Ui.Controls.SearchResults;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Managers.Printing;
 using MeltaRex.Desktop.Ui.Managers.Settings;
 using MeltaRex.Desktop.Ui.Views.Search.SearchCriteria;
 using MeltaRex.Desktop.Ui.Views.Status;
@@ -29,22 +27,8 @@ using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.SelectedReference;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
-using MeltaRex.Desktop.Ui.Utility;
-using MeltaRex.Domain.SpecialForms.ObjectDisplay;
-using MeltaRex.Desktop.Ui.Managers.HelpFeedback;
-using MeltaRex.Desktop.Ui.Views.Props.Props;
-using MeltaRex.Domain.Docs.Helper;
-using MeltaRex.Domain.EForms.Base;
-using MeltaRex.Domain.EForms.Entities;
 using MeltaRex.Domain.EForms.Helper;
-using MeltaRex.Domain.EFormMasters.Entities;
 using MeltaRex.Domain.EFormMasters.Helpers;
-using MeltaRex.Desktop.Ui.Managers.SendingEmails;
-using MeltaRex.Desktop.Ui.Controls.EmailTemplates.Controls;
-using MeltaRex.Domain.ForeignKeys.Entities;
-using MeltaRex.Desktop.Ui.Managers.RecordVeo;
-using MeltaRex.Domain.SpecialForms.ObjectDisplay.Helper;
-using MeltaRex.Domain.SelectedReference.Entities;
 
 namespace MeltaRex.Desktop.Ui.Views.Search
 {

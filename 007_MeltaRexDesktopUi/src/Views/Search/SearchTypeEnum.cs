@@ -1,4 +1,3 @@
-using MeltaRex.Domain.FileMetadata;
 
 namespace MeltaRex.Desktop.Ui.Views.Search
 {

@@ -5,7 +5,7 @@ using MeltaRex.Desktop.Ui.Views.SelectPropertyType;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.Desktop.Ui.Context;
 using System.Windows.Forms;

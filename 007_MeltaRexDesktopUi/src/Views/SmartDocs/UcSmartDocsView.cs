@@ -8,7 +8,7 @@ using ZendaRex.Helper.List;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Controls.DocList;
-using MeltaRex.Desktop.Ui.Controls.DocList.Enums;
+using static MeltaRex.Desktop.Ui.Controls.DocList.Enums;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
@@ -22,7 +22,7 @@ using MeltaRex.Domain.PagedDocGroup;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 
 namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 {

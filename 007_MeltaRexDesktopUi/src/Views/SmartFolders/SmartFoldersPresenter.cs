@@ -12,16 +12,12 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.SelectedReference;
-using MeltaRex.Domain.SessionManagement;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZendaRex.Helper.Desktop.Controls;
-using MeltaRex.Desktop.Ui.ToolBars;
-using MeltaRex.Desktop.Ui.Views.DocumentView.UserControls;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues;
-using MeltaRex.Desktop.UiController;
 using MeltaRex.Domain.SearchCriteria;
 
 namespace MeltaRex.Desktop.Ui.Views.SmartFolders

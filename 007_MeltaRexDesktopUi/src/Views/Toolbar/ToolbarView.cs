@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
-using MeltaRex.Desktop.Ui.Common;
-using MeltaRex.Desktop.Ui.Common.Base;
-using MeltaRex.Desktop.Ui.FilingOut;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.MainMenuButton;
 using MeltaRex.Desktop.Ui.Properties;
 using MeltaRex.Desktop.Ui.Views.Main;
-using MeltaRex.Desktop.Ui.Views.Main.Window_Control;
 using MeltaRex.Domain;
 using MeltaRex.NetTiers.Entities;
 

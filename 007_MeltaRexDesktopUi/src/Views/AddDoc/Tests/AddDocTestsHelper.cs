@@ -1,5 +1,4 @@
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Managers.Tasks;
 using MeltaRex.Desktop.Ui.Tests.Standard;
 using MeltaRex.Desktop.Ui.Tests.Standard.FileCreator;
 using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;

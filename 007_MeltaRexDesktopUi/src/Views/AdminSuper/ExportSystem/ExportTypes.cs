@@ -2,7 +2,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Managers;
-using MeltaRex.Desktop.Ui.Services;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
+using SystemInformation = MeltaRex.NetTiers.Entities.SystemInformation;
 
 namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
 {
@@ -66,7 +67,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
             file.Close();
             
             // Workflow
-            MeltaRex.Desktop.Ui.Helper.ExportWorkflow.ExportAllWorkflow();
+            ExportWorkflow.ExportAllWorkflow();
 		}
 
 	    private void ExportWordFooterTemplate(StreamWriter file)
@@ -134,6 +135,27 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
 	    private void ExportSearch(StreamWriter file)
 	    {
 	    }
+
+        private static void ExportDocument_Property_Type_Relationship(StreamWriter file) { ExportTable(file, new DocumentPropertyTypeRelationshipService().GetAll()); }
+        private static void ExportDocument_Property_Type_Relationship_Chain(StreamWriter file) { ExportTable(file, new DocumentPropertyTypeRelationshipChainService().GetAll()); }
+        private static void ExportDocument_Property_Type_Relationship_Group(StreamWriter file) { ExportTable(file, new DocumentPropertyTypeRelationshipGroupService().GetAll()); }
+        private static void ExportDocument_Property_Value_Grade(StreamWriter file) { ExportTable(file, new DocumentPropertyValueGradeService().GetAll()); }
+        private static void ExportDocument_Property_Value_Icon(StreamWriter file) { ExportTable(file, new DocumentPropertyValueIconService().GetAll()); }
+        private static void ExportDocument_Property_Value_ToolTip(StreamWriter file) { ExportTable(file, new DocumentPropertyValueToolTipService().GetAll()); }
+        private static void ExportBulkEmailProfile(StreamWriter file) { ExportTable(file, new BulkEmailProfileService().GetAll()); }
+        private static void ExportBulkEmailTemplate(StreamWriter file) { ExportTable(file, new BulkEmailTemplateService().GetAll()); }
+        private static void ExportDocument_Group_Node(StreamWriter file) { ExportTable(file, new DocumentGroupNodeService().GetAll()); }
+        private static void ExportDocument_Group_Node_Icon(StreamWriter file) { ExportTable(file, new DocumentGroupNodeIconService().GetAll()); }
+        private static void ExportExternalDataSource(StreamWriter file) { ExportTable(file, new ExternalDataSourceService().GetAll()); }
+        private static void ExportHtmlDocumentTemplate(StreamWriter file) { ExportTable(file, new HtmlDocumentTemplateService().GetAll()); }
+
+        /// <summary>
+        /// Writes every row of one table, as Exportpropery_type does.
+        /// </summary>
+        private static void ExportTable<T>(StreamWriter file, TList<T> tList) where T : IEntity, new()
+        {
+            tList.ToDataSet(false).Tables[0].WriteXml(file);
+        }
 
         private static void Exportpropery_type(StreamWriter file)
         {

@@ -9,6 +9,7 @@ using MeltaRex.NetTiers.Services;
 
 namespace MeltaRex.Desktop.Ui.Views.SavedSearches.SavedSearchTabs
 {
+    using Search = MeltaRex.NetTiers.Entities.Search;
     /// <summary>
     /// Shared grid logic for saved-search lists; rows carry their Search entity in Tag, so every
     /// action reads the entity from the row rather than from cell text.

@@ -6,6 +6,7 @@ using MeltaRex.NetTiers.Services;
 
 namespace MeltaRex.Desktop.Ui.Views.SavedSearches.SavedSearchTabs
 {
+    using Search = MeltaRex.NetTiers.Entities.Search;
     class SelectMySavedSearchPresenter : SavedSearchDataGridManagementPresenter
     {
         internal void LoadControls( MyDataGridView dataGridSavedSearch)

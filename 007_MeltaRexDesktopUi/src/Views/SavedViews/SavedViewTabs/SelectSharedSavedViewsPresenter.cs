@@ -11,7 +11,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
         {
             // The shared list hides the toolbar and is read-only, so shared views can't be edited,
             // reordered or deleted from here.
-            HideMySearchToolBarControls();
+            HideMySavedViewToolBarControls();
             dataGridSavedView.ReadOnly = true;
             
             SavedViewService service = new SavedViewService();

@@ -4,23 +4,17 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
 using ZendaRex.Helper.DateAndTime;
-using ZendaRex.Helper.GenericMethods;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Controls;
 using MeltaRex.Desktop.Ui.Controls.IndexTools;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base;
-using MeltaRex.Desktop.Ui.Images;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Views.Search.SearchResults.Folders;
-using MeltaRex.Desktop.Ui.Windows.SearchWindow;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SearchHelpers;
 using WeifenLuo.WinFormsUI.Docking;
-using InfiniteLookUpData = MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base.InfiniteLookUpData;
 using Point = System.Drawing.Point;
 
 

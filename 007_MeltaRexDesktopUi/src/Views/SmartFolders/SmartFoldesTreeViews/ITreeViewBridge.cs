@@ -7,13 +7,10 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Desktop.Ui.Views.Status;
-using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.Entities;
 
 namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews
 {
-    using MeltaRex.Desktop.ViewPresenterCore;
 using System.Drawing.Drawing2D;
-using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.Nodes;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues.Model;
     /// <summary>
     /// This is used to bridge a TreeView/TreeNode to a View/TreeNode, so that

@@ -15,26 +15,17 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
     using MeltaRex.Domain.PropValues.Entities;
     using MeltaRex.Domain.Search;
     using MeltaRex.Domain.SearchCriteria;
-    using MeltaRex.Domain.TypeListExtension;
     using ZendaRex.Helper.DateAndTime;
     using ZendaRex.Helper.List;
     using System.Linq;
     using Base;
     using Domain.Sql;
     using Managers.Settings;
-    using Domain.Trees;
-    using Domain.Trees.DocNodeTrees.DocNodesMerge;
-    using Domain.Trees.DocNodeTrees.DocNodeMerge;
-    using Domain.Trees.DocNodeTrees.PropsAndDocNodesMerge;
-    using Domain.Trees.PropTrees.PropsMerge;
     using Desktop.Ui.Theme;
     using Desktop.Resources;
     using BackgroundWorkerDecorators;
     using MeltaRex.Desktop.Ui;
-    using MeltaRex.Desktop.Ui.Services;
     using Desktop.Ui.Managers;
-    using Domain.DocNodes.Helpers;
-    using Domain.DocumentTrees.Events;
     using ZendaRex.Helper.Desktop.Controls;
 
     public class UcSmartFoldersDocNodesView : TreeView, ITreeViewBridge

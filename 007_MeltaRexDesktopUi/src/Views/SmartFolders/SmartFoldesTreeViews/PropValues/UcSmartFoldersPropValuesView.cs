@@ -17,8 +17,6 @@ using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Search;
 using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.Users.Entities;
-using MeltaRex.DomainServices.Presenter.SmartFolders;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.DragDrop;
