@@ -438,6 +438,9 @@ namespace MeltaRex.Domain.PropTypes
             [Description("Workflow")]
             Workflow = 8,
 
+            [Description("DICOM")]
+            Dicom = 10,
+
             /// <summary>Every category at once; no property type belongs to it.</summary>
             [Description("All")]
             ALL = 100
@@ -484,7 +487,10 @@ namespace MeltaRex.Domain.PropTypes
             USER_LIST = 10,
 
             [Description("Group List")]
-            GROUP_LIST = 11
+            GROUP_LIST = 11,
+
+            [Description("DICOM")]
+            Dicom = 12
         }
 
         public enum Static_Type_Enum

@@ -18,6 +18,7 @@ namespace MeltaRex.Domain.Relational
         DELETE,
         DATETIME_CHANGED,
         SAVE_PROPERTIES,
-        IOCLOUD_SAVE_PROPERTIES
+        IOCLOUD_SAVE_PROPERTIES,
+        SMART_INVOICE
     }
 }

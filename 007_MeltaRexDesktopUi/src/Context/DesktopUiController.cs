@@ -38,6 +38,7 @@ using MeltaRex.Desktop.Ui.Views.InfoLink;
 using MeltaRex.Desktop.Ui.Views.ShowReadme;
 using MeltaRex.Desktop.Ui.Views.VersSeriesIdentifier;
 using MeltaRex.Desktop.Ui.Views.ToDatabase;
+using MeltaRex.Desktop.Ui.Views.ExportDocumentsToDisk;
 using MeltaRex.Desktop.Ui.Views.UserDefinedProps;
 using MeltaRex.Desktop.Ui.Views.UserManagement;
 using MeltaRex.Desktop.Ui.Views.Status;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Managers;
@@ -97,9 +96,9 @@ namespace MeltaRex.Desktop.Ui.Controls
 					{
 						// This is the neighbour above; the selected item is thisProp.
 						var selectedProp = manager.Read_Document_Property_Type_BySystemName_FromCache(currentName,
-							PropType.Static_Type_Enum.CustomMetaProps, _enumPropertyCategory);
+							PropType.Static_Type_Enum.ALL, _enumPropertyCategory);
 						var thisProp = manager.Read_Document_Property_Type_BySystemName_FromCache(thisName,
-							PropType.Static_Type_Enum.CustomMetaProps, _enumPropertyCategory);
+							PropType.Static_Type_Enum.ALL, _enumPropertyCategory);
 
 						int temp = thisProp.Type_Ordering;
 						int selTempo = selectedProp.Type_Ordering;
@@ -150,10 +149,10 @@ namespace MeltaRex.Desktop.Ui.Controls
 				if (found)
 				{
 					var selectedProp = manager.Read_Document_Property_Type_BySystemName_FromCache(selectedName,
-						PropType.Static_Type_Enum.CustomMetaProps, _enumPropertyCategory);
+						PropType.Static_Type_Enum.ALL, _enumPropertyCategory);
 
 					var thisProp = manager.Read_Document_Property_Type_BySystemName_FromCache(thisName,
-						PropType.Static_Type_Enum.CustomMetaProps, _enumPropertyCategory);
+						PropType.Static_Type_Enum.ALL, _enumPropertyCategory);
 
 					int temp = thisProp.Type_Ordering;
 					int selTempo = selectedProp.Type_Ordering;
@@ -185,24 +184,24 @@ namespace MeltaRex.Desktop.Ui.Controls
 		{
 			switch (_enumPropertyCategory)
 			{
-				case PropType.EnumPropertyCategory.DocumentInfoProps:
+				case PropType.EnumPropertyCategory.DocumentInfo:
 					// The setting is stored as the enum's byte value in decimal text, because the
 					// Opening handler reads it back with byte.Parse.
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingDocumentInfoProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
-				case PropType.EnumPropertyCategory.FileProps:
+				case PropType.EnumPropertyCategory.FileMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFileMetaDataProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
-				case PropType.EnumPropertyCategory.EmailProps:
+				case PropType.EnumPropertyCategory.EmailMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingEmailMetaDataProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
-				case PropType.EnumPropertyCategory.FormStormMetaProps:
+				case PropType.EnumPropertyCategory.FormStormMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFormStormMetaDataProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
-				case PropType.EnumPropertyCategory.ExternalMetaProps:
+				case PropType.EnumPropertyCategory.ExternalMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingExternalMetaDataProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
-				case PropType.EnumPropertyCategory.SubProps:
+				case PropType.EnumPropertyCategory.SubProperty:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingSubPropertyProperties = ((byte)PropertySort.Alphabetical).ToString();
 					break;
 				default:
@@ -215,23 +214,23 @@ namespace MeltaRex.Desktop.Ui.Controls
 		{
 			switch (_enumPropertyCategory)
 			{
-				case PropType.EnumPropertyCategory.DocumentInfoProps:
+				case PropType.EnumPropertyCategory.DocumentInfo:
 					// Same byte-as-text format as the alphabetical handler.
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingDocumentInfoProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
-				case PropType.EnumPropertyCategory.FileProps:
+				case PropType.EnumPropertyCategory.FileMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFileMetaDataProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
-				case PropType.EnumPropertyCategory.EmailProps:
+				case PropType.EnumPropertyCategory.EmailMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingEmailMetaDataProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
-				case PropType.EnumPropertyCategory.FormStormMetaProps:
+				case PropType.EnumPropertyCategory.FormStormMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFormStormMetaDataProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
-				case PropType.EnumPropertyCategory.ExternalMetaProps:
+				case PropType.EnumPropertyCategory.ExternalMetaData:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingExternalMetaDataProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
-				case PropType.EnumPropertyCategory.SubProps:
+				case PropType.EnumPropertyCategory.SubProperty:
 					DesktopContextBase.CurrentSession.UserProfileSettings.OrderingSubPropertyProperties = ((byte)PropertySort.NoSort).ToString();
 					break;
 				default:
@@ -245,22 +244,22 @@ namespace MeltaRex.Desktop.Ui.Controls
 			Object val = PropertySort.NoSort;
 			switch (_enumPropertyCategory)
 			{
-				case PropType.EnumPropertyCategory.DocumentInfoProps:
+				case PropType.EnumPropertyCategory.DocumentInfo:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingDocumentInfoProperties;
 					break;
-				case PropType.EnumPropertyCategory.FileProps:
+				case PropType.EnumPropertyCategory.FileMetaData:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFileMetaDataProperties;
 					break;
-				case PropType.EnumPropertyCategory.EmailProps:
+				case PropType.EnumPropertyCategory.EmailMetaData:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingEmailMetaDataProperties;
 					break;
-				case PropType.EnumPropertyCategory.FormStormMetaProps:
+				case PropType.EnumPropertyCategory.FormStormMetaData:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingFormStormMetaDataProperties;
 					break;
-				case PropType.EnumPropertyCategory.ExternalMetaProps:
+				case PropType.EnumPropertyCategory.ExternalMetaData:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingExternalMetaDataProperties;
 					break;
-				case PropType.EnumPropertyCategory.SubProps:
+				case PropType.EnumPropertyCategory.SubProperty:
 					val = DesktopContextBase.CurrentSession.UserProfileSettings.OrderingSubPropertyProperties;
 					break;
 

@@ -706,7 +706,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                                     node.Node_ID,
                                     SecurityAccess.EnumBitAccessMaskDocument.View,
                                     ConstsToRefactor.FolderStructureTreeId, true, false, (int)EnumSystemPropertyType.NodeFolderPosition, (int)NodeFolderPosition.EnumDocGroupNodeFolderPosition.HomeFolder,
-                                    PropType.PropertyDataTypeEnum.Short, false);
+                                    PropType.PropertyDataTypeEnum.INT, false);
 
                             foreach (int docInfoID in retList)
                             {
@@ -745,7 +745,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 if (DesktopContextBase.CurrentSession.IsVersCompliant)
                 {
                     VersManager versManager = new VersManager();
-                    versManager.SaveChangeDetailsHistoryToObjectList(changedFiles, changeDetailsHistory, UserLogOperationTypeEnumList.DeletedFiles);
+                    versManager.SaveChangeDetailsHistoryToObjectList(changedFiles, changeDetailsHistory, UserLogOperationTypeEnumList.DELETE_CHANGE_DETAILS);
                 }
 
             }
@@ -1214,7 +1214,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 if (DesktopContextBase.CurrentSession.IsVersCompliant)
                 {
                     VersManager versManager = new VersManager();
-                    versManager.SaveChangeDetailsHistoryToObjectList(changedFiles, changeDetailsHistory, UserLogOperationTypeEnumList.PermanentlyDeletedFiles);
+                    versManager.SaveChangeDetailsHistoryToObjectList(changedFiles, changeDetailsHistory, UserLogOperationTypeEnumList.DELETED_PERMANENTLY_CHANGE_DETAILS);
                 }
 
             }
@@ -1235,7 +1235,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                     recyclerBinNode.Node_ID,
                     SecurityAccess.EnumBitAccessMaskDocument.View,
                     ConstsToRefactor.FolderStructureTreeId, false, false, (int)EnumSystemPropertyType.NodeFolderPosition, (int)NodeFolderPosition.EnumDocGroupNodeFolderPosition.HomeFolder,
-                    PropType.PropertyDataTypeEnum.Short, false);
+                    PropType.PropertyDataTypeEnum.INT, false);
 
             PermanentlyDeleteFiles(retList);
         }
@@ -1403,7 +1403,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 // Every document matched by an empty search-anywhere query is rebuilt one at a
                 // time, so the run is as long as the document count. Cancelling stops it after the
                 // current document.
-                List<int> docIdList = docManager.Select_Document_Info_Ids_BySearchAnywhere("", null, true, (int)PropType.EnumPropertyCategory.DocumentInfo, 1, PropType.PropertyDataTypeEnum.String,false, SqlEnums.EnumSqlInstalled.Express, false, false, DesktopContextBase.CurrentSession.DateTime_Format);
+                List<int> docIdList = docManager.Select_Document_Info_Ids_BySearchAnywhere("", null, true, (int)PropType.EnumPropertyCategory.DocumentInfo, 1, PropType.PropertyDataTypeEnum.TEXT,false, SqlEnums.EnumSqlInstalled.Express, false, false, DesktopContextBase.CurrentSession.DateTime_Format);
 
                 uiProgressBar.SetNoOfItems(docIdList.Count);
                 foreach (int docId in docIdList)

@@ -5,7 +5,7 @@ using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
 using MeltaRex.Desktop.Ui.Views.SmartFolders;
 using MeltaRex.Domain;
-using MeltaRex.Domain.CopyMovePaste.Enums;
+using static MeltaRex.Domain.CopyMovePaste.Enums;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Docs.UseCases;
 using MeltaRex.Domain.Docs.UseCases.DocMove;
@@ -52,7 +52,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         internal static void Cut_Objects(List<SelectedReferenceBase> selecteObjects)
         {
             Copy_Cut_Paste_Objects = selecteObjects;
-            Copy_Cut_Paste_Operation = CopyMovePasteOperationEnum.Move;
+            Copy_Cut_Paste_Operation = CopyMovePasteOperationEnum.Cut;
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
             if (Copy_Cut_Paste_Operation == CopyMovePasteOperationEnum.Copy)
                 CopyObjectsToNode(Copy_Cut_Paste_Objects, toNode.Node_ID, replaceSecurity);
-            else if (Copy_Cut_Paste_Operation == CopyMovePasteOperationEnum.Move)
+            else if (Copy_Cut_Paste_Operation == CopyMovePasteOperationEnum.Cut)
                 MoveObjectsToNode(Copy_Cut_Paste_Objects, toNode.Node_ID, replaceSecurity);
 
             FormManager.Full_Refresh_Form_DockContent_DocumentView(false);
@@ -122,7 +122,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 {
                     foreach (SelectedReferenceBase obj in Copy_Cut_Paste_Objects)
                         if (obj.CacheItemType == CacheItemStructEnum.Node)
-                            if(Copy_Cut_Paste_Operation == CopyMovePasteOperationEnum.Move)
+                            if(Copy_Cut_Paste_Operation == CopyMovePasteOperationEnum.Cut)
                                 smartFoldersView.Move_Tree_Node_ByParentGroupNode(obj.Id,toNode.Node_ID);
                 }
         }
@@ -228,7 +228,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 //Recursively copies All docs and nodes under Node because all the docs are only copy by reference
                 BLDocumentManager blMgr = new BLDocumentManager(DesktopContextBase.CurrentSession);
                 List<DocNode> docNodeList = blMgr.Select_Document_Group_Node_List_ByNodeID_Recursively(
-                    fromNodeCacheObject.Id, SecurityAccess.EnumBitAccessMaskDocument.View);
+                    fromNodeCacheObject.Id, SecurityAccess.EnumBitAccessMaskDocument.View, null, true);
                 //Copy the top node without its docs, then copy its docs to it
                 var myNodeID = blMgr.CopyNodeToNodeWithNoDocs(DesktopContextBase.CurrentSession.Current_User_ID,
                                                               fromNodeCacheObject.Id,
@@ -236,7 +236,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                 List<int> iDList = blMgr.Select_Document_Info_IDs_List_ByNodeID_OrderByPropertyTypeID(
                     DesktopContextBase.CurrentSession.Current_User_ID, fromNodeCacheObject.Id,
                     SecurityAccess.EnumBitAccessMaskDocument.View,
-                    ConstsToRefactor.FolderStructureTreeId, true, false, 1, 1, PropType.PropertyDataTypeEnum.Date, false);
+                    ConstsToRefactor.FolderStructureTreeId, true, false, 1, 1, PropType.PropertyDataTypeEnum.DATETIME, false);
                 foreach (var id in iDList)
                 {
                     bool copyAllVersions = bool.Parse(DesktopContextBase.CurrentSession.UserProfileSettings.Copy_All_Versions.ToString());
@@ -262,7 +262,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                         blMgr.Select_Document_Info_IDs_List_ByNodeID_OrderByPropertyTypeID(
                             DesktopContextBase.CurrentSession.Current_User_ID, node.Node_ID,
                             SecurityAccess.EnumBitAccessMaskDocument.View,
-                            ConstsToRefactor.FolderStructureTreeId, true, false, 1, 1, PropType.PropertyDataTypeEnum.Date, false);
+                            ConstsToRefactor.FolderStructureTreeId, true, false, 1, 1, PropType.PropertyDataTypeEnum.DATETIME, false);
                     foreach(var id in iDList)
                     {
                         bool copyAllVersions = bool.Parse(DesktopContextBase.CurrentSession.UserProfileSettings.Copy_All_Versions.ToString());

@@ -101,7 +101,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                         if (DesktopContextBase.CurrentSession.IsSecurityEnabled)
                         {
 
-                            if (security.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, doc.Document_ID, Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.Read) == false)
+                            if (security.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, doc.Document_ID, Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.Open) == false)
                             {
                                 MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Open_Document, doc.Document_ID));
                                 // A single denied document stops the whole batch rather than

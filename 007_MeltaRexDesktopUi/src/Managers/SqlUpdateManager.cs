@@ -153,7 +153,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
         internal static void LoadSQlUpdateResources()
         {
-            var asm = Assembly.GetAssembly(typeof(Resources));
+            var asm = Assembly.GetAssembly(typeof(Properties.Resources));
             foreach (var resource in asm.GetManifestResourceNames())
             {
                 if (resource.StartsWith("MeltaRex.Desktop.Ui.SqlScripts.SqlUpdates"))
@@ -183,7 +183,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         /// <param name="resourcePath">resource path. E.g. "MeltaRex.Desktop.Ui.SqlScripts.SqlUpdates.8_1_6----8_1_7_0"</param>
         internal void RunSqlUpdateFromResource(string resourcePath)
         {
-            var asm = Assembly.GetAssembly(typeof(Resources));
+            var asm = Assembly.GetAssembly(typeof(Properties.Resources));
             var st = asm.GetManifestResourceStream(resourcePath);
             var sr = new StreamReader(st);
 

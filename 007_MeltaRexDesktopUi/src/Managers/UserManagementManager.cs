@@ -12,7 +12,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
 
         /// <summary>
-        /// Applies one setting to every user returned for the MelvezaEmailOnly filter. A null
+        /// Applies one setting to every user, active or not. A null
         /// property name does nothing.
         /// </summary>
         internal static void ChangeProfileSettingForAllUsers(string propertyName, object value)
@@ -22,7 +22,7 @@ namespace MeltaRex.Desktop.Ui.Managers
                     return;
 
                 var manager = new BLUserManager(DesktopContextBase.CurrentSession);
-                List<UserInfo> userList = manager.Select_User_Info_List(UserInfo.IsActive_Enum.MelvezaEmailOnly);
+                List<UserInfo> userList = manager.Select_User_Info_List(UserInfo.IsActive_Enum.ALL);
 
                 foreach(UserInfo ui in userList)
                 {

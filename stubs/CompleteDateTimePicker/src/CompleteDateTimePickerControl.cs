@@ -3,6 +3,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CompleteDateTimePicker
@@ -57,6 +58,16 @@ namespace CompleteDateTimePicker
         }
 
         public DateTime MaxDate { get; set; }
+
+        /// <summary>
+        /// The format with what a custom date and time pattern can't hold stripped (braces, argument
+        /// numbers, other text); the short date pattern when nothing is left.
+        /// </summary>
+        protected static string StripFormatToMakeValid(string format)
+        {
+            var valid = new string((format ?? "").Where(c => "dMyHhmsft/-:. ".IndexOf(c) >= 0).ToArray()).Trim(" /-:.".ToCharArray());
+            return valid.Length > 0 ? valid : CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+        }
 
         public string DateFormat
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -60,6 +61,27 @@ namespace ZendaRex.Helper.Desktop.General
                 if (i == columnIndex && order == SortOrder.Descending) item.fmt |= HDF_SORTDOWN;
                 SendMessageItem(header, HDM_SETITEM, new IntPtr(i), ref item);
             }
+        }
+
+        /// <summary>
+        /// True when the rows take more height than the list shows.
+        /// </summary>
+        public bool IsVerticalScrollBarVisible()
+        {
+            return Items.Count > 0 && Items.Count * GetItemRect(0).Height > ClientSize.Height;
+        }
+
+        /// <summary>
+        /// Draws an owner-drawn sub-item's text in foreColour on backColour, or in the highlight
+        /// colours when its row is selected.
+        /// </summary>
+        public void DrawSubListViewItem(DrawListViewSubItemEventArgs e, Color foreColour, Color backColour)
+        {
+            bool selected = e.Item.Selected;
+            using (var brush = new SolidBrush(selected ? SystemColors.Highlight : backColour))
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, e.Bounds, selected ? SystemColors.HighlightText : foreColour,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
     }
 }

@@ -305,7 +305,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
         private bool CheckUserHasAccess(OpenFile openFile)
         {
             var securityManager = new BLSecurityManager(_session);
-            return  _session.IsSecurityEnabled && !securityManager.User_Has_Access_To_Document((int) _session.Current_User_ID, openFile.Document_Info.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Create_Version);
+            return  _session.IsSecurityEnabled && !securityManager.User_Has_Access_To_Document((int) _session.Current_User_ID, openFile.Document_Info.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Edit);
             
         }
 

@@ -152,32 +152,32 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         {
             (View as UcIndexTool).ClearControls();
             BLDocumentManager docManager = new BLDocumentManager((DesktopContextBase.CurrentSession as SessionBase));
-            List<PropType> lstPropTypeVisibleAndIndexable = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsVisible,
-                                                                                                                     PropType.Static_Type_Enum.No_Filter,
+            List<PropType> lstPropTypeVisibleAndIndexable = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                                                                                                                     PropType.Static_Type_Enum.ALL,
                                                                                                                      null,
                                                                                                                      null,
                                                                                                                      category,
                                                                                                                      false, 
                                                                                                                      null,
                                                                                                                      null);
-            List<PropType> lstPropTypeIsFilterable = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsFilterable,
-                                                                                            PropType.Static_Type_Enum.No_Filter,
+            List<PropType> lstPropTypeIsFilterable = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Locked,
+                                                                                            PropType.Static_Type_Enum.ALL,
                                                                                             null,
                                                                                             null,
                                                                                             category,
                                                                                             false,
                                                                                                                      null,
                                                                                             null);
-            List<PropType> lstPropType_Is_Filterable_And_Copyable_And_Visible = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsFilterable | Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsCopyable | Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsVisible,
-                                                                                            PropType.Static_Type_Enum.No_Filter,
+            List<PropType> lstPropType_Is_Filterable_And_Copyable_And_Visible = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Locked | Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Required | Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                                                                                            PropType.Static_Type_Enum.ALL,
                                                                                             null,
                                                                                             null,
                                                                                             category,
                                                                                             false,
                                                                                                                      null,
                                                                                             null);
-            List<PropType> lstPropTypeIsList = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsList,
-                                                                                            PropType.Static_Type_Enum.Expanded_Type,
+            List<PropType> lstPropTypeIsList = docManager.Select_Document_Property_Type_List_FromDb(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Edit,
+                                                                                            PropType.Static_Type_Enum.ALL,
                                                                                             null,
                                                                                             null,
                                                                                             category,
@@ -195,7 +195,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             foreach (PropType type in lstPropTypeVisibleAndIndexable)
             {
                 // This is inverted on purpose: a type counts as "expanded" when it is not found in
-                // the IsList/Expanded_Type list.
+                // the Edit list, and its line is read-only.
                 bool isExpanded = lstPropTypeIsList.Find(t => t.Type_ID == type.Type_ID) == null;
                 bool isFilterable = lstPropTypeIsFilterable.Find(t => t.Type_ID == type.Type_ID) != null;
                 if (isFilterable)
@@ -317,7 +317,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
                 // A line whose type is GroupOwner holds no value of its own, so it is skipped when
                 // building value sets and menu text.
-                if ((ctrl as UcIndexToolLine)._propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GroupOwner)
+                if ((ctrl as UcIndexToolLine)._propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_OWNER)
                     continue;
 
                 lstIndexToolLine.Add((ctrl as UcIndexToolLine));
@@ -334,8 +334,8 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         internal bool HasPropertyTypeStructureChanged(PropType.EnumPropertyCategory category)
         {
             BLDocumentManager docManager = new BLDocumentManager((DesktopContextBase.CurrentSession as SessionBase));
-            List<PropType> lstPropTypeVisibleAndIndexable = docManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.IsVisible,
-                                                                                          PropType.Static_Type_Enum.No_Filter,
+            List<PropType> lstPropTypeVisibleAndIndexable = docManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                                                                                          PropType.Static_Type_Enum.ALL,
                                                                                           null,
                                                                                           null,
                                                                                           category,
@@ -431,7 +431,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         public void SaveRelationships()
         {
-            RelationalInputArgs relationalOperationData = GetRelationalOperationData(null, RelationalEventSourceEnum.SaveButtonPressed);
+            RelationalInputArgs relationalOperationData = GetRelationalOperationData(null, RelationalEventSourceEnum.SAVE_PROPERTIES);
             RelationshipAdder relationshipAdder = new RelationshipAdder(DesktopContextBase.CurrentSession as SessionBase, relationalOperationData);
             relationshipAdder.Execute();
         }

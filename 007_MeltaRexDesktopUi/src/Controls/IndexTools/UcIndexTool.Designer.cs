@@ -473,7 +473,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 		internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
 		internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
 		internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
-		private Base.ToolStripEx toolStripEx1;
+		private MeltaRex.Desktop.Ui.Base.ToolStripEx toolStripEx1;
 		private System.Windows.Forms.ToolStripDropDownButton btnSearchType;
 		private System.Windows.Forms.ToolStripMenuItem searchStartsWithToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem searchAnywhereToolStripMenuItem;

@@ -62,7 +62,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         internal bool IsReadOnly { get; set; }
         internal bool IsLocked { get; set; }
         internal bool IsRequired { get; set; }
-        [DefaultValue(PropValueState.RowMode.Empty)]
+        [DefaultValue(PropValueState.RowMode.Add)]
         private PropValueState.RowMode _rowMode;
         internal UcIndexTool ParentTool { get; set; }
         public PropValueState.RowMode RowMode;
@@ -101,9 +101,9 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             IsRequired = isRequired;
             // Only text types can be locked, because the locked-list check compares entered text
             // against the known display names.
-            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase || propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase)
+            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST || propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST)
                 IsLocked = isLocked;
-            RowMode = PropValueState.RowMode.Empty;
+            RowMode = PropValueState.RowMode.Add;
 
             txtPropertyName.Text = propType.Type_Display_Name;
             SetToolTip(txtPropertyName, propType.Type_Display_Name, propType.Type_Description);
@@ -119,7 +119,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             {
                 #region 7 - GroupOwner
                 // Group owner rows are shown but disabled. Add and remove are turned off too.
-                case PropType.PropertyDataTypeEnum.GroupOwner:
+                case PropType.PropertyDataTypeEnum.GROUP_OWNER:
                     {
                         btnAdd.Enabled = false;
                         btnRemove.Enabled = false;
@@ -139,9 +139,9 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 0, 10 & 11
 
                 // Text related data types
-                case PropType.PropertyDataTypeEnum.Text: //0
-                case PropType.PropertyDataTypeEnum.TextUpperCase: //10
-                case PropType.PropertyDataTypeEnum.TextLowerCase: //11
+                case PropType.PropertyDataTypeEnum.TEXT: //0
+                case PropType.PropertyDataTypeEnum.USER_LIST: //10
+                case PropType.PropertyDataTypeEnum.GROUP_LIST: //11
                     btnAdd.Enabled = !isReadOnly;
                     btnRemove.Enabled = !isReadOnly;
                     // Text rows get a plain combo for shown values and a lookup combo for adding.
@@ -206,7 +206,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 1
 
                 //ComboBox (BIT)
-                case PropType.PropertyDataTypeEnum.Boolean:
+                case PropType.PropertyDataTypeEnum.BIT:
                     btnAdd.Enabled = !isReadOnly;
                     btnRemove.Enabled = !isReadOnly;
                     var viewIndexToolComboBoxBit = new IndexToolComboBoxBit(this)
@@ -245,7 +245,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 2
 
                 //TextBox
-                case PropType.PropertyDataTypeEnum.Decimal:
+                case PropType.PropertyDataTypeEnum.DECIMAL:
                     // Numeric types use one text box for both adding and showing, so
                     // _addIndexToolControl and _viewIndexToolControl stay null.
                     var indexToolTextBoxDecimal = new IndexToolTextBox
@@ -267,7 +267,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 3
 
                 //TextBox
-                case PropType.PropertyDataTypeEnum.BigInt:
+                case PropType.PropertyDataTypeEnum.BIGINT:
                     var indexToolTextBoxBigInt = new IndexToolTextBox
                     {
                         Dock = DockStyle.Fill, 
@@ -287,7 +287,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 4
 
                 //TextBox
-                case PropType.PropertyDataTypeEnum.Double:
+                case PropType.PropertyDataTypeEnum.FLOAT:
                     var indexToolTextBoxDouble = new IndexToolTextBox
                     {
                         Dock = DockStyle.Fill, 
@@ -307,7 +307,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 5
 
                 //TextBox
-                case PropType.PropertyDataTypeEnum.Int:
+                case PropType.PropertyDataTypeEnum.INT:
                     var indexToolTextBoxInt = new IndexToolTextBox
                     {
                         Dock = DockStyle.Fill, 
@@ -327,7 +327,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 6
 
                 // DateTime
-                case PropType.PropertyDataTypeEnum.DateTime:
+                case PropType.PropertyDataTypeEnum.DATETIME:
                     btnAdd.Enabled = !isReadOnly;
                     btnRemove.Enabled = !isReadOnly;
                     var indexToolDateTimePickerView = new IndexToolDateTimePicker
@@ -374,7 +374,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 #region 8
 
                 // Group membership rows are disabled the same way.
-                case PropType.PropertyDataTypeEnum.GroupMembership:
+                case PropType.PropertyDataTypeEnum.FILE:
                     {
                         btnAdd.Enabled = false;
                         btnRemove.Enabled = false;
@@ -451,7 +451,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             if (!(this is UserControlRelationalIndexToolLine))
                 return;
 
-            ((UcInfiniteLookUpView)sender).UpdateUserChangesInfiniteLookUpData(null, ((UserControlRelationalIndexToolLine)this)._relationalIndexToolLineData.GetRelationalOperationData(_propType, RelationalEventSourceEnum.PropertyTool));
+            ((UcInfiniteLookUpView)sender).UpdateUserChangesInfiniteLookUpData(null, ((UserControlRelationalIndexToolLine)this)._relationalIndexToolLineData.GetRelationalOperationData(_propType, RelationalEventSourceEnum.DROPDOWN));
 
         }
 
@@ -559,13 +559,13 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             {
                 // Deleting a value from the database only works on an empty row, using the value
                 // whose text is in the add box.
-                if (RowMode == PropValueState.RowMode.Empty)
+                if (RowMode == PropValueState.RowMode.Add)
                 {
                     var indexValue = _activeToolControl.GetCacheIndexValueByText();
                     if (CommonFunction.DeleteIndexValueFromDatabase(indexValue))
                     {
                         // Only plain Text rows reload their add list after a delete.
-                        if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text)
+                        if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
                             PopulateAddIndexValuesForLine();
                         _activeToolControl.Set_Selected_Item(null);
                     }
@@ -621,7 +621,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         {
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
             object enteredValue = null;
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 enteredValue = ((IndexToolDateTimePicker)_activeToolControl).Get_DateTime_Value();
                 if (enteredValue == null)
@@ -646,15 +646,15 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
             string previousSelectedText = null;
             // From an empty row the value is added and the row switches to View.
-            if (RowMode == PropValueState.RowMode.Empty)
+            if (RowMode == PropValueState.RowMode.Add)
             {
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
                 {
                     // existing value on a non-indexed row, so add to table and list and show the text
                     previousSelectedText = valueToAdd.ToString();
                     isItemAdded = Add_Combo_Item(valueToAdd.ToString(), allowWorkflowTriggers);
                 }
-                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     Add_Item((DateTime?)valueToAdd, allowWorkflowTriggers);
                 }
@@ -667,12 +667,12 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
                 RowMode = PropValueState.RowMode.View;
             }
-            else if (RowMode == PropValueState.RowMode.View || RowMode == PropValueState.RowMode.Multiple)
+            else if (RowMode == PropValueState.RowMode.View || RowMode == PropValueState.RowMode.Various)
             {
                 // Add on a shown text row clears the add box so another value can be entered.
                 // Other types keep their single value.
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
-                    RowMode = PropValueState.RowMode.Empty;
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
+                    RowMode = PropValueState.RowMode.Add;
             }
 
             // previousSelectedText lets the reload keep the value just added selected, not the
@@ -711,7 +711,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                     List<PropValueAndType> propValsAndTypeToRemove = null;
                     // A date row holds one value per document, so every value of the type is
                     // removed instead of matching by text.
-                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         propValsAndTypeToRemove = doc.PropValueAndTypes.FindAll(
                                       i => i.Property_Type_ID == _propType.Type_ID);
@@ -730,7 +730,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                         doc.PropValueAndTypes.Remove(propValueAndType);
                 }
             }
-            else if (RowMode == PropValueState.RowMode.Empty)
+            else if (RowMode == PropValueState.RowMode.Add)
             {
                 // In Empty mode nothing is removed. If the first document already has values of
                 // this type, the row drops the add box and shows them again.
@@ -739,7 +739,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 if (oldItems.Count > 0)
                     SetRowToFilledMode();
             }
-            else if (RowMode == PropValueState.RowMode.Multiple)
+            else if (RowMode == PropValueState.RowMode.Various)
             {
                 // In Multiple mode the documents disagree, so every value of this type is cleared
                 // from all of them and the row becomes View.
@@ -773,19 +773,19 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             var previousSelectedText = (string)null;
 
             // Group owner rows are read-only, so leaving them changes nothing.
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GroupOwner)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_OWNER)
             {
                 // do not allow user to add property group... should get here
             }
-            else if (RowMode == PropValueState.RowMode.Empty)
+            else if (RowMode == PropValueState.RowMode.Add)
             {
                 
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
                 {
                     previousSelectedText = _activeToolControl.GetText();
                     isValidItem = Add_Combo_Item(_activeToolControl.GetText(), true);
                 }
-                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     Add_Item(((IndexToolDateTimePicker) _activeToolControl).Get_DateTime_Value(), true);
                 }
@@ -803,10 +803,10 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             {
                 // In View mode, non-text types re-apply the shown value, replacing the existing
                 // one. Text rows in View are only changed through Add/Remove.
-                if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.Text && _propType.Type_Data_Type != PropType.PropertyDataTypeEnum.TextUpperCase && _propType.Type_Data_Type != PropType.PropertyDataTypeEnum.TextLowerCase)
-                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT && _propType.Type_Data_Type != PropType.PropertyDataTypeEnum.USER_LIST && _propType.Type_Data_Type != PropType.PropertyDataTypeEnum.GROUP_LIST)
+                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                         Add_Item(((IndexToolDateTimePicker)_activeToolControl).Get_DateTime_Value(), true);
-                    else if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.DateTime)
+                    else if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.DATETIME)
                         Add_Item(_activeToolControl.GetText(), true);
             }
             Load_ComboCell(previousSelectedText, false);
@@ -839,7 +839,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         //     Initialises the comboCell.
         public void SetRowToEmptyMode()
         {
-            RowMode = PropValueState.RowMode.Empty;
+            RowMode = PropValueState.RowMode.Add;
             // Only Text, Boolean and DateTime rows have separate add and view controls. Other
             // types keep their single control, whatever the mode.
             if (_activeToolControl is IIndexToolComboBoxControl || 
@@ -859,11 +859,11 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         private void ShowVariousCaption()
         {
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Boolean ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.BIT ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 _addIndexToolControl.Hide();
                 _viewIndexToolControl.Hide();
@@ -878,11 +878,11 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         private void HideVariousCaption()
         {
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Boolean ||
-                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.BIT ||
+                _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 _addIndexToolControl.Show();
                 _viewIndexToolControl.Show();
@@ -913,14 +913,14 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 }
 
             // An empty non-date entry clears the property instead of storing an empty value.
-            if ((_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.DateTime && string.IsNullOrEmpty(enteredValue.ToString())))
+            if ((_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.DATETIME && string.IsNullOrEmpty(enteredValue.ToString())))
             {
                 ClearAllValuesFromList();
                 return false;
             }
 
             // A null date clears the property in the same way.
-            if ((_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime && enteredValue == null))
+            if ((_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME && enteredValue == null))
             {
                 ClearAllValuesFromList();
                 return false;
@@ -955,7 +955,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
                 // Dates are stored with the ISO 8601 display format so their text does not depend
                 // on the session's date format.
-                if (propValueAndType.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                if (propValueAndType.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (((DateTime?)enteredValue).HasValue)
                         propValueAndType.Value_Display_Name = ((DateTime?)enteredValue).Value.ToString(DateTimeHelper.Universal_DateTime_Format_ISO8601);
@@ -988,7 +988,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             foreach (var doc in ParentTool.GetPresenter().Docs)
             {
                 // Text types may hold several values per document, so the value is appended.
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
                     doc.AddProperty(propValueAndType, true, 0);
                 else
                 {
@@ -1021,7 +1021,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         {
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
             var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);            
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 return manager.Read_Document_Property_Value_And_Type_ByDateTime(typeid, (DateTime?)enteredValue, false, DesktopContextBase.CurrentSession.DateTime_Format);
 
             return manager.Read_Document_Property_Value_And_Type_ByDisplayName(typeid, enteredValue.ToString());
@@ -1037,7 +1037,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             var result = string.Empty;
             // Dates are taken from the picker value directly. Other types are parsed from the
             // display text, for example "12.5" for a Decimal.
-            if (value.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (value.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 item.Value_DateTime = (DateTime?)enteredValue;
             }
@@ -1059,7 +1059,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
             // An empty or null entry is always allowed in a locked list. Any other text must
             // already be a display name in the active control's list.
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
             {
                 enteredValue = enteredValue ?? string.Empty;
 
@@ -1175,7 +1175,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             #endregion
             // Values are added to the documents only from an empty row. In View or Multiple mode
             // this call only does the auto-save below.
-            if (RowMode == PropValueState.RowMode.Empty)
+            if (RowMode == PropValueState.RowMode.Add)
             {
                 // it was previously blank so insert to separate doc
                 if (String.IsNullOrEmpty(enteredValue))
@@ -1217,12 +1217,12 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         private void EnableSaveButton()
         {
-            MainMenuButton.ButtonClickHandler.EnableButton(UiMenuItemEnum.SaveDoc.ToString());
+            Managers.MainMenuButton.ButtonClickHandler.EnableButton(UiMenuItemEnum.SaveDoc.ToString());
         }
 
         private void DisableSaveButton()
         {
-            MainMenuButton.ButtonClickHandler.DisableButton(UiMenuItemEnum.SaveDoc.ToString());
+            Managers.MainMenuButton.ButtonClickHandler.DisableButton(UiMenuItemEnum.SaveDoc.ToString());
         }
 
         /// <summary>
@@ -1261,7 +1261,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             }
 
 
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 var dateTime = ((IndexToolDateTimePicker)_activeToolControl).Get_DateTime_Value();
                 propValueAndType = manager.Read_Document_Property_Value_And_Type_ByDateTime(_propType.Type_ID,
@@ -1306,7 +1306,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
             // The "Mixed" caption is set first, so later steps work on the controls that are shown
             // or hidden.
-            if (RowMode == PropValueState.RowMode.Multiple)
+            if (RowMode == PropValueState.RowMode.Various)
                 ShowVariousCaption();
             else
                 HideVariousCaption();
@@ -1322,15 +1322,15 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                     // The sort is culture-aware, so "b" and "A" sort as "A", "b".
                     list.Sort((first, second) => first.Value_Display_Name.CompareTo(second.Value_Display_Name));
                     if (list.Count == 0)
-                        RowMode = PropValueState.RowMode.Empty;
+                        RowMode = PropValueState.RowMode.Add;
                 }
                 else
                 {
-                    RowMode = PropValueState.RowMode.Empty;
+                    RowMode = PropValueState.RowMode.Add;
                 }
             }
 
-            if (RowMode == PropValueState.RowMode.Empty)
+            if (RowMode == PropValueState.RowMode.Add)
             {
                 SetRowToEmptyMode();
             }
@@ -1406,7 +1406,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
             {
                 return (count >1);
             }
-            if (RowMode == PropValueState.RowMode.Empty)
+            if (RowMode == PropValueState.RowMode.Add)
             {
                 return count >= 1;
             }
@@ -1440,7 +1440,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
                 if (listItems != null && listItems.Count > 0)
                     newList.AddRange(listItems);
                 // Only Text and Boolean lists get the blank entry.
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Boolean)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.BIT)
                     Add_Dummy_Row(newList);
                 _addIndexToolControl.SetItems(newList, false, 0);                
             }
@@ -1532,7 +1532,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         {
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
             // Only types with a separate add list clear it.
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
             {
                 _addIndexToolControl.SetItems(null, false, 0);
                 _addIndexToolControl.Set_Selected_Item(null);
@@ -1546,7 +1546,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         internal List<IoItemIndexValue> GetSelectedItems()
         {
             var items = new ZendaRexList<IoItemIndexValue>();
-            if (RowMode == PropValueState.RowMode.Empty)
+            if (RowMode == PropValueState.RowMode.Add)
                 items.Add(GetSelectedAddControlItem());
             else if (RowMode == PropValueState.RowMode.View)
                 items.AddRange(GetSelectedViewControlItems());
@@ -1558,7 +1558,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         /// </summary>
         internal IoItemIndexValue GetSelectedAddControlItem()
         {
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
                 return _addIndexToolControl.GetFirstItem();
             return _activeToolControl.GetFirstItem();
         }
@@ -1576,7 +1576,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         internal void SetAddSelectedItem(IoItemIndexValue item)
         {
             MessageManager.WriteMethodNameToDebugOutput(new StackTrace().GetFrame(0).GetMethod().Name);
-            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Text || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextUpperCase || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TextLowerCase)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
                 _addIndexToolControl.Set_Selected_Item(item);
             else
                 _activeToolControl.Set_Selected_Item(item);
@@ -1643,7 +1643,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         public bool IsGroupOwner()
         {
-            return (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GroupOwner);
+            return (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_OWNER);
         }
     }
 }

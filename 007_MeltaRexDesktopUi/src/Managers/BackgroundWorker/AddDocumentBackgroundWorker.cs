@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using MeltaRex.Desktop.Ui.Context;
+using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.NetTiers.Services;

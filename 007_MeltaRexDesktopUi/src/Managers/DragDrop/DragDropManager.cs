@@ -2,7 +2,7 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using static MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.FilesAndFolders;
@@ -149,7 +149,7 @@ namespace MeltaRex.Desktop.Ui.Managers.DragDrop
             if (fileList.Count > 0)
             {
                 var addFileManager = DesktopContext.UiGateway.CreateAddFileManager();
-                 addFileManager.AddPathToNode(fileList.ToArray(), nodeId, Enum_Document_Sender.Drag_Drop,
+                 addFileManager.AddPathToNode(fileList.ToArray(), nodeId, Enum_Document_Sender.WinExplorer,
                                         completedDelegate, updateDelegate, useProgressBar, valueList);
                 return true;
             }

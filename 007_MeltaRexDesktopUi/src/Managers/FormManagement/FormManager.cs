@@ -775,7 +775,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
 
             var securityManager = new BLSecurityManager(DesktopContextBase.CurrentSession);
 
-            if (DesktopContextBase.CurrentSession.IsSecurityEnabled && (securityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, currentNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.NodeEdit) == false))
+            if (DesktopContextBase.CurrentSession.IsSecurityEnabled && (securityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, currentNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Edit) == false))
             {
                 MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Node, currentNode.Node_Display_Name));
                 return;
@@ -851,7 +851,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
                 if (item is Doc)
                 {
                     var docInfo = (Doc) item;
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, docInfo.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.DocAll) == false)
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID, docInfo.Document_ID, SecurityAccess.EnumBitAccessMaskDocument.Change_Permissions) == false)
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_View_Permissions_On_Document, docInfo.Document_ID));
                         return true;
@@ -860,7 +860,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
                 else if (item is DocNode)
                 {
                     var docNode = (DocNode) item;
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.NodeAll) == false)
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Change_Permissions) == false)
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_View_Permissions_On_Folder, docNode.Node_Display_Name));
                         return true;
@@ -869,7 +869,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
                 else if (item is PropType)
                 {
                     var propType = (PropType) item;
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Property_Type((int)DesktopContextBase.CurrentSession.Current_User_ID, propType.Type_ID, SecurityAccess.EnumBitAccessMaskPropertyType.PropTypeAll) == false)
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Property_Type((int)DesktopContextBase.CurrentSession.Current_User_ID, propType.Type_ID, SecurityAccess.EnumBitAccessMaskPropertyType.Change_Permissions) == false)
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_View_Permissions_On_Property, propType.Type_Display_Name));
                         return true;
@@ -878,7 +878,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
                 else if (item is PropValue)
                 {
                     var propValue = (PropValue) item;
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Property_Value((int)DesktopContextBase.CurrentSession.Current_User_ID, propValue.Value_ID, SecurityAccess.EnumBitAccessMaskPropertyValue.ValueAll) == false)
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.User_Has_Access_To_Property_Value((int)DesktopContextBase.CurrentSession.Current_User_ID, propValue.Value_ID, SecurityAccess.EnumBitAccessMaskPropertyValue.ChangePermissions) == false)
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_View_Permissions_On_PropertyValue, propValue.Value_Display_Name));
                         return true;
@@ -887,7 +887,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
                 else if (item is MeltaRex.NetTiers.Entities.Workflow)
                 {
                     var wflow = (MeltaRex.NetTiers.Entities.Workflow) item;
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.UserHasAccessToWorkflow((int)DesktopContextBase.CurrentSession.Current_User_ID, wflow.WorkflowId, SecurityAccess.EnumBitAccessMaskWorkflow.WorkflowAll) == false)
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && sManager.UserHasAccessToWorkflow((int)DesktopContextBase.CurrentSession.Current_User_ID, wflow.WorkflowId, SecurityAccess.EnumBitAccessMaskWorkflow.Change_Permissions) == false)
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_View_Permissions_On_Workflow, wflow.Name));
                         return true;
@@ -1358,7 +1358,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
             NewDatabaseView formNewDatabase;
             if (Application.OpenForms[DesktopViewsEnum.NewDatabaseView.ToString()] == null)
             {
-                var blf = new BLFactory(string.Empty, EnumDatabaseType.None);
+                var blf = new BLFactory(string.Empty, MeltaRex.DataInterface.Helpers.EnumDatabaseType.MSSQL);
                 formNewDatabase = new NewDatabaseView(new NewDatabaseViewArgs(databaseType, databaseInstanceName, databaseName, userName, password, useWindowsAuthentication, blf));
             }
             else

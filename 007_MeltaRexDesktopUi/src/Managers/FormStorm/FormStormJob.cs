@@ -55,11 +55,11 @@ namespace MeltaRex.Desktop.Ui.Managers.FormStorm
             foreach (var item in list)
             {
                 if (item.Value != ""
-                    && !docInfo.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == item.Key && val.Property_Type_Category == PropType.EnumPropertyCategory.Standard))
+                    && !docInfo.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == item.Key && val.Property_Type_Category == PropType.EnumPropertyCategory.FormStormMetaData))
                 {
                     var pvt = new PropValueAndType(DesktopContextBase.CurrentSession);
-                    pvt.Property_Type_Category = PropType.EnumPropertyCategory.Standard;
-                    pvt.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.Alpha;
+                    pvt.Property_Type_Category = PropType.EnumPropertyCategory.FormStormMetaData;
+                    pvt.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
                     pvt.Property_Type_System_Name = item.Key;
                     pvt.Property_Type_Display_Name = item.Key;
                     pvt.Value_Display_Name = item.Value;

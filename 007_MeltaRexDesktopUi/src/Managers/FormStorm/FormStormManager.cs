@@ -163,11 +163,11 @@ namespace MeltaRex.Desktop.Ui.Managers.FormStorm
             {
                 if (DesktopContextBase.CurrentSession.DbConnSettings.SqlDataCache.IsPropTypeIdRelational(pvt.Property_Type_ID))
                     relationalInputLines.Add(new RelationalInputLine(DesktopContextBase.CurrentSession,
-                            Domain.PropValueState.PropValueState.RowMode.Existing, pvt));
+                            Domain.PropValueState.PropValueState.RowMode.View, pvt));
             }
 
             var relationalInputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null,
-                relationalInputLines, RelationalEventSourceEnum.FormStorm);
+                relationalInputLines, RelationalEventSourceEnum.FORMSTORM);
 
             var relationalBestMatchedResolver = new RelationalBestMatchedResolver(relationalInputArgs);
 
@@ -255,7 +255,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormStorm
 
                         DateTime docDateTime = new DateTime();
 
-                        if (pt.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                        if (pt.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                         {
                             try
                             {
@@ -299,7 +299,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormStorm
                             localpvt.Property_Type_Static = pt.Type_Static;
                             localpvt.Property_Type_System_Name = pt.Type_System_Name;
 
-                            if (localpvt.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                            if (localpvt.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                             {
                                 localpvt.Value_Display_Name = docDateTime.ToString(DateTimeHelper.Universal_DateTime_Format_ISO8601);
                                 localpvt.Value_DateTime = docDateTime;

@@ -27,7 +27,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 	internal class ButtonClickHandler : IButtonClickHandler{
 
 		public void SaveDocument(){
-			DesktopContext.PropsUiGateway.BtnSaveClick();
+			DesktopContext.PropsUiGateway.BtnSaveClick(false, null);
 		}
 		
 		/// <summary>
@@ -277,7 +277,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 		}
 		
 		public bool DocumentWindow(){
-			FormManager.Open_Document_View_Form();
+			FormManager.Open_Document_View_Form(false);
 			return true;
 		}
 		
@@ -292,7 +292,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 		}
 		
 		public bool SubPropertyWindow(){
-			FormManager.OpenFormToolWindowPropertyDetails();
+			FormManager.OpenFormToolWindowPropertyDetails(null);
 			return true;
 		}
 		
@@ -310,7 +310,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 		}
 		
 		public bool Refresh(){
-			FormManager.RefreshFolderView();
+			FormManager.RefreshFolderView(false);
 			return true;
 		}
 		
@@ -573,7 +573,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 			// the file history, document view and search windows are reloaded.
 			if (trigger.IsRefreshWindowsOnCompletion){
 				FormManager.Refresh_Form_ToolWindow_FileVersionHistory();
-				FormManager.Full_Refresh_Form_DockContent_DocumentView();
+				FormManager.Full_Refresh_Form_DockContent_DocumentView(false);
 				FormManager.Full_Refresh_All_Form_DockContent_Search();	
 			}
 		}
@@ -877,7 +877,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 		}
 		
 		public void StopAutoTakeUp(){
-			DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = Domain.UserProfile.UserProfile.TakeUp_Method.Disabled.ToString();
+			DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = Domain.UserProfile.UserProfile.TakeUp_Method.Manual.ToString();
 		}
 		
 		public void TakeUpSettings(){

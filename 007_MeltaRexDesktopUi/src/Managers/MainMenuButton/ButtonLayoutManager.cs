@@ -176,14 +176,14 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
         /// </summary>
         internal static List<WorkflowMenuButton> GetWorkflowMenuButtons()
         {
-            var workflows = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowEntryTrigger.NewButtonClick);
+            var workflows = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowTriggerEnumList.Menu_Button);
             var service = new WorkflowTriggerOptionService();
             var buttonList = new List<WorkflowMenuButton>();
 
             foreach (var workflow in workflows)
             {
                 var options = service.GetByWorkflowId(workflow.WorkflowId);
-                var option = options.Find(val => val.TriggerOptionEnumId == (int)WorkflowEntryOption.ButtonCaption);
+                var option = options.Find(val => val.TriggerOptionEnumId == (int)WorkflowTriggerOptionEnumList.Custom_Menu_Button_Text);
 
                 if (option == null) continue;
 
@@ -200,8 +200,8 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
             // The value is "CreateWorkflow-" plus the workflow id, so the id can be split back out
             // after the dash.
             button.Value = UiMenuItemEnum.CreateWorkflow.ToString() + '-' + workflowButton.WorkflowId.ToString();
-            button.Image = Resources.New;
-            button.SmallImage = Resources.NewSmall;
+            button.Image = Properties.Resources.New;
+            button.SmallImage = Properties.Resources.NewSmall;
 
             button.ToolTip = workflowButton.Name;
             button.ToolTipTitle = workflowButton.Name;

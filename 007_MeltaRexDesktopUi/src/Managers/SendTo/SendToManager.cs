@@ -5,7 +5,7 @@ using System.IO;
 using ZendaRex.Helper.List;
 using ZendaRex.Helper.UnManagedCode;
 using System.Runtime.InteropServices;
-using ZendaRex.Helper.UnManagedCode.UnManagedCodeManager;
+using static ZendaRex.Helper.UnManagedCode.UnManagedCodeManager;
 
 namespace MeltaRex.Desktop.Ui.Managers.SendTo
 {

@@ -5,7 +5,7 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
     using Domain.Managers;
     using Domain.PropTypes;
     using Domain.PropValues.Entities;
-    using Domain.PropValueState.PropValueState;
+    using static Domain.PropValueState.PropValueState;
     using Domain.Relational;
     using ZendaRex.Helper.DateAndTime;
     using ZendaRex.Helper.List;
@@ -105,7 +105,7 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
                     continue;
                 }
 
-                list.Add(new RelationalInputLine(DesktopContextBase.CurrentSession, RowMode.ADD_NEW ,  p));
+                list.Add(new RelationalInputLine(DesktopContextBase.CurrentSession, RowMode.Add ,  p));
             }
             
             
@@ -192,7 +192,7 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
                             var propertyValueAndType = new PropValueAndType(DesktopContextBase.CurrentSession);
                             var dateValue = new DateTime();
 
-                            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Date_Time)
+                            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                             {
                                 string dateValueOrg = lineValue;
 
@@ -235,7 +235,7 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
                                 propertyValueAndType.Property_Type_Static = propType.Type_Static;
                                 propertyValueAndType.Property_Type_System_Name = propType.Type_System_Name;
 
-                                if (propertyValueAndType.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Date_Time)
+                                if (propertyValueAndType.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                                 {
                                     // Dates are stored as ISO 8601 display text, whatever format
                                     // the source line used.

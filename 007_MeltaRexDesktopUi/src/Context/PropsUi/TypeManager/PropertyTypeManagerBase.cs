@@ -521,7 +521,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             // An empty or null list returns before any manager is created.
             if (listDocInfo.Count == 1)
             {
-                docManager.Insert_User_Log(listDocInfo[0].Document_ID, UserLogObjectTypeEnumList.Document, UserLogOperationTypeEnumList.AccessMetaData, "", "", null);
+                docManager.Insert_User_Log(listDocInfo[0].Document_ID, UserLogObjectTypeEnumList.Document, UserLogOperationTypeEnumList.INDEXES_ACCESSED, "", "", null);
             }
 
         }
@@ -703,7 +703,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             string emailMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.EmailMetaData).Value;
             string formStormMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.FormStormMetaData).Value;
             string externalMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.ExternalMetaData).Value;
-            string ioTemplateMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.IO_Template).Value;
+            string ioTemplateMetaDataHeader = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List.Find(val => val.Key == (short)PropType.EnumPropertyCategory.EForm).Value;
 
 
             CreateDocumentInfoTab(docInfos, documentInfoHeader);
@@ -800,7 +800,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[externalMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
                                                                                                                           pvt.Property_Type_Static, externalMetaDataHeader, pvt.Property_Type_System_Name.ToString(), true);
                         }
-                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.IO_Template)
+                        else if (pvt.Property_Type_Category == PropType.EnumPropertyCategory.EForm)
                         {
                             if (_docPropsPresenter.tabControl1.TabPages.ContainsKey(ioTemplateMetaDataHeader))
                                 ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[ioTemplateMetaDataHeader].Controls[0]).propertyGridEx.Item.Add(pvt.Property_Type_Display_Name, value,
@@ -958,7 +958,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         }
         private void CreateIoTemplateTab(List<Doc> listDocInfo, string ioTemplateMetaDataHeader)
         {
-            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.IO_Template))
+            if (listDocInfo[0].PropValueAndTypes.Exists(val => val.Property_Type_Category == PropType.EnumPropertyCategory.EForm))
             {
                 UserControlPropertyCategoryTabPage upc = null;
                 if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(ioTemplateMetaDataHeader) < 0)
@@ -966,7 +966,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                     // The page key is the IO template header but its visible text is "eForm".
                     // Lookups must use the header, not the text.
                     _docPropsPresenter.tabControl1.TabPages.Add(ioTemplateMetaDataHeader, "eForm");
-                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.IO_Template) { Dock = DockStyle.Fill };
+                    upc = new UserControlPropertyCategoryTabPage(PropType.EnumPropertyCategory.EForm) { Dock = DockStyle.Fill };
                     _docPropsPresenter.tabControl1.TabPages[_docPropsPresenter.tabControl1.TabPages.Count - 1].Controls.Add(upc);
                 }
             }
@@ -1078,7 +1078,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             foreach (var usertool in _workflowPropsPresenter.GetIndexToolLines())
             {
                 {
-                    if (usertool.RowMode == PropValueState.RowMode.AddNew)
+                    if (usertool.RowMode == PropValueState.RowMode.Add)
                     {
                         if (!usertool.ProcessControlLeave())
                             return false;
@@ -1168,7 +1168,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                 {
                     // Only rows still being added need committing. Other rows are left as they
                     // are.
-                    if (usertool.RowMode == PropValueState.RowMode.AddNew)
+                    if (usertool.RowMode == PropValueState.RowMode.Add)
                     {
                         if (!usertool.ProcessControlLeave())
                             return false;

@@ -110,7 +110,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager {
                         // Matching is by Value_ID, so a template value already present on the
                         // document is not added again.
                         if (doc.PropValueAndTypes.Exists(val => val.Value_ID == value.Value_ID) == false)
-                            doc.AddProperty(value);
+                            doc.AddProperty(value, false);
                     }
 
 
@@ -183,7 +183,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager {
             loadingDialog.ShowLoadingDialog("Reading doc Ids...");
             var docIds = _presenter?.GetSeletedDocIds();
             loadingDialog.Close();
-            SaveFileOut.SaveFileListOut(docIds);
+            SaveFileOut.SaveFileListOut(docIds, false, false);
         }
 
         internal override void BtnSecurityClick() {

@@ -171,7 +171,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager {
             // If no search view is active, docIds is null and is passed on as is.
             var docIds = presenter?.GetSeletedDocIds();
             loadingDialog.Close();
-            SaveFileOut.SaveFileListOut(docIds);
+            SaveFileOut.SaveFileListOut(docIds, false, false);
         }
 
         internal override void BtnSecurityClick() {

@@ -80,7 +80,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                     if (!reuseIndexes)
                     {
                         BLDocumentManager bl = new BLDocumentManager(DesktopContextBase.CurrentSession);
-                        item.PropValueAndTypes = bl.Select_Document_Property_Value_And_Type_List_ByDocumentID(item.Document_ID, PropType.Static_Type_Enum.Index);
+                        item.PropValueAndTypes = bl.Select_Document_Property_Value_And_Type_List_ByDocumentID(item.Document_ID, PropType.Static_Type_Enum.ALL);
                     }
 
                     // Doc has been found with no properties - probably lost indexes.

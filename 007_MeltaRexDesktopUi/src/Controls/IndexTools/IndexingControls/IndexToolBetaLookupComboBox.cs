@@ -451,10 +451,10 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 			}
 
 			var blSecurity = new BLSecurityManager(DesktopContextBase.CurrentSession);
-			// Rank changes are refused only when security is enabled and the user lacks Changed
+			// Rank changes are refused only when security is enabled and the user lacks ChangeIndexGrade
 			// access on this value.
 			if (DesktopContextBase.CurrentSession.IsSecurityEnabled && (!blSecurity.User_Has_Access_To_Property_Value(
-				DesktopContextBase.CurrentSession.Current_User_ID, v.ValueId, Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyValue.Changed)))
+				DesktopContextBase.CurrentSession.Current_User_ID, v.ValueId, Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyValue.ChangeIndexGrade)))
 			{
 				string accessDeniedMessage = String.Format(Domain.MessageStrings.Message_Access_Denied_Cannot_View_ChangeIndexGrade_On_PropertyValue, v.ValueId);
 				MessageManager.Show_Information(accessDeniedMessage);

@@ -47,7 +47,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         #endregion
         #region Interface
 
-        public virtual List<IoItemIndexValue> Get_Items()
+        public virtual List<IoItemIndexValue> GetItems()
         {
             return _listPropValueAndType;
         }
@@ -147,7 +147,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         }
         public IoItemIndexValue GetFirstItem()
         {
-            List<IoItemIndexValue> items = Get_Items();
+            List<IoItemIndexValue> items = GetItems();
             if (items != null && items.Count > 0)
             {
                 return items[0];
@@ -157,7 +157,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 
         public IoItemIndexValue GetFirstNonBlankItem()
         {
-            List<IoItemIndexValue> items = Get_Items();
+            List<IoItemIndexValue> items = GetItems();
             if (items != null && items.Count > 0)
             {
                 foreach (var item in items)
@@ -172,8 +172,6 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         }
         public IoItemIndexValue GetVisibleItem()
         {
-            // GetItems is not declared in this file; the shown Get_Items returns the list that is
-            // always null.
             List<IoItemIndexValue> items = GetItems();
 
             if (items != null && items.Count > 0)
@@ -184,6 +182,21 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
             {
                 return null;
             }
+        }
+
+        public void AddAndSelectValue(IoItemIndexValue item)
+        {
+            Set_Selected_Item(item);
+        }
+
+        public bool DoesDisplayNameExistNoCase(string p)
+        {
+            var items = GetItems();
+            return items != null && items.Exists(val => val != null && string.Equals(val.DisplayName, p, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public void UpdateSettings(IndexToolSettingsBase settings)
+        {
         }
 
         public void ResetItems()

@@ -286,6 +286,12 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
             else
                 return null;
         }
+        public bool DoesDisplayNameExistNoCase(string p)
+        {
+            var items = Get_Items();
+            return items != null && items.Exists(val => val != null && string.Equals(val.DisplayName, p, StringComparison.OrdinalIgnoreCase));
+        }
+
         public void ResetItems()
         {
 

@@ -39,7 +39,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 
 
 
-        public List<IoItemIndexValue> Get_Items()
+        public List<IoItemIndexValue> GetItems()
         {
             return _indexToolValueList;
         }
@@ -157,7 +157,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 
         public IoItemIndexValue GetFirstItem()
         {
-            var items = Get_Items();
+            var items = GetItems();
             if (items != null && items.Count > 0)
                 return items[0];
             else
@@ -170,7 +170,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         /// </summary>
         public IoItemIndexValue GetFirstNonBlankItem()
         {
-            var items = Get_Items();
+            var items = GetItems();
             if (items != null && items.Count > 0)
             {
                 foreach (var item in items)
@@ -185,13 +185,23 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         /// </summary>
         public IoItemIndexValue GetVisibleItem()
         {
-            var items = Get_Items();
+            var items = GetItems();
 
             if (items != null && items.Count > 0)
                 return items.Find(val => val.DisplayName == Text);
             else
                 return null;
         }
+        public bool DoesDisplayNameExistNoCase(string p)
+        {
+            var items = GetItems();
+            return items != null && items.Exists(val => val != null && string.Equals(val.DisplayName, p, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public void UpdateSettings(IndexToolSettingsBase settings)
+        {
+        }
+
         public void ResetItems()
         {
 

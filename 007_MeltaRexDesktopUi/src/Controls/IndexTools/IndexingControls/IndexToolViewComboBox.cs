@@ -795,6 +795,10 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
             return null;
         }
 
+        public void UpdateSettings(IndexToolSettingsBase settings)
+        {
+        }
+
         public void ResetItems()
         {
         }

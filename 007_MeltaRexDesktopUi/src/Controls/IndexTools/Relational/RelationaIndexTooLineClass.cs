@@ -46,7 +46,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
         /// </summary>
         void ShowBestMatchedRelations()
         {
-            RelationalInputArgs operationData = GetRelationalOperationData(_userControlRelationalIndexToolLine._propType, RelationalEventSourceEnum.TextChange);
+            RelationalInputArgs operationData = GetRelationalOperationData(_userControlRelationalIndexToolLine._propType, RelationalEventSourceEnum.TEXT_CHANGED);
             RelationalBestMatchedResolver resolver = new RelationalBestMatchedResolver(operationData);
             resolver.Execute();
 
@@ -122,7 +122,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
                 IoItemIndexValue itemValue = matchedValues.Find(val => val.PropertyTypeId == propType.Type_ID);
                 // Lines in New mode hold the user's own entry and are never overwritten by a
                 // match.
-                if (line.RowMode == PropValueState.RowMode.New)
+                if (line.RowMode == PropValueState.RowMode.Add)
                     continue;
                 // The line being typed in keeps its text. Refilling it would raise another text
                 // change and a new search.
@@ -135,9 +135,9 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
                     line._addIndexToolControl.ClearItems();
                     continue;
                 }
-                if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.String)
+                if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
                     line._addIndexToolControl.SetText(itemValue.DisplayName);
-                else if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Item)
+                else if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.BIT)
                     line._activeToolControl.Set_Selected_Item(itemValue);
             }
         }
@@ -160,7 +160,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
                 DateTime? dateTimeValue = null;
                 String displayName = String.Empty;
                 int? itemId = null;
-                if (line.RowMode == PropValueState.RowMode.New || line._propType == focusedPropType)
+                if (line.RowMode == PropValueState.RowMode.Add || line._propType == focusedPropType)
                 {
                     // Date lines are matched to an existing stored value by their date. When one
                     // exists, its id, name and stored date replace the picked date.

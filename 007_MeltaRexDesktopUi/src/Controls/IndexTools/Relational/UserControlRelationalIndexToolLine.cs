@@ -31,9 +31,9 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
 
             switch (propertyType.Type_Data_Type)
             {
-                case PropType.PropertyDataTypeEnum.String:
+                case PropType.PropertyDataTypeEnum.TEXT:
                     break;
-                case PropType.PropertyDataTypeEnum.DateTime:
+                case PropType.PropertyDataTypeEnum.DATETIME:
                     break;
             }
         }
@@ -58,12 +58,12 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
             // Only the String path can report failure; the other types always return true.
             if (RowMode == PropValueState.RowMode.Add)
             {
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.String)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
                 {
                     workflowText = _activeToolControl.GetText();
                     success = Add_Combo_Item(_activeToolControl.GetText(), true);
                 }
-                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     workflowText = _activeToolControl.GetText();
                     Add_Item(((IndexToolDateTimePicker)_activeToolControl).Get_DateTime_Value(), true);
@@ -74,16 +74,16 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
                     Add_Item(_activeToolControl.GetText(), true);
                 }
 
-                RowMode = PropValueState.RowMode.Normal;
+                RowMode = PropValueState.RowMode.View;
             }
-            else if (RowMode == PropValueState.RowMode.Normal)
+            else if (RowMode == PropValueState.RowMode.View)
             {
                 // In Normal mode only non-String values are re-added. String values are committed
                 // only from Add mode.
-                if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.String)
-                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                if (_propType.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT)
+                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                         Add_Item(((IndexToolDateTimePicker)_activeToolControl).Get_DateTime_Value(), true);
-                    else if (!(_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime))
+                    else if (!(_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME))
                         Add_Item(_activeToolControl.GetText(), true);
             }
 
@@ -108,13 +108,13 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
             // only reload the cell.
             if (RowMode == PropValueState.RowMode.Add)
             {
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.String)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
                 {
                     // valueToAdd must not be null here or ToString throws.
                     workflowText = valueToAdd.ToString();
                     isSuccess = Add_Combo_Item(valueToAdd.ToString(), true);
                 }
-                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                else if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     // valueToAdd must be a DateTime or null, otherwise the cast throws.
                     Add_Item((DateTime?)valueToAdd, allowWorlkflowTriggers);
@@ -125,11 +125,11 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
                     workflowText = valueToAdd.ToString();
                     Add_Item(valueToAdd, allowWorlkflowTriggers);
                 }
-                RowMode = PropValueState.RowMode.Normal;
+                RowMode = PropValueState.RowMode.View;
             }
-            else if (RowMode == PropValueState.RowMode.Normal || RowMode == PropValueState.RowMode.Init)
+            else if (RowMode == PropValueState.RowMode.View || RowMode == PropValueState.RowMode.Various)
             {
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.String)
+                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
                     RowMode = PropValueState.RowMode.Add;
             }
 
@@ -244,7 +244,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
 
             // DateTime values come from enteredValue. Every other type is parsed from the display
             // name of value, not from enteredValue.
-            if (value.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+            if (value.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 propValue.Value_DateTime = (DateTime?)enteredValue;
 
             else if (!propValue.TrySetDatatypeFromDisplayValue(value.Property_Type_Data_Type, ((PropValue)value).Value_Display_Name, out displayDatabase, false))
@@ -265,7 +265,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.Relational
             BLDocumentManager _blPropValue = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // DateTime lookups use the session's DateTime_Format. All other types are matched by
             // display name, which needs a non-null enteredValue.
-            if (_propType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DateTime)
+            if (_propType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 return _blPropValue.Read_Document_Property_Value_And_Type_ByDateTime(typeid, (DateTime?)enteredValue, true, DesktopContextBase.CurrentSession.DateTime_Format);
             else
                 return _blPropValue.Read_Document_Property_Value_And_Type_ByDisplayName(typeid, enteredValue.ToString());

@@ -29,6 +29,7 @@ using MeltaRex.Domain.EFormMasters.DataStructs;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Managers.Office;
 using MeltaRex.Domain.Managers.Office.OutlookStorage;
+using OutlookStorage = MeltaRex.Domain.Managers.Office.OutlookStorage;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SecurityAccess.Entities;
@@ -36,6 +37,7 @@ using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using log4net;
 using MeltaRex.Domain.AddFile.Exceptions;
 using MeltaRex.Domain.ComFileIn;
+using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.SystemInfo;
 
 namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
@@ -186,7 +188,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Document, documentInfoValues.Document_ID));
                         return false;
                     }
-                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && !blSecurityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, node.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Insert_Document))
+                    if (DesktopContextBase.CurrentSession.IsSecurityEnabled && !blSecurityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, node.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Add_Items))
                     {
                         MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Add_To_Node, node.Node_Display_Name));
                         return false;
@@ -240,7 +242,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             // Each embedded message is recursed into with its own DocumentInfo as the parent. That
             // value was set by the Message overload of GetAttachmentDocumentInfo while
             // GetListAttachmentDocInfoToAdd ran on line 221, so line 221 must run first.
-            foreach (Message messageEmail in message.Messages)
+            foreach (OutlookStorage.Message messageEmail in message.Messages)
             {
                 // Not sure if we need to be this recursive, Should not be more than one level of embedding.
                 retLst.AddRange(GetAttachments(attachmentNoType, messageEmail, messageEmail.DocumentInfo, nodeID));
@@ -357,8 +359,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             doc.Output_File_Name = path + "\\" + FolderUtility.GetSafeFilename(attachment.Filename);
 
             PropValueAndType propValueAndType = new PropValueAndType(DesktopContextBase.CurrentSession);
-            propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.Email_Metadata;
-            propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.VarChar;
+            propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+            propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
             propValueAndType.Property_Type_System_Name = "Attachment_No";
             propValueAndType.Property_Type_ID = attachmentNoTypeID;
             propValueAndType.Value_Display_Name = attachmentNo + " of " + totalAttachments;
@@ -369,7 +371,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             return doc;
         }
 
-        private Doc GetAttachmentDocumentInfo(short  attachmentNoTypeID, Doc documentAttachedTo, Message message, int nodeIdToAddTo, int attachmentNo, int totalAttachments)
+        private Doc GetAttachmentDocumentInfo(short  attachmentNoTypeID, Doc documentAttachedTo, OutlookStorage.Message message, int nodeIdToAddTo, int attachmentNo, int totalAttachments)
         {
             string path = String.Empty;
             SettingsManager.GetTempPreviewFileFolder(out path);
@@ -395,8 +397,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             doc.Output_File_Name = path + "\\" + Path.GetFileName(FolderUtility.GetSafeFilename(message.Subject) + ".msg");
 
             PropValueAndType propValueAndType = new PropValueAndType(DesktopContextBase.CurrentSession);
-            propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.Email_Metadata;
-            propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.VarChar;
+            propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+            propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
             propValueAndType.Property_Type_System_Name = "Attachment_No";
             propValueAndType.Property_Type_ID = attachmentNoTypeID;
             propValueAndType.Value_Display_Name = attachmentNo + " of " + totalAttachments;
@@ -516,7 +518,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                 // file. The UserState is the worker itself, which the progress handler casts back.
                 backGroundWorker.ReportProgress(0, backGroundWorker);
 
-                comDocument.StatusEnum = ComDocumentIn.Status_Enum.AddedToWindow;
+                comDocument.StatusEnum = ComDocumentIn.Status_Enum.InAddQueue;
 
                 // Cancelling stops the loading. Documents already loaded still go on to be saved
                 // in the completed handler.
@@ -544,7 +546,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                 if (addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo != null)
                 {
                     addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.StatusEnum =
-                        ComDocumentIn.Status_Enum.DocumentAddedToDb;
+                        ComDocumentIn.Status_Enum.Inserted;
                 }
             }
             Log.Debug("");
@@ -794,7 +796,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
 
                 BLSecurityManager blSecurityManager = new BLSecurityManager(DesktopContextBase.CurrentSession);
                 Log.Debug("");
-                if (DesktopContextBase.CurrentSession.IsSecurityEnabled && !blSecurityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, node.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Insert_Document))
+                if (DesktopContextBase.CurrentSession.IsSecurityEnabled && !blSecurityManager.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID, node.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Add_Items))
                 {
                     backGroundWorker.Error = string.Format(MessageStrings.Message_Access_Denied_Cannot_Add_To_Node, node.Node_Display_Name);
                     return;
@@ -851,10 +853,10 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                         if (doc.PropValueAndTypes.Count == 1)
                             throw new Exception("Error when adding, legacy id only set.");
 
-                        if (doc.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == "Group_Owner" && val.Property_Type_Category == PropType.EnumPropertyCategory.Local_System && string.IsNullOrEmpty(val.Value_Display_Name)))
+                        if (doc.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == "Group_Owner" && val.Property_Type_Category == PropType.EnumPropertyCategory.UserDefined && string.IsNullOrEmpty(val.Value_Display_Name)))
                             throw new Exception("Error no group owner set.");
 
-                        if (doc.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == "Root_Folder_Name" && val.Property_Type_Category == PropType.EnumPropertyCategory.Index_Values_System && string.IsNullOrEmpty(val.Value_Display_Name)))
+                        if (doc.PropValueAndTypes.Exists(val => val.Property_Type_System_Name == "Root_Folder_Name" && val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo && string.IsNullOrEmpty(val.Value_Display_Name)))
                             throw new Exception("Error no group owner set.");
 
                         int nodeIdToAddTo = node.Node_ID;
@@ -871,7 +873,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                             ConstsToRefactor.Default_Buffer_Size, doc.Original_File_Name, backGroundWorker.UserControlStatus, true, isPrefixDocId,
                             moveToInboxOnWrongOwner, DesktopContextBase.CurrentSession.File_Description_PropTypes);
                         documentInserter_InitalVersion.Execute();
-                        DesktopContext.DesktopUiController.Log("Document added by: " + DesktopContextBase.CurrentSession.Current_User_Login_Name, ConsoleDisplay.ConsoleTypeEnum.Default);
+                        DesktopContext.DesktopUiController.Log("Document added by: " + DesktopContextBase.CurrentSession.Current_User_Login_Name, Domain.ConsoleDisplay.ConsoleTypeEnum.Default);
 
                         if (backGroundWorker.UserControlStatus != null &&
                             backGroundWorker.UserControlStatus.Cancelled)
@@ -920,11 +922,11 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                     // added and take-up files are deleted even if that file was removed from the
                     // list.
                     if (doc?.ComDocumentInfo != null)
-                        if (doc.ComDocumentInfo.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.Manual &&
+                        if (doc.ComDocumentInfo.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.Direct &&
                             doc.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender
                             .FormStorm)
                         {
-                            doc.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.DocumentAddedToDb;
+                            doc.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
                             DesktopContextBase.CurrentSession.TakeUpManager.DeleteFiles();
                         }
                 }
@@ -982,7 +984,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
 
             BLDocumentManager blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             PropType propTypeVath = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Attached_To_Legacy_ID",
-                PropType.Static_Type_Enum.TrueStatic, PropType.EnumPropertyCategory.Email_Metadata);
+                PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.EmailMetaData);
 
             foreach (Doc doc in documentsAddedSuccessfully)
             {
@@ -993,11 +995,11 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
 
                     doc.AddProperties(
                         docParent.PropValueAndTypes.FindAll(
-                            val => val.Property_Type_Category == PropType.EnumPropertyCategory.Email_Metadata), false);
+                            val => val.Property_Type_Category == PropType.EnumPropertyCategory.EmailMetaData), false);
 
                     PropValueAndType propValueAndType = new PropValueAndType(DesktopContextBase.CurrentSession);
-                    propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.Email_Metadata;
-                    propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.BigInt;
+                    propValueAndType.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+                    propValueAndType.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.BIGINT;
                     propValueAndType.Property_Type_System_Name = "Attached_To_Legacy_ID";
                     propValueAndType.Value_Display_Name = docParent.Legacy_ID.ToString();
                     propValueAndType.Value_BigInt = docParent.Legacy_ID;
@@ -1006,7 +1008,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
 
                     doc.AddProperty(propValueAndType, false);
 
-                    blDocumentManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.Email_Metadata, null);
+                    blDocumentManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.EmailMetaData, null);
                 }
             }
         }
@@ -1017,7 +1019,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
 
             BLDocumentManager blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             PropType propTypeAttachNo = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Attachment_No",
-                PropType.Static_Type_Enum.TrueStatic, PropType.EnumPropertyCategory.Email_Metadata);
+                PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.EmailMetaData);
             List<Doc> attachmentInfo = new List<Doc>();
             Log.Debug("");
 
@@ -1034,7 +1036,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                     // the mail client, still has it open.
                     Stream inputStream = File.Open(doc.InsertFromPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
-                    var message = new Message(inputStream);
+                    var message = new OutlookStorage.Message(inputStream);
 
                     attachmentInfo.AddRange(GetAttachments(propTypeAttachNo, message, doc, nodeIdToAddTo));
 

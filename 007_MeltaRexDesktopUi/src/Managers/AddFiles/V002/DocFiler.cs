@@ -14,6 +14,7 @@ using MeltaRex.Desktop.Ui.Managers.Workflow.Engine;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Desktop.Ui.Views.Status;
 using MeltaRex.Domain;
+using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocNodes;
@@ -311,7 +312,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                 {
                     if (securityManagerBl.User_Has_Access_To_Node((int)_interactor._session.Current_User_ID,
                                                                  docNode.Node_ID,
-                                                                 SecurityAccess.EnumBitAccessMaskNode.Insert) == false)
+                                                                 SecurityAccess.EnumBitAccessMaskNode.Add_Items) == false)
                     {
                         conn.Error = string.Format(MessageStrings.Message_Access_Denied_Cannot_Add_To_Node,
                                                     docNode.Node_Display_Name);

@@ -63,7 +63,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                         if (
                             securityManagerBl.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID,
                                                                          docInfo.Document_ID,
-                                                                         SecurityAccess.EnumBitAccessMaskDocument.Update) ==
+                                                                         SecurityAccess.EnumBitAccessMaskDocument.Edit) ==
                             false)
                         {
                             MessageManager.Show_Warning(string.Format(
@@ -97,7 +97,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                     {
                         if (securityManagerBl.User_Has_Access_To_Document((int)DesktopContextBase.CurrentSession.Current_User_ID,
                                                                          docInfo.Document_ID,
-                                                                         SecurityAccess.EnumBitAccessMaskDocument.Update) ==
+                                                                         SecurityAccess.EnumBitAccessMaskDocument.Edit) ==
                             false)
                         {
                             MessageManager.Show_Warning(string.Format(
@@ -111,7 +111,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                             DesktopContextBase.CurrentSession.IsSecurityEnabled &&
                             securityManagerBl.User_Has_Access_To_Node((int)DesktopContextBase.CurrentSession.Current_User_ID,
                                                          docNode.Node_ID,
-                                                         SecurityAccess.EnumBitAccessMaskNode.Insert) == false)
+                                                         SecurityAccess.EnumBitAccessMaskNode.Add_Items) == false)
                         {
                             MessageManager.Show_Warning(string.Format(
                                    MessageStrings.Message_Access_Denied_Cannot_Add_To_Node,

@@ -1,5 +1,6 @@
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
+using MeltaRex.Domain.AddEmailInfo;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropValues.Entities;
