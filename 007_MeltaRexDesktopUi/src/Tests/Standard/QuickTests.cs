@@ -39,6 +39,8 @@ using MeltaRex.Domain.Workflow;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
+using UserGroup = MeltaRex.Domain.UserGroup.Entities.UserGroup;
+using UserInfo = MeltaRex.Domain.UserInfo.UserInfo;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard
 {
@@ -137,17 +139,17 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         /// </summary>
         public static PropType InsertUserDefinedBitPropType(string systemName, string displayName)
         {
-            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.BitType;
+            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.BIT;
             const string unitName = "";
             const string formatString = "";
             int? linkTypeId = null;
             short? propListId = null;
-            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.Non_Static;
-            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.User_Defined;
+            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.NON_STATIC;
+            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.UserDefined;
             const string userDefined = "";
             // Text casing is left alone and there is no unit or list, so only the name, data type
             // and category change from the other inserts.
-            const TextCasingEnumList textCasing = TextCasingEnumList.Leave_Alone_;
+            const TextCasingEnumList textCasing = TextCasingEnumList.NONE;
             var returnMsg = "";
 
             var helper = new BLDocumentManager(DesktopContext.CurrentSession);
@@ -167,9 +169,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             const string formatString = "";
             int? linkTypeId = null;
             short? propListId = null;
-            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.Non_Static;
+            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.NON_STATIC;
             const string userDefined = "";
-            const TextCasingEnumList textCasing = TextCasingEnumList.Leave_Alone_;
+            const TextCasingEnumList textCasing = TextCasingEnumList.NONE;
             var returnMsg = "";
 
             var helper = new BLDocumentManager(DesktopContext.CurrentSession);
@@ -185,8 +187,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         /// </summary>
         public static PropType InsertUserDefinedTextPropType(string systemName, string displayName)
         {
-            var dataType = PropType.PropertyDataTypeEnum.Text;
-            var category = PropType.EnumPropertyCategory.User_Defined;
+            var dataType = PropType.PropertyDataTypeEnum.TEXT;
+            var category = PropType.EnumPropertyCategory.UserDefined;
 
             return InsertPropType(systemName, displayName, dataType, category);
         }
@@ -196,48 +198,48 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         /// </summary>
         public static PropType InsertUserDefinedTextPropType(string name)
         {
-            return InsertPropType(name, name, PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+            return InsertPropType(name, name, PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
         }
 
         public static PropType InsertUserDefinedDateTimePropType(string systemName, string displayName)
         {
-            var dataType = PropType.PropertyDataTypeEnum.DateTime;
-            var category = PropType.EnumPropertyCategory.User_Defined;
+            var dataType = PropType.PropertyDataTypeEnum.DATETIME;
+            var category = PropType.EnumPropertyCategory.UserDefined;
 
             return InsertPropType(systemName, displayName, dataType, category);
         }
 
         public static PropType InsertUserDefinedDateTimePropType(string name)
         {
-            return InsertPropType(name, name, PropType.PropertyDataTypeEnum.DateTime, PropType.EnumPropertyCategory.User_Defined);
+            return InsertPropType(name, name, PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined);
         }
 
         public static PropType InsertUserDefinedFloatPropType(string name)
         {
-            var dataType = PropType.PropertyDataTypeEnum.Float;
-            var category = PropType.EnumPropertyCategory.User_Defined;
+            var dataType = PropType.PropertyDataTypeEnum.FLOAT;
+            var category = PropType.EnumPropertyCategory.UserDefined;
 
             return InsertPropType(name, name, dataType, category);
         }
 
         public static PropType InsertUserDefinedIntPropType(string name)
         {
-            var dataType = PropType.PropertyDataTypeEnum.Int;
-            var category = PropType.EnumPropertyCategory.User_Defined;
+            var dataType = PropType.PropertyDataTypeEnum.INT;
+            var category = PropType.EnumPropertyCategory.UserDefined;
 
             return InsertPropType(name, name, dataType, category);
         }
 
         internal static PropType InsertSubPropertyUserDefinedBitPropType(string systemName, string displayName, short parentPropTypeId)
         {
-            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.BitType;
+            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.BIT;
             const string unitName = "";
             const string formatString = "";
             int? linkTypeId = null;
-            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.Non_Static;
-            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.Sub_Property;
+            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.NON_STATIC;
+            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.SubProperty;
             const string userDefined = "";
-            const TextCasingEnumList textCasing = TextCasingEnumList.Leave_Alone_;
+            const TextCasingEnumList textCasing = TextCasingEnumList.NONE;
             var returnMsg = "";
 
             var helper = new BLDocumentManager(DesktopContext.CurrentSession);
@@ -247,9 +249,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             helper.ReadOrInsertDocumentPropertyType(systemName, displayName, unitName, dataType, linkTypeId,
                                                     parentPropTypeId, staticType, category, userDefined, textCasing, out returnMsg);
             var propType = helper.Read_Document_Property_Type_BySystemName_FromCache(systemName,
-                                                                                     PropType.Static_Type_Enum.User_Defined,
-                                                                                     PropType.EnumPropertyCategory.
-                                                                                         Sub_Property);
+                                                                                     PropType.Static_Type_Enum.NON_STATIC,
+                                                                                     PropType.EnumPropertyCategory.SubProperty);
 
             return propType;
         }
@@ -261,14 +262,14 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
         internal static PropType InsertUserDefinedSubPropType(string systemName, string displayName, short parentPropTypeId)
         {
-            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.Text;
+            const PropType.PropertyDataTypeEnum dataType = PropType.PropertyDataTypeEnum.TEXT;
             const string unitName = "";
             const string formatString = "";
             int? linkTypeId = null;
-            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.Non_Static;
-            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.Sub_Property;
+            const PropType.Static_Type_Enum staticType = PropType.Static_Type_Enum.NON_STATIC;
+            const PropType.EnumPropertyCategory category = PropType.EnumPropertyCategory.SubProperty;
             const string userDefined = "";
-            const TextCasingEnumList textCasing = TextCasingEnumList.Leave_Alone_;
+            const TextCasingEnumList textCasing = TextCasingEnumList.NONE;
             var returnMsg = "";
 
             var helper = new BLDocumentManager(DesktopContext.CurrentSession);
@@ -279,8 +280,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             helper.ReadOrInsertDocumentPropertyType(systemName, displayName, unitName, dataType, linkTypeId,
                                                     parentPropTypeId, staticType, category, userDefined, textCasing, out returnMsg);
             var propType = helper.Read_Document_Property_Type_BySystemName_FromCache(systemName,
-                                                                                     PropType.Static_Type_Enum.User_Defined,
-                                                                                     PropType.EnumPropertyCategory.Sub_Property);
+                                                                                     PropType.Static_Type_Enum.NON_STATIC,
+                                                                                     PropType.EnumPropertyCategory.SubProperty);
 
             return propType;
         }
@@ -320,14 +321,14 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         /// </summary>
         public static SearchCriteria GetEqualsSearchCriteria(PropType propType, PropValue propValue)
         {
-            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ValueList);
+            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ByValue);
             sc.Value = propValue.Value_Display_Name;
             return sc;
         }
 
         public static SearchCriteria GetContainsSearchCriteria(PropType propType, string text)
         {
-            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ValueList);
+            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ByValue);
             // The operator is passed as text. It must match a string the search layer recognises.
             sc.Operator = "CONTAINS";
             sc.Value = text;
@@ -336,7 +337,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
         public static SearchCriteria GetTextDateBetweenSearchCriteria(PropType propType, string textStartDate, string textDateEndDate)
         {
-            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ValueList);
+            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ByValue);
             sc.Operator = "BETWEEN";
             sc.Value = textStartDate;
             // BETWEEN takes the start date from Value and the end date from
@@ -347,7 +348,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
         public static SearchCriteria GetTextDateLessThanSearchCriteria(PropType propType, string textDateBefore)
         {
-            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ValueList);
+            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ByValue);
             sc.Operator = "DATE<=";
             sc.Value = textDateBefore;
             return sc;
@@ -355,7 +356,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
         public static SearchCriteria GetTextDateGreatThanSearchCriteria(PropType propType, string textDateStart)
         {
-            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ValueList);
+            var sc = new SearchCriteria(DesktopContext.CurrentSession, propType, ValueSearchByTypeEnum.ByValue);
             sc.Operator = "DATE>=";
             sc.Value = textDateStart;
             return sc;
@@ -502,7 +503,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             // Only values in the User_Defined category are saved by this call. Values of other
             // categories in the list are left as they are.
-            manager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.User_Defined, null);
+            manager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.UserDefined, null);
             // The document is reloaded so the returned object shows what was actually stored.
             return manager.Read_Document_Info_ByID(doc.Document_ID);
         }
@@ -527,7 +528,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             // An empty search string with AnyValue is used to collect the ids of every installed
             // document.
             var documentIdList = documentManager.Select_Document_Info_Ids_BySearchAnywhere(string.Empty, null,
-                                                                                                      true, 1, 1, PropType.PropertyDataTypeEnum.AnyValue,
+                                                                                                      true, 1, 1, PropType.PropertyDataTypeEnum.TEXT,
                                                                                                       false, EnumSqlInstalled.Installed, false, false,
                                                                                                       DesktopContext.CurrentSession.DateTime_Format);
             return documentIdList;
@@ -581,7 +582,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         /// </summary>
         public static PropType InsertPropType_WithWait()
         {
-            var propType = InsertPropType("Test Prop Type", "Test Prop Type", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+            var propType = InsertPropType("Test Prop Type", "Test Prop Type", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             var testSettings = TestSettingsBase.GetTestSettings();
             WaitForUiEvents(0, testSettings.CACHE_UPDATE_WAIT_TIME);
             return propType;
@@ -680,8 +681,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         {
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             var newPropType = manager.Read_Document_Property_Type_BySystemName_FromCache(systemName,
-                                                                                             PropType.Static_Type_Enum.User_Defined,
-                                                                                             PropType.EnumPropertyCategory.User_Defined);
+                                                                                             PropType.Static_Type_Enum.NON_STATIC,
+                                                                                             PropType.EnumPropertyCategory.UserDefined);
 
             return newPropType;
         }
@@ -690,7 +691,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         {
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             var newPropType = manager.Read_Document_Property_Type_BySystemName_FromCache(systemName,
-                                                                                             PropType.Static_Type_Enum.User_Defined,
+                                                                                             PropType.Static_Type_Enum.NON_STATIC,
                                                                                              PropType.EnumPropertyCategory.Workflow);
 
             return newPropType;
@@ -700,8 +701,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         {
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             var newPropType = manager.Read_Document_Property_Type_BySystemName_FromCache(systemName,
-                                                                                             PropType.Static_Type_Enum.User_Defined,
-                                                                                             PropType.EnumPropertyCategory.Sub_Property);
+                                                                                             PropType.Static_Type_Enum.NON_STATIC,
+                                                                                             PropType.EnumPropertyCategory.SubProperty);
 
             return newPropType;
         }
@@ -710,8 +711,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         {
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             var newPropType = manager.Read_Document_Property_Type_BySystemName_FromCache("Document_ID",
-                                                                                             PropType.Static_Type_Enum.User_Defined,
-                                                                                             PropType.EnumPropertyCategory.Static);
+                                                                                             PropType.Static_Type_Enum.NON_STATIC,
+                                                                                             PropType.EnumPropertyCategory.DocumentInfo);
 
             return newPropType;
         }
@@ -913,12 +914,12 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var inputLines = new List<RelationalInputLine>();
             foreach (var propValueAndType in propValues)
             {
-                var input = new RelationalInputLine(DesktopContext.CurrentSession, PropValueState.RowMode.InsertOnly, propValueAndType);
+                var input = new RelationalInputLine(DesktopContext.CurrentSession, PropValueState.RowMode.Add, propValueAndType);
                 inputLines.Add(input);
             }
 
             // All lines use InsertOnly mode and are added in one call, in the order of the list.
-            var args = new RelationalInputArgs(DesktopContext.CurrentSession, null, inputLines, RelationalEventSourceEnum.RelationalManagerAddToChainUi);
+            var args = new RelationalInputArgs(DesktopContext.CurrentSession, null, inputLines, RelationalEventSourceEnum.BUILD_RELATIONSHIPS);
             var inserter = new RelationshipAdder(DesktopContext.CurrentSession, args);
             inserter.Execute();
         }
@@ -952,7 +953,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             security.Bit_Access_Mask = 100;
             security.Bit_Is_Set_Access_Mask = 100;
             security.Entity_ID = 1;
-            security.Entity_Type = SecurityAccess.Entity_Type_Enum.User;
+            security.Entity_Type = SecurityAccess.Entity_Type_Enum.USER;
             security.Object_ID = 1;
             security.Object_Type = type;
             securityManager.Save_Security_Access(security);
@@ -970,9 +971,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             // Entity_ID is -1 and Entity_Type is PropType, so this rule is keyed on the property
             // type through Object_ID rather than on a user.
             security.Entity_ID = -1;
-            security.Entity_Type = SecurityAccess.Entity_Type_Enum.PropType;
+            security.Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE;
             security.Object_ID = t1.Type_ID;
-            security.Object_Type = SecurityAccess.Object_Type_Enum.Property;
+            security.Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE;
             securityManager.Save_Security_Access(security);
             return security;
         }
@@ -985,10 +986,10 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             security.Bit_Access_Mask = 100;
             security.Bit_Is_Set_Access_Mask = 100;
             security.Entity_ID = 1;
-            security.Entity_Type = SecurityAccess.Entity_Type_Enum.User;
+            security.Entity_Type = SecurityAccess.Entity_Type_Enum.USER;
             security.Object_ID = 1;
-            // This matches InsertSecurity(type) when it is called with Object_Type_Enum.Node.
-            security.Object_Type = SecurityAccess.Object_Type_Enum.Node;
+            // This matches InsertSecurity(type) when it is called with Object_Type_Enum.NODE.
+            security.Object_Type = SecurityAccess.Object_Type_Enum.NODE;
             securityManager.Save_Security_Access(security);
             return security;
         }
@@ -1044,12 +1045,12 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
         public static void InsertWorkflowPropType(string name)
         {
-            InsertPropType_WithWait(name, PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.Workflow);
+            InsertPropType_WithWait(name, PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.Workflow);
         }
 
         public static void InsertUserGroupWorkflowPropType(string name)
         {
-            InsertPropType_WithWait(name, PropType.PropertyDataTypeEnum.UserGroup, PropType.EnumPropertyCategory.Workflow);
+            InsertPropType_WithWait(name, PropType.PropertyDataTypeEnum.GROUP_LIST, PropType.EnumPropertyCategory.Workflow);
         }
 
         public static void DeleteDocsInTakeUp()

@@ -92,13 +92,13 @@ namespace MeltaRex.Desktop.Ui.Tests.StressTests
             // text
             for (int i = 0; i < numberOfTextTypes; i++)
             {
-                textList.Add(QuickTests.InsertPropType("TEXT " + i.ToString(), "TEXT " + i.ToString(), PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User));
+                textList.Add(QuickTests.InsertPropType("TEXT " + i.ToString(), "TEXT " + i.ToString(), PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined));
             }
 
             // date
             for (int i = 0; i < numberOfDateTypes; i++)
             {
-                dateList.Add(QuickTests.InsertPropType("DATE " + i.ToString(), "DATE " + i.ToString(), PropType.PropertyDataTypeEnum.Date, PropType.EnumPropertyCategory.User));
+                dateList.Add(QuickTests.InsertPropType("DATE " + i.ToString(), "DATE " + i.ToString(), PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined));
             }
 
 
@@ -146,12 +146,12 @@ namespace MeltaRex.Desktop.Ui.Tests.StressTests
 
         private void CreateAdditionalSmallData()
         {
-            var statusType = QuickTests.InsertPropType("Status", "Status", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User);
+            var statusType = QuickTests.InsertPropType("Status", "Status", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             QuickTests.InsertPropValue(statusType, "Unprocssed");
             QuickTests.InsertPropValue(statusType, "Processed");
             QuickTests.InsertPropValue(statusType, "Incomplete");
 
-            var dateType = QuickTests.InsertPropType("Date to Complete", "Date to Complete", PropType.PropertyDataTypeEnum.Date, PropType.EnumPropertyCategory.User);
+            var dateType = QuickTests.InsertPropType("Date to Complete", "Date to Complete", PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined);
             QuickTests.InsertPropValue(dateType, DateTime.Now.AddDays(-1).UniversialDateTimeExtension());
             QuickTests.InsertPropValue(dateType, DateTime.Now.AddDays(-2).UniversialDateTimeExtension());
             QuickTests.InsertPropValue(dateType, DateTime.Now.AddDays(-3).UniversialDateTimeExtension());

@@ -126,7 +126,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
             var line2 = ucIndexTool.GetPresenter().GetIndexToolLineByTypeSystemName("test");
             // The filled line must show it was changed by the workflow and hold more than two
             // values, since the query returns every property type system name.
-            Assert.IsTrue(line2.GetRowMode() == RowMode.FromPreviousModified);
+            Assert.IsTrue(line2.GetRowMode() == RowMode.Various);
             Assert.IsTrue(line2.GetSelectedItems().Count > 2);
         }
 

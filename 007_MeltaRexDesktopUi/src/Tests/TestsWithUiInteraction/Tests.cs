@@ -60,16 +60,16 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction
             //try and insert        
             var relationalInputLines = new List<RelationalInputLine>();
 
-            RelationalInputLine item1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.NewRow, Propvalue1);
+            RelationalInputLine item1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.Add, Propvalue1);
             relationalInputLines.Add(item1);
 
-            RelationalInputLine item2 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.NewRow, Propvalue2);
+            RelationalInputLine item2 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.Add, Propvalue2);
             relationalInputLines.Add(item2);
 
-            RelationalInputLine item3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.NewRow, Propvalue3);
+            RelationalInputLine item3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.Add, Propvalue3);
             relationalInputLines.Add(item3);
 
-            var relationalInputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, relationalInputLines, RelationalEventSourceEnum.UserPropValueLinesControl);
+            var relationalInputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, relationalInputLines, RelationalEventSourceEnum.CONTROL_LEAVE);
             RelationshipAdder relationshipAdder = new RelationshipAdder(DesktopContextBase.CurrentSession, relationalInputArgs);
             relationshipAdder.Execute();
 

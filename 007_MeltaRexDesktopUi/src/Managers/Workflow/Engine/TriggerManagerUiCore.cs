@@ -28,19 +28,16 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Engine
                     TriggerOptionClass trigOpt = null;
                     switch ((WorkflowTriggerOptionEnumList)option.TriggerOptionEnumId)
                     {
-                        // The document type id is not turned into a trigger option here, so it
-                        // never appears in the result.
-                        case WorkflowTriggerOptionEnumList.DocumentTypeId: continue;
-                        case WorkflowTriggerOptionEnumList.DatePropertyHasExpiredFormula: trigOpt = new DatePropertyExpiredFormula(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.ContainsPropertyTypeAndValueFilter: trigOpt = new ContainsPropertyTypeAndValueFilter(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.ContainsPropertyTypeFilter: trigOpt = new ContainsPropertyTypeFilter(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.ContainsPropertyValueFilter: trigOpt = new ContainsPropertyValueFilter(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.ChangedPropertyValueFilter: trigOpt = new ChangedPropertyValueFilter(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.ChangedPropertyTypeFilter: trigOpt = new ChangedPropertyTypeFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Date_Property_Expired_Formula: trigOpt = new DatePropertyExpiredFormula(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Contains_Property_Type_And_Value_Filter: trigOpt = new ContainsPropertyTypeAndValueFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Contains_Property_Type_Filter: trigOpt = new ContainsPropertyTypeFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Contains_Property_Value_Filter: trigOpt = new ContainsPropertyValueFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Changed_Property_Value_Filter: trigOpt = new ChangedPropertyValueFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Changed_Property_Type_Filter: trigOpt = new ChangedPropertyTypeFilter(); trigOpt.Value = option.Value; break;
                         // The saved search option is the only one that needs the current session.
-                        case WorkflowTriggerOptionEnumList.SavedSearchId: trigOpt = new SavedSearchId(DesktopContextBase.CurrentSession); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.TakeUpFolderPath: trigOpt = new TakeUpFolderPath(); trigOpt.Value = option.Value; break;
-                        case WorkflowTriggerOptionEnumList.FilenameFilter: trigOpt = new FilenameFilter(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Get_documents_from_saved_search_Id: trigOpt = new SavedSearchId(DesktopContextBase.CurrentSession); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.TakeUp_Folder_Path: trigOpt = new TakeUpFolderPath(); trigOpt.Value = option.Value; break;
+                        case WorkflowTriggerOptionEnumList.Filename_Filter: trigOpt = new FilenameFilter(); trigOpt.Value = option.Value; break;
                         default:
                             // Unknown option ids are skipped silently rather than failing the
                             // whole trigger.

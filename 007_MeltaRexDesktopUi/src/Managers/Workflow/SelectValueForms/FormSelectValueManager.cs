@@ -15,23 +15,23 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms
             // than throwing.
             switch ((WorkflowTriggerOptionEnumList)triggerOption.TriggerOptionEnumId)
             {
-                case WorkflowTriggerOptionEnumList.CreateDateNotSet:                                        
+                case WorkflowTriggerOptionEnumList.Contains_Property_Type_And_Value_Filter:                                        
                                         return new SelectPropertyTypeAndValue.FormSelectPropertyTypeAndValue(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.CreateDateExpiredBy:
+                case WorkflowTriggerOptionEnumList.Date_Property_Expired_Formula:
                                         return new FormSelectDateExpiry(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.MetadataEventOccursWithPropertyType:
+                case WorkflowTriggerOptionEnumList.Contains_Property_Type_Filter:
                                         return new FormSelectProperyType(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.MetaDataEventOccursWithPropertyValueContainingText:
+                case WorkflowTriggerOptionEnumList.Contains_Property_Value_Filter:
                                         return new FormSelectSearchTextValue(triggerOption.Value);
                 // The "For" and "With" property-type variants share one dialog, so both store
                 // their value in the same format.
-                case WorkflowTriggerOptionEnumList.MetadataEventOccursForPropertyType:
+                case WorkflowTriggerOptionEnumList.Changed_Property_Type_Filter:
                                         return new FormSelectProperyType(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.MetaDataEventOccursForPropertyValueContainingText:
+                case WorkflowTriggerOptionEnumList.Changed_Property_Value_Filter:
                                         return new FormSelectSearchTextValue(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.RecurringTrigger:
+                case WorkflowTriggerOptionEnumList.Recurrence_Time:
                                         return new FormSelectRecurringTime(triggerOption.Value);
-                case WorkflowTriggerOptionEnumList.MetadataEventSearchResultsContainAnyDocuments:
+                case WorkflowTriggerOptionEnumList.Get_documents_from_saved_search_Id:
                                         return new FormSelectSavedSearchId(triggerOption.Value);
                 // Any trigger option not listed here, including newly added ones, gets the generic
                 // value dialog until a case is added.
@@ -44,34 +44,34 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms
         {
             switch ((WorkflowActionOptionEnumList)actionOption.ActionOptionEnumId)
             {
-                case WorkflowActionOptionEnumList.ActionSetExternalDataSource:
+                case WorkflowActionOptionEnumList.External_Datasource_Name:
                     return new Management.FormSetExternalDatasource(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionPerformPropertyRule:
+                case WorkflowActionOptionEnumList.Property_rule:
                     return new PropertyRule.FormSelectPropertyRule(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionCopyPropertyToProperty:
+                case WorkflowActionOptionEnumList.Copy_Rule:
                     return new PropertyRule.FormCopyPropertyToProperty(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionIfPropertyEqualsValueThenPropertyEqualsValue:
+                case WorkflowActionOptionEnumList.If_Rule:
                     return new PropertyRule.FormIfPropertyEqualsValueThenPropertyEqualsValue(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionPerformSetPropertyRule:
+                case WorkflowActionOptionEnumList.Set_Rule:
                     return new PropertyRule.SetRule.FormSetRule(actionOption.Value);
                 // This option and ActionNotifyMessageSetPropertyTypeAndDetail open the same
                 // dialog, so their stored values must use the same format.
-                case WorkflowActionOptionEnumList.ActionNotifyMessageSetPropertyTypeAndValue:
+                case WorkflowActionOptionEnumList.Select_sub_property_type:
                     return new FormSelectProperyTypeAndDetail(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionNotifyMessageConfigureEmailTemplate:
+                case WorkflowActionOptionEnumList.E_Mail_Message:
                     return new FormSelectEmailTemplate(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionNotifyMessageConfigureHtmlTemplate:
+                case WorkflowActionOptionEnumList.Text_Block:
                     return new FormSelectHtmlTemplate(actionOption.Value);
                 // Setting a value and setting it only when empty both store a property type, so
                 // they share one dialog.
-                case WorkflowActionOptionEnumList.ActionSetPropertyValue:
-                case WorkflowActionOptionEnumList.ActionSetPropertyValueWhenEmpty:
+                case WorkflowActionOptionEnumList.Property_Type_For_Custom_Id:
+                case WorkflowActionOptionEnumList.Property_Type_Which_Groups_Ids_By_Value:
                     return new FormSelectProperyType(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionNotifyMessageSetPropertyTypeAndDetail:
+                case WorkflowActionOptionEnumList.Add_All_Properties_Which_Contain_Property_Detail_Rule:
                     return new FormSelectProperyTypeAndDetail(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionRunSavedSearch:
+                case WorkflowActionOptionEnumList.Saved_Search:
                     return new FormSelectSavedSearchId(actionOption.Value);
-                case WorkflowActionOptionEnumList.ActionAdvanceStage:
+                case WorkflowActionOptionEnumList.Operation_Type_Copy_or_Move:
                     return new SelectValueForms.FrmOperationTypeCopyOrMove.FrmOperationTypeCopyOrMove(actionOption.Value); 
                 // Unlisted action options fall back to the generic dialog, which edits Value as
                 // given.

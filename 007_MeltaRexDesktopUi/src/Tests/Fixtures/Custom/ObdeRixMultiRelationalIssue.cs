@@ -43,30 +43,30 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom
             List<RelationalInputLine> inputLines = new List<RelationalInputLine>();
             // ExistingPropValueAndType lines tie the already inserted values together, so the
             // adder records "1"/"1"/"1" as one relationship across the three types.
-            RelationalInputLine inputLine1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.ExistingPropValueAndType, propValue1Type1);
+            RelationalInputLine inputLine1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.View, propValue1Type1);
             inputLines.Add(inputLine1);
-            RelationalInputLine inputLine2 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.ExistingPropValueAndType, propValue1Type2);
+            RelationalInputLine inputLine2 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.View, propValue1Type2);
             inputLines.Add(inputLine2);
-            RelationalInputLine inputLine3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.ExistingPropValueAndType, propValue1Type3);
+            RelationalInputLine inputLine3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.PropValueState.RowMode.View, propValue1Type3);
             inputLines.Add(inputLine3);
             // No starting type is passed here, unlike the resolver call below, which starts from
             // type1.
-            RelationalInputArgs inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, inputLines, RelationalEventSourceEnum.RelationshipResultAdd);
+            RelationalInputArgs inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, inputLines, RelationalEventSourceEnum.BUILD_RELATIONSHIPS);
             RelationshipAdder adder = new RelationshipAdder(DesktopContextBase.CurrentSession, inputArgs);
             adder.Execute();
             //insert doc
             MeltaRex.Domain.Docs.Entities.Doc doc = DocAddTests.AddTestDoc();
             //create property values for doc
             
-            RelationalInputLine docInputLine1 = new RelationalInputLine(PropValueState.PropValueState.RowMode.NewPropValueAndType, "1", propValue1Type1.Value_ID, type1, type1.Type_ID);
-            RelationalInputLine docInputLine2 = new RelationalInputLine(PropValueState.PropValueState.RowMode.NewPropValueAndType, "1", propValue1Type2.Value_ID, type2, type2.Type_ID);
+            RelationalInputLine docInputLine1 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type1.Value_ID, type1, type1.Type_ID);
+            RelationalInputLine docInputLine2 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type2.Value_ID, type2, type2.Type_ID);
             // The third line is left empty with no value id, so the resolver must supply it from
             // the chain.
-            RelationalInputLine docInputLine3 = new RelationalInputLine(PropValueState.PropValueState.RowMode.ExistingPropValueAndType, "", null, type3, type3.Type_ID);
+            RelationalInputLine docInputLine3 = new RelationalInputLine(PropValueState.PropValueState.RowMode.View, "", null, type3, type3.Type_ID);
             List<RelationalInputLine> docInputLines = new ZendaRexList<RelationalInputLine>() { docInputLine1, docInputLine2, docInputLine3 };
             // The tree-node event source and type1 as the starting type are the inputs the
             // resolver matches from.
-            var docInputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, type1.Type_ID, docInputLines, RelationalEventSourceEnum.PropertyValueCreateTreeNode);
+            var docInputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, type1.Type_ID, docInputLines, RelationalEventSourceEnum.BUILD_RELATIONSHIPS);
 
             var docBestMatched = new RelationalBestMatchedResolver(docInputArgs);
             docBestMatched.Execute();

@@ -39,20 +39,20 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom
         {
             QuickTests.SetupIoCloudEFormSettings();
 
-            var supplier = QuickTests.InsertPropType_WithWait("SUPPLIER", PropType.PropertyDataTypeEnum.UserDefinedData, PropType.EnumPropertyCategory.None);
+            var supplier = QuickTests.InsertPropType_WithWait("SUPPLIER", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             // Street and city are sub-fields that belong to the supplier type, so every supplier
             // value can hold them.
             var supplierStreet = QuickTests.InsertUserDefinedSubPropType("STREET", "STREET", supplier.Type_ID);
             var supplierCity = QuickTests.InsertUserDefinedSubPropType("CITY", "CITY", supplier.Type_ID);
 
-            var date = QuickTests.InsertPropType_WithWait("DATE", PropType.PropertyDataTypeEnum.Date, PropType.EnumPropertyCategory.None);
-            var raisedBy = QuickTests.InsertPropType_WithWait("RAISED BY", PropType.PropertyDataTypeEnum.RelationalPropertyValue,
-                     PropType.EnumPropertyCategory.Related);
+            var date = QuickTests.InsertPropType_WithWait("DATE", PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined);
+            var raisedBy = QuickTests.InsertPropType_WithWait("RAISED BY", PropType.PropertyDataTypeEnum.TEXT,
+                     PropType.EnumPropertyCategory.UserDefined);
 
-            var status = QuickTests.InsertPropType_WithWait("STATUS", PropType.PropertyDataTypeEnum.UserDefinedData, PropType.EnumPropertyCategory.Related);
+            var status = QuickTests.InsertPropType_WithWait("STATUS", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             // This city is a separate top-level type with a geographic category, not the
             // supplier's city sub-field.
-            var city = QuickTests.InsertPropType_WithWait("CITY", PropType.PropertyDataTypeEnum.UserDefinedData, PropType.EnumPropertyCategory.Geographic);
+            var city = QuickTests.InsertPropType_WithWait("CITY", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
 
             // SUPPLIER 1
             var supplier1 = QuickTests.InsertPropValue(supplier, "SUPPLIER 1");
@@ -102,9 +102,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom
             QuickTests.InsertUserDefinedDateTimePropType("Invoice Date");
             QuickTests.InsertUserDefinedDateTimePropType("Issue Date");
             QuickTests.InsertUserDefinedDateTimePropType("End Date");
-            QuickTests.InsertPropType("Ex GST Amount", "Ex GST Amount", PropType.PropertyDataTypeEnum.Number, PropType.EnumPropertyCategory.None);
-            QuickTests.InsertPropType("GST Amount", "GST Amount", PropType.PropertyDataTypeEnum.Number, PropType.EnumPropertyCategory.None);
-            QuickTests.InsertPropType("Total Amount Incl GST", "Total Amount Incl GST", PropType.PropertyDataTypeEnum.Number, PropType.EnumPropertyCategory.None);
+            QuickTests.InsertPropType("Ex GST Amount", "Ex GST Amount", PropType.PropertyDataTypeEnum.INT, PropType.EnumPropertyCategory.UserDefined);
+            QuickTests.InsertPropType("GST Amount", "GST Amount", PropType.PropertyDataTypeEnum.INT, PropType.EnumPropertyCategory.UserDefined);
+            QuickTests.InsertPropType("Total Amount Incl GST", "Total Amount Incl GST", PropType.PropertyDataTypeEnum.INT, PropType.EnumPropertyCategory.UserDefined);
 
             // The cache must refresh before the supplier type can be looked up by name to attach
             // its sub-types.
@@ -229,17 +229,17 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom
 
              // One line per value of the first chain, all set to add-or-update, so the three
              // values are linked together.
-             var line1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.AddOrUpdate, v1);
+             var line1 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.Add, v1);
             lines.Add(line1);
 
-            var line2 =new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.AddOrUpdate, v2);
+            var line2 =new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.Add, v2);
             lines.Add(line2);
 
-            var line3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.AddOrUpdate, v3);
+            var line3 = new RelationalInputLine(DesktopContextBase.CurrentSession, PropValueState.RowMode.Add, v3);
             lines.Add(line3);
 
             // No document is passed, so the relationship is created among the values alone.
-            var input = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, lines, RelationalEventSourceEnum.TestingEVVOZO);
+            var input = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, lines, RelationalEventSourceEnum.WORKFLOW);
 
             var manager2 = new RelationshipAdder(DesktopContextBase.CurrentSession, input);
             manager2.Execute();

@@ -46,7 +46,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             newGroup.GroupActive = false;
             service.Save(newGroup);
             // wait for tablechanged events to fire
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated
             Domain.UserGroup.Entities.UserGroup groupItem = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetGroups().Find(val => val.Group_ID == 1);
             // An inactive group must drop out of the cached group list, so the find gives null.
@@ -66,7 +66,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             // insert a new group
             QuickTests.InsertGroup();
             // wait for tablechanged events to fire
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // now verify the cache
             Assert.IsTrue(service.GetAll().Count == 4);
         }
@@ -81,7 +81,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             newGroup.GroupDisplayName = "changed";
             service.Save(newGroup);
             // wait for tablechanged events to fire
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated
             Domain.UserGroup.Entities.UserGroup groupItem = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetGroups().Find(val => val.Group_ID == 1);
             Assert.IsTrue(groupItem.Group_Display_Name == "changed");

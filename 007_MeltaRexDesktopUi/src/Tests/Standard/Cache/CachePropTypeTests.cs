@@ -44,7 +44,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             // The prop type is read back from the cache after the wait, so the later lookups test
             // the cache and not the object returned by the insert.
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             Assert.IsTrue(newPropType != null);
@@ -56,7 +56,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             deleter.Execute();
             // The wait lets the table-changed events reach the cache. Without it the lookup could
             // still find the deleted prop type.
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             // A lookup on a deleted id must give null, not a stale entry, for this to pass.
@@ -66,7 +66,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
         private void InsertPropType()
         {
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             Assert.IsTrue(newPropType != null);
@@ -75,7 +75,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
         private void UpdateTextColour()
         {
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             // The cached instance is changed and passed to the updater. The check after the wait
@@ -86,7 +86,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
                                                                                             newPropType);
             // exe function
             updater.Execute();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             Assert.IsTrue(newPropType.TextColour == "GREEN");
@@ -95,25 +95,25 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
         private void UpdateCasing()
         {
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
-            newPropType.TextCasingEnum = NetTiers.Entities.TextCasingEnumList.UPPER;
+            newPropType.TextCasingEnum = NetTiers.Entities.TextCasingEnumList.Upper_case_all_letters_are_upper_case;
             // get manager
             Domain.PropTypes.PropTypeUpdater updater = new Domain.PropTypes.PropTypeUpdater(Context.DesktopContextBase.CurrentSession,
                                                                                             newPropType);
             // exe function
             updater.Execute();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
-            Assert.IsTrue(newPropType.TextCasingEnum == NetTiers.Entities.TextCasingEnumList.UPPER);
+            Assert.IsTrue(newPropType.TextCasingEnum == NetTiers.Entities.TextCasingEnumList.Upper_case_all_letters_are_upper_case);
         }
 
         private void UpdateOrdering()
         {
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             // Any ordering value works here as long as it is the same one asserted below.
@@ -123,7 +123,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
                                                                                             newPropType);
             // exe function
             updater.Execute();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             Assert.IsTrue(newPropType.Type_Ordering == 10);
@@ -132,7 +132,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
         private void UpdateDisplayName()
         {
             var newPropType = QuickTests.InsertPropType_WithWait();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             // The string set here must match the string asserted after the update.
@@ -142,7 +142,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
                                                                                             newPropType);
             // exe function
             updater.Execute();
-            MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests.QuickUiTests.WaitForUiEvents();
+            MeltaRex.Desktop.Ui.Tests.Standard.QuickTests.WaitForUiEvents();
             // verify that it has been updated and cached ok
             newPropType = Context.DesktopContextBase.CurrentDbConn.SqlDataCache.GetPropTypeById(newPropType.Type_ID);
             Assert.IsTrue(newPropType.Type_Display_Name == "changed");
@@ -163,38 +163,38 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
             Domain.Managers.BLDocumentManager manager = new Domain.Managers.BLDocumentManager(Context.DesktopContextBase.CurrentSession);
             // exe function
             var propTypes = manager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                                                             Domain.PropTypes.PropType.Static_Type_Enum.UserDefinedSystem,
+                                                             Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC,
                                                              null, null, 
-                                                             Domain.PropTypes.PropType.EnumPropertyCategory.Normal, false, null);
+                                                             Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, false, null);
             // With the sub-property flag false only the top-level user-defined type comes back,
             // giving a count of 1.
             Assert.IsTrue(propTypes.Count == 1);
             // now test CSV specific prop list
             propTypes = manager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                                                             Domain.PropTypes.PropType.Static_Type_Enum.UserDefinedSystem,
+                                                             Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC,
                                                              null, null,
-                                                             Domain.PropTypes.PropType.EnumPropertyCategory.Normal, true, null);
+                                                             Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, true, null);
             // should have two prop types - because we have included sub-props
             Assert.IsTrue(propTypes.Count == 2);
             // return normal prop
             propTypes = manager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                                                             Domain.PropTypes.PropType.Static_Type_Enum.UserDefinedSystem,
+                                                             Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC,
                                                              null, null,
-                                                             Domain.PropTypes.PropType.EnumPropertyCategory.Hidden, false, null);
+                                                             Domain.PropTypes.PropType.EnumPropertyCategory.SubProperty, false, null);
             // should have only 1
             Assert.IsTrue(propTypes.Count == 1);
             // get top level and sub props
             propTypes = manager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                                                             Domain.PropTypes.PropType.Static_Type_Enum.UserDefinedSystem,
+                                                             Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC,
                                                              null, null,
-                                                             Domain.PropTypes.PropType.EnumPropertyCategory.Normal, true, userDefPropType.Type_ID);
+                                                             Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, true, userDefPropType.Type_ID);
             // should have only 1
             Assert.IsTrue(propTypes.Count == 1);
             // get top level and sub props
             propTypes = manager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                                                             Domain.PropTypes.PropType.Static_Type_Enum.UserDefinedSystem,
+                                                             Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC,
                                                              null, null,
-                                                             Domain.PropTypes.PropType.EnumPropertyCategory.Normal, true, 1);
+                                                             Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, true, 1);
             // should have none
             Assert.IsTrue(propTypes.Count == 0);
         }

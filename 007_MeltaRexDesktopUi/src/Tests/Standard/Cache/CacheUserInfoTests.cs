@@ -6,6 +6,7 @@ using MeltaRex.Domain.UserGroup.Entities;
 using MeltaRex.Domain.UserInfo;
 using MeltaRex.NetTiers.Entities;
 using NUnit.Framework;
+using UserGroup = MeltaRex.Domain.UserGroup.Entities.UserGroup;
 
 namespace MeltaRex.Desktop.Ui.Tests.Standard.Cache
 {

@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
 
             // Only the parent text value is attached to the document, so finding this sub-index
             // shows it was saved along with its parent.
-            PropValueAndType returnedPvat = returnedDoc.GetPropValueBySystemNameAndCategory("test bit", PropType.EnumPropertyCategory.SubIndexes);
+            PropValueAndType returnedPvat = returnedDoc.GetPropValueBySystemNameAndCategory("test bit", PropType.EnumPropertyCategory.SubProperty);
             Assert.IsTrue(returnedPvat !=null);
             CommonDocTests.TestDocDataExists();
             

@@ -68,10 +68,10 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
             // The inserted user is expected to get ID 2, the next ID after the default user with
             // ID 1.
             Assert.IsTrue((((PropValue) readDoc.GetPropValueBySystemNameAndCategory("User_ID_Creator",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "2"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "2"));
             Assert.IsTrue(insertDoc.User_ID_Creator == 2);
             Assert.IsTrue((((PropValue)readDoc.GetPropValueBySystemNameAndCategory(
-                "User_Login_Name_Creator", PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "Test"));
+                "User_Login_Name_Creator", PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "Test"));
             Assert.IsTrue(insertDoc.User_Login_Name_Creator == "Test");
         }
 
@@ -106,7 +106,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
             CommonDocTests.TestStandardDocInfoIndexesExist(readDoc, insertDoc);
             // Looked up by the sub-property's name in the custom unique category, so a lookup that
             // misses the sub-property fails the test.
-            var newPropValueAndType = readDoc.GetPropValueBySystemNameAndCategory("test bit", PropType.EnumPropertyCategory.Custom_Unique_Prop_Type);
+            var newPropValueAndType = readDoc.GetPropValueBySystemNameAndCategory("test bit", PropType.EnumPropertyCategory.UserDefined);
             Assert.IsTrue(newPropValueAndType != null);
             CommonDocTests.TestDocDataExists();
             CommonDocTests.TestFileMetadataExists(readDoc);
@@ -250,36 +250,33 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
         internal static void TestStandardDocInfoIndexesExist(Doc insertedDoc, Doc preInsertDoc)
         {
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Document_ID",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "1"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "1"));
             Assert.IsTrue(insertedDoc.Document_ID == 1);
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Original_File_Name",
                                                                                        PropType
-                                                                                           .EnumPropertyCategory
-                                                                                           .Standard_Prop_Type
+                                                                                           .EnumPropertyCategory.DocumentInfo
                                                            )).Value_Display_Name ==
                            preInsertDoc.Original_File_Name));
             Assert.IsTrue(insertedDoc.Original_File_Name == preInsertDoc.Original_File_Name);
             Assert.IsTrue(
                 (((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("File_Extension",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == ".pdf"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == ".pdf"));
             Assert.IsTrue(insertedDoc.File_Extension == ".pdf");
             Assert.IsTrue(insertedDoc.File_Extension_Without_Dot == "pdf");
             // No highlight colour is set on insert, so the lookup must return null rather than an
             // empty value.
             Assert.IsNull((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory(
                 "Highlight_Colour",
-                PropType.EnumPropertyCategory.Standard_Prop_Type));
+                PropType.EnumPropertyCategory.DocumentInfo));
             Assert.IsTrue(
                 (((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory(
                 "Document_Active",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "True"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "True"));
             Assert.IsTrue(insertedDoc.Document_Active);
             string dateArchived =
                 ((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Date_Archived",
                                                                             PropType.
-                                                                                EnumPropertyCategory
-                                                                                .
-                                                                                Standard_Prop_Type))
+                                                                                EnumPropertyCategory.DocumentInfo))
                     .Value_Display_Name;
             // Only the date part is compared, so the check holds whatever the time of insert; it
             // can still fail if the run crosses midnight.
@@ -297,18 +294,17 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
                               DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601));
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory(
                 "User_Login_Name_Creator",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "office"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "office"));
             Assert.IsTrue(insertedDoc.User_Login_Name_Creator == "office");
             // A new document is expected to get a Legacy_ID equal to its Document_ID, which is 1
             // here.
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Legacy_ID",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "1"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "1"));
             Assert.IsTrue(insertedDoc.Legacy_ID == 1);
             // The output file name is expected to default to the original file name.
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Output_File_Name",
                                                                                        PropType
-                                                                                           .EnumPropertyCategory
-                                                                                           .Standard_Prop_Type
+                                                                                           .EnumPropertyCategory.DocumentInfo
                                                            )).Value_Display_Name ==
                            preInsertDoc.Original_File_Name));
             Assert.IsTrue(insertedDoc.Output_File_Name == preInsertDoc.Original_File_Name);
@@ -317,14 +313,14 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
             // and the one in TestDocDataExists.
             Assert.IsTrue(
                 (((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("Document_Size_Bytes",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "89142"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "89142"));
             Assert.IsTrue(insertedDoc.Document_Size_Bytes == 89142);
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory("User_ID_Creator",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "1"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "1"));
             Assert.IsTrue(insertedDoc.User_ID_Creator == 1);
             Assert.IsTrue((((PropValue)insertedDoc.GetPropValueBySystemNameAndCategory(
                 "User_Login_Name_Creator",
-                PropType.EnumPropertyCategory.Standard_Prop_Type)).Value_Display_Name == "office"));
+                PropType.EnumPropertyCategory.DocumentInfo)).Value_Display_Name == "office"));
             Assert.IsTrue(insertedDoc.User_Login_Name_Creator == "office");
         }
 

@@ -103,8 +103,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             // The asserted counts rely on the inserted document lining up with these fixed ids.
             localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
 
-            SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Text, "EXACT", "test");
+            SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.TEXT, "EXACT", "test");
             // The note type is placed in Property_Type_ID, so the text search is limited to Open
             // notes, which is the type of the note added above.
             localNoteText.Property_Type_ID = (short)StaticNoteTypes.Open;
@@ -144,8 +144,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             DocumentNoteService localService = new DocumentNoteService();
             localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
 
-            SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Text, "EXACT", "test2");
+            SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.TEXT, "EXACT", "test2");
             localNoteText.Property_Type_ID = (short)StaticNoteTypes.Open;
 
 
@@ -186,8 +186,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
 
             // Uses the text search category, but the USER property set below makes it match on the
             // note's author instead of its text.
-            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Text, "EXACT", "office");
+            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.TEXT, "EXACT", "office");
             // Selecting USER makes the criterion compare against the user who created the note,
             // not the text given to AddNote.
             localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.USER.AsShort();
@@ -224,8 +224,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             DocumentNoteService localService = new DocumentNoteService();
             localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
 
-            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Text, "EXACT", "office2");
+            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.TEXT, "EXACT", "office2");
             localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.USER.AsShort();
 
 
@@ -261,8 +261,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             DocumentNoteService localService = new DocumentNoteService();
             localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
 
-            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Date, "EXACT", "");
+            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.DATETIME, "EXACT", "");
             // The range runs from today to tomorrow, so a note created now falls inside it, with
             // the end date one day after the start.
             localCreatedBy.Value = DateTime.Now.ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601) ;
@@ -304,8 +304,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             DocumentNoteService localService = new DocumentNoteService();
             localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
 
-            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.NotesTextSearch,
-                PropType.PropertyDataTypeEnum.Date, "EXACT", "");
+            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.DATETIME, "EXACT", "");
             // The range runs from yesterday to today, and the test expects no match for a note
             // created today. This assumes the end bound excludes the current day, for example 1 to
             // 2 March for a note made on 2 March.
@@ -350,8 +350,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
 
             // AllNotesSearch needs no Property_Type_ID, since it searches across every note
             // property.
-            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.AllNotesSearch,
-                PropType.PropertyDataTypeEnum.Text, "EXACT", "notetest");
+            SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
+                PropType.PropertyDataTypeEnum.TEXT, "EXACT", "notetest");
 
 
             bool localIsAND = false;

@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
         {
             // Same search as above but for a user list property type, so that data type's path is
             // exercised.
-            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.UserList, PropType.EnumPropertyCategory.Basic);
+            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.UserDefined);
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
             var searchCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
 
@@ -103,7 +103,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
         public void SelectPagedDocumentGroupBySearchCriterias_WithGroupList()
         {
             // Same search for a group list property type.
-            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.GroupList, PropType.EnumPropertyCategory.Basic);
+            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.GROUP_LIST, PropType.EnumPropertyCategory.UserDefined);
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
             var searchCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
 
@@ -130,7 +130,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
         public void SelectPagedDocumentGroupBySearchCriterias_WithWorkflowCategory()
         {
             // Same search for a text property in the Workflow category instead of Basic.
-            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.Workflow);
+            var propType = QuickTests.InsertPropType_WithWait("test", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.Workflow);
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
             var searchCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
 
@@ -166,7 +166,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var testPdf = DocInserterTests.InsertTestPdf();
             testPdf.PropValueAndTypes.Add(propValue);
             var blIndexDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            blIndexDocumentManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.Basic, null);
+            blIndexDocumentManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.UserDefined, null);
             var searchCriteria = QuickTests.GetContainsSearchCriteria(propType, "ing");
             var searchCriteriaList = new List<SearchCriteria.SearchCriteria> { searchCriteria };
             const bool isSubTypeSearch = false;
@@ -196,7 +196,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var doc = QuickTests.InsertDoc_WithCacheUpdateWait();
             doc.PropValueAndTypes.Add(propValue);
             var indexManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            indexManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.Basic, null);
+            indexManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.UserDefined, null);
             // The stored value 2000-01-01 lies after the bound 1999-01-01, so one document is
             // expected; the dates are written year-month-day as text.
             var searchCriteria = QuickTests.GetTextDateGreatThanSearchCriteria(propType, "1999-01-01");
@@ -224,7 +224,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var testPdf = DocInserterTests.InsertTestPdf();
             testPdf.PropValueAndTypes.Add(propValue);
             var indexManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.Basic, null);
+            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.UserDefined, null);
             // The stored 2000-01-01 lies before the bound 2001-01-01, so one document is expected.
             var searchCriteria = QuickTests.GetTextDateLessThanSearchCriteria(propType, "2001-01-01");
             var searchCriteriaList = new List<SearchCriteria.SearchCriteria> { searchCriteria };
@@ -251,7 +251,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var testPdf = DocInserterTests.InsertTestPdf();
             testPdf.PropValueAndTypes.Add(propValue);
             var indexManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.Basic, null);
+            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.UserDefined, null);
             // The stored 2000-01-01 lies between 1999-01-01 and 2001-01-01, so one document is
             // expected.
             var searchCriteria = QuickTests.GetTextDateBetweenSearchCriteria(propType, "1999-01-01", "2001-01-01");
@@ -279,7 +279,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var testPdf = DocInserterTests.InsertTestPdf();
             testPdf.PropValueAndTypes.Add(propValue);
             var indexManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.Basic, null);
+            indexManager.SavePropValuesToDoc(testPdf, PropType.EnumPropertyCategory.UserDefined, null);
             // Both criteria are on the same property; the asserted single result needs them to be
             // combined so that 2000-01-01 passes 1999-01-01 < value < 2001-01-01. If they were
             // combined loosely the count would still be one, so this test does not tell the two
@@ -338,11 +338,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             // The first type is inserted as a bit type but read back under the name
             // Test_Text_PropType; the lookup must use the Basic category because that is where it
             // was inserted.
-            var textPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Text_PropType", PropType.Static_Type_Enum.Type, PropType.EnumPropertyCategory.Basic);
+            var textPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Text_PropType", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
             //create a bit type and assign it to the text type
             QuickTests.InsertSubPropertyUserDefinedBitPropType("Test_Bit_PropType", "Test Bit PropType", textPropType.Type_ID);
             //get the new bit property type
-            var bitPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Bit_PropType", PropType.Static_Type_Enum.Type, PropType.EnumPropertyCategory.SubSection);
+            var bitPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Bit_PropType", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.SubProperty);
             // Searches for documents where the bit sub property has no value; nothing is asserted,
             // so the test only checks that the query runs.
             var searchCriteria = QuickTests.GetNotDefinfedSearchCriteria(bitPropType);
@@ -363,7 +363,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             QuickTests.InsertUserDefinedBitPropType("Test_Bit_PropType", "Test Bit PropType");
             var blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // Here the bit type is top level, so it is read from the Basic category.
-            var bitPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Bit_PropType", PropType.Static_Type_Enum.Type, PropType.EnumPropertyCategory.Basic);
+            var bitPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Test_Bit_PropType", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
             var searchCriteria = QuickTests.GetNotDefinfedSearchCriteria(bitPropType);
             var searchCriteriaList = new List<SearchCriteria.SearchCriteria> { searchCriteria };
             const bool isSubTypeSearch = false;
@@ -478,7 +478,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             var doc = Doc.DocAddTests.AddTestDoc();
             doc.PropValueAndTypes.Add(propValue);
             var indexManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            indexManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.Basic, null);
+            indexManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.UserDefined, null);
             var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var docTypeId = propType.Type_ID;//basic
             var searchCriteria = new List<SearchCriteria.SearchCriteria>();

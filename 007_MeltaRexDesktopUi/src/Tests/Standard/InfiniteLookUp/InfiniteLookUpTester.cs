@@ -22,9 +22,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.InfiniteLookUp
              BLDocumentManager m = new BLDocumentManager(DesktopContextBase.CurrentSession);
              // The sub-property type needs its parent's Type_ID, so the parent is inserted and
              // read back from the cache before the sub-property is inserted.
-             PropType textPropTypeToTest = m.Read_Document_Property_Type_BySystemName_FromCache("Test_Text_PropType", PropType.Static_Type_Enum.DATA_TYPE_TEXT, PropType.EnumPropertyCategory.Indexes);
+             PropType textPropTypeToTest = m.Read_Document_Property_Type_BySystemName_FromCache("Test_Text_PropType", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
              QuickTests.InsertSubPropertyUserDefinedBitPropType("Test", "Test", textPropTypeToTest.Type_ID);
-             PropType subPropTypeToTest = m.Read_Document_Property_Type_BySystemName_FromCache("Test", PropType.Static_Type_Enum.DATA_TYPE_TEXT, PropType.EnumPropertyCategory.SubIndexes);
+             PropType subPropTypeToTest = m.Read_Document_Property_Type_BySystemName_FromCache("Test", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.SubProperty);
 
 
             InfiniteLookUpData data = new InfiniteLookUpData();

@@ -3,7 +3,7 @@ using MeltaRex.Domain;
 using MeltaRex.Domain.Managers;
 using NUnit.Framework;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropTypes
 {
     /// <summary>
     /// The fixture still runs setup and teardown even though its only test has no body.

@@ -2,7 +2,7 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SearchCriteria;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType 
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropTypes 
 {
     class PropTypeHelper
     {
@@ -12,7 +12,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType
         /// </summary>
         internal static Domain.SearchCriteria.SearchCriteria AddBit(Domain.PropTypes.PropType type)
         {
-            var sc = new Domain.SearchCriteria.SearchCriteria(DesktopContextBase.CurrentSession, type, ValueSearchByTypeEnum.ContainsText);
+            var sc = new Domain.SearchCriteria.SearchCriteria(DesktopContextBase.CurrentSession, type, ValueSearchByTypeEnum.ByValue);
 
             return sc;
         }

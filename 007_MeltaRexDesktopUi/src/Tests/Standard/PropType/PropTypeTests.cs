@@ -14,7 +14,7 @@ using MeltaRex.NetTiers.Services;
 using MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests;
 using MeltaRex.Domain.UserGroup;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropTypes
 {
     /// <summary>
     /// Each test starts from QuickTests.SetupTest and ends with QuickTests.TearDownTest, so the
@@ -51,27 +51,27 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType
 
             // Without includeSubproperties the bit sub-property is left out, so exactly one File
             // type in the Core category is expected here.
-            var propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.File, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.Core);
+            var propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, false);
             Assert.IsTrue(propList.Count == 1);
 
             // The same query with includeSubproperties adds the bit sub-property, which raises the
             // count from 1 to 2.
-            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.File, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.Core, includeSubproperties: true);
+            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, inculdePropertyDetailTypes: true);
             Assert.IsTrue(propList.Count == 2);
 
             // Filtering on the UserDefined category instead of Core also gives one result, so
             // category and sub-property inclusion are checked separately.
-            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.File, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
+            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, false);
             Assert.IsTrue(propList.Count == 1);
 
             // Limiting the query to the text type's children leaves only the bit sub-property, so
             // the count is 1.
-            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.File, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.Core, includeSubproperties: true, parentPropertyTypeId: testAddedPt.Type_ID);
+            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, inculdePropertyDetailTypes: true, parentTypeIdToFilterBy: testAddedPt.Type_ID);
             Assert.IsTrue(propList.Count == 1);
 
             // Parent id 1 has no sub-properties in this setup, so an empty list is expected rather
             // than an error.
-            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.File, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.Core, includeSubproperties: true, parentPropertyTypeId: 1);
+            propList = session.SelectPropTypesFromCache(default(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType), Domain.PropTypes.PropType.Static_Type_Enum.STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, inculdePropertyDetailTypes: true, parentTypeIdToFilterBy: 1);
             Assert.IsTrue(propList.Count == 0);
         }
     }

@@ -4,7 +4,7 @@ using MeltaRex.Desktop.Ui.Managers;
 using ZendaRex.Helper.List;
 using NUnit.Framework;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValues
 {
    [TestFixture]
    internal class FileDescriptionOrderTests

@@ -1,6 +1,6 @@
 using NUnit.Framework;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValues
 {
    [TestFixture]
    internal class PropValueDeleterTests

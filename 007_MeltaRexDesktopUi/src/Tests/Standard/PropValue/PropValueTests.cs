@@ -2,7 +2,7 @@ using MeltaRex.Domain.Managers;
 using MeltaRex.Desktop.Ui.Context;
 using NUnit.Framework;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValues
 {
    [TestFixture]
    internal class PropValueTests

@@ -504,7 +504,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             // The single criterion has its join operation set to Or, so it is the only term of the
             // filter; the test expects the result to still hold the one value in use.
             var orArgumentCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
-            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.Or;
+            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
             var subabent_Id = propType.Type_ID;
@@ -632,7 +632,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             var filterCriteria = new List<SearchCriteria>();
             var orArgumentCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
-            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.Or;
+            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
             var subabent_Id = propType.Type_ID;
@@ -695,7 +695,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             var filterCriteria = new List<SearchCriteria>();
             var orArgumentCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
-            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.Or;
+            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
             var subabent_Id = propType.Type_ID;
@@ -757,7 +757,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             var filterCriteria = new List<SearchCriteria>();
             var orArgumentCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
-            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.Or;
+            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
             var subabent_Id = propType.Type_ID;
@@ -820,7 +820,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             QuickTests.InsertDoc_WithCacheUpdateWait(new List<PropValueAndType> { propValueAndType });
 
             var orArgumentCriteria = QuickTests.GetEqualsSearchCriteria(propType, propValueAndType);
-            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.Or;
+            orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
 
             var filterCriteria = new List<SearchCriteria> { orArgumentCriteria };
 

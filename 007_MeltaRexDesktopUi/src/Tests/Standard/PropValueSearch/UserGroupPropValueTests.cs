@@ -24,7 +24,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             QuickTests.SetupTest();
             // Adds "Test Group" to the groups that setup creates, so the expected count is 4.
             QuickTests.InsertGroup();
-            var type = QuickTests.InsertPropType_WithWait("Assigned to group", PropType.PropertyDataTypeEnum.UserGroup, PropType.EnumPropertyCategory.Sys);
+            var type = QuickTests.InsertPropType_WithWait("Assigned to group", PropType.PropertyDataTypeEnum.GROUP_LIST, PropType.EnumPropertyCategory.UserDefined);
             // Waits until the property-value index events have been processed, otherwise the
             // search may see an incomplete list.
             QuickTests.WaitForUiEvents(0, 3);
@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             bool force = false;
             bool getAllIndexes = false;
             bool excludeIfOnlyInSingleDocGroup = false;
-            var op = SqlHelper.EnumSearch.Contains;
+            var op = DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled;
             long startListingAtIndexValueID = 0;
             // 200 is well above the four expected rows, so all of them fit on page 1.
             long noOfPageSize = 200;

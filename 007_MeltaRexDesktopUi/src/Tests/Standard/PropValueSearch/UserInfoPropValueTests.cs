@@ -23,7 +23,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             QuickTests.SetupTest();
             // The display name is expected as first name plus last name, "Jane Doe".
             QuickTests.InsertUser("jdoe", "Jane", "Doe");
-            var type = QuickTests.InsertPropType_WithWait("Assigned to user", PropType.PropertyDataTypeEnum.UserInfo, PropType.EnumPropertyCategory.Sys);
+            var type = QuickTests.InsertPropType_WithWait("Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.UserDefined);
             // Waits for the index events so that the user just added is included in the list.
             QuickTests.WaitForUiEvents(0, 3);
 
@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             bool force = false;
             bool getAllIndexes = false;
             bool excludeIfOnlyInSingleDocGroup = false;
-            var op = SqlHelper.EnumSearch.Contains;
+            var op = DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled;
             long startListingAtIndexValueID = 0;
             long noOfPageSize = 200;
             bool get1000AllNumberIndexes = false;

@@ -9,7 +9,7 @@ using MeltaRex.Domain.UserInfo;
 using MeltaRex.Desktop.Ui.Tests.Standard.DocSearch;
 using MeltaRex.Domain.Managers;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
+namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
 {
     [TestFixture]
     internal class CreateStandardWorkflowPropValuesTests
@@ -27,7 +27,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             QuickTests.SetupTest();
 
             var statusPropType = QuickTests.InsertPropType_WithWait(
-                "Status", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Status", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.Workflow);
             QuickTests.InsertPropValueAndType("Received", statusPropType);
             QuickTests.InsertPropValueAndType("Assigned", statusPropType);
             QuickTests.InsertPropValueAndType("Pending approval", statusPropType);
@@ -37,11 +37,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             QuickTests.InsertPropValueAndType("Reject", statusPropType);
 
             var assignedBy = QuickTests.InsertPropType_WithWait(
-                "Assigned by", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned by", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var assignedToGroup = QuickTests.InsertPropType_WithWait(
-                "Assigned to group", PropType.PropertyDataTypeEnum.GroupDisplayName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to group", PropType.PropertyDataTypeEnum.GROUP_LIST, PropType.EnumPropertyCategory.Workflow);
             QuickTests.TearDownTest();
         }
 
@@ -54,7 +54,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             QuickTests.SetupTest();
 
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var pagedIndexGroup =
                 SearchTests.SearchPagedIndexGroup(assignedToUser);
             Assert.IsTrue(((PropValue)pagedIndexGroup.IndexValueList[0]).Value_Display_Name == "office" );
@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             var user = QuickTests.InsertUser("sampleUser","Alex","Morgan");
 
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var pagedIndexGroup =
                 SearchTests.SearchPagedIndexGroup(assignedToUser);
             Assert.IsTrue(((PropValue)pagedIndexGroup.IndexValueList[1]).Value_Display_Name == "Alex Morgan");
@@ -98,7 +98,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             
 
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var user = QuickTests.InsertUser("sampleUser", "Alex", "Morgan");
             var pagedIndexGroup =
                 SearchTests.SearchPagedIndexGroup(assignedToUser );
@@ -123,7 +123,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             var user = QuickTests.InsertUser("sampleUser", "Alex", "Morgan");
 
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var blUserManager =
                 new BLUserManager(DesktopContextBase.CurrentSession);
             UserInfo userInfo = blUserManager.Read_User_Info_ByLogin_FromDb("sampleUser");
@@ -153,7 +153,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
             var user = QuickTests.InsertUser("sampleUser", "Alex", "Morgan");
 
             var assignedToUser = QuickTests.InsertPropType_WithWait(
-                "Assigned to user", PropType.PropertyDataTypeEnum.UserLoginName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to user", PropType.PropertyDataTypeEnum.USER_LIST, PropType.EnumPropertyCategory.Workflow);
             var blUserManager =
                 new BLUserManager(DesktopContextBase.CurrentSession);
             UserInfo userInfo = blUserManager.Read_User_Info_ByLogin_FromDb("sampleUser");
@@ -175,7 +175,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
 
             var userGroup = QuickTests.InsertGroup();
             var assignedToGroup = QuickTests.InsertPropType_WithWait(
-                "Assigned to group", PropType.PropertyDataTypeEnum.GroupDisplayName, PropType.EnumPropertyCategory.Workflow_Prop_Type);
+                "Assigned to group", PropType.PropertyDataTypeEnum.GROUP_LIST, PropType.EnumPropertyCategory.Workflow);
             var blUserManager =
                 new BLUserManager(DesktopContextBase.CurrentSession);
             UserGroup userGroupAgain = blUserManager.Read_User_Group_ByID(4);

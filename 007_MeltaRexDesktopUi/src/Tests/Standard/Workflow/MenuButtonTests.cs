@@ -16,7 +16,7 @@ using ButtonClickManager = MeltaRex.Desktop.Ui.Managers.MainMenuButton.ButtonCli
 using MeltaRex.Desktop.Ui.Managers.Workflow;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Management;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
+namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
 {
     [TestFixture]
     public class MenuButtonTests

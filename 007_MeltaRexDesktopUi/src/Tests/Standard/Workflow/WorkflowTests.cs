@@ -18,7 +18,7 @@ using MeltaRex.Desktop.Ui.Tests.Standard.DocSearch;
 #pragma warning disable 612,618
 #pragma warning disable 0612,0618
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
+namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
 {
     [TestFixture]
     public class WorkflowTests
@@ -102,7 +102,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
         public void TestExpiryDate_OneDayNoPropValueFilter()
         {
             var docType = QuickTests.InsertUserDefinedTextPropType("doc type", "doc type");
-            var dateProp = QuickTests.InsertPropType("date", "date", PropType.PropertyDataTypeEnum.Date, PropType.EnumPropertyCategory.UserDefined);
+            var dateProp = QuickTests.InsertPropType("date", "date", PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined);
             var dateValueD = DateTime.Now;
             dateValueD = dateValueD.AddDays(-1);
             // Stored as a date-only ISO 8601 string, so the time of day is dropped and the value
@@ -173,7 +173,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflow
         public void TestExpiryDate_OneDayWithPropValueFilterPass()
         {
             var docType = QuickTests.InsertUserDefinedTextPropType("doc type", "doc type");
-            var dateProp = QuickTests.InsertPropType("date", "date", PropType.PropertyDataTypeEnum.Date, PropType.EnumPropertyCategory.UserDefined);
+            var dateProp = QuickTests.InsertPropType("date", "date", PropType.PropertyDataTypeEnum.DATETIME, PropType.EnumPropertyCategory.UserDefined);
             var dateValueD = DateTime.Now;
             dateValueD = dateValueD.AddDays(-1);
             var dateValue =

@@ -59,7 +59,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
             QuickTests.InsertDoc_WithCacheUpdateWait();
             QuickUiTests.WaitForCacheToUpdate();
             // The key is the Doc category's byte value and the display text is its enum name.
-            var catKeyValue = new KeyValuePair<byte, string>((byte)MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.Doc, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.Doc.ToString());
+            var catKeyValue = new KeyValuePair<byte, string>((byte)MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo.ToString());
             sfPresenter.SelectCategory(catKeyValue);
             // The document-id property is chosen so the first property value points at the
             // inserted document.

@@ -150,7 +150,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             // Auto mode is switched on after the file is already in the folder, so this checks
             // that files waiting before the switch are still taken up.
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Auto).ToString();            
-            QuickUiTests.WaitForUiEvents(0);
+            QuickTests.WaitForUiEvents();
 
             var addDocPres = (AddDocPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.AddDocView);
             addDocPres.SelectAllObjects();
@@ -172,7 +172,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Auto).ToString();
             
             DocumentPropertyTypeFormStormFieldService opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
-            var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+            var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             // Maps the form field "Name" to the new property type. Without this mapping the value
             // read from the form would not be stored on the document.
             opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
@@ -191,7 +191,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             var pdfTakeupTafDestPath = FolderPaths.FolderPathsConsts.Static_Com_Files_In_FormStorm_TakeUp_Folder + "\\" + Path.GetFileName(fileCreator.GetPath());
             File.Move(fileCreator.GetPath(), pdfTakeupTafDestPath);
 
-            QuickUiTests.WaitForUiEvents(0);
+            QuickTests.WaitForUiEvents();
 
             var addDocPres = (AddDocPresenter) DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.AddDocView);
             addDocPres.SelectAllObjects();
@@ -209,7 +209,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
         public static void FormstormTakeUpToAddDoc()
         {
             var opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
-            var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+            var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
 
             
@@ -226,7 +226,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             var pdfFileDestPath = FolderPaths.FolderPathsConsts.Static_Com_Files_In_FormStorm_Direct_Folder + "\\" + Path.GetFileName(fileCreator.GetPath());
             File.Move(fileCreator.GetPath(), pdfFileDestPath);
 
-            QuickUiTests.WaitForUiEvents(0);
+            QuickTests.WaitForUiEvents();
 
             var addDocPres = (AddDocPresenter) DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.AddDocView);
             addDocPres.SelectAllObjects();
@@ -241,9 +241,9 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
         public static void SmartInvoicesTakeUpToAddDoc()
         {
            var opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
-           var FT_VENDOR_NAMEPropType1 = QuickTests.InsertPropType_WithWait("FT_VENDOR_NAME", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+           var FT_VENDOR_NAMEPropType1 = QuickTests.InsertPropType_WithWait("FT_VENDOR_NAME", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
            opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_VENDOR_NAMEPropType1.Type_ID, "FT_VENDOR_NAME"));
-            var FT_PRODUCT_DESCPropType1 = QuickTests.InsertPropType_WithWait("FT_PRODUCT_DESC", PropType.PropertyDataTypeEnum.Text, PropType.EnumPropertyCategory.User_Defined);
+            var FT_PRODUCT_DESCPropType1 = QuickTests.InsertPropType_WithWait("FT_PRODUCT_DESC", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_PRODUCT_DESCPropType1.Type_ID, "FT_PRODUCT_DESC"));
 
             TestSmartInvoicesFileCreator fileCreator = QuickTests.CreateSmartInvoicesFileOnDisk();
@@ -259,7 +259,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
 
             
             var addDocPres = (AddDocPresenter) DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.AddDocView);
-            QuickUiTests.WaitForUiEvents(0);
+            QuickTests.WaitForUiEvents();
 
             addDocPres.SelectAllObjects();
             List<Doc> bindingList = addDocPres.GetDocsInQueue();

@@ -87,8 +87,8 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
 
             // The first two lines keep their existing value "1" and its Value_ID. The third line
             // is new, with an empty value and no ID, so the resolver has to fill it in.
-            var input1 = new RelationalInputLine(PropValueState.RowMode.Retain, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
-            var input2 = new RelationalInputLine(PropValueState.RowMode.Retain, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
+            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
+            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
             var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID);
 
             var list3 = new ZendaRexList<RelationalInputLine>()
@@ -101,7 +101,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
             // textProp0.Type_ID is passed as the type whose control changed, and
             // ValueControlChange as the event source, which mimics a user editing that index
             // field.
-            var inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, textProp0.Type_ID, list3, RelationalEventSourceEnum.ValueControlChange);
+            var inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, textProp0.Type_ID, list3, RelationalEventSourceEnum.TEXT_CHANGED);
 
             var bestMatch = new RelationalBestMatchedResolver(inputArgs);
 
@@ -155,8 +155,8 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
             // from the stored relationship alone.
             var doc = DocAddTests.AddTestDoc();
 
-            var input1 = new RelationalInputLine(PropValueState.RowMode.Retain, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
-            var input2 = new RelationalInputLine(PropValueState.RowMode.Retain, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
+            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
+            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
             // The third line is blank, just as in SaveRelationalWhenAddDocs, so both tests
             // exercise the same resolution path from different sources.
             var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID);
@@ -168,7 +168,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
                                 input3
                             };
 
-            var inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, textProp0.Type_ID, list4, RelationalEventSourceEnum.ValueControlChange);
+            var inputArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, textProp0.Type_ID, list4, RelationalEventSourceEnum.TEXT_CHANGED);
 
             var bestMatch = new RelationalBestMatchedResolver(inputArgs);
 
@@ -268,7 +268,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
 
             // No changed type is passed here, and DocSave is the event source, because the
             // relationship is built from a whole set of lines rather than a single edited control.
-            var relateArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, lineList, RelationalEventSourceEnum.DocSave);
+            var relateArgs = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, lineList, RelationalEventSourceEnum.SAVE_PROPERTIES);
 
             var adder = new RelationshipAdder(DesktopContextBase.CurrentSession, relateArgs);
 

@@ -15,7 +15,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Email
 
 		internal FileEmail(MeltaRex.NetTiers.Entities.Workflow workflow)
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.FileEmail;
+			WorkflowActionEnumData = WorkflowActionEnumList.File_Email;
 			Name = "File Email";
 			OwnerWorkflow = workflow;
 		}

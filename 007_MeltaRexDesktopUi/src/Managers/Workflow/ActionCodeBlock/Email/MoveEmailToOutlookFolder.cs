@@ -12,7 +12,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Email
     {
         internal MoveEmailToOutlookFolder()
         {
-            WorkflowActionEnumData = WorkflowActionEnumList.MoveEmailToOutlookFolder;
+            WorkflowActionEnumData = WorkflowActionEnumList.Move_Email_To_Outlook_Folder;
             Name = "Move Email To Outlook Folder";
         }
 
@@ -24,7 +24,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Email
             
             if (!CheckTriggersAreCompatible(trigger))
                 return null;
-            var folderName = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.MoveEmailToFolderName);
+            var folderName = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Outlook_Folder_Name);
             // Throws on a missing folder option instead of skipping, so a misconfigured action
             // stops the workflow.
             if (folderName == null)

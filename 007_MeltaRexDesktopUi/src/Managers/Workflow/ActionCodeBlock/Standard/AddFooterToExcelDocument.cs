@@ -30,7 +30,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         /// </summary>
         internal AddFooterToExcelDocument()
         {
-            WorkflowActionEnumData = WorkflowActionEnumList.AddFooterToExcelDoc;
+            WorkflowActionEnumData = WorkflowActionEnumList.Add_footer_to_excel_document;
             this.Name = "Add Footer To Excel Document";
         }
         /// <summary>
@@ -42,7 +42,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (ActionOptionList.Count == 0)
                 throw new WorkflowException("Text block option does not exist for workflow action");
 
-            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.HtmlTemplateName);
+            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Text_Block);
             // A blank text block name is treated the same as a missing option and throws.
             if (option == null || string.IsNullOrWhiteSpace(option.Value))
                 throw new WorkflowException("Text block name does not exist for workflow action");

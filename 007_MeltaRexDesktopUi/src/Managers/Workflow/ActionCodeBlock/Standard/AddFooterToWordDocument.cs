@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     {
         internal AddFooterToWordDocument()
         {
-            WorkflowActionEnumData = WorkflowActionEnumList.AddFooterToWordDocument;
+            WorkflowActionEnumData = WorkflowActionEnumList.Add_footer_to_word_document;
             Name = "Add Footer To Word Document";
         }
 
@@ -44,7 +44,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
             //get the HTML match text block to use when footer found
             if (ActionOptionList.Count == 0) throw new WorkflowException("Text block option does not exist for workflow action");
-            ActionOptionClass action = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.TextBlock);
+            ActionOptionClass action = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Text_Block);
             if (action == null || string.IsNullOrWhiteSpace(action.Value)) throw new WorkflowException("Text block name does not exist for workflow action");
 
             List<Doc> documents = new List<Doc>();

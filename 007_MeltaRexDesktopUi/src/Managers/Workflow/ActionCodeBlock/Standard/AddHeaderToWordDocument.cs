@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using MeltaRex.Domain.ConsoleDisplay;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
@@ -28,7 +29,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         internal AddHeaderToWordDocument() 
         {
             //controller must be a built-in type which is defined here
-            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.AddHeaderToWordDocument;
+            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.Add_header_to_word_document;
             Name = "Add Header To Word Document";
         }
 
@@ -52,7 +53,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             // gets past it and is stopped by the lookup below.
             if (base.ActionOptionList.Count == 0)
                 throw new WorkflowException("Html template option does not exist for workflow action");
-            ActionOptionClass htmlTemplateActionOption = base.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == NetTiers.Entities.WorkflowActionOptionEnumList.HtmlTemplate);
+            ActionOptionClass htmlTemplateActionOption = base.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == NetTiers.Entities.WorkflowActionOptionEnumList.Text_Block);
             if (htmlTemplateActionOption == null || String.IsNullOrWhiteSpace(htmlTemplateActionOption.Value))
                 throw new WorkflowException("Html template name does not exist for workflow action");
 
@@ -116,17 +117,18 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                                 , tempDocxPath
                                 , 0
                                 , null
+                                , null
                                 );
 
-                            _trigger._session.UiController?.Log("Using temp docx path: " + tempDocxPath);
-                            _trigger._session.UiController?.Log("Begin header to temp docx path: " + tempDocxPath);
+                            _trigger._session.UiController?.Log("Using temp docx path: " + tempDocxPath, ConsoleTypeEnum.Workflow);
+                            _trigger._session.UiController?.Log("Begin header to temp docx path: " + tempDocxPath, ConsoleTypeEnum.Workflow);
                             // Word failures are caught and shown inside this call without
                             // rethrowing, so the unchanged temp file is still written back by the
                             // update below.
                             AddHeaderToDocumentPath(doc.Original_File_Name, tempDocxPath, tempHtmlPath);
-                            _trigger._session.UiController?.Log("Ended header to temp docx path: " + tempDocxPath);
+                            _trigger._session.UiController?.Log("Ended header to temp docx path: " + tempDocxPath, ConsoleTypeEnum.Workflow);
 
-                            _trigger._session.UiController?.Log("Begin Updating doc in io: " + tempDocxPath);
+                            _trigger._session.UiController?.Log("Begin Updating doc in io: " + tempDocxPath, ConsoleTypeEnum.Workflow);
                             bldoc.UpdateDocumentDataFromDisk(null
                                     , doc
                                     , tempDocxPath
@@ -135,8 +137,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                                     , false
                                     , DesktopContextBase.CurrentSession.File_Description_PropTypes
                                 );
-                            _trigger._session.UiController?.Log("Committing Updating doc in io: " + tempDocxPath);
-                            _trigger._session.UiController?.Log("Ended Updating doc in io: " + tempDocxPath);
+                            _trigger._session.UiController?.Log("Committing Updating doc in io: " + tempDocxPath, ConsoleTypeEnum.Workflow);
+                            _trigger._session.UiController?.Log("Ended Updating doc in io: " + tempDocxPath, ConsoleTypeEnum.Workflow);
 
                            
                         }
@@ -154,10 +156,10 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                         // Both temp files are removed whether the update worked or not. The Try
                         // delete is used so a cleanup failure does not hide the original
                         // exception.
-                        _trigger._session.UiController?.Log("Deleting temp docx path: " + tempDocxPath);
+                        _trigger._session.UiController?.Log("Deleting temp docx path: " + tempDocxPath, ConsoleTypeEnum.Workflow);
                         FilesUtility.TryDeleteFileOnDisk(tempDocxPath);
 
-                        _trigger._session.UiController?.Log("Deleting temp html path: " + tempHtmlPath);
+                        _trigger._session.UiController?.Log("Deleting temp html path: " + tempHtmlPath, ConsoleTypeEnum.Workflow);
                         FilesUtility.TryDeleteFileOnDisk(tempHtmlPath);
                     }
                 }

@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         private const string CenterMiddlePlaceHolder = "&C\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n&G";
         internal AddWatermarkToExcelDocument()
         {
-            WorkflowActionEnumData = WorkflowActionEnumList.AddWatermarkToExcelDoc;
+            WorkflowActionEnumData = WorkflowActionEnumList.Add_watermark_to_excel_document;
             this.Name = "Add Watermark To Excel Document";
         }
         /// <summary>
@@ -47,7 +47,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (ActionOptionList.Count == 0)
                 throw new WorkflowException("Missing workflow action options");
 
-            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.BuildInWatermarkName);
+            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Built_In_watermark_name);
             if (option == null)
                 throw new WorkflowException("builtInWaterMarkName does not exist");
 

@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     {
         internal AddWatermarkToWordDocument()
         {
-            WorkflowActionEnumData = WorkflowActionEnumList.AddWatermarkToWordDoc;
+            WorkflowActionEnumData = WorkflowActionEnumList.Add_watermark_to_word_document;
             this.Name = "Add Watermark To Word Document";
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (ActionOptionList.Count == 0)
                 throw new WorkflowException("Missing workflow action options");
 
-            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.BuildInWatermarkName);
+            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Built_In_watermark_name);
             if (option == null)
                 throw new WorkflowException("builtInWaterMarkName does not exist");
 

@@ -19,7 +19,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
 		internal AssignColourToParentPropertyIfSubPropertyEqualsValue()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.AssignColourToPropertyIfSubPropertyValueEquals;
+			WorkflowActionEnumData = WorkflowActionEnumList.Assign_colour_to_parent_property_if_sub_property_equals_value;
 			Name = "AssignColourToParentPropertyIfSubPropertyEqualsValue";
 		}
 
@@ -32,15 +32,15 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             List<PropValueAndType> subPropertyValues = ((OnStylingPropertyLookupListsTrigger)trigger).SubPropValuesForProperty;
 
 			// Each of the three options must exist; FindAll(...)[0] throws if one is missing.
-			ActionOptionClass item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.SubPropertyValue)[0];
+			ActionOptionClass item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Sub_property_equals_value)[0];
 			string subPropertyEqualsValue = item.Value;
 
-            item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.SubPropertyToCheck)[0];
+            item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Select_sub_property_type)[0];
 			// Despite the variable name, this option names the property whose sub-values are
 			// matched.
 			string parentPropertyToGetListValueFrom = item.Value;
 
-            item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.PropertyToAssignColour)[0];
+            item = ActionOptionList.FindAll(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Select_colour)[0];
 			string colourToAssign = item.Value;
 
 		    string systemName = CommonFunction.GetUserDefinedPropTypeSystemNameFromText(parentPropertyToGetListValueFrom);

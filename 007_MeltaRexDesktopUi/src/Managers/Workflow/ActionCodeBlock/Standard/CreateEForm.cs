@@ -4,6 +4,7 @@ using MeltaRex.Domain.EForms;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers;
+using MeltaRex.NetTiers.Entities;
 using System.Collections.Generic;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
@@ -29,12 +30,12 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 			trigger._session.UiController?.Log(Name, ConsoleTypeEnum.Information);
 
 		    // Read the Master Doc Id of the Eform
-            ActionOptionClass masterDocIdOption = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.eFormMasterDocId);
+            ActionOptionClass masterDocIdOption = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.eForm_Master_Doc_Id);
             // A missing or non-numeric option returns false instead of throwing, so the workflow
             // carries on.
             if (masterDocIdOption == null)
             {
-                trigger._session.UiController?.Log("Cant find action option eForm_Master_Doc_Id");
+                trigger._session.UiController?.Log("Cant find action option eForm_Master_Doc_Id", ConsoleTypeEnum.Warning);
 
                 return false;
             }
@@ -42,7 +43,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             int masterDocId;
             if (!int.TryParse(masterDocIdOption.Value, out masterDocId))
             {
-                trigger._session.UiController?.Log("Cant convert master doc id to int");
+                trigger._session.UiController?.Log("Cant convert master doc id to int", ConsoleTypeEnum.Warning);
 
                 return false;
             }
@@ -53,7 +54,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             EFormInserter eFormInserter = new EFormInserter(trigger._session, new EFormInserterArgs(masterDocId, new List<PropValueAndType>(), trigger._session.File_Description_PropTypes));
             eFormInserter.Invoke();
 
-            trigger._session.UiController?.Log("EForm created");
+            trigger._session.UiController?.Log("EForm created", ConsoleTypeEnum.Information);
 
 			return null;
 		}

@@ -25,7 +25,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     {
         internal CustomDocumentIdForPropertyType()
         {
-            WorkflowActionEnumData = MeltaRex.NetTiers.Entities.WorkflowActionEnumList.CustomDocumentIdForPropertyType;
+            WorkflowActionEnumData = MeltaRex.NetTiers.Entities.WorkflowActionEnumList.Custom_Document_Id_For_Property_Type;
             Name = "Custom Document Id For Property Type";
         }
 
@@ -45,7 +45,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (documentInfoAdded == null) return null;
 
             //check parameters exist
-            ActionOptionClass action = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.PropertyTypeForCustomDocumentId);
+            ActionOptionClass action = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Property_Type_For_Custom_Id);
             // Both the id property type and the grouping property type are mandatory options. A
             // missing or blank option stops the whole action with a WorkflowException before any
             // document is touched.
@@ -54,7 +54,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             PropType propTypeForCustomId = CommonFunction.GetPropTypeFromText(action.Value);
 
             //check grouping property exists
-            ActionOptionClass grouping = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.PropertyTypeWhichGroupsIdsByValue);
+            ActionOptionClass grouping = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Property_Type_Which_Groups_Ids_By_Value);
             if (grouping == null || string.IsNullOrWhiteSpace(grouping.Value)) throw new WorkflowException("Property_Type_Which_Groups_Ids_By_Value does not exist for workflow action Custom_Document_Id_For_Property_Type");
             //get propertytype that I need to use for grouping
             PropType groupingPropType = CommonFunction.GetPropTypeFromText(grouping.Value);
@@ -81,7 +81,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 // The property values are saved only after the id has been attached. The save is
                 // limited to the IndexData category.
                 if (AddCustomDocumentIdOnDocument(docInfo, docInfo.Document_ID, propTypeForCustomId, prefixText, nextCustomDocumentId))
-                    manager.SavePropValuesToDoc(docInfo, PropType.EnumPropertyCategory.IndexData, null);
+                    manager.SavePropValuesToDoc(docInfo, PropType.EnumPropertyCategory.UserDefined, null);
             }
 
             // Only the index-saved trigger needs the property tool window refreshed, because there
@@ -117,14 +117,14 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             StringBuilder prefixTextBuilder = new StringBuilder(string.Empty);
 
             //check whether or not there is a prefix
-            ActionOptionClass prefix = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.PrefixPropertyType);
+            ActionOptionClass prefix = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Prefix_From_Property_Type);
             if (prefix != null)
             {
                 //it has a prefix which could be user generic (eg month, year day) hence you need to read the full document
                 PropType prefixType = CommonFunction.GetPropTypeFromText(prefix.Value);
                 // Values of the file-created-date category are not on the in-memory document, so
                 // it is re-read from storage before the lookup.
-                if (prefixType.Type_Category == PropType.EnumPropertyCategory.UserDefinedFileCreatedDate)
+                if (prefixType.Type_Category == PropType.EnumPropertyCategory.FileMetaData)
                 {
                     BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
                     documentInfoAdded = manager.Read_Document_Info_ByID(documentInfoAdded.Document_ID);
@@ -138,7 +138,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             }
 
             //check whether or not there is a prefix character
-            ActionOptionClass prefixCharacter = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.PrefixCharacter);
+            ActionOptionClass prefixCharacter = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Prefix_Separator);
             if (prefixCharacter != null) prefixTextBuilder.Append(prefixCharacter.Value);
 
             return prefixTextBuilder.ToString();
@@ -175,7 +175,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             searchCriteriaList.Add(sc);
 
             //add custom id exists
-            sc = new SearchCriteria(DesktopContextBase.CurrentSession, customIdType, ValueSearchByTypeEnum.PropertyExists);
+            sc = new SearchCriteria(DesktopContextBase.CurrentSession, customIdType, ValueSearchByTypeEnum.Defined);
             searchCriteriaList.Add(sc);
 
             return searchCriteriaList;
@@ -207,8 +207,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 propValue.Property_Type_Display_Name = customDocumentIdIndexType.Type_Display_Name;
                 // Only BigInt and Int property types get a numeric value. Any other data type
                 // keeps only the display text.
-                if (customDocumentIdIndexType.Type_Data_Type == PropType.PropertyDataTypeEnum.BigInt) propValue.Value_BigInt = customDocumentId;
-                if (customDocumentIdIndexType.Type_Data_Type == PropType.PropertyDataTypeEnum.Int) propValue.Value_Int = customDocumentId;
+                if (customDocumentIdIndexType.Type_Data_Type == PropType.PropertyDataTypeEnum.BIGINT) propValue.Value_BigInt = customDocumentId;
+                if (customDocumentIdIndexType.Type_Data_Type == PropType.PropertyDataTypeEnum.INT) propValue.Value_Int = customDocumentId;
                 propValue.Value_Display_Name = customDocId;
                 propValue.Property_Type_Static = false;
 

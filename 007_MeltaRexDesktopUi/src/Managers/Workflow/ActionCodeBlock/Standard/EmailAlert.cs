@@ -26,7 +26,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
 		public EmailAlert()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.EmailAlert;
+			WorkflowActionEnumData = WorkflowActionEnumList.E_Mail_Alert;
 			Name = "Email Alert";
 		}
 
@@ -42,7 +42,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 			if (ActionOptionList.Count == 0)
 				throw new WorkflowException("Email template id option does not exist for workflow action");
 
-            ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.EmailAlertTemplateID);
+            ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.E_Mail_Message);
 
 			if (option == null || string.IsNullOrWhiteSpace(option.Value))
 				throw new WorkflowException("Email template name does not exist for workflow action");

@@ -27,7 +27,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     {
         internal EmailSavedSearchResults()
         {
-             WorkflowActionEnumData = WorkflowActionEnumList.EmailSavedSearch;
+             WorkflowActionEnumData = WorkflowActionEnumList.E_Mail_Saved_Search_Results;
             this.Name = "Email Saved Search Results";
         }
 
@@ -37,10 +37,10 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (ActionOptionList.Count == 0)
                 throw new WorkflowException("Email template id option does not exist for workflow action");
 
-            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.EmailTemplateName);
+            var option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.E_Mail_Message);
             if (option == null || string.IsNullOrWhiteSpace(option.Value))
                 throw new WorkflowException("Email template name does not exist for workflow action");
-            var search = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.SavedSearchName);
+            var search = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Saved_Search);
             if (search == null || string.IsNullOrWhiteSpace(search.Value))
                 throw new WorkflowException("Saved Search does not exist for workflow action");
 

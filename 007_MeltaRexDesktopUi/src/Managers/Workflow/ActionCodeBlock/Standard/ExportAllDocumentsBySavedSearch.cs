@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 return null;
             }
 
-            ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.SearchCategory);
+            ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Saved_Search);
 
             if (option == null || string.IsNullOrWhiteSpace(option.Value))
                 throw new WorkflowException("Saved Search does not exist for workflow action");

@@ -22,7 +22,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
     {
         internal ImportIndexesFromXml()
         {
-            this.WorkflowActionEnumData = WorkflowActionEnumList.ImportIndexesFromXml;
+            this.WorkflowActionEnumData = WorkflowActionEnumList.Import_indexes_from_xml;
             this.Name = "Import indexes from Xml";
         }
 
@@ -78,7 +78,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                                     };
 
             var timeout = this.ActionOptionList.Find(
-                val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.CreateTimeout);
+                val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Xml_read_delay);
             // Defaults to 3 seconds when no timeout option is set; the option value must convert
             // to an integer or this throws.
             var timeoutSeconds = 3;
@@ -99,7 +99,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             {
                 var bLdocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                bLdocumentManager.SavePropValuesToDoc(newFileParams._docInfo);
+                bLdocumentManager.SavePropValuesToDoc(newFileParams._docInfo, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
             }
 
             return null;
@@ -114,7 +114,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             if (trigger.DocumentInfoAdded.ComDocumentInfo != null)
             {
                 if (trigger.DocumentInfoAdded.ComDocumentInfo.SendingTypeEnum
-                    == ComDocumentIn.Sending_Type_Enum.Account_Document)
+                    == ComDocumentIn.Sending_Type_Enum.TakeUp)
                 {
                     return true;
                 }

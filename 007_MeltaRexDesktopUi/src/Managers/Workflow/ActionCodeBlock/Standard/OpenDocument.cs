@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 		{
             trigger._session.UiController?.Log(Name, ConsoleTypeEnum.Information);
 
-		    ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.OpenDocumentDocId);
+		    ActionOptionClass option = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Document_Id);
             if (option == null)
             {
                 // A missing option returns false without logging.

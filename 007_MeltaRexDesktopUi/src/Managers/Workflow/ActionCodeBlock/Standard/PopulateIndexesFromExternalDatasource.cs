@@ -44,7 +44,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
         internal PopulateIndexesFromExternalDatasource()
         {
-            this.WorkflowActionEnumData = WorkflowActionEnumList.ExternalDataPopulateIndexesFromTable;
+            this.WorkflowActionEnumData = WorkflowActionEnumList.Populate_indexes_from_external_datasource;
             this.Name = "Populate Indexes From External Datasource";
         }
 
@@ -66,7 +66,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             }
 
             var actionOptionPresenter =
-                this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.FromExternalDataSource);
+                this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.External_Datasource_Name);
 
             // Check that we have the External Datasource Option
             if (actionOptionPresenter == null)
@@ -112,7 +112,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
             // External Datasource Replace Existing
             var replaceExistingData = false;
-            actionOptionPresenter = this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.ExternalDatasourceReplaceExistingData);
+            actionOptionPresenter = this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Replace_existing_properties);
             if (actionOptionPresenter != null)
             {
                 // A missing or unparsable value leaves the flag false, so existing values are kept
@@ -121,7 +121,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             }
 
             var externalDataSourceMultiValues = false;
-            actionOptionPresenter = this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.ExternalDatasourceMultiValues);
+            actionOptionPresenter = this.ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Only_fill_empty_properties);
             if (actionOptionPresenter != null)
             {
                 // Same rule as above: absent or unparsable means single-value properties.

@@ -21,7 +21,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         internal PopupAlert() 
         {
             //controller must be a built-in type which is defined here
-            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.PopupAlert;
+            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.Popup_Alert;
             Name = "Popup Alert";
         }
 

@@ -19,7 +19,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
 		internal ReplaceDocumentsByFileNameAsDocId()
 		{
-			WorkflowActionEnumData = MeltaRex.NetTiers.Entities.WorkflowActionEnumList.ReplaceDocumentsByFilenameMax2Not_Pdf;
+			WorkflowActionEnumData = MeltaRex.NetTiers.Entities.WorkflowActionEnumList.Replace_Documents_By_FileName_As_DocId;
 			Name = "Replace Documents By FileName As DocId";
 		}
         #endregion

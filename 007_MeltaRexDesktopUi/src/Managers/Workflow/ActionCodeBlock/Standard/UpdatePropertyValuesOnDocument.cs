@@ -38,7 +38,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         internal UpdatePropertyValuesOnDocument()
         {
             //controller must be a built-in type which is defined here
-            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.UpdatePropertyValuesOnDocument;
+            WorkflowActionEnumData = NetTiers.Entities.WorkflowActionEnumList.Update_property_values_on_document;
             Name = "Update property values on document";
         }
 
@@ -209,7 +209,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 foreach (PropValueAndType a in documents[0].PropValueAndTypeUserDefined)
                 {
                     RelationalInputLine r = new RelationalInputLine(DesktopContextBase.CurrentSession
-                        , PropValueState.RowMode.Query
+                        , PropValueState.RowMode.View
                         , a);
                     eventSourceValues.Add(r);
                 }
@@ -217,7 +217,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession
                         , propVal.Property_Type_ID
                         , eventSourceValues
-                        , RelationalEventSourceEnum.RuleCopyPropertyToProperty);
+                        , RelationalEventSourceEnum.WORKFLOW);
 
                 RelationalBestMatchedResolver resolver = new RelationalBestMatchedResolver(args);
 
@@ -243,7 +243,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             foreach (Doc d in documents)
             {
                 var blDoc = new BLDocumentManager(DesktopContextBase.CurrentSession);
-                blDoc.SavePropValuesToDoc(d, PropTypes.PropType.EnumPropertyCategory.General);
+                blDoc.SavePropValuesToDoc(d, PropTypes.PropType.EnumPropertyCategory.DocumentInfo);
                 blDoc.SavePropValuesToDoc(d, PropTypes.PropType.EnumPropertyCategory.UserDefined);
             }
         }

@@ -59,8 +59,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			List < KeyValuePair < string , string >> settings = ZendaRex.Helper.Xml.Utility.ConvertXmlToOptions( msgPath );
 			#region get target property and type
 
-			string propertyName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.TypeTo.ToString(), null );
-			string typeName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.Property2.ToString(), null );
+			string propertyName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyToCategoryName.ToString(), null );
+			string typeName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyToTypeSystemName.ToString(), null );
 			PropType typeToReplace = DesktopContextBase.CurrentSession.DbConnSettings.SqlDataCache.GetPropTypeBySystemNameAndCategory( propertyName, typeName );
 
 			#endregion
@@ -76,9 +76,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			List < PropValueAndType > docValuesToCopy = new List<PropValueAndType>();
 			// These flags go through bool.Parse, so both keys must be present as True or False
 			// even when unused. A missing key throws.
-			bool isExtractTextFromEmail = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsExtractTextFromEmail.ToString() ).Value );
+			bool isExtractTextFromEmail = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsCopyFromFileContents.ToString() ).Value );
 
-			bool isUseExternalDataSource = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsUseExternalDataSource.ToString() ).Value );
+			bool isUseExternalDataSource = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsCopyFromDataSource.ToString() ).Value );
 
 			// Email extraction takes precedence over the external data source when both are set.
 			// Non-MSG documents get no values here.
@@ -130,7 +130,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			else if ( isUseExternalDataSource )
 			{
 				#region values from external data source
-				string dataSourceName = settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.ExternalDataSourceName.ToString() ).Value;
+				string dataSourceName = settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyFromDataSourceName.ToString() ).Value;
 				ExternalDataSourceService dataSourceService = new ExternalDataSourceService();
 				ExternalDataSource dataSource = dataSourceService.GetByName( dataSourceName );
 				ExternalDatasourceManager dataSourceManager = new ExternalDatasourceManager();
@@ -151,8 +151,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			else
 			{
 				#region emum additional properties
-				propertyName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.TypeFrom.ToString(), null );
-				typeName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.Property1.ToString(), null );
+				propertyName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyFromCategoryName.ToString(), null );
+				typeName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyFromTypeSystemName.ToString(), null );
 				PropType typeFrom = DesktopContextBase.CurrentSession.DbConnSettings.SqlDataCache.GetPropTypeBySystemNameAndCategory( propertyName, typeName );
 				// FindAll returns the document's own entries, not copies, so the prefix step below
 				// also changes those source values.
@@ -164,7 +164,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 
 			// This runs before the prefix, so the prefix is added to the extracted part rather
 			// than cut away by it.
-			bool useParts = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsPartAMatch.ToString() ).Value );
+			bool useParts = bool.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsGetPartOfCopyFromValue.ToString() ).Value );
 			if ( useParts )
 				Domain.Workflow.SelectValueForms.UcGetPartOfValue.ucGetPartOfValue.GetPartOfValue( DesktopContextBase.CurrentSession, settings, docValuesToCopy, typeToReplace, DesktopContextBase.CurrentSession.DateTime_Format );
 			#endregion
@@ -176,9 +176,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			{
 				// Each key must be present or int.Parse throws. Days 10, Months 0, Years 1 gives
 				// "D10+M0+Y1". All three zero leaves expiryDate null.
-				int days = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.Days.ToString() ).Value );
-				int months = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.Months.ToString() ).Value );
-				int years = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.Years.ToString() ).Value );
+				int days = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.AddDays.ToString() ).Value );
+				int months = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.AddMonths.ToString() ).Value );
+				int years = int.Parse( settings.Find( val => val.Key == Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.AddYears.ToString() ).Value );
 				if ( days > 0 || months > 0 || years > 0 )
 				{
 					string dateFormula = string.Format( "D{0}+M{1}+Y{2}", days, months, years );
@@ -188,10 +188,10 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 			#endregion
 
 			#region  prefix
-			bool usePrefix = ZendaRex.Helper.Xml.Utility.GetBoolOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.PropertyPrefixUse.ToString(), false );
+			bool usePrefix = ZendaRex.Helper.Xml.Utility.GetBoolOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsPrefixTextWith.ToString(), false );
 			if ( usePrefix )
 			{
-				string prefixValue = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.PropertyPrefixValue.ToString(), string.Empty );
+				string prefixValue = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.PrefixTextWith.ToString(), string.Empty );
 				foreach ( PropValueAndType val in docValuesToCopy )
 					val.Value_Display_Name = prefixValue + val.Value_Display_Name;
 			}
@@ -199,10 +199,10 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 
 			#region remove selected property types?
 
-			bool removeSelectedPropertyType = ZendaRex.Helper.Xml.Utility.GetBoolOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.PropertyRemove.ToString(), false );
+			bool removeSelectedPropertyType = ZendaRex.Helper.Xml.Utility.GetBoolOption( settings, MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.IsRemoveExistingProperties.ToString(), false );
 			// Existing target values are removed before the new ones are added, so the result
 			// replaces rather than appends. This only happens for Standard category types.
-			if ( removeSelectedPropertyType && typeToReplace.Type_Category == PropType.EnumPropertyCategory.Standard )
+			if ( removeSelectedPropertyType && typeToReplace.Type_Category == PropType.EnumPropertyCategory.UserDefined )
 			{
 				//remove the selected property type before processing
 				docInfo.PropValueAndTypes.RemoveAll( val => val.Property_Type_ID == typeToReplace.Type_ID );
@@ -241,7 +241,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 		{
 			List<PropValueAndType> updatedValues = new List<PropValueAndType>();
 			// Only Integer types not marked static are added with isStatic false.
-			bool isStatic = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.Integer
+			bool isStatic = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.INT
 			                || typeToReplace.Type_Static;
 			foreach ( PropValueAndType value in propertiesToReplaceWithList )
 			{
@@ -264,7 +264,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 		private string AddDateFormulaToValue( Domain.Workflow.DateTimeHelper.DateOnPropertyExpired dateFormula, PropValueAndType value )
 		{
 			// Non-date values are copied unchanged even when an expiry formula is set.
-			if ( value.Property_Type_Data_Type != PropType.PropertyDataTypeEnum.Date )
+			if ( value.Property_Type_Data_Type != PropType.PropertyDataTypeEnum.DATETIME )
 				return value.Value_Display_Name;
 
 			// Date values must carry Value_DateTime; a null one throws here.

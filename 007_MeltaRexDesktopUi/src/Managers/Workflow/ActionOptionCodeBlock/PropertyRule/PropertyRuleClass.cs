@@ -104,7 +104,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 
 		private void ReplaceValues( PropType typeToReplace , Doc docInfo , List < PropValueAndType > propertiesToReplaceWithList )
 		{
-			bool isStatic = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.Integer
+			bool isStatic = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.INT
 			                || typeToReplace.Type_Static;
 			foreach ( PropValueAndType value in propertiesToReplaceWithList )
 				docInfo.AddPropertyToDocumentInfo( DesktopContextBase.CurrentSession , value.Value_Display_Name , (int)typeToReplace.Type_ID , isStatic , false );

@@ -90,7 +90,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 
             // Existing values are removed only for user-category types. Other categories keep
             // their values even when the option is set.
-            if (Utility.GetBoolOption(options, FormSetRuleOptionEnum.IsRemoveExistingProperties.ToString(), false) && propType.Type_Category == PropType.EnumPropertyCategory.User)
+            if (Utility.GetBoolOption(options, FormSetRuleOptionEnum.IsRemoveExistingProperties.ToString(), false) && propType.Type_Category == PropType.EnumPropertyCategory.UserDefined)
             {
                 docInfo.PropValueAndTypes.RemoveAll(val => val.Property_Type_ID == propType.Type_ID);
             }
@@ -103,7 +103,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
             var changes = new List<PropValueAndType>();
             // The value is treated as text unless the type is a non-static single-select
             // collection.
-            bool propertyIsText = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.CollectionSingleSelect || typeToReplace.Type_Static;
+            bool propertyIsText = typeToReplace.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT || typeToReplace.Type_Static;
             // the new property will be an uncollection text property, a text will be saved as a collection property
             var pvtUpdated = docInfo.AddPropertyToDocumentInfo(DesktopContextBase.CurrentSession, newValue, typeToReplace.Type_ID, propertyIsText, false);
             // A null result from AddPropertyToDocumentInfo means no change is reported.

@@ -42,9 +42,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
 
             // Day, month and year offsets are written as plain integers and read back with
             // short.Parse, so they must stay within the short range.
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.DaysCopyFrom.ToString(), ucCopyPropertyToProperty1.GetDays().ToString()));
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.MonthsCopyFrom.ToString(), ucCopyPropertyToProperty1.GetMonths().ToString()));
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.YearsCopyFrom.ToString(), ucCopyPropertyToProperty1.GetYears().ToString()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.AddDays.ToString(), ucCopyPropertyToProperty1.GetDays().ToString()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.AddMonths.ToString(), ucCopyPropertyToProperty1.GetMonths().ToString()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.AddYears.ToString(), ucCopyPropertyToProperty1.GetYears().ToString()));
 
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.CopyFromCategoryName.ToString(), this.GetSelectedCategoryTextFromCopyFrom().ToString()));
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.CopyFromTypeSystemName.ToString(), GetSelectedTypeTextFromCopyFrom().ToString()));
@@ -68,18 +68,18 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsGetPartOfCopyFromValueWordAfterText.ToString(), IsGetPartOfCopyFromValueWordAfterText()));
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsGetPartOfCopyFromValueWordBeforeText.ToString(), IsGetPartOfCopyFromValueWordBeforeText()));
 
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFileContents.ToString(), IsCopyFileContents()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFromFileContents.ToString(), IsCopyFileContents()));
 
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsNumbersOnly.ToString(), GetIsNumbersOnly()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFromGetNumbersOnly.ToString(), GetIsNumbersOnly()));
 
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyDataSource.ToString(), GetIsCopyDataSource()));
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.CopyDataSourceName.ToString(), GetCopyDataSourceName()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFromDataSource.ToString(), GetIsCopyDataSource()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.CopyFromDataSourceName.ToString(), GetCopyDataSourceName()));
 
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.PrefixTextWith.ToString(), ucCopyPropertyToProperty1.GetPrefixTextWith()));
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsPrefixTextWith.ToString(), ucCopyPropertyToProperty1.GetIsPrefixTextWith().ToString()));
             options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsRemoveExistingProperties.ToString(), ucCopyPropertyToProperty1.GetIsRemoveExistingProperties().ToString()));
 
-            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCaseSensitive.ToString(), GetIsCaseSensitive()));
+            options.Add(new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFromIsCaseSensitive.ToString(), GetIsCaseSensitive()));
 
 
             // SetValue recognises the result only if it begins with "<Options>". Text in any other
@@ -241,16 +241,16 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
                         case FormCopyPropertyToPropertyOptionEnum.CopyToTypeSystemName:
                             this.ucCopyPropertyToProperty1.SetCopyToTypeSystemName(option.Value);
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.DaysCopyFrom:
+                        case FormCopyPropertyToPropertyOptionEnum.AddDays:
                             // short.Parse needs an integer in -32768..32767 in the current
                             // culture. Empty, non-numeric or larger values throw; for example,
                             // "40000" raises OverflowException.
                             ucCopyPropertyToProperty1.SetDays(short.Parse(option.Value));
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.MonthsCopyFrom:
+                        case FormCopyPropertyToPropertyOptionEnum.AddMonths:
                             ucCopyPropertyToProperty1.SetMonths(short.Parse(option.Value));
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.YearsCopyFrom:
+                        case FormCopyPropertyToPropertyOptionEnum.AddYears:
                             ucCopyPropertyToProperty1.SetYears(short.Parse(option.Value));
                             break;
                         case FormCopyPropertyToPropertyOptionEnum.IsGetPartOfCopyFromValue:
@@ -280,16 +280,16 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
                         case FormCopyPropertyToPropertyOptionEnum.GetPartOfCopyFromValueWordBeforeText:
                             ucCopyPropertyToProperty1.SetGetPartOfCopyFromValueWordBeforeText(option.Value);
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.IsCopyFileContents:
+                        case FormCopyPropertyToPropertyOptionEnum.IsCopyFromFileContents:
                             ucCopyPropertyToProperty1.SetIsCopyFileContents(bool.Parse(option.Value));
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.IsNumbersOnly:
+                        case FormCopyPropertyToPropertyOptionEnum.IsCopyFromGetNumbersOnly:
                             ucCopyPropertyToProperty1.SetIsGetNumbersOnly(bool.Parse(option.Value));
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.IsCopyDataSource:
+                        case FormCopyPropertyToPropertyOptionEnum.IsCopyFromDataSource:
                             ucCopyPropertyToProperty1.SetIsCopyDataSource(bool.Parse(option.Value));
                             break;
-                        case FormCopyPropertyToPropertyOptionEnum.IsCaseSensitive:
+                        case FormCopyPropertyToPropertyOptionEnum.IsCopyFromIsCaseSensitive:
                             ucCopyPropertyToProperty1.SetIsCaseSensitive(bool.Parse(option.Value));
                             break;
                     }

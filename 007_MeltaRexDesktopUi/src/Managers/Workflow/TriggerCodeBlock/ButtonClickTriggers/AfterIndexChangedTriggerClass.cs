@@ -26,7 +26,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.ButtonClickTrig
         internal AfterIndexChangedTriggerClass(UcIndexTool indexTool, PropValueAndType indexChanged, List<Doc> documentsChanged, SessionBase state)
             : base(state)
         {
-            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.AfterIndexChanged;
+            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.After_index_changed;
             this.Name = "After Index Changed";
 
             IndexTool = indexTool;

@@ -33,7 +33,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers
             : base(state)
         {
             this.Document = item;
-            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.OnEmailRecived;
+            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.On_Email_Recieved;
             this.Name = "OnEmailRecieved";
             FileEmailDelegate = fileEmailDelgate;
             MoveEmaillDelegate = moveEmaillDelegate;

@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers
             SessionBase state)
             : base(state)
         {
-            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.OutlookFolderProcessAllOnAutomaticTimer;
+            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.Process_all_Emails_in_Outlook_Folder_on_Automatic_Timer;
             this.Name = "Process All Emails In Outlook Folder on Automatic Timer";
             FileEmailDelegate = fileEmailDelgate;
             MoveEmaillDelegate = moveEmaillDelegate;
@@ -93,7 +93,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers
         /// </summary>
         public List<MeltaRex.NetTiers.Entities.Workflow> GetWorkflows()
         {
-            return GetEnabledWorkflowsWithAccess().Where(val => val.TriggerEnumId == (short) WorkflowTriggerEnumList.OutlookFolderProcessAllOnAutomaticTimer).ToList();
+            return GetEnabledWorkflowsWithAccess().Where(val => val.TriggerEnumId == (short) WorkflowTriggerEnumList.Process_all_Emails_in_Outlook_Folder_on_Automatic_Timer).ToList();
         }
     }
 }

@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers
             SessionBase state)
             : base(state)
         {
-            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.OutlookFolderProcessAll;
+            this.WorkflowTriggerEnumData = WorkflowTriggerEnumList.Process_all_Emails_in_Outlook_Folder_on_Scheduler;
             this.Name = "Process All Emails In Outlook Folder";
             FileEmailDelegate = fileEmailDelgate;
             MoveEmaillDelegate = moveEmaillDelegate;
@@ -97,7 +97,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.MailTriggers
             foreach (MeltaRex.NetTiers.Entities.Workflow item in workflows)
             {
                 //get the wfTriggerOption that has an value from calendar
-                WorkflowTriggerOption wfTriggerOption = item.WorkflowTriggerOptionCollection.Find(val => val.TriggerOptionEnumId == (short)WorkflowTriggerOptionEnumId.RecurringTime);
+                WorkflowTriggerOption wfTriggerOption = item.WorkflowTriggerOptionCollection.Find(val => val.TriggerOptionEnumId == (short)WorkflowTriggerOptionEnumList.Recurrence_Time);
 
                 // With no RecurringTime option, the workflow polls on a 5-second interval starting
                 // now.

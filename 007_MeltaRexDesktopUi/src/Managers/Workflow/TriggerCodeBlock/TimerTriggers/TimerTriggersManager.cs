@@ -241,7 +241,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers
 
             //Finds worfklows that need to happen
             //TriggerEnumId = recurring factor etnum
-            List<MeltaRex.NetTiers.Entities.Workflow> retVal = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowTriggerEnumList.OnRecurranceOfTime);
+            List<MeltaRex.NetTiers.Entities.Workflow> retVal = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowTriggerEnumList.On_Recurrence_Time);
 
             return retVal;
 
@@ -251,7 +251,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerCodeBlock.TimerTriggers
         internal static List<MeltaRex.NetTiers.Entities.Workflow> GetDocumentDatePropertyHasExpiredWorkflows()
         {
             //get all workflows that run when the document has a property that is a time that has expired
-            List<MeltaRex.NetTiers.Entities.Workflow> retVal = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowTriggerEnumList.WhenDocumentDatePropertyHasExpired);          
+            List<MeltaRex.NetTiers.Entities.Workflow> retVal = DesktopContextBase.CurrentDbConn.SqlDataCache.GetWorkflowsByTriggerEnumId((short)WorkflowTriggerEnumList.Document_Date_Property_Has_Expired);          
 
             
 

@@ -15,7 +15,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.DocumentD
         internal PropType IndexType = null;
          internal DatePropertyExpiredFormula()
          {
-             WorkflowTriggerOptionEnumData = WorkflowTriggerOptionEnumList.PropertyExpired;   
+             WorkflowTriggerOptionEnumData = WorkflowTriggerOptionEnumList.Date_Property_Expired_Formula;   
          }
 
          /// <summary>

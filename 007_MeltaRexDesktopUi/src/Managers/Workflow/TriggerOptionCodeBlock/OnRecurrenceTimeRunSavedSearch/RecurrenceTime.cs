@@ -15,7 +15,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.TriggerOptionCodeBlock.OnRecurre
         internal PropType IndexType = null;
         internal RecurrenceTime(string  value, DateTime startDate)
         {
-            WorkflowTriggerOptionEnumData = WorkflowTriggerOptionEnumList.Recurrence;
+            WorkflowTriggerOptionEnumData = WorkflowTriggerOptionEnumList.Recurrence_Time;
             Value = value;
             _startDate = startDate;
         }

@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.Advantage
             QuickTests.InsertUserDefinedTextPropType("Status", "Status");
             // Created in the FileMetadata category as a Date type, while the copy rule that
             // targets it names the User Defined category.
-            QuickTests.InsertPropType_WithWait("Date Received", MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.Date, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.FileMetadata);
+            QuickTests.InsertPropType_WithWait("Date Received", MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.FileMetaData);
 
         }
         /// <summary>

@@ -91,7 +91,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Setup.Custom.Advantage
         public void SendingOpenDocHyperLinksToPhoneixViaEndPoint_Test()
         {
             PropType packageNumberType =
-                DesktopContextBase.CurrentSession.SqlDataCache.GetPropTypeBySystemNameAndCategory(PropType.EnumPropertyCategory.Library, "Package Number");
+                DesktopContextBase.CurrentSession.SqlDataCache.GetPropTypeBySystemNameAndCategory(PropType.EnumPropertyCategory.UserDefined, "Package Number");
             // Inserts the package number value "12345" so the endpoint search below can find the
             // document.
             var propValue = PropValueUtility.GetPropertyValue(DesktopContextBase.CurrentSession, packageNumberType, "12345", true);

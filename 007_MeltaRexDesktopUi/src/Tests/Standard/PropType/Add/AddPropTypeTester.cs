@@ -7,7 +7,7 @@ using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 using NUnit.Framework;
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropType.Add
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropTypes.Add
 {
     [TestFixture]
     class AddPropTypeTester

@@ -8,7 +8,7 @@ using NUnit.Framework;
 
 #pragma warning disable 1591
 
-namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue.Add
+namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValues.Add
 {
     /// <summary>
     /// Each test saves through one BLDocumentManager and reads back through a fresh one, so
@@ -40,7 +40,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue.Add
             doc.Document_Summary = "";
 
             var docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
-            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocInfo, null);
+            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo, null);
 
             docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
             Domain.Docs.Entities.Doc retrievedDoc = docMgr.Read_Document_Info_ByID(doc.Document_ID, null);
@@ -80,7 +80,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue.Add
             doc.Document_Summary = null;
 
             var docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
-            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocInfo, null);
+            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo, null);
 
             docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
             Domain.Docs.Entities.Doc retrievedDoc = docMgr.Read_Document_Info_ByID(doc.Document_ID, null);
@@ -137,7 +137,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue.Add
             doc.Document_Summary = "    test";
 
             var docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
-            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocInfo, null);
+            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo, null);
 
             docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
             Domain.Docs.Entities.Doc retrievedDoc = docMgr.Read_Document_Info_ByID(doc.Document_ID, null);
@@ -174,7 +174,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValue.Add
             doc.Document_Summary = "test   ";
 
             var docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
-            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocInfo, null);
+            docMgr.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo, null);
 
             docMgr = new BLDocumentManager(Context.DesktopContextBase.CurrentSession);
             Domain.Docs.Entities.Doc retrievedDoc = docMgr.Read_Document_Info_ByID(doc.Document_ID, null);

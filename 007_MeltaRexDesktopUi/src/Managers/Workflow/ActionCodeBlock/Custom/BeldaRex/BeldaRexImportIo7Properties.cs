@@ -28,7 +28,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
 
         internal BeldaRexImportIo7Properties()
         {
-            this.WorkflowActionEnumData = WorkflowActionEnumList.CustomCode1;
+            this.WorkflowActionEnumData = WorkflowActionEnumList.Renbedor_Import_Properties_For_IO7;
             Name = "BeldaRexImportIo7Properties";
         }
 
@@ -169,11 +169,11 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
             var criterias = new List<SearchCriteria>();
             var dManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var entityName = dManager.Read_Document_Property_Type_BySystemName_FromCache("Entity Name",
-                PropType.Static_Type_Enum.SpecialSearch, PropType.EnumPropertyCategory.All);
+                PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.ALL);
             if (entityName == null)
                 throw new WorkflowException("Type Entity Name does not exist");
 
-            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, entityName, ValueSearchByTypeEnum.Boolean, "EXACT");
+            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, entityName, ValueSearchByTypeEnum.ByValue, "EXACT");
             criterias.Add(criteria);
             return criterias;
         }

@@ -45,7 +45,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO
             ApplyAddAllPropertiesWhichContainPropertyDetail("[User Defined].[Client Name].[Group]", docInfo);
 
             var boards = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            boards.SavePropValuesToDoc(docInfo, PropType.EnumPropertyCategory.All);
+            boards.SavePropValuesToDoc(docInfo, PropType.EnumPropertyCategory.ALL);
             return null;
         }
 

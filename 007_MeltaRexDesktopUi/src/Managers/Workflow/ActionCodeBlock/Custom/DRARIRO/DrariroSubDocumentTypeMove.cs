@@ -48,7 +48,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO
             var boards = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // The empty search text is used to fetch ids across all documents for the loop below.
             var docIds = boards.Select_Document_Info_Ids_BySearchAnywhere(string.Empty, null, true, 1, 1,
-                PropType.PropertyDataTypeEnum.String, false, ZendaRex.Helper.Sql.SqlEnums.EnumSqlInstalled.Sql2005, false, false,
+                PropType.PropertyDataTypeEnum.TEXT, false, ZendaRex.Helper.Sql.SqlEnums.EnumSqlInstalled.Sql2005, false, false,
                 DesktopContextBase.CurrentSession.DateTime_Format);
 
             var loader = new UiProgressBar();
@@ -61,11 +61,11 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO
             // Both lookups dereference the result without a null check, so a missing property type
             // throws before the loader's try block.
             var pType = dManager.Read_Document_Property_Type_BySystemName_FromCache("Document Sub Type",
-            PropType.Static_Type_Enum.SpecialSearch, PropType.EnumPropertyCategory.All);
+            PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.ALL);
             subTypeID = pType.Type_ID;
 
             var pType1 = dManager.Read_Document_Property_Type_BySystemName_FromCache("Document Type",
-            PropType.Static_Type_Enum.SpecialSearch, PropType.EnumPropertyCategory.All);
+            PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.ALL);
             typeId = pType1.Type_ID;
 
             try
@@ -113,7 +113,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.DRARIRO
 
         private static void SaveIndexes(BLDocumentManager dManager, Doc documentInfo)
         {
-            dManager.SavePropValuesToDoc(documentInfo, PropType.EnumPropertyCategory.All);
+            dManager.SavePropValuesToDoc(documentInfo, PropType.EnumPropertyCategory.ALL);
         }
 
         private static void AddAsicToDocumentType(Doc documentInfo, int documentTypeId)

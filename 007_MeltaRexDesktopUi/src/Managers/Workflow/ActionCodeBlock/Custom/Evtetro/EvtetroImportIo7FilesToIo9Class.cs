@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.Evtetro
 
 		internal EvtetroImportIo7FilesToIo9Class()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.EvtetroImportIo7FilesToIo9;
+			WorkflowActionEnumData = WorkflowActionEnumList.Evtetro_replace_io9_files_with_io7;
 			Name = "Evtetro replace io9 files with io7";
 		}
 
@@ -44,7 +44,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.Evtetro
 				return null;
 
 			var outstring = string.Empty;
-			var io7ConnectionString = BLSystemInformationManager.Format_ConnectionString(EnumDatabaseType.SQL_SERVER_2005, _io7servername, _io7dbname, true, null, null, out outstring);
+			var io7ConnectionString = BLSystemInformationManager.Format_ConnectionString(DataInterface.Helpers.EnumDatabaseType.MSSQL, _io7servername, _io7dbname, true, null, null, out outstring);
 			var uiTaskProgressBar = new Managers.LoadingDialog.UiProgressBar();
 			uiTaskProgressBar.ShowLoadingDialog(rowNumberEnd - rowNumberStart, "Updating data files...");
 			try

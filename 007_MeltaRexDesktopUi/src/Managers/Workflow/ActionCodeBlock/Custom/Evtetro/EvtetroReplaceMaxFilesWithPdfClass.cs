@@ -27,7 +27,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.Evtetro
 		private readonly string _cvmaxpdfconsoleAppPath = @"C:\Program Files (x86)\Nuance\PaperPort\cvmaxpdf_console.exe";
 		internal EvtetroReplaceMaxFilesWithPdfClass()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.EvtetroReplaceMaxFilesWithPdf;
+			WorkflowActionEnumData = WorkflowActionEnumList.Evtetro_replace_max_files_with_pdf;
 			Name = "Evtetro replace max files with pdf";
 		}
 

@@ -20,7 +20,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.LanraDor
 	{
 		internal LanraDorUMRNChecksumValidation()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.Validate_Property_Value;
+			WorkflowActionEnumData = WorkflowActionEnumList.LanraDor_UMRN_Checksum_Validation;
 			Name = "LanraDor_UMRN_Checksum_Validation";
 		}
 

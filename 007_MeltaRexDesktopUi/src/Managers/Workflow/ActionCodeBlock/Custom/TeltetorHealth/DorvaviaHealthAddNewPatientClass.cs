@@ -31,7 +31,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
     {
         internal DorvaviaHealthAddNewPatientClass()
         {
-            this.WorkflowActionEnumData = WorkflowActionEnumList.DorvaviaHealthAddNewPatient;
+            this.WorkflowActionEnumData = WorkflowActionEnumList.Dorvavia_Health_Add_New_Patient;
             this.Name = "Dorvavia Health Add New Patient Class";
         }
 
@@ -51,9 +51,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             // One temp document, silent sending, state New, pointing at the file made above.
             var comDocumentIn = new ComDocumentIn
             {
-                EnumDocumentSender = ComDocumentIn.Enum_Document_Sender.TEMP,
-                SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.IlleSilent,
-                StatusEnum = ComDocumentIn.Status_Enum.New,
+                EnumDocumentSender = ComDocumentIn.Enum_Document_Sender.External,
+                SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.Direct,
+                StatusEnum = ComDocumentIn.Status_Enum.SeenOnDisk,
                 Path = path
             };
 
@@ -66,7 +66,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             // Both preset indexes copy their category, data type, ID and names from the cached
             // type, so a missing TYPE or COMPARTMENTS index stops the action with an exception
             // rather than opening a half-filled form.
-            var documentTypeProperty = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE");
+            var documentTypeProperty = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
             if (documentTypeProperty is null) throw new WorkflowException("index: TYPE does not exist");
             propValueAndType.Property_Type_Category = documentTypeProperty.Type_Category;
             propValueAndType.Property_Type_Data_Type = documentTypeProperty.Type_Data_Type;
@@ -78,7 +78,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             propValueAndTypes.Add(propValueAndType);
 
             propValueAndType = new PropValueAndType(Context.DesktopContextBase.CurrentSession);
-            var compartmentsPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("COMPARTMENTS");
+            var compartmentsPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("COMPARTMENTS", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
             if (compartmentsPropType is null) throw new WorkflowException("index: COMPARTMENTS does not exist");
             propValueAndType.Property_Type_Category = compartmentsPropType.Type_Category;
             propValueAndType.Property_Type_Data_Type = compartmentsPropType.Type_Data_Type;
@@ -98,9 +98,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 Bit_Access_Mask = SecurityAccess.Get_Max_Document_Bits() - SecurityAccess.ConvertToBit(4),
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Document_Bits(),
                 Object_ID = -10000,
-                Object_Type = SecurityAccess.Object_Type_Enum.Document,
+                Object_Type = SecurityAccess.Object_Type_Enum.DOCUMENT,
                 Entity_ID = -1,
-                Entity_Type = SecurityAccess.Entity_Type_Enum.Everyone
+                Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
 
             };
             securityAccesses.Add(securityAccess1);
@@ -111,9 +111,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 Bit_Access_Mask = SecurityAccess.Get_Max_Document_Bits(),
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Document_Bits(),
                 Object_ID = -10000,
-                Object_Type = SecurityAccess.Object_Type_Enum.Document,
+                Object_Type = SecurityAccess.Object_Type_Enum.DOCUMENT,
                 Entity_ID = 1,
-                Entity_Type = SecurityAccess.Entity_Type_Enum.User
+                Entity_Type = SecurityAccess.Entity_Type_Enum.USER
             };
             securityAccesses.Add(securityA2ccess);
             FormManager.Open_Add_Document_Form_WithComFileInObjects(comDocumentInList, propValueAndTypes, securityAccesses);

@@ -42,7 +42,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
     
     internal DorvaviaHealthImportMasterSpreadsheetAndPatientFilesClass()
 		{
-      this.WorkflowActionEnumData = WorkflowActionEnumList.Spreadsheets;
+      this.WorkflowActionEnumData = WorkflowActionEnumList.Dorvavia_Health_Import_Master_Spreadsheet_And_Patient_Files;
       this.Name = "Dorvavia Health Import Master Spreadsheet And Patient Files";			
 		}
 
@@ -74,7 +74,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
       
       BLDocumentManager docManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
       string groupOwner = docManager.Read_Group_Owner_Name_From_NodeID(19);
-      List<PropType> typeList = docManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Read, PropType.Static_Type_Enum.Private, null, null, PropType.EnumPropertyCategory.None, false, null);
+      List<PropType> typeList = docManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Read, PropType.Static_Type_Enum.NON_STATIC, null, null, PropType.EnumPropertyCategory.ALL, false, null);
       UiProgressBar progressBar = new UiProgressBar();
       progressBar.ShowLoadingDialog(csvData.Rows.Count, "Importing Patient Files...");
       try
@@ -195,13 +195,13 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
         newSecAccess.Bit_Access_Mask = SecurityAccess.Get_Max_Document_Bits() - SecurityAccess.ConvertToBit(4);
         newSecAccess.Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Document_Bits();
         newSecAccess.Object_ID = newDoc.Document_ID;
-        newSecAccess.Object_Type = SecurityAccess.Object_Type_Enum.Document;
+        newSecAccess.Object_Type = SecurityAccess.Object_Type_Enum.DOCUMENT;
         // An Entity_ID of -1 pairs with the Public entity type rather than naming a user or group.
         newSecAccess.Entity_ID = -1;
-        newSecAccess.Entity_Type = SecurityAccess.Entity_Type_Enum.Public;
+        newSecAccess.Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE;
         // Every existing access entry on the new document is removed first, so the public entry
         // saved below is the only one left.
-        List<SecurityAccess> datIgnoreList = secManager.Select_Security_Access_List(newDoc.Document_ID, SecurityAccess.Object_Type_Enum.Document);
+        List<SecurityAccess> datIgnoreList = secManager.Select_Security_Access_List(newDoc.Document_ID, SecurityAccess.Object_Type_Enum.DOCUMENT);
         foreach ( SecurityAccess sec in datIgnoreList)
           secManager.Delete_Security_Access(sec);
 
@@ -372,7 +372,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
       // A missing MRN or TYPE index throws out of RunCodeBlock uncaught and stops the import.
       // These are checked once per row.
-      PropType mrnIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("MRN", PropType.Static_Type_Enum.Private, PropType.EnumPropertyCategory.None);
+      PropType mrnIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("MRN", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.ALL);
       if (mrnIndexPropType == null)
         throw new WorkflowException("index: MRN does not exist");
       SearchCriteria mrnSearch = new SearchCriteria(DesktopContextBase.CurrentSession, mrnIndexPropType, "EXACT", mrn);
@@ -380,7 +380,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
 
       
-      PropType typeIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.Private, PropType.EnumPropertyCategory.None);
+      PropType typeIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.ALL);
       if (typeIndexPropType == null)
         throw new WorkflowException("index: TYPE does not exist");
       // TYPE "DETAILS FILE" keeps this search separate from the patient letter, which shares the
@@ -399,7 +399,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
       BLDocumentManager docManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-      PropType mrnIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("MRN", PropType.Static_Type_Enum.Private, PropType.EnumPropertyCategory.None);
+      PropType mrnIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("MRN", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.ALL);
       if (mrnIndexPropType == null)
         throw new WorkflowException("index: MRN does not exist");
       SearchCriteria mrnSearch = new SearchCriteria(DesktopContextBase.CurrentSession, mrnIndexPropType, "EXACT", mrn);
@@ -407,7 +407,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
 
       
-      PropType typeIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.Private, PropType.EnumPropertyCategory.None);
+      PropType typeIndexPropType = docManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.ALL);
       if (typeIndexPropType == null)
         throw new WorkflowException("index: TYPE does not exist");
       // TYPE "PATIENT FILE" has to match the value indexed in SavePatientWordDoc, or existing

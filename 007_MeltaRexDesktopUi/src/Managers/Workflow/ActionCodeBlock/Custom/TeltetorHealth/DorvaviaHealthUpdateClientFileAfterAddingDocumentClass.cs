@@ -34,7 +34,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
 		internal DorvaviaHealthUpdateClientFileAfterAddingDocumentClass()
 		{
-			WorkflowActionEnumData = WorkflowActionEnumList.ExecuteCodeBlock;
+			WorkflowActionEnumData = WorkflowActionEnumList.Dorvavia_Health_Update_Client_File_After_Adding_Document;
 			this.Name = "Dorvavia Health Update Client File After Adding Document";
 		}
 
@@ -168,7 +168,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 		private string GetFilePathThatMatchesFilePattern(Doc documentToUpdate, List<ActionOptionClass> ActionOptionList)
 		{
 			// Option 1 the path of the file
-			var OptionDestinationPattern = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.WorkflowActionDestinationPath);
+			var OptionDestinationPattern = ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == WorkflowActionOptionEnumList.Windows_file_matches_this_pattern);
 			if (OptionDestinationPattern == null)
 				throw new WorkflowException("Missing Windows_file_matches_this_pattern option");
 

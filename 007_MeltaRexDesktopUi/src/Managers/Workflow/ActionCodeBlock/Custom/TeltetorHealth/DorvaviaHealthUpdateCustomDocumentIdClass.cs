@@ -22,7 +22,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
     {
         internal DorvaviaHealthUpdateCustomDocumentIdClass()
         {
-            base.WorkflowActionEnumData = WorkflowActionEnumList.UpdateCustomDocIdWorkFlow;
+            base.WorkflowActionEnumData = WorkflowActionEnumList.Dorvavia_Health_Update_Custom_Document_Id;
             this.Name = "Dorvavia Health Update Custom Document Id";
 
         }
@@ -103,7 +103,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
         private PropType GetCustomDocumentIdIndexType()
         {
             BLDocumentManager bl = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            PropType customDocumentIdIndexType = bl.Read_Document_Property_Type_BySystemName_FromCache("ID", PropType.Static_Type_Enum.STATIC);
+            PropType customDocumentIdIndexType = bl.Read_Document_Property_Type_BySystemName_FromCache("ID", PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.UserDefined);
             if (customDocumentIdIndexType == null)
             {
                 MessageManager.Show_Information("index: ID does not exist");
@@ -235,7 +235,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             {
                 return null;
             }
-            PropType compartmentsPropType = bl.Read_Document_Property_Type_BySystemName_FromCache("COMPARTMENTS", PropType.Static_Type_Enum.STATIC);
+            PropType compartmentsPropType = bl.Read_Document_Property_Type_BySystemName_FromCache("COMPARTMENTS", PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.UserDefined);
 
 
             if (compartmentsPropType == null)
@@ -250,7 +250,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
             //GET CUSTOM DOCUMENT ID TYPE
 
-            PropType customDocumentIdType = bl.Read_Document_Property_Type_BySystemName_FromCache("ID", PropType.Static_Type_Enum.STATIC);
+            PropType customDocumentIdType = bl.Read_Document_Property_Type_BySystemName_FromCache("ID", PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.UserDefined);
 
             if (customDocumentIdType == null)
             {
@@ -259,7 +259,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             //DESIGN SEARCH CRITERIA ON Document ID Type - Data type Number
 
             patientNameCriteria = new SearchCriteria(DesktopContextBase.CurrentSession, customDocumentIdType, String.Empty);
-            patientNameCriteria.ValueSearchByType = ValueSearchByTypeEnum.INT;
+            patientNameCriteria.ValueSearchByType = ValueSearchByTypeEnum.ByValue;
             searchCriteriaList.Add(patientNameCriteria);
 
 

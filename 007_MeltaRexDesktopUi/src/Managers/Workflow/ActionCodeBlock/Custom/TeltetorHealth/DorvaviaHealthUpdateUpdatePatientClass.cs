@@ -33,7 +33,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
         internal DorvaviaHealthUpdateUpdatePatientClass()
         {
-            this.WorkflowActionEnumData = WorkflowActionEnumList.DorvaviaHealthUpdateUpdatePatient;
+            this.WorkflowActionEnumData = WorkflowActionEnumList.Dorvavia_Health_Update_Patient;
             this.Name = "Dorvavia Health Update Patient";
         }
 
@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 // name and the insert target stay in step.
                 var nodePath = blDocumentManager.Read_Group_Owner_Name_From_NodeID(19);
 
-                var propTypeSystemNames = blDocumentManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.DOCUMENT, Domain.PropTypes.PropType.Static_Type_Enum.Non_Static);
+                var propTypeSystemNames = blDocumentManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.DOCUMENT, Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC);
                 // make document info for new document
                 var documentNew = Domain.Docs.Entities.Doc.CreateDoc(DesktopContextBase.CurrentSession, filePath, filePath, nodePath, DesktopContextBase.CurrentSession.Current_User_ID,
                     userLoginName: DesktopContextBase.CurrentSession.Current_User_Login_Name);

@@ -24,7 +24,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.ZenroMex
         /// </summary>
         internal ZenroMexExceptionAutoCleanup()
         {
-            base.WorkflowActionEnumData = WorkflowActionEnumList.ZenroMexReportAutoCleanup;
+            base.WorkflowActionEnumData = WorkflowActionEnumList.ZenroMex_Exception_Auto_Cleanup;
             base.Name = "Zenromex exception auto cleanup";
         }
 

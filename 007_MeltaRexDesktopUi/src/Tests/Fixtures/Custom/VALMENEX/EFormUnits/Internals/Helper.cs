@@ -75,7 +75,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.VALMENEX.EFormUnits.Internal
             QuickTests.InsertUserDefinedDateTimePropType("Completed On");
 
             //User defined prop type
-            QuickTests.InsertPropType("Resource", "Resource", PropType.PropertyDataTypeEnum.ListOfText,
+            QuickTests.InsertPropType("Resource", "Resource", PropType.PropertyDataTypeEnum.TEXT,
                                       PropType.EnumPropertyCategory.UserDefined);
             QuickTests.InsertUserDefinedTextPropType("Reference");
 
