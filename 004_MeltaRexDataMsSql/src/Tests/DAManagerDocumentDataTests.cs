@@ -11,7 +11,7 @@ using NUnit.Framework;
 namespace MeltaRex.Data.MsSql.Tests
 {
     /// <summary>
-    /// Document contents through the data layer as the program loads it, against a new database
+    /// Document contents and folders through the data layer as the program loads them, against a new database
     /// made by the program's create scripts on the SQL Server stand-in that
     /// stubs/SqlServer/SqlServer.conf describes; ignored when the stand-in does not answer.
     /// </summary>
@@ -127,6 +127,29 @@ namespace MeltaRex.Data.MsSql.Tests
             Assert.AreEqual(5, _manager.Insert_Document_Preview_FromStream(documentId, preview, 2));
 
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5 }, _manager.Read_Preview_Data_ByID_ToStream(documentId, 2).ToArray());
+        }
+
+        [Test]
+        public void TopFolders_AreFound_AsTheFolderTreeAsksForThem()
+        {
+            // BLDocumentManager.Select_Root_Folder_List: office (user 1), tree 1, the invalid id as parent, the View bit.
+            var folders = _manager.Select_Folder_List(1, 1, -10000, 1, false).ConvertAll(n => n.Node_Display_Name);
+            CollectionAssert.AreEqual(new[] { "Public Documents", "User Documents", "Group Documents" }, folders);
+        }
+
+        [Test]
+        public void NodeIcon_SavedInChunks_ReadsBackWithItsName_AndASecondSaveReplacesIt()
+        {
+            // Folder 19 of the first-start data, as BLUserManager saves the icons of a new user's folders.
+            MemoryStream icon = new MemoryStream(new byte[] { 1, 2, 3, 4, 5 });
+            Assert.AreEqual(5, _manager.Save_Document_Group_Node_Icon_FromStream(19, icon, "Folder-Recycler", 2));
+            Assert.AreEqual(2, _manager.Save_Document_Group_Node_Icon_FromStream(19, new MemoryStream(new byte[] { 9, 8 }), "Folder-IndexQueue", 2));
+
+            IDADocumentGroupNodeIcon read = _manager.Read_Document_Group_Node_Icon_By_NodeId(19, 2);
+            Assert.AreEqual("Folder-IndexQueue", read.Default_Node_System_Name);
+            MemoryStream data = new MemoryStream();
+            read.Node_Icon_Data.CopyTo(data);
+            CollectionAssert.AreEqual(new byte[] { 9, 8 }, data.ToArray());
         }
     }
 }

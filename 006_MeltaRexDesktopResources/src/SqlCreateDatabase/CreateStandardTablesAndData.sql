@@ -979,6 +979,8 @@ INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Va
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'VersCompliant', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsForceAllDocumentsToBeFiledInSelectedFolder', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsOnlyShowFolderViewToAdministrators', N'False')
+-- The date (yyyy/MM/dd) that UserManagementView counts a week from before it offers ReindexDatabase.sql.
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'LastReIndexDate', CONVERT(nvarchar(10), GETDATE(), 111))
 GO
 -- Property type categories (PropType.EnumPropertyCategory); "Property Details" holds the detail
 -- types that SessionBase leaves out of its list.
@@ -1052,15 +1054,17 @@ GO
 -- The folder tree: tree 1 "Folder Structure". Its top folders are Root User Documents (the users'
 -- folders), Root Group Documents (the groups') and Root Public Documents; below them the office
 -- user's folders and each group's folders, made as BLUserManager makes them for a new user or
--- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId).
+-- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId). A top
+-- folder's parent is -10000, the program's invalid id (InvalidValueConsts), as DocNode makes it and
+-- Select_Root_Folder_List asks for it.
 INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (N'Folder Structure', N'Folder Structure')
 DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int
 SELECT @OfficeID = [User_ID] FROM [Operation].[User_Info] WHERE [User_Login_Name] = N'office'
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root User Documents', N'User Documents', 1, NULL, 1, 2, @OfficeID, 1, 1)
+VALUES (N'Root User Documents', N'User Documents', 1, -10000, 1, 2, @OfficeID, 1, 1)
 SET @UserRoot = SCOPE_IDENTITY()
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root Group Documents', N'Group Documents', 1, NULL, 1, 3, @OfficeID, 1, 1)
+VALUES (N'Root Group Documents', N'Group Documents', 1, -10000, 1, 3, @OfficeID, 1, 1)
 SET @GroupRoot = SCOPE_IDENTITY()
 -- Folders of the office user, under Root User Documents.
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
@@ -1081,7 +1085,7 @@ JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_Syst
 CROSS JOIN (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'Index Queue', 2 UNION ALL SELECT N'Recycler', 3) v
 ORDER BY g.[Group_ID], v.[Ordering]
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
-VALUES (N'Root Public Documents', N'Public Documents', 1, NULL, 1, 1, @OfficeID, 1, 1)
+VALUES (N'Root Public Documents', N'Public Documents', 1, -10000, 1, 1, @OfficeID, 1, 1)
 INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data])
 SELECT [Node_ID], CASE WHEN [Node_Display_Name] = N'Index Queue' THEN 'Folder-IndexQueue' ELSE 'Folder-Recycler' END, NULL
 FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_Name] IN (N'Index Queue', N'Recycler')
@@ -1094,7 +1098,7 @@ SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_N
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] IS NULL
+SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
@@ -1192,9 +1196,10 @@ CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_Installed]
 AS
     SELECT CAST(ISNULL(FULLTEXTSERVICEPROPERTY('IsFullTextInstalled'), 0) AS bit)
 GO
+-- With data: the documents' contents (the searches' CONTAINS on Document_Data) have a full-text index.
 CREATE PROCEDURE [DataAccess].[IO_Is_FullTextSearch_InstalledWithData]
 AS
-    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM sys.fulltext_indexes) THEN 1 ELSE 0 END AS bit)
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM sys.fulltext_indexes WHERE [object_id] = OBJECT_ID('Document.Document_Data')) THEN 1 ELSE 0 END AS bit)
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_DB_Version_Latest]
 AS
@@ -1414,7 +1419,7 @@ AS
     DELETE FROM [Operation].[Document_Group_Node] WHERE [Tree_ID] = @TreeID
     DELETE FROM [Operation].[Document_Group_Tree] WHERE [Tree_ID] = @TreeID
 GO
--- The folders of a tree under @ParentNodeID (the top folders when it is null) that the user may
+-- The folders of a tree under @ParentNodeID (the top folders when it is -10000) that the user may
 -- reach with @CheckBit, with their icons and whether they have child folders.
 CREATE PROCEDURE [DataAccess].[IO_Select_Folder_List] @CheckBit int, @UserID smallint, @TreeID tinyint, @ParentNodeID int
 AS
@@ -1425,7 +1430,7 @@ AS
     FROM [Operation].[Document_Group_Node] n
     LEFT JOIN [Operation].[Document_Group_Node_Icon] i ON i.[Node_ID] = n.[Node_ID]
     WHERE n.[Tree_ID] = @TreeID
-      AND ((@ParentNodeID IS NULL AND n.[Parent_Node_ID] IS NULL) OR n.[Parent_Node_ID] = @ParentNodeID)
+      AND n.[Parent_Node_ID] = @ParentNodeID
       AND n.[Node_ID] IN (SELECT [Node_ID] FROM [DataAccess].[IO_Fn_Security_Select_My_Access_Node](@UserID, @CheckBit))
     ORDER BY n.[Node_Order], n.[Node_Display_Name]
 GO
@@ -1620,12 +1625,14 @@ CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_Icon_By_Default_Node_
 AS
     SELECT TOP 1 [Node_ID], [Node_Icon_Data] FROM [Operation].[Document_Group_Node_Icon] WHERE [Default_Node_System_Name] = @NodeSystemName AND [Node_Icon_Data] IS NOT NULL
 GO
--- The caller writes the icon data afterwards; this keeps the row and its icon name.
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Group_Node_Icon] @NodeID int, @SystemName varchar(max)
+-- Run once per chunk of the icon (DA_Data_Engine.WriteVarBinaryToDB): the first chunk (@Offset 0, @Length NULL)
+-- replaces the whole value, the later ones (@Offset NULL) append; the row and its icon name are kept.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Group_Node_Icon] @NodeID int, @SystemName varchar(max), @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Operation].[Document_Group_Node_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Node_ID] = @NodeID
+    UPDATE [Operation].[Document_Group_Node_Icon] SET [Default_Node_System_Name] = @SystemName, [Node_Icon_Data] = ISNULL([Node_Icon_Data], 0x) WHERE [Node_ID] = @NodeID
     IF @@ROWCOUNT = 0
-        INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name]) VALUES (@NodeID, @SystemName)
+        INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data]) VALUES (@NodeID, @SystemName, 0x)
+    UPDATE [Operation].[Document_Group_Node_Icon] SET [Node_Icon_Data] .WRITE(@Data, @Offset, @Length) WHERE [Node_ID] = @NodeID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Value_Icon_List]
 AS
@@ -1635,11 +1642,13 @@ CREATE PROCEDURE [DataAccess].[IO_Read_Document_Property_Value_Icon_By_ValueId] 
 AS
     SELECT [Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data] FROM [Document].[Document_Property_Value_Icon] WHERE [Property_Value_ID] = @ValueId
 GO
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Value_Icon] @PropertyValueID bigint, @SystemName varchar(max)
+-- Run once per chunk, as IO_Save_Document_Group_Node_Icon.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Property_Value_Icon] @PropertyValueID bigint, @SystemName varchar(max), @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Property_Value_Icon] SET [Default_Node_System_Name] = @SystemName WHERE [Property_Value_ID] = @PropertyValueID
+    UPDATE [Document].[Document_Property_Value_Icon] SET [Default_Node_System_Name] = @SystemName, [Property_Value_Icon_Data] = ISNULL([Property_Value_Icon_Data], 0x) WHERE [Property_Value_ID] = @PropertyValueID
     IF @@ROWCOUNT = 0
-        INSERT INTO [Document].[Document_Property_Value_Icon] ([Property_Value_ID], [Default_Node_System_Name]) VALUES (@PropertyValueID, @SystemName)
+        INSERT INTO [Document].[Document_Property_Value_Icon] ([Property_Value_ID], [Default_Node_System_Name], [Property_Value_Icon_Data]) VALUES (@PropertyValueID, @SystemName, 0x)
+    UPDATE [Document].[Document_Property_Value_Icon] SET [Property_Value_Icon_Data] .WRITE(@Data, @Offset, @Length) WHERE [Property_Value_ID] = @PropertyValueID
 GO
 -- ---------------------------------------------------------------- property types (@StaticType: 0 non-static, 1 static, 2 all)
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_Category_List]
@@ -2268,10 +2277,11 @@ CREATE PROCEDURE [DataAccess].[IO_Update_Document_Data] @DocumentID int, @Docume
 AS
     UPDATE [Document].[Document_Data] SET [Document_Data] = @DocumentData WHERE [Document_ID] = @DocumentID
 GO
--- Empties the content before the caller writes it again in chunks.
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Data] @DocumentID int
+-- Run once per chunk of the content (DA_Data_Engine.WriteVarBinaryToDB): the first chunk (@Offset 0, @Length NULL)
+-- replaces the whole value, the later ones (@Offset NULL) append.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Data] @DocumentID int, @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Data] SET [Document_Data] = 0x WHERE [Document_ID] = @DocumentID
+    UPDATE [Document].[Document_Data] SET [Document_Data] .WRITE(@Data, @Offset, @Length) WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Data] @DocumentID int
 AS
@@ -2293,9 +2303,12 @@ CREATE PROCEDURE [DataAccess].[IO_Update_Document_Preview] @DocumentID int, @Doc
 AS
     UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = @DocumentPreviewData WHERE [Document_ID] = @DocumentID
 GO
-CREATE PROCEDURE [DataAccess].[IO_Save_Document_Preview] @DocumentID int
+-- Run once per chunk, as IO_Save_Document_Data; the caller inserts no row first.
+CREATE PROCEDURE [DataAccess].[IO_Save_Document_Preview] @DocumentID int, @Data varbinary(max), @Offset bigint, @Length bigint
 AS
-    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] = 0x WHERE [Document_ID] = @DocumentID
+    IF NOT EXISTS (SELECT * FROM [Document].[Document_Preview] WHERE [Document_ID] = @DocumentID)
+        INSERT INTO [Document].[Document_Preview] ([Document_ID], [Document_Preview_Data]) VALUES (@DocumentID, 0x)
+    UPDATE [Document].[Document_Preview] SET [Document_Preview_Data] .WRITE(@Data, @Offset, @Length) WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Lock] @DocumentID int
 AS
