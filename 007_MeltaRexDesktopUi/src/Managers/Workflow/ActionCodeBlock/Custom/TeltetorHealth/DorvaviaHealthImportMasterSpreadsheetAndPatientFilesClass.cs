@@ -74,7 +74,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
       
       BLDocumentManager docManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
       string groupOwner = docManager.Read_Group_Owner_Name_From_NodeID(19);
-      List<PropType> typeList = docManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Read, PropType.Static_Type_Enum.NON_STATIC, null, null, PropType.EnumPropertyCategory.ALL, false, null);
+      List<PropType> typeList = docManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null, PropType.EnumPropertyCategory.ALL, false, null);
       UiProgressBar progressBar = new UiProgressBar();
       progressBar.ShowLoadingDialog(csvData.Rows.Count, "Importing Patient Files...");
       try

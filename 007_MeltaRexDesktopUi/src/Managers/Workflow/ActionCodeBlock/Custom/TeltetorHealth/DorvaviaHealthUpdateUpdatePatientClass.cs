@@ -41,7 +41,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
         {
             // Kept in a field because GetFilePath logs through the trigger's session.
             _trigger = trigger;
-            trigger._session.UiController?.Log(Name);
+            trigger._session.UiController?.Log(Name, ConsoleTypeEnum.Workflow);
 
             // Any other trigger type makes the action do nothing, so the cast in
             // GetDocumentInfoAddedFromTrigger is only reached for the expected class.
@@ -65,9 +65,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             if (documentToUpdate != null)
             {
                 if (UpdateFile(documentToUpdate.Document_ID, filePath))
-                    Managers.FormManagement.MessageManager.Show_Information("Patient file updated successfully.");
+                    Managers.MessageManager.Show_Information("Patient file updated successfully.");
                 else
-                    Managers.FormManagement.MessageManager.Show_Information("Error updating patient file.");
+                    Managers.MessageManager.Show_Information("Error updating patient file.");
             }
             else
             {
@@ -76,7 +76,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 // name and the insert target stay in step.
                 var nodePath = blDocumentManager.Read_Group_Owner_Name_From_NodeID(19);
 
-                var propTypeSystemNames = blDocumentManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.DOCUMENT, Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC);
+                var propTypeSystemNames = blDocumentManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View, Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, false);
                 // make document info for new document
                 var documentNew = Domain.Docs.Entities.Doc.CreateDoc(DesktopContextBase.CurrentSession, filePath, filePath, nodePath, DesktopContextBase.CurrentSession.Current_User_ID,
                     userLoginName: DesktopContextBase.CurrentSession.Current_User_Login_Name);
@@ -97,10 +97,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 var documentInfosList = new List<Doc>();
                 documentInfosList.Add(documentNew);
                 // create document
-                var docInserter = new DocInserter_InitalVersion(DesktopContextBase.CurrentSession, documentNew.InsertFromPath, documentNew, nodeId: 19,
+                var docInserter = new DocInserter_InitalVersion(DesktopContextBase.CurrentSession, documentNew.InsertFromPath, documentNew, 19,
                     Domain.ConstsToRefactor.Default_Buffer_Size, documentNew.Original_File_Name,
-                    isCreateThumbnailForSqlDb: false, copyOriginalFile: false,
-                    isSkipForIncorrectContentsBitAccessMask: true, fileDescriptionPropTypes: DesktopContextBase.CurrentSession.File_Description_PropTypes);
+                    null, true, false, true, DesktopContextBase.CurrentSession.File_Description_PropTypes);
                 docInserter.Execute();
 
                 // The follow-up action runs on a trigger built around the new document, so it sees
@@ -110,7 +109,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 var trigger1 = new AfterSavingADocumentIntoPelsaRioTrigger(documentNew, DesktopContextBase.CurrentSession);
 
                 customAction.RunCodeBlock(trigger1);
-                Managers.FormManagement.MessageManager.Show_Information("Patient file updated successfully.");
+                Managers.MessageManager.Show_Information("Patient file updated successfully.");
             }
             return null;
         }
@@ -155,7 +154,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
             if (list.Count == 0) return null;
 
-            if (list.Count > 1) Managers.FormManagement.MessageManager.Show_Information("Mulitple files in MeltaRex has the same MRN and is TYPE - PATIENT FILE. Make only one have TYPE - PAITENT FILE. The first file found will be updated.");
+            if (list.Count > 1) Managers.MessageManager.Show_Information("Mulitple files in MeltaRex has the same MRN and is TYPE - PATIENT FILE. Make only one have TYPE - PAITENT FILE. The first file found will be updated.");
 
             // search found documet
             var document = blDocumentManager.Read_Document_Info_ByID(list[0]);
@@ -175,18 +174,18 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             var mrnPropValueAndType = documentInfoAdded.PropValueAndTypeUserDefined.Find(val => val.Property_Type_System_Name == "MRN");
             if (mrnPropValueAndType == null)
             {
-                Managers.FormManagement.MessageManager.Show_Information("An MRN was not found on the added document. Therefore the patient file cannot be updated.");
+                Managers.MessageManager.Show_Information("An MRN was not found on the added document. Therefore the patient file cannot be updated.");
                 return null;
             }
 
-            var mrnReadDocumentPropertyTypeByDisplayNameFromCache = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("MRN");
+            var mrnReadDocumentPropertyTypeByDisplayNameFromCache = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("MRN", Domain.PropTypes.PropType.Static_Type_Enum.ALL, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
 
             if (mrnReadDocumentPropertyTypeByDisplayNameFromCache is null) throw new WorkflowException("index: MRN does not exist");
 
             var documentSearchCriteriaMrn = new SearchCriteria(DesktopContextBase.CurrentSession, mrnReadDocumentPropertyTypeByDisplayNameFromCache, "EXACT", mrnPropValueAndType.Value_Display_Name);
             returnList.Add(documentSearchCriteriaMrn);
             // add type PATIENT FILE to search criteria
-            var typeReadDocumentPropertyTypeByDisplayNameFromCache = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE");
+            var typeReadDocumentPropertyTypeByDisplayNameFromCache = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("TYPE", Domain.PropTypes.PropType.Static_Type_Enum.ALL, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
 
             if (typeReadDocumentPropertyTypeByDisplayNameFromCache is null) throw new WorkflowException("index: TYPE does not exist");
 
@@ -218,7 +217,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             var pathWithoutFileName = Path.GetDirectoryName(pathPattern) + "\\";
             if (!Directory.Exists(pathWithoutFileName))
             {
-                Managers.FormManagement.MessageManager.Show_Information("P Drive is not setup on this computer. Please get IT to connect it.");
+                Managers.MessageManager.Show_Information("P Drive is not setup on this computer. Please get IT to connect it.");
                 return null;
             }
 
@@ -227,19 +226,19 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             // by those calls before this check is reached.
             if (string.IsNullOrWhiteSpace(pathPattern))
             {
-                Managers.FormManagement.MessageManager.Show_Information("pathPattern does not exist");
+                Managers.MessageManager.Show_Information("pathPattern does not exist");
                 return null;
             }
 
             var documentPropValueAndTypesMrn = documentInfoToUpdate.PropValueAndTypeUserDefined.FindAll(val => val.Property_Type_System_Name == "MRN");
             var mrns = string.Empty;
             documentPropValueAndTypesMrn.ToList().ForEach(val => { mrns = mrns + val + ","; });
-            _trigger._session.UiController?.Log("Patient MRNS found: " + mrns);
+            _trigger._session.UiController?.Log("Patient MRNS found: " + mrns, ConsoleTypeEnum.Workflow);
             // Exactly one MRN index with a non-blank value is needed; zero or several stop the
             // lookup.
             if (documentPropValueAndTypesMrn.Count != 1 || string.IsNullOrWhiteSpace(documentPropValueAndTypesMrn[0].Value_Display_Name))
             {
-                Managers.FormManagement.MessageManager.Show_Information("There is either no MRN on this document or more than one. Cannot update patient file");
+                Managers.MessageManager.Show_Information("There is either no MRN on this document or more than one. Cannot update patient file");
                 return null;
             }
             // Spaces are dropped and a wildcard is put between characters, so a file name with the
@@ -248,7 +247,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             // The pattern is upper-cased first so a lower-case [mrn] placeholder is replaced as
             // well; Windows file matching ignores case.
             filename = filename.ToUpper().Replace("[MRN]", mrn);
-            _trigger._session.UiController?.Log("MRN search pattern: " + mrn);
+            _trigger._session.UiController?.Log("MRN search pattern: " + mrn, ConsoleTypeEnum.Workflow);
             var files = Directory.GetFiles(pathWithoutFileName, filename, SearchOption.TopDirectoryOnly);
             var fileNames = string.Empty;
             files.ToList().ForEach(val =>
@@ -256,20 +255,20 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 fileNames = fileNames + val + ",";
             });
             _trigger._session.UiController?.Log("Files found: " + fileNames + " for mrn: " +
-                                                documentPropValueAndTypesMrn[0].Value_Display_Name);
+                                                documentPropValueAndTypesMrn[0].Value_Display_Name, ConsoleTypeEnum.Workflow);
 
             // Choosing Yes re-runs the whole lookup by recursion, so each retry adds a stack frame
             // and repeats the prompts.
             if (files.Length == 0)
             {
-                if (DialogResult.Yes == Managers.FormManagement.MessageManager.Show_Question_YesNo("No patient file contains MRN: " + documentPropValueAndTypesMrn[0].Value_Display_Name + ". Please fix MRN for patient file or create one. Do you wish to try again?"))
+                if (DialogResult.Yes == Managers.MessageManager.Show_Question_YesNo("No patient file contains MRN: " + documentPropValueAndTypesMrn[0].Value_Display_Name + ". Please fix MRN for patient file or create one. Do you wish to try again?"))
                     return GetFilePath(documentInfoToUpdate, pathPattern);
                 return null;
             }
 
             if (files.Length > 1)
             {
-                if (DialogResult.Yes == Managers.FormManagement.MessageManager.Show_Question_YesNo("Multiple patient files match MRN: " + documentPropValueAndTypesMrn[0].Value_Display_Name + ". Please fix patient file names. Do you wish to try again?"))
+                if (DialogResult.Yes == Managers.MessageManager.Show_Question_YesNo("Multiple patient files match MRN: " + documentPropValueAndTypesMrn[0].Value_Display_Name + ". Please fix patient file names. Do you wish to try again?"))
                     return GetFilePath(documentInfoToUpdate, pathPattern);
                 return null;
             }
