@@ -104,7 +104,9 @@ namespace MeltaRex.NetTiers.Entities
 		ACCESSRULE = SECURITY_RULE,
 		Property_Value = INDEX_VALUE, PropertyValue = INDEX_VALUE, PROPERTYVALUE = INDEX_VALUE,
 		PROPERTY_TYPE = INDEX_TYPE, DOCUMENT_PROPERTY_TYPE = INDEX_TYPE,
-		TabularData = THUMBNAIL
+		TabularData = THUMBNAIL,
+		// The audit history's pay-statement search.
+		Statement = 15, PayStatement = 16
 	}
 	#endregion UserLogObjectTypeEnumList
 }

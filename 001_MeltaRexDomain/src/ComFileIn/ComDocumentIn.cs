@@ -57,7 +57,10 @@ namespace MeltaRex.Domain.ComFileIn
             FormStorm,
             External = 7,
             SmartSoft, //SmartSoft.DocInsert.dll 
-            FileOpen
+            FileOpen,
+            PaperDocument,
+            TaskItemWorkflow,
+            EmailDownload
         }
     }
 }

@@ -121,7 +121,9 @@ namespace MeltaRex.Domain.UserProfile
             Delete_Temp_Files_After_Days,
             TakeUpTakeAmount,
             IsSmartFoldersMenuCollapsed,
-            Number_Of_Adding_Threads
+            Number_Of_Adding_Threads,
+            IsCreateLogJournalForMove,
+            IsUseLogForFileMovement
         }
        
         public enum MsgPreviewingTypeEnum

@@ -157,6 +157,10 @@ namespace MeltaRex.Domain.UserProfile
 
         public bool IsAddFilesToDefaultFolder { get; set; }
 
+        public bool IsCreateLogJournalForMove { get; set; }
+
+        public bool IsUseLogForFileMovement { get; set; }
+
         public bool ShowToolTipOnIndexValueAfterSelecting { get; set; }
 
         public int ShowToolTipOnIndexValueAfterSelectingDurationMilliseconds { get; set; }

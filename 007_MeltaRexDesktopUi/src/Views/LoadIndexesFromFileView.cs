@@ -54,8 +54,8 @@ namespace MeltaRex.Desktop.Ui.Views
 					_dt = c.ReadTabDelimitedFileToDataTable(openFileDialog1.FileName);
 
 				BLDocumentManager m = new BLDocumentManager(DesktopContextBase.CurrentSession);
-				List<PropType> filterPropTypeList = m.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Read, PropType.Static_Type_Enum.Document, null, null, PropType.EnumPropertyCategory.Body);
-				List<PropType> filterPropTypeSystemList = m.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Read, PropType.Static_Type_Enum.System, null, null, PropType.EnumPropertyCategory.System);
+				List<PropType> filterPropTypeList = m.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.ALL, null, null, PropType.EnumPropertyCategory.UserDefined);
+				List<PropType> filterPropTypeSystemList = m.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.STATIC, null, null, PropType.EnumPropertyCategory.DocumentInfo);
 
 				var l = filterPropTypeSystemList.Find(val => val.Type_System_Name == "Document_Summary");
 				if (l != null)
@@ -174,7 +174,7 @@ namespace MeltaRex.Desktop.Ui.Views
 					PropValueAndType val = new PropValueAndType(DesktopContextBase.CurrentSession);
 						
 						// if DateTime than convert
-						if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+						if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 						{
 							string t = s;
 
@@ -217,7 +217,7 @@ namespace MeltaRex.Desktop.Ui.Views
 							val.Property_Type_Static = propType.Type_Static;
 							val.Property_Type_System_Name = propType.Type_System_Name;
 
-						if (val.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+						if (val.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 						{
 							val.Value_Display_Name = temp.ToString(DateTimeHelper.Universal_DateTime_Format_ISO8601);
 							val.Value_DateTime = temp;
@@ -230,9 +230,9 @@ namespace MeltaRex.Desktop.Ui.Views
 						// Summary and title go onto the document's own fields. Other values are
 						// added only if the same type and display text are not already present, so
 						// loading a file twice adds no duplicates.
-						if (val.Property_Type_Category == PropType.EnumPropertyCategory.System && val.Property_Type_System_Name == "Document_Summary")
+						if (val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo && val.Property_Type_System_Name == "Document_Summary")
 							doc.Document_Summary = val.Value_Display_Name;
-						else if (val.Property_Type_Category == PropType.EnumPropertyCategory.System && val.Property_Type_System_Name == "Document_Title")
+						else if (val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo && val.Property_Type_System_Name == "Document_Title")
 							doc.Document_Title = val.Value_Display_Name;
 						else if (!doc.PropValueAndTypes.Exists(val2 => val2.Property_Type_ID == val.Property_Type_ID && val2.Value_Display_Name == val.Value_Display_Name))
 							doc.AddProperty(val);

@@ -33,7 +33,7 @@ namespace MeltaRex.Desktop.Ui.Views
             {
                 var bl_document = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                var propertyTypeList = bl_document.SelectPropTypesFromCache(default(SecurityAccess.EnumBitAccessMaskPropertyType), PropType.Static_Type_Enum.Static_Lookup_Choice_Lookup_List);
+                var propertyTypeList = bl_document.SelectPropTypesFromCache(default(SecurityAccess.EnumBitAccessMaskPropertyType), PropType.Static_Type_Enum.ALL);
 
                 var valuesList = new List<PropValueAndType>();
 

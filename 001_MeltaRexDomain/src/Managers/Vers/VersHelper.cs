@@ -235,7 +235,7 @@ namespace MeltaRex.Domain.Managers.Vers
 
         #region Enum Constants
         /// <summary>
-        /// Values run from 1 to 8, and each Description starts with the same number as its value.
+        /// Values run from 1 to 10, and each Description starts with the same number as its value.
         /// </summary>
         public enum ClassificationEnum
         {
@@ -246,7 +246,9 @@ namespace MeltaRex.Domain.Managers.Vers
             [Description("5. Restricted")]Restricted =5,
             [Description("6. Confidential")] Confidential=6,
             [Description("7. Secret")] Secret = 7,
-            [Description("8. Top Secret")] TopSecret = 8
+            [Description("8. Top Secret")] TopSecret = 8,
+            [Description("9. Cabinet in Name Only")] Cabinet_in_Name_Only = 9,
+            [Description("10. Not Protected")] Not_Protected = 10
         }
 
         internal enum DisposalAuthorisationEnum

@@ -657,7 +657,7 @@ namespace MeltaRex.Desktop.Ui.Controls.DocList
 
         internal void ExportRecordVeo()
         {
-            SaveFileOut.SaveVeoFileListOut(GetSelectedDocIds(), false, VersManager.VeoTypeEnum.RecordVeo);
+            SaveFileOut.SaveVeoFileListOut(GetSelectedDocIds(), false, VersManager.VeoTypeEnum.RecordsOnly);
         }
 
         internal void BulkEmail(short templateId)

@@ -84,7 +84,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             // Permissions are copied from the folder only once; later opens keep the user's edits
             // to this document.
             if(selectedDoc.Special_Temp_Security_Permissions == null)
-                selectedDoc.Special_Temp_Security_Permissions = blSecurityService.Select_Security_Access_List(lngAddingNodeid, SecurityAccess.Object_Type_Enum.Doc_Node);
+                selectedDoc.Special_Temp_Security_Permissions = blSecurityService.Select_Security_Access_List(lngAddingNodeid, SecurityAccess.Object_Type_Enum.NODE);
 
             FormManager.OpenPermissionsForm(selectedDoc);
         }
@@ -305,7 +305,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             // On close, every TakeUp document is reset to not processed so it can be picked up
             // again.
             foreach (ComDocumentIn comdi in DesktopContextBase._currentSession.TakeUpManager.ComDocumentsIn)
-                comdi.StatusEnum = ComDocumentIn.Status_Enum.Not_Processed;
+                comdi.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
         }
 
         //
@@ -680,8 +680,8 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             string filePath = PaperDocument.WritePaperDocumentToPath();
             ComDocumentIn comDocumentIn = new ComDocumentIn();
             comDocumentIn.EnumDocumentSender = ComDocumentIn.Enum_Document_Sender.PaperDocument;
-            comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.Move_From_Source_To_Destination;
-            comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Not_Processed;
+            comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.TakeUp;
+            comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
             comDocumentIn.Path = filePath;
             comDocumentIn.IsPaperDocument = true;
 

@@ -306,7 +306,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
                 item => item.Path == docInfo.ComDocumentInfo.Path);
 
             if (comDocumentIn != null) {
-              if (comDocumentIn.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.First) {
+              if (comDocumentIn.SendingTypeEnum == ComDocumentIn.Sending_Type_Enum.TakeUp) {
                 // The permanent-delete question is asked at most once per call, and only when the
                 // first takeup item with the First sending type is reached.
                 if ((isConfirmPermanentDeleteOfTakeupFiles) && (!flagPromptPermanentDeleteTakeUpFilesMessageDisplayed)) {
@@ -324,7 +324,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
 
               // Any queued item that matches a takeup entry marks that entry as Error, whatever
               // its sending type, so it is not treated as still pending.
-              comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Error;
+              comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Ignore;
             }
           }
 
@@ -406,9 +406,9 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
           if (doc.ComDocumentInfo == null) {
             continue;
           }
-          if (((doc.ComDocumentInfo.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.EDRMS) &&
+          if (((doc.ComDocumentInfo.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.FormStorm) &&
                (doc.ComDocumentInfo.EnumDocumentSender !=
-                ComDocumentIn.Enum_Document_Sender.AccessModuleFunction))) {
+                ComDocumentIn.Enum_Document_Sender.SmartSoft))) {
             continue;
           }
           if (doc.PropValueAndTypes == null) {
@@ -451,7 +451,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
             val => val.Path == addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.Path);
 
         if (comDocumentIn != null) {
-          comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.InProcess;
+          comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Inserting;
         }
       }
 
@@ -632,8 +632,8 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
 
           // normally the EDRMS, AF, etc files are found via short guid on end of file, but workflow task items have no short guid
           if ((comDocument.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.TaskItemWorkflow)
-              && ((comDocument.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.EDRMS)
-              && (comDocument.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.AccessModuleFunction))) { 
+              && ((comDocument.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.FormStorm)
+              && (comDocument.EnumDocumentSender != ComDocumentIn.Enum_Document_Sender.SmartSoft))) { 
           path = FolderUtility.Remove_ShortGuid_FromPath(comDocument.Path);
         }
       
@@ -677,25 +677,25 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
               Path.GetFileNameWithoutExtension(comDocument.Path) + ".xml", metaDataIgnoreList,
             DesktopContextBase.CurrentSession.DbConnSettings.SqlDataCache);
         }
-        else if (comDocument.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.EDRMS) {
+        else if (comDocument.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.FormStorm) {
           Managers.FormStorm.FormStormManager fssfnManager = new Managers.FormStorm.FormStormManager();
           string filePath = fssfnManager.GetXmlInfoFilePath(path);
           // Waits for the sender's XML file, which may still be being written. If it never
           // appears, the entry is marked XmlFileNotFound and the document is not queued.
           FilesUtility.WaitTillFileIsCreated(filePath);
           if ((string.IsNullOrEmpty(filePath)) || (!File.Exists(filePath))) {
-            comDocument.StatusEnum = ComDocumentIn.Status_Enum.XmlFileNotFound;
+            comDocument.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
             continue;// right now missing xml file
           }
 
           fssfnManager.PopulateDocumentInfoIndexes(path, docInfo, filePath);
         }
-        else if (comDocument.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.AccessModuleFunction) {
+        else if (comDocument.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.SmartSoft) {
           Managers.SmartSoft.SmartSoftManager ssManager = new Managers.SmartSoft.SmartSoftManager();
           string filePath = ssManager.GetXmlPath(path);
           FilesUtility.WaitTillFileIsCreated(filePath);
           if ((string.IsNullOrEmpty(filePath)) || (!File.Exists(filePath))) {
-            comDocument.StatusEnum = ComDocumentIn.Status_Enum.XmlFileNotFound;
+            comDocument.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
             continue;// right now missing xml file
           }
 
@@ -704,7 +704,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
 
         // Status and the worker's list are updated before the row is shown, so the completed
         // handler runs workflows for exactly the documents that reached this point.
-        comDocument.StatusEnum = ComDocumentIn.Status_Enum.Loaded;
+        comDocument.StatusEnum = ComDocumentIn.Status_Enum.InAddQueue;
         loadComFilesBackgroundWorker.DocumentsToAdd.Add(docInfo);
         if (addList.InvokeRequired && !addList.IsDisposed) {
           addList.Invoke(new MethodInvoker(() => AddDocInfoToAddDocuments(docInfo)));

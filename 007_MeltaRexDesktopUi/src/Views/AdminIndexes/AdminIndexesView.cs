@@ -185,7 +185,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                         foreach (DocumentInfo di in allDocuments)
                         {
                             //Every record for this document
-                            List<PropValue> recordPvalList = blDocManager.Select_Document_Property_Value_List_ByDocumentID(di.DocumentId, PropType.Static_Type_Enum.STATIC_DataRow);
+                            List<PropValue> recordPvalList = blDocManager.Select_Document_Property_Value_List_ByDocumentID(di.DocumentId, PropType.Static_Type_Enum.ALL);
 
                             //Merged type values only
                             List<PropValue> mergeFromPvalList = recordPvalList.FindAll(val => val.Property_Type_ID == mergedFromType.Type_ID);
@@ -329,7 +329,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
 
             // Only index types in the chosen category are listed, with the category key cast to
             // EnumPropertyCategory.
-            List<PropType> result = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.AllAccess, PropType.Static_Type_Enum.STATIC_INDEX,
+            List<PropType> result = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Edit, PropType.Static_Type_Enum.ALL,
                 null, null, (PropType.EnumPropertyCategory)selectedCategory.Key, false, null);
 
             cmbLinkingIndexType.DisplayMember = "Type_Display_Name";
@@ -693,15 +693,15 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
         {
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             //Read in all property types from cache that are of the type we need
-            List<PropType> testList = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.AllAccess, PropType.Static_Type_Enum.STATIC_INDEX,
-                null, null, PropType.EnumPropertyCategory.Permanent, false, null);
+            List<PropType> testList = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Edit, PropType.Static_Type_Enum.ALL,
+                null, null, PropType.EnumPropertyCategory.UserDefined, false, null);
 
             // The index is captured before rebinding, because setting DataSource resets the
             // selection. It is restored by position, not by type.
             int selectedIndex = cmbIndexTypeDeleteValue.SelectedIndex;
 
             // Date_CreatedByUser types are not offered for value deletion.
-            testList.RemoveAll(val => val.Type_Data_Type == PropType.PropertyDataTypeEnum.Date_CreatedByUser);
+            testList.RemoveAll(val => val.Type_Data_Type == PropType.PropertyDataTypeEnum.HISTORY);
             cmbIndexTypeDeleteValue.DisplayMember = "Type_Display_Name";
             cmbIndexTypeDeleteValue.DataSource = testList;
 
@@ -716,10 +716,10 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
             //Read in all property types from cache that are of the type we need
-            List<PropType> testList = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.AllAccess, PropType.Static_Type_Enum.STATIC_INDEX,
-                null, null, PropType.EnumPropertyCategory.Permanent, false, null);
+            List<PropType> testList = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Edit, PropType.Static_Type_Enum.ALL,
+                null, null, PropType.EnumPropertyCategory.UserDefined, false, null);
             //No 'Special' Property Types
-            testList.RemoveAll(val => val.Type_Data_Type != PropType.PropertyDataTypeEnum.None);
+            testList.RemoveAll(val => val.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT);
 
             cmbMergeFromIndexType.DisplayMember = "Type_Display_Name";
             cmbMergeFromIndexType.DataSource = testList;
@@ -727,9 +727,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
             // A second list is built for the Into combo. Binding both combos to the same list
             // object would give them one CurrencyManager, and selecting in one would move the
             // other.
-            List<PropType> testList2 = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.AllAccess, PropType.Static_Type_Enum.STATIC_INDEX,
-                null, null, PropType.EnumPropertyCategory.Permanent, false, null);
-            testList2.RemoveAll(val => val.Type_Data_Type != PropType.PropertyDataTypeEnum.None);
+            List<PropType> testList2 = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.Edit, PropType.Static_Type_Enum.ALL,
+                null, null, PropType.EnumPropertyCategory.UserDefined, false, null);
+            testList2.RemoveAll(val => val.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT);
             cmbMergeIntoIndexType.DisplayMember = "Type_Display_Name";
             cmbMergeIntoIndexType.DataSource = testList2;
         }

@@ -362,7 +362,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             var isRelationalEnabled = Convert.ToBoolean(DesktopContextBase.CurrentSession.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsRelationalIndexesAdminEnabled).Information_Value);
             // The first view covers Primary types and the second covers Workflow types, matching
             // the "User-Defined" and "Workflow" tabs.
-            ucRelationalView1.InitalizeControl(isRelationalEnabled, PropType.EnumPropertyCategory.Primary);
+            ucRelationalView1.InitalizeControl(isRelationalEnabled, PropType.EnumPropertyCategory.UserDefined);
             ucRelationalView2.InitalizeControl(isRelationalEnabled, PropType.EnumPropertyCategory.Workflow);
 
             RefreshAll();
@@ -479,9 +479,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
         {
             BLDocumentManager blDocMgr = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // select all types that are lindex type
-            List<PropType> allTypes = blDocMgr.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.None, PropType.Static_Type_Enum.List, null, null, PropType.EnumPropertyCategory.Primary, false, null);
+            List<PropType> allTypes = blDocMgr.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.ALL, null, null, PropType.EnumPropertyCategory.UserDefined, false, null);
             // Only alphanumeric list types are offered to both the split and the link import.
-            allTypes.RemoveAll(val => val.Type_Data_Type != PropType.EnumDataType.AlphaNumeric);
+            allTypes.RemoveAll(val => val.Type_Data_Type != PropType.PropertyDataTypeEnum.TEXT);
 
             cmbAdvancedSplitIndexType.DisplayMember = "Type_Display_Name";
             cmbAdvancedSplitIndexType.DataSource = allTypes;

@@ -269,7 +269,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // Returns at once if the type exists, so repeated saves do not add a second security
             // rule or a second set of values.
-            var type = manager.Read_Document_Property_Type_BySystemName_FromCache(VersHelper.ClassificationIndexSystemName, PropType.Static_Type_Enum.NonStatic, PropType.EnumPropertyCategory.System);
+            var type = manager.Read_Document_Property_Type_BySystemName_FromCache(VersHelper.ClassificationIndexSystemName, PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.DocumentInfo);
             if (type != null)
                 return true;
 
@@ -292,9 +292,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                 
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                 Object_ID = type.Type_ID,
-                Object_Type =  SecurityAccess.Object_Type_Enum.PropertyType,
+                Object_Type =  SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
                 Entity_ID = -1,
-                Entity_Type = SecurityAccess.Entity_Type_Enum.All
+                Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
             };
 
             BLSecurityManager securityManager = new BLSecurityManager(DesktopContextBase.CurrentSession);
@@ -304,9 +304,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             List<string> list = Helper.ConvertEnumToDescriptionAtrributeArray(typeof(VersHelper.ClassificationEnum));
 
             // Not classified
-            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Not_classified), null, 1);
+            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Unclassified), null, 1);
             // TS
-            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Top_Secret), null, 2);
+            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.TopSecret), null, 2);
             // S
             CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Secret), null, 3);
             // C
@@ -316,7 +316,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Cabinet_in_Name_Only), null, 5);
             
             // H
-            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Highly_Protected), null, 6);
+            CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.HighlyProtected), null, 6);
             
             // P
             CreateVesIndex(type, Helper.GetEnumDescriptionAttributeValue(VersHelper.ClassificationEnum.Protected), null, 7);
@@ -332,7 +332,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             // If the parent type already exists this returns true at once, and the three child
             // types below are neither checked nor recreated.
-            var type = manager.Read_Document_Property_Type_BySystemName_FromCache("VersSentencing", PropType.Static_Type_Enum.NonStatic, PropType.EnumPropertyCategory.System);
+            var type = manager.Read_Document_Property_Type_BySystemName_FromCache("VersSentencing", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.DocumentInfo);
             if (type != null)
                 return true;
 
@@ -353,9 +353,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                 
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                 Object_ID = type.Type_ID,
-                Object_Type =  SecurityAccess.Object_Type_Enum.PropertyType,
+                Object_Type =  SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
                 Entity_ID = -1,
-                Entity_Type = SecurityAccess.Entity_Type_Enum.All
+                Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
             };
 
             BLSecurityManager securityManager = new BLSecurityManager(DesktopContextBase.CurrentSession);
@@ -377,9 +377,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                              SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
-                         Object_Type = SecurityAccess.Object_Type_Enum.PropertyType,
+                         Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
                          Entity_ID = -1,
-                         Entity_Type = SecurityAccess.Entity_Type_Enum.All
+                         Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
                      };
 
             securityManager.Save_Security_Access(sa);
@@ -400,9 +400,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                              SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
-                         Object_Type = SecurityAccess.Object_Type_Enum.PropertyType,
+                         Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
                          Entity_ID = -1,
-                         Entity_Type = SecurityAccess.Entity_Type_Enum.All
+                         Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
                      };
 
             securityManager.Save_Security_Access(sa);
@@ -423,9 +423,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                              SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
-                         Object_Type = SecurityAccess.Object_Type_Enum.PropertyType,
+                         Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
                          Entity_ID = -1,
-                         Entity_Type = SecurityAccess.Entity_Type_Enum.All
+                         Entity_Type = SecurityAccess.Entity_Type_Enum.EVERYONE
                      };
             securityManager.Save_Security_Access(sa);
 
@@ -487,19 +487,19 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
         {
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             string msg = string.Empty;
-            PropType.EnumPropertyCategory cat = PropType.EnumPropertyCategory.System;
+            PropType.EnumPropertyCategory cat = PropType.EnumPropertyCategory.DocumentInfo;
             // Top-level types get the System category, and child types under a parent get
             // VersIndex.
             if (parentTypeId.HasValue)
-                cat = PropType.EnumPropertyCategory.VersIndex;
+                cat = PropType.EnumPropertyCategory.SubProperty;
             // parentTypeId is narrowed to short, so it must not exceed 32767 (short.MaxValue). The
             // colour is stored as the ARGB integer text of opaque black, -16777216 (0xFF000000).
             PropType type = manager.ReadOrInsertDocumentPropertyType(systemName, 
                 displayName,
-                null, PropType.PropertyDataTypeEnum.Text, null, 
+                null, PropType.PropertyDataTypeEnum.TEXT, null, 
                 (short?)parentTypeId,
-                PropType.Static_Type_Enum.NonStatic, cat,
-                Color.Black.ToArgb().ToString(), NetTiers.Entities.TextCasingEnumList.NoCase, out msg);
+                PropType.Static_Type_Enum.NON_STATIC, cat,
+                Color.Black.ToArgb().ToString(), NetTiers.Entities.TextCasingEnumList.None, out msg);
 
             // A null type carries its reason in msg, which is shown to the user. Callers treat
             // null as failure and stop.

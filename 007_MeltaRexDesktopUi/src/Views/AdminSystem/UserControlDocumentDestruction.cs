@@ -313,7 +313,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSystem
 
             List<PropType> prop_types = blDocumentManager.SelectPropTypesFromCache(
                 null, 
-                PropType.Static_Type_Enum.DOCUMENT_PROPERTY, 
+                PropType.Static_Type_Enum.ALL, 
                 null,
                 null, 
                 (PropType.EnumPropertyCategory)item.Key, 

@@ -204,7 +204,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             using (TransactionManager tm = DesktopContextBase.CurrentDbConn.GetNetTiersProvider().CreateTransaction())
             {
                 tm.BeginTransaction();
-                string sortExpression = IoViewUserLogColumn.IoViewUserLogId.ToString() + " ASC";
+                string sortExpression = IoViewUserLogColumn.LogId.ToString() + " ASC";
                 // Only the row with this log id is read, and the first result replaces the cached
                 // item at the same list index.
                 retrievedLogs = DesktopContextBase.CurrentDbConn.GetNetTiersProvider().IoViewUserLogProvider.Get(tm, string.Format("Log_ID = {0}", id), sortExpression);
@@ -271,7 +271,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
         {
             return new List<KeyValuePair<string, string>>()
             { 
-                new KeyValuePair<string, string>(IoViewUserLogColumn.IoViewUserLogId.ToString(), "Log Id"),
+                new KeyValuePair<string, string>(IoViewUserLogColumn.LogId.ToString(), "Log Id"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.UserId.ToString(), "User Id"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.UserLoginName.ToString(), "User name"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.LogDateTime.ToString(), "Log DateTime"),

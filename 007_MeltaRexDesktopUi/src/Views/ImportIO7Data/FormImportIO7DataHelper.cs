@@ -355,7 +355,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             BLUserManager blUsers = new BLUserManager(DesktopContextBase.CurrentSession);
             // Only active groups are returned, so an inactive standard users group counts as
             // missing in ImportUsers.
-            return blUsers.Select_User_Group_List(UserGroup.Entities.UserGroup.IsActive_Enum.Active);
+            return blUsers.Select_User_Group_List(UserGroup.Entities.UserGroup.IsActive_Enum.ACTIVE);
         }
 
 

@@ -166,7 +166,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 			FormImportIO7DataHelper.ResumeGetFoldersIds(tblFolders, listGroups);
 
 
-			List<UserInfo> listUsers = buManager.Select_User_Info_List(UserInfo.IsActive_Enum.All_Users);
+			List<UserInfo> listUsers = buManager.Select_User_Info_List(UserInfo.IsActive_Enum.ALL);
 					  
 			FormImportIO7DataHelper.ResumeFixFolderIds( tblFolders,  listUsers);
 
@@ -291,7 +291,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 				ImportFolders(tblFolders, listGroups, isGiveAllFoldersAndDocumentsEveryonePermission);
 
 
-				List<UserInfo> listUsers = uManager.Select_User_Info_List(UserInfo.IsActive_Enum.All_Users);
+				List<UserInfo> listUsers = uManager.Select_User_Info_List(UserInfo.IsActive_Enum.ALL);
 						  
 				FixFolderIds( tblFolders,  listUsers, mergeFoldersIfExist);
 
@@ -351,7 +351,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 		{
 
 			var dManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-			var existingPropertyRecordList = dManager.Select_Document_Property_Record_List(PropType.EnumPropertyCategory.None);
+			var existingPropertyRecordList = dManager.Select_Document_Property_Record_List(PropType.EnumPropertyCategory.UserDefined);
 			HashSet<string> hs = new HashSet<string>();
 			// Existing document–value links are kept as "docId valueId" strings so that no link is
 			// inserted twice.
@@ -361,7 +361,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 
 			var types = new List<KeyValuePair<long, long>>();   //Link_Type
 
-			var listType = dManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.None, PropType.Static_Type_Enum.DocInfo, null, null, PropType.EnumPropertyCategory.None, false, null);
+			var listType = dManager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.ALL, null, null, PropType.EnumPropertyCategory.UserDefined, false, null);
 			listType.Sort(delegate(PropType first, PropType second)
 			{
 				return first.Type_Ordering.CompareTo(second.Type_Ordering);
@@ -374,7 +374,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 
 			var dictionaryDateTimeCache = new Dictionary<int, Dictionary<DateTime, PropValue>>();
 
-			var listDocumentPropertyValueCache = dManager.Select_Document_Property_Value_List_ByCategoryID((int)PropType.EnumPropertyCategory.None);
+			var listDocumentPropertyValueCache = dManager.Select_Document_Property_Value_List_ByCategoryID((int)PropType.EnumPropertyCategory.UserDefined);
           
 			PopulateCachesWithPropertyValuesInDB(dictionaryStringCache, dictionaryDateTimeCache, listDocumentPropertyValueCache, listType);
 
@@ -494,7 +494,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 				}
 
 				PropValue foundValue = null;
-				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 				{
 					if (dictionaryDateTimeCache[type.Type_ID].ContainsKey((DateTime)aIndex.Value_DateTime))
 						foundValue = dictionaryDateTimeCache[type.Type_ID][(DateTime)aIndex.Value_DateTime];
@@ -511,7 +511,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					avInserter.Execute();
 					foundValue = aIndex;
 
-                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         dictionaryDateTimeCache[foundValue.Property_Type_ID].Add((DateTime)aIndex.Value_DateTime, foundValue);
                     }
@@ -528,7 +528,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 				bool addDocPropertyRecord = true;
 				var docId = Convert.ToInt64(index["File_Rec_ID"]);
 
-				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 				{
 					// For date types, pending links are flushed first so that the database check
 					// below sees them.
@@ -540,7 +540,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					}
 
 
-					var listDoc = dManager.Select_Document_Property_Value_List_ByDocumentID(docId, PropType.Static_Type_Enum.DocInfo, PropType.EnumPropertyCategory.None);
+					var listDoc = dManager.Select_Document_Property_Value_List_ByDocumentID(docId, PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
 
 					if (listDoc.Exists(val => val.Value_ID == foundValue.Value_ID))
 					{
@@ -615,18 +615,18 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 			{
 
 				var type = new PropType(DesktopContextBase.CurrentSession);
-				type.Type_Data_Type = PropType.PropertyDataTypeEnum.DateTime;
+				type.Type_Data_Type = PropType.PropertyDataTypeEnum.DATETIME;
 				type.Type_Description = indexToKeep;
 				type.Type_Display_Name = indexToKeep;
 				type.Type_Static = false;
 				type.Type_System_Name = indexToKeep;
 				ordering++;
 				type.Type_Ordering = ordering;
-                type.Type_Category = PropType.EnumPropertyCategory.None;
+                type.Type_Category = PropType.EnumPropertyCategory.UserDefined;
 
 				type.IsLogAction = false;
 
-				var exists = dManager.Read_Document_Property_Type_BySystemName_FromCache(indexToKeep,PropType.Static_Type_Enum.DocInfo, PropType.EnumPropertyCategory.None);
+				var exists = dManager.Read_Document_Property_Type_BySystemName_FromCache(indexToKeep,PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
 
 				//if type does not exist create it
 				if (exists == null)
@@ -677,7 +677,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					};
 
 					string message;
-                    if (!aIndex.TrySetDatatypeFromDisplayValue( PropType.PropertyDataTypeEnum.DateTime, aIndex.Value_Display_Name, out message, true))
+                    if (!aIndex.TrySetDatatypeFromDisplayValue( PropType.PropertyDataTypeEnum.DATETIME, aIndex.Value_Display_Name, out message, true))
 					{
 						var errorMessage = "DocumentID: " + index["File_Rec_ID"] + " cannot convert value: " + aIndex.Value_Display_Name + " to indextype: " + type.Type_Display_Name + " with datatype: " + type.Type_Data_Type + ". Manually fix in IO8.";
 						importStats.WriteToErrorFile(errorMessage);
@@ -686,7 +686,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					}
 
 					PropValue foundValue = null;
-					if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+					if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 					{
 						if (dictionaryDateTimeCache[type.Type_ID].ContainsKey((DateTime)aIndex.Value_DateTime))
 							foundValue = dictionaryDateTimeCache[type.Type_ID][(DateTime)aIndex.Value_DateTime];
@@ -703,7 +703,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 						avInserter.Execute();
 						foundValue = aIndex;
 
-						if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+						if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 						{
 							dictionaryDateTimeCache[foundValue.Property_Type_ID].Add((DateTime)aIndex.Value_DateTime, foundValue);
 						}
@@ -801,7 +801,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
         			
 				}
 
-				var type = dManager.Read_Document_Property_Type_BySystemName_FromCache(indexTypeSystemName, PropType.Static_Type_Enum.DocInfo, PropType.EnumPropertyCategory.None);
+				var type = dManager.Read_Document_Property_Type_BySystemName_FromCache(indexTypeSystemName, PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
 				
 				//if type does not exist create it
         
@@ -812,9 +812,9 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					// Legacy link type 10 becomes a date type. Every other new type becomes
 					// decimal.
 					if (Convert.ToInt64(index["Link_Type"]) == 10)
-						type.Type_Data_Type = PropType.PropertyDataTypeEnum.DateTime;
+						type.Type_Data_Type = PropType.PropertyDataTypeEnum.DATETIME;
 					else
-						type.Type_Data_Type = PropType.PropertyDataTypeEnum.Decimal;
+						type.Type_Data_Type = PropType.PropertyDataTypeEnum.DECIMAL;
 
 					type.Type_Description = indexTypeSystemName;
 					type.Type_Display_Name = indexTypeSystemName;
@@ -824,7 +824,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 
 					ordering++;
 					type.Type_Ordering = ordering;
-					type.Type_Category = PropType.EnumPropertyCategory.None;
+					type.Type_Category = PropType.EnumPropertyCategory.UserDefined;
 
 					var typeInserter = new PropTypeInserter(DesktopContextBase.CurrentSession, type);
 					typeInserter.Execute();
@@ -849,7 +849,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 				
 				types.Add(new KeyValuePair<long, long>(Convert.ToInt64(index["Link_Type"]), type.Type_ID));
 				
-				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 				{
 					if (!dictionaryDateTimeCache.ContainsKey(type.Type_ID))
 					{
@@ -880,7 +880,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 			{
 				var type = listType.Find(val => val.Type_ID == propertyValue.Property_Type_ID);
 
-				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+				if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
 				{
 					if (!dictionaryDateTimeCache.ContainsKey(propertyValue.Property_Type_ID))
 					{
@@ -1115,7 +1115,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 						}
 						else
 						{
-							password = Doc.Default_Folder_ID;
+							password = DesktopContextBase.CurrentSession.User_Documents_Node.Node_ID;
 						}
 						
 					}
@@ -1201,7 +1201,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					bool b = docManager.InsertDocumentFromDiskWithIndexesForIo7Import(doc, doc.Original_File_Name,
 																password, MeltaRex.Domain.ConstsToRefactor.Default_Buffer_Size,
 																 out message, isGiveAllDocumentsAndFoldersEveryonePermission,
-																 BLDocumentManager.EnumVersionToAdd.Major, null, null, true, false, false, false,
+																 BLDocumentManager.EnumVersionToAdd.Next, null, null, true, false, false, false,
 																 DesktopContextBase.CurrentSession.File_Description_PropTypes);
 
 					if (!b)
@@ -1333,7 +1333,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					doc.Special_Document_Version =dv.Document_Version.ToString();
 
 					
-                    docManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.Document, null);
+                    docManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo, null);
 
 					importStats.WriteToFile(System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "- ***HISTORY***");
 
@@ -1622,12 +1622,12 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					                           		Object_ID = docNode.Node_ID,
 					                           		Object_Type =
 					                           			SecurityAccess.Object_Type_Enum.
-					                           			DocGroupNode,
+					                           			NODE,
 					                           		Entity_ID =
 					                           			-1,
 					                           		Entity_Type =
 					                           			SecurityAccess.Entity_Type_Enum.
-					                           			SpecialAll
+					                           			EVERYONE
 					                           	};
                     if (!bl_sec.Save_Security_Access(secAccess))
 						throw new Exception("Save_Security_Access failed.");
@@ -1646,12 +1646,12 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					Object_ID = docNode.Node_ID,
 					Object_Type =
 						SecurityAccess.Object_Type_Enum.
-						DocGroupNode,
+						NODE,
 					Entity_ID =
 						adminGroup.Group_ID,
 					Entity_Type =
 						SecurityAccess.Entity_Type_Enum.
-						Group
+						GROUP
 				};
 				if (!bl_sec.Save_Security_Access(secAccessAdmin))
 					throw new Exception("Save_Security_Access failed.");
@@ -1665,12 +1665,12 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					Object_ID = docNode.Node_ID,
 					Object_Type =
 						SecurityAccess.Object_Type_Enum.
-						DocGroupNode,
+						NODE,
 					Entity_ID =
 						docNode.User_ID_Creator,
 					Entity_Type =
 						SecurityAccess.Entity_Type_Enum.
-						User
+						USER
 				};
 				if (!bl_sec.Save_Security_Access(secAccessCreator))
 					throw new Exception("Save_Security_Access failed.");

@@ -103,7 +103,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
                 if (!blSecurityManager.User_Has_Access_To_Document(
                     DesktopContextBase.CurrentSession.Current_User_ID, 
                     this.selectedDoc.Document_ID, 
-                    SecurityAccess.EnumBitAccessMaskDocument.Manage_Notes_Access))
+                    SecurityAccess.EnumBitAccessMaskDocument.Edit))
                 {
                     MessageManager.Show_Warning(
                         string.Format(
@@ -297,7 +297,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
                 if (!blSecurityManager.User_Has_Access_To_Document(
                     DesktopContextBase.CurrentSession.Current_User_ID,
                     this.selectedDoc.Document_ID,
-                    SecurityAccess.EnumBitAccessMaskDocument.Open_Document_Access))
+                    SecurityAccess.EnumBitAccessMaskDocument.Open))
                 {
                     MessageManager.Show_Warning(
                         string.Format(

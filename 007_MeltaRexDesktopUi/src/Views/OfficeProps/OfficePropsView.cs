@@ -410,7 +410,7 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
                 && !securityManager.User_Has_Access_To_Node(
                 (int)DesktopContextBase.CurrentSession.Current_User_ID, 
                 docNode.Node_ID, 
-                SecurityAccess.EnumBitAccessMaskNode.NodeCanAddDocuments))
+                SecurityAccess.EnumBitAccessMaskNode.Add_Items))
             {
                 MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Add_To_Node, docNode.Node_Display_Name));
 
@@ -445,8 +445,8 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
                 ComDocumentIn comDocumentIn = new ComDocumentIn();
                 comDocumentIn.EnumDocumentSender = officeSender;
                 comDocumentIn.Path = officeDocInfo.FilePath;
-                comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.Document;
-                comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Unknown;
+                comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.Direct;
+                comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.SeenOnDisk;
 
                 officeDocInfo.Document_Size_Bytes = fileInfo.Length;
                 officeDocInfo.File_Extension = Doc.Get_File_Extension_With_Dot(fileName);
@@ -484,7 +484,7 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
 
                 // The status turns to Success only after every step above has run without an
                 // exception.
-                comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Success;
+                comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
                 docs.Add(officeDocInfo);
             }
 

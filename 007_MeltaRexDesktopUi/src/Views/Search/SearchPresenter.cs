@@ -167,12 +167,12 @@ namespace MeltaRex.Desktop.Ui.Views.Search
 
             BuildSearchCriteria(controlsToIgnore);
 
-            if (currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.And
-                || currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.Add)
+            if (currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.AND
+                || currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.AND)
             {
                 returnCriterias = GetSearchView()._criterias;
             }
-            else if (currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.Subtract)
+            else if (currentControl.JoinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.NOT)
             {
                 returnCriterias = new ZendaRexList<MeltaRex.Domain.SearchCriteria.SearchCriteria>();
             }
@@ -252,7 +252,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                     // right after it.
                     if (ucsearchCriteria.IsSubPropertyPanelVisible())
                     {
-                        searchCriteria1 = GetSearchView().GetSearchCriteria(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.SubProperties, "Sub-Properties"),
+                        searchCriteria1 = GetSearchView().GetSearchCriteria(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty, "Sub-Properties"),
                                                                                ucsearchCriteria.cmbSubPropertyCondition.Text,
                                                                                (PropType)ucsearchCriteria.cmbSubPropertyType.SelectedItem,
                                                                                ucsearchCriteria.JoinOperation,
@@ -778,14 +778,14 @@ namespace MeltaRex.Desktop.Ui.Views.Search
            PropType currentPropType = docMan.Read_Document_Property_Type_ByID(sortByPropTypeId);
 
             MeltaRex.Domain.SearchCriteria.SearchCriteria criteria = new MeltaRex.Domain.SearchCriteria.SearchCriteria(DesktopContextBase.CurrentSession);
-            criteria.Property_Type_Category = PropCategoryEnums.EnumSearchPropertyCategory.AllAndAllVersionProperties;
+            criteria.Property_Type_Category = PropCategoryEnums.EnumSearchPropertyCategory.Everywhere;
             criteria.Property_Type_System_Name = currentPropType.Type_System_Name;
             criteria.Property_Type_ID = currentPropType.Type_ID;
-            criteria.JoinOperation = MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.And;
+            criteria.JoinOperation = MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.AND;
             criteria.Operator = "LIKE";
-            criteria.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.Textbox;
+            criteria.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
             criteria.Value = searchValue;
-            criteria.ValueSearchByType = ValueSearchByTypeEnum.LIKE;
+            criteria.ValueSearchByType = ValueSearchByTypeEnum.ByValue;
             criteria.TextDateSearchEndOperator = string.Empty;
             criteria.TextDateSearchEndValue = string.Empty;
             criteria.Enabled = true;

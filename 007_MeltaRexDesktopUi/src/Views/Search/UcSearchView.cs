@@ -146,7 +146,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             PropType propType = (PropType)searchCriteria.cmbPropertyType.SelectedItem;
 
             // Created dates are entered with the date picker, so no value list is built for them.
-            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                 return;
 
             string conditionText = searchCriteria.cmbCondition.SelectedItem.ToString();
@@ -183,7 +183,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                     return;
 
                 PropType propType = (PropType)searchCriteria.cmbSubPropertyType.SelectedItem;
-                if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+                if (propType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     return;
                 string conditionText = searchCriteria.cmbSubPropertyCondition.SelectedItem.ToString();
                 if (conditionText == "CONTAINS" || conditionText == "EXACT" || conditionText == "LINKED")
@@ -259,7 +259,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             // type.
             searchCriteria.cmbSubPropertyValue.Text = "";
 
-            if (selectedPropertyType.Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            if (selectedPropertyType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 searchCriteria.dtpDetailsDate.Visible = true;
                 searchCriteria.cmbSubPropertyValue.Visible = false;
@@ -497,14 +497,14 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             KeyValuePair<byte, string> category = (KeyValuePair<byte, string>)((ComboBox)sender).SelectedItem;
             // These categories have no property type to pick and always use the string operators.
             if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.UserDefined ||
-                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Version ||
-                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.ImageInformation)
+                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.FileContents ||
+                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere)
             {
                 control.cmbPropertyType.DataSource = null;
                 control.cmbPropertyType.Enabled = false;
-                control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.String, DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled));
+                control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.TEXT, DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled));
             }
-            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.NotesViews)
+            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Notes)
             {
                 control.cmbValue.Visible = false;
                 control.cmbCondition.Visible = false;
@@ -517,7 +517,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 control.cmbPropertyType.ValueMember = "Id";
                 control.cmbPropertyType.DataSource = NotesSearchPropType.GetTypes();
             }
-            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySearches || category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSearches)
+            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySavedSearches || category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches)
             {
                 control.cmbValue.Visible = false;
                 control.cmbCondition.Visible = false;
@@ -525,9 +525,9 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 control.cmbPropertyType.Enabled = true;
                 SearchService service = new SearchService();
                 TList<SavedSearch> searchList = new TList<SavedSearch>();
-                if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySearches)
+                if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySavedSearches)
                     searchList = service.GetMySavedSearchList(DesktopContextBase.CurrentSession.Current_User_ID);
-                else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSearches)
+                else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches)
                     searchList = service.GetSharedSavedSearches();
 
                 // The saved-search list is bound first, then displayed by SearchDisplayName with
@@ -565,13 +565,13 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 {
                     control.cmbValue.Visible = false;
                     control.dtpDate.Visible = true;
-                    control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.String, EnumSqlInstalled.ExchangeServer2007Integrated));
+                    control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.TEXT, EnumSqlInstalled.ExchangeServer2007Integrated));
                 }
                 else if (notesSearchPropType.Name == "Date created")
                 {
                     control.cmbValue.Visible = true;
                     control.dtpDate.Visible = false;
-                    control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.Created, EnumSqlInstalled.ExchangeServer2007Integrated));
+                    control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.DATETIME, EnumSqlInstalled.ExchangeServer2007Integrated));
                 }
                 control.cmbCondition.Visible = true;
             }
@@ -581,7 +581,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 PropType.PropertyDataTypeEnum newPropertyDataType = selectedPropertyType.Type_Data_Type;
                 
                 // Created dates use the date picker and never look up sub-property types.
-                if (newPropertyDataType == PropType.PropertyDataTypeEnum.Created)
+                if (newPropertyDataType == PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     control.cmbValue.Visible = false;
                     control.dtpDate.Visible = true;
@@ -607,7 +607,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         private static void PopulateSubPropTypes(PropType type, UcSearchCriteria userControl)
         {
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            List<MeltaRex.Domain.PropTypes.PropType> subPropList = manager.SelectPropTypesFromCache(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.None, PropType.Static_Type_Enum.Standard, null, null, PropType.EnumPropertyCategory.MeltaRexProps, true, type.Type_ID);
+            List<MeltaRex.Domain.PropTypes.PropType> subPropList = manager.SelectPropTypesFromCache(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null, PropType.EnumPropertyCategory.DocumentInfo, true, type.Type_ID);
 
             // The sub-property panel is shown only when the selected type has at least one
             // sub-property type. A null or empty result leaves the panel hidden by the caller.
@@ -1000,7 +1000,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 item.Operator = "EXACT";
             if (item.Operator == "LIKE")
                 item.Operator = "CONTAINS";
-            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 if (item.Operator == ">" || item.Operator == ">=")
                     item.Operator = "AFTER";
@@ -1008,7 +1008,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 if (item.Operator == "<" || item.Operator == "<=")
                     item.Operator = "BEFORE";
             }
-            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Boolean)
+            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.BIT)
                 if (item.Value.ToUpper() == "TRUE")
                     item.Value = "Yes";
                 else if (item.Value.ToUpper() == "FALSE")
@@ -1022,7 +1022,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             // cmbPropertyType. The lookups below depend on that list being present.
             searchControl.cmbPropertyCategory.SelectedValue = (byte)item.Property_Type_Category;
 
-            if (item.Property_Type_Category == PropCategoryEnums.EnumSearchPropertyCategory.MySearches || item.Property_Type_Category == PropCategoryEnums.EnumSearchPropertyCategory.SharedSearches)
+            if (item.Property_Type_Category == PropCategoryEnums.EnumSearchPropertyCategory.MySavedSearches || item.Property_Type_Category == PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches)
             {
                 SearchService service = new SearchService();
                 SavedSearch search = service.GetSearchBySearchId(item.Property_Type_ID);
@@ -1088,7 +1088,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 item.Operator = "EXACT";
             if (item.Operator == "LIKE")
                 item.Operator = "CONTAINS";
-            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 if (item.Operator == ">" || item.Operator == ">=")
                     item.Operator = "AFTER";
@@ -1096,7 +1096,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 if (item.Operator == "<" || item.Operator == "<=")
                     item.Operator = "BEFORE";
             }
-            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Boolean)
+            if (item.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.BIT)
                 if (item.Value.ToUpper() == "TRUE")
                     item.Value = "Yes";
                 else if (item.Value.ToUpper() == "FALSE")
@@ -1140,11 +1140,11 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             string[] Combined_Document_Type_Ignore = CommonFunction.Get_File_Index_Type_Ignore_List();
             string[] Combined_Email_Type_Ignore = CommonFunction.Get_Email_Index_Type_Ignore_List();
             
-            List<PropType> propertyTypes = docManager.SelectPropTypesFromCache(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.None, PropType.Static_Type_Enum.Standard, Combined_Document_Type_Ignore, Combined_Email_Type_Ignore, category, false, null);
+            List<PropType> propertyTypes = docManager.SelectPropTypesFromCache(MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, Combined_Document_Type_Ignore, Combined_Email_Type_Ignore, category, false, null);
 
             // The System category keeps the order from the cache. All other categories are sorted
             // by display name with string.CompareTo, which uses the current culture.
-            if (category != PropType.EnumPropertyCategory.System)
+            if (category != PropType.EnumPropertyCategory.DocumentInfo)
                 propertyTypes.Sort((PropType first, PropType second) => first.Type_Display_Name.CompareTo(second.Type_Display_Name));
             comboBox.Text = string.Empty;
             comboBox.DisplayMember = "Type_Display_Name";
@@ -1165,22 +1165,22 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         {
             SearchCriteriaEntity crit = null;
             if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.UserDefined ||
-                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Version ||
-                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.ImageInformation)
+                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.FileContents ||
+                    category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere)
             {
-                crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.String, condition);
+                crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.TEXT, condition);
             }
-            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.NotesViews)
+            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Notes)
             {
                 NotesSearchPropType notesType = (NotesSearchPropType) propertyType;
                 if (notesType.Name == "Text" || notesType.Name == "Created by")
-                    crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.String, condition);
+                    crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.TEXT, condition);
                 else if (notesType.Name == "Date created")
-                    crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.Created, condition);
+                    crit = new SearchCriteriaEntity(DesktopContextBase.CurrentSession, (PropCategoryEnums.EnumSearchPropertyCategory)category.Key, PropType.PropertyDataTypeEnum.DATETIME, condition);
                 // The notes type ID becomes the criterion's property type ID.
                 crit.Property_Type_ID = notesType.Id;
             }
-            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySearches || category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSearches)
+            else if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.MySavedSearches || category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches)
             {
                 if (((SavedSearch)propertyType) == null)
                     return null;
@@ -1215,7 +1215,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
 
             // When a date picker still has focus, a RIGHT key is sent to it. This moves the picker
             // to its next field before its Value is read below.
-            if (crit.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            if (crit.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 if (dateTimePicker.Focused)
                     SendKeys.SendWait("{RIGHT}");
@@ -1242,7 +1242,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 crit.Operator = condition;
                 crit.Value = selectExpiryWithDate.GetValue();
             }
-            else if (crit.Operator == "EXACT" && crit.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.Created)
+            else if (crit.Operator == "EXACT" && crit.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 // A date-only equality on a created date becomes a one-day range from the picked
                 // day to the next day. For example, day D gives Value D and end value D+1, so
@@ -1278,7 +1278,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             else if (condition == "DUPLICATES")
             {
                 // DUPLICATES takes no value and marks the criterion for duplicate matching.
-                crit.ValueSearchByType = ValueSearchByTypeEnum.Duplicate;
+                crit.ValueSearchByType = ValueSearchByTypeEnum.Duplicates;
                 crit.Value = string.Empty;
             }
             else if (condition == "CONTAINS")
@@ -1317,23 +1317,23 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 // matched. Any data type not listed here throws.
                 switch (crit.Property_Type_Data_Type)
                 {
-                    case PropType.PropertyDataTypeEnum.Selection:
+                    case PropType.PropertyDataTypeEnum.USER_LIST:
                         crit.Value = value;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.String:
+                    case PropType.PropertyDataTypeEnum.TEXT:
                         crit.Value = value;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Document:
+                    case PropType.PropertyDataTypeEnum.FILE:
                         crit.Value = value;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Updated:
+                    case PropType.PropertyDataTypeEnum.HISTORY:
                         crit.Value = value;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Boolean:
+                    case PropType.PropertyDataTypeEnum.BIT:
                         // Yes and No are matched case-insensitively and turned into True and
                         // False. This is the reverse of the mapping applied when loading, where
                         // True and False become Yes and No. Any other text that bool.TryParse
@@ -1349,7 +1349,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                             return null;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Integer:
+                    case PropType.PropertyDataTypeEnum.INT:
                         int iValue;
                         // Numeric values are parsed and then written back through ToString, so the
                         // stored text is normalised. For example, "007" for an Integer type is
@@ -1361,7 +1361,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                             return null;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Long:
+                    case PropType.PropertyDataTypeEnum.BIGINT:
                         long lValue;
                         if (long.TryParse(value, out lValue))
                             crit.Value = lValue.ToString();
@@ -1369,7 +1369,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                             return null;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Double:
+                    case PropType.PropertyDataTypeEnum.FLOAT:
                         double dValue;
                         if (double.TryParse(value, out dValue))
                             crit.Value = dValue.ToString();
@@ -1377,7 +1377,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                             return null;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Decimal:
+                    case PropType.PropertyDataTypeEnum.DECIMAL:
                         decimal decValue;
                         if (decimal.TryParse(value, out decValue))
                             crit.Value = decValue.ToString();
@@ -1385,7 +1385,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                             return null;
                         break;
 
-                    case PropType.PropertyDataTypeEnum.Created:
+                    case PropType.PropertyDataTypeEnum.DATETIME:
                         crit.Value = dateTimePicker.Value.ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
                         break;
 
@@ -1422,7 +1422,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         {
             // The first row always gets None, whichever join was chosen. Only later rows get OR.
             if (pnlSearchCriteria.Controls.Count == 0)
-                Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.None);
+                Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.NONE);
             else
                 Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.OR);
 
@@ -1439,7 +1439,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             if (pnlSearchCriteria.Controls.Count == 0)
-                Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.None);
+                Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.NONE);
             else
                 Add_Search_Criteria(SearchCriteriaEntity.EnumJoinOperation.AND);
             

@@ -126,7 +126,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyAndDetailType
         {
             BLDocumentManager mngr = new BLDocumentManager(DesktopContextBase.CurrentSession);
             PropType type =
-                mngr.Read_Document_Property_Type_BySystemName_FromCache(systemName, PropType.Static_Type_Enum.Property,
+                mngr.Read_Document_Property_Type_BySystemName_FromCache(systemName, PropType.Static_Type_Enum.NON_STATIC,
                                                                         category);
             userControlSelectPropertyType1.SelectType(type);
         }
@@ -141,8 +141,8 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyAndDetailType
 
             List<PropType> list =
                 mngr.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View,
-                                              PropType.Static_Type_Enum.Property, null, null,
-                                              PropType.EnumPropertyCategory.MetaData_And_Document_Property, true, typeId);
+                                              PropType.Static_Type_Enum.NON_STATIC, null, null,
+                                              PropType.EnumPropertyCategory.DocumentInfo, true, typeId);
             // Index 0 holds a blank PropType, so the user can choose no detail.
             list.Insert(0, new PropType(DesktopContextBase.CurrentSession));
             // Members are set before DataSource so the new list binds with the right display text.

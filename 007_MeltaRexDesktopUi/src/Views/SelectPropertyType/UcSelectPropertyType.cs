@@ -113,7 +113,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
             var mgr = new MeltaRex.Domain.Managers.BLDocumentManager(MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession);
             // Only standard types of the given category are looked up, and a null result leaves
             // the current selection as it is.
-            var type = mgr.Read_Document_Property_Type_BySystemName_FromCache(systemName, PropType.Static_Type_Enum.Standard, category);
+            var type = mgr.Read_Document_Property_Type_BySystemName_FromCache(systemName, PropType.Static_Type_Enum.NON_STATIC, category);
             SelectType(type);
         }
 
@@ -134,7 +134,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
             var types = mgr.SelectPropTypesFromCache
                 (
                       SecurityAccess.EnumBitAccessMaskPropertyType.View,
-                      PropType.Static_Type_Enum.Standard
+                      PropType.Static_Type_Enum.NON_STATIC
                       , null
                       , null
                       , (PropType.EnumPropertyCategory)((KeyValuePair<byte, string>)cmbCategory.SelectedItem).Key

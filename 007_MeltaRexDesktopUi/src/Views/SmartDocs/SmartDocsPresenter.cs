@@ -137,7 +137,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                     !secMgr.User_Has_Access_To_Node(
                         (int)DesktopContextBase.CurrentSession.Current_User_ID,
                         selectedNode.Node_ID,
-                        SecurityAccess.EnumBitAccessMaskNode.EditNodes
+                        SecurityAccess.EnumBitAccessMaskNode.Edit
                         )
                     )
                 {
@@ -240,7 +240,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                 List<DocNode> list = dm.Select_Folder_List_Check(
                     (int)GetSmartViewView().ucDocListView.CurrentViewNode.Tree_ID,
                     GetSmartViewView().ucDocListView.CurrentViewNode.Node_ID,
-                    SecurityAccess.EnumBitAccessMaskNode.None,
+                    SecurityAccess.EnumBitAccessMaskNode.View,
                     isAsynch);
                 GetSmartViewView().LoadDocumentViewByChildrenNodesAndNode(
                     true,

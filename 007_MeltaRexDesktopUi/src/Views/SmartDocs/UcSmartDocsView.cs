@@ -627,7 +627,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                 if (ucDocListView.CurrentViewNode == null) return;
                 // Child folders are read again, synchronously, before the reload so the folder
                 // rows match the current folder.
-                List<DocNode> childNodes = docMan.Select_Folder_List_Check(ucDocListView.CurrentViewNode.Tree_ID, ucDocListView.CurrentViewNode.Node_ID,  EnumBitAccessMaskNode.None, isAsynch);
+                List<DocNode> childNodes = docMan.Select_Folder_List_Check(ucDocListView.CurrentViewNode.Tree_ID, ucDocListView.CurrentViewNode.Node_ID,  EnumBitAccessMaskNode.View, isAsynch);
 
                 LoadDocumentViewByChildrenNodesAndNode(true, childNodes, ucDocListView.CurrentViewNode, isAsynch, false, true, startCacheRange, endCacheRange);
             }
@@ -656,7 +656,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             // The prop type is looked up by the fixed id 1 and matched exactly against the
             // document id.
             var docIdProp = DesktopContextBase.CurrentSession.SqlDataCache.GetPropTypeById(1);
-            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, docIdProp, ValueSearchByTypeEnum.ExactMatch, docId.ToString());
+            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, docIdProp, ValueSearchByTypeEnum.ByValue, docId.ToString());
 
             bool isResetCache = true;
             List<SearchCriteria> criterias = new ZendaRexList<SearchCriteria>();
@@ -723,7 +723,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             var apiMethod = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
             // Documents load only if the child folder list was read. Otherwise the view keeps its
             // current contents.
-            if (apiMethod.Read_Child_Node_List(node, (int)DesktopContextBase.CurrentSession.Current_User_ID, EnumBitAccessMaskNode.None, nodeSortMode, true))
+            if (apiMethod.Read_Child_Node_List(node, (int)DesktopContextBase.CurrentSession.Current_User_ID, EnumBitAccessMaskNode.View, nodeSortMode, true))
                 LoadDocumentViewByChildrenNodesAndNode(true, node.Child_Document_Group_Node_List, node, true, selectAllFilesAfterLoad, true, 0, 200);
         }
 

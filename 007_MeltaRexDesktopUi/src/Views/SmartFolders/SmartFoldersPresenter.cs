@@ -162,7 +162,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 // With security disabled in the session, any user may add under the node;
                 // otherwise the user needs CanEdit on that node.
                 if (DesktopContextBase.CurrentSession.IsSecurityEnabled &&
-                    !securityManager.User_Has_Access_To_Node(DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.CanEdit))
+                    !securityManager.User_Has_Access_To_Node(DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Edit))
                 {
                     MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Node, docNode.Node_Display_Name));
                     return;

@@ -208,7 +208,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileOnly);
         }
         private void exportToFileVEOAndRecordVEOsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -221,7 +221,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileAndRecordVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileAndRecords);
         }
 
         private void exportRecordVEOsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.RecordVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.RecordsOnly);
         }
 
         /// <summary>
@@ -252,8 +252,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             if (cacheObject.CacheItemType == CacheItemStructEnum.Folder)
                 docInfoIdList = bLDocumentManager.Select_Document_Info_IDs_List_ByNodeID_OrderByPropertyTypeID(
                     DesktopContextBase.CurrentSession.Current_User_ID,
-                    cacheObject.Id , SecurityAccess.EnumBitAccessMaskDocument.Write, 1, true,
-                    false, 1, 1, PropType.PropertyDataTypeEnum.text,false);
+                    cacheObject.Id , SecurityAccess.EnumBitAccessMaskDocument.Edit, 1, true,
+                    false, 1, 1, PropType.PropertyDataTypeEnum.TEXT,false);
             else if (cacheObject.CacheItemType == CacheItemStructEnum.PropValue)
                 docInfoIdList =
                     bLDocumentManager.Select_Document_Info_IDs_List_ByPropertyValueId(cacheObject.Id);
@@ -777,10 +777,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             if (selectedPropType != null)
             {
                 CurrentPropertyTypeId = selectedPropType.Type_ID;
-                var propertyTypeCatNew =
-                    MeltaRex.Domain.PropTypes.PropType.Get_Property_Category_Type(
-                        selectedPropType.Type_Category.ToString(),
-                        MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.Unknown);
+                var propertyTypeCatNew = selectedPropType.Type_Category;
                 cmbPropertyCategory.SelectedValue = Convert.ToByte(propertyTypeCatNew);
                 cmbPropertyType.Text = selectedPropType.Type_Display_Name;
             }
@@ -831,7 +828,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                     // ReadParentNode is relied on to fill Parent_Document_Group_Node. The loop
                     // stops once that stays null.
                     var apiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
-                    apiCall.ReadParentNode(parentNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.Read);
+                    apiCall.ReadParentNode(parentNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View);
                 }
                 parentNode = parentNode.Parent_Document_Group_Node; 
             }
@@ -1675,8 +1672,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
 
             var propTypesGetter = new PropTypesGetter(
                 DesktopContextBase.CurrentSession,
-                SecurityAccess.EnumBitAccessMaskPropertyType.RetrieveLinkedObjects,
-                PropType.Static_Type_Enum.User,
+                SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                PropType.Static_Type_Enum.NON_STATIC,
                 indexTypeIgnoreList,
                 indexEmailIgnoreList,
                 category,
@@ -1953,7 +1950,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             var typeList = new List<PropType>();
 
             var api = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            typeList = api.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.RetrieveLinkedObjects, PropType.Static_Type_Enum.User, null, null);
+            typeList = api.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null);
 
             return typeList;
         }
@@ -2079,7 +2076,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                     return null;
 
                 var apiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
-                apiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.Read, sortMode, true);
+                apiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View, sortMode, true);
                 childNodes = docNode.Child_Document_Group_Node_List;
             }
             return childNodes;

@@ -131,9 +131,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             DocGroupNodeApiCall docGroupNodeApiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
             // The parent and the child list are loaded onto the node before it is selected, so the
             // tree can place and expand it. Children are read in the user's profile sort mode.
-            docGroupNodeApiCall.ReadParentNode(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.DEFAULT);
+            docGroupNodeApiCall.ReadParentNode(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View);
             DocNode.NodeSortModeEnum nodeSortModeEnum = (DocNode.NodeSortModeEnum)Convert.ToInt32(DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.Node_Sort_Mode_ID);
-            docGroupNodeApiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.DEFAULT
+            docGroupNodeApiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View
                 , nodeSortModeEnum, true);
             SetSelectedGroupNode(docNode);
 

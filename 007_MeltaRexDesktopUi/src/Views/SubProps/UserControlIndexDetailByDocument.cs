@@ -124,8 +124,8 @@ using MeltaRex.NetTiers;
 			
 			var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var list =
-            manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.AccessRight_Default, PropType.Static_Type_Enum.Index, null, null,
-            PropType.EnumPropertyCategory.Main, false);
+            manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null,
+            PropType.EnumPropertyCategory.UserDefined, false);
             foreach (var propertyType in list)
             {
 				// Tabs are keyed by "Index Detail:" plus the type id, so a type that appears twice
@@ -134,8 +134,8 @@ using MeltaRex.NetTiers;
 				{
 
 					var subLlist =
-					  manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.AccessRight_Default, PropType.Static_Type_Enum.Index, null, null,
-					  PropType.EnumPropertyCategory.IndexDetail, true);
+					  manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null,
+					  PropType.EnumPropertyCategory.SubProperty, true);
 					// Each tab gets its own list of index-detail sub-types through ToList.
 					var item = new UserControlIndexDetailTab(propertyType) {TypeList = subLlist.ToList()};
 					tabControl1.TabPages.Add("Index Detail:" + propertyType.Type_ID, propertyType.Type_Display_Name);
@@ -279,7 +279,7 @@ using MeltaRex.NetTiers;
                     var detailRecord = list2.Find(val => 
 					(val.ParentPropertyValueId == propValue.Value_ID &&
 					val.PropertyValueIdSource.PropertyTypeId == subPropType.Type_ID));
-                    if (subPropType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (subPropType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         // DateTime rows get DateTime.MinValue when no record exists, so the row is
                         // typed as a date rather than a string.

@@ -24,7 +24,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
             ((UcIndexTool)View).SetIsOnlyIndexesUsedChecked(_settings.IsFilteredByOnlyPropertiesThatAreUsed);
         SetImageOnBtnIsOnlyIndexesUsedByDocuments();
             // Only lines for the Project property category are created on this screen.
-            CreateIndexToolLines(PropType.EnumPropertyCategory.Project);
+            CreateIndexToolLines(PropType.EnumPropertyCategory.Workflow);
             PopulateAddIndexToolines();
             LoadCommonIndexes();
         }

@@ -73,8 +73,8 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
         internal void RefreshRelationalTab()
         {
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            List<PropType> listPropTypes = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.None,
-                                               PropType.Static_Type_Enum.None, null, null, _category);
+            List<PropType> listPropTypes = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                                               PropType.Static_Type_Enum.ALL, null, null, _category);
             listViewSelectRelationalIndexes.Items.Clear();
             foreach (PropType item in listPropTypes)
             {
@@ -83,13 +83,13 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
                 viewItem.Tag = item;
                 listViewSelectRelationalIndexes.Items.Add(viewItem);
             }
-            List<PropType> defaultIndexTypes = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.None,
-                                               PropType.Static_Type_Enum.Default, null, null, _category);
+            List<PropType> defaultIndexTypes = manager.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                                               PropType.Static_Type_Enum.ALL, null, null, _category);
             // Setting DataSource resets the selection, so the index is saved first and restored by
             // position; if the list of types changed, a different type may end up selected.
             int selectedIndex = cmbIndexType.SelectedIndex;
             // Vector types cannot be chosen as the index to autopopulate.
-            defaultIndexTypes.RemoveAll(val => val.Type_Data_Type == PropType.PropertyDataTypeEnum.Vector);
+            defaultIndexTypes.RemoveAll(val => val.Type_Data_Type == PropType.PropertyDataTypeEnum.FILE);
             cmbIndexType.DisplayMember = "Type_Display_Name";
             cmbIndexType.DataSource = defaultIndexTypes;
             if(selectedIndex>-1)
@@ -253,7 +253,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
                     progressBar.Step(item.DisplayFileName);
                     // The same combo selection is applied to every document in the run.
                     short indexType = ((PropType)cmbIndexType.SelectedItem).Type_ID;
-                    RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession, indexType, doc.PropValueAndTypes, RelationalEventSourceEnum.AutopopulateEmptyIndexes);
+                    RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession, indexType, doc.PropValueAndTypes, RelationalEventSourceEnum.BUILD_RELATIONSHIPS);
                     RelationalBestMatchedResolver constructor = new RelationalBestMatchedResolver(args);
                     constructor.Execute();
                     RelationalBestMatchedGroups result = constructor.Result;
@@ -308,7 +308,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
                     List<MeltaRex.Domain.PropValues.Entities.PropValueAndType> results = manager.Select_Document_Property_Value_And_Type_List_ByDocumentID(item.DocumentId);
                     // No index type is passed, and the event source marks the run as if each
                     // active document was opened.
-                    RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, results, RelationalEventSourceEnum.ActiveDocumentOpenned);
+                    RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, results, RelationalEventSourceEnum.INITALIZING);
                     RelationshipAdder adder = new RelationshipAdder(DesktopContextBase.CurrentSession, args);
                     adder.Execute();
                     if (progressBar.Cancelled)

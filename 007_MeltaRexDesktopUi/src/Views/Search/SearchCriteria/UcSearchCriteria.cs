@@ -52,7 +52,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
             Height = originalHeight;
 
             // The first row in a search has no join word in front of it.
-            if (joinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.StartOfSearchWords)
+            if (joinOperation == MeltaRex.Domain.SearchCriteria.SearchCriteria.EnumJoinOperation.NONE)
                 lblJoinOperation.Text = "";
             else
                 lblJoinOperation.Text = joinOperation.ToString();
@@ -272,7 +272,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
 
             if ((propertyTypeCombo.SelectedItem) is MeltaRex.Domain.PropTypes.PropType)
             {
-                if (((MeltaRex.Domain.PropTypes.PropType)(propertyTypeCombo.SelectedItem)).Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.Date)
+                if (((MeltaRex.Domain.PropTypes.PropType)(propertyTypeCombo.SelectedItem)).Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     usesDateControl = true;
                 }

@@ -384,7 +384,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
                     string value1 = string.Empty;
                     // Dates are matched by their ISO 8601 text, and a value without a date
                     // searches for an empty string.
-                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         if (value.Value_DateTime != null)
                         {
@@ -408,11 +408,11 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
                     {
                         if (nonNodeFilterNode.Text == ConstsToRefactor.String_Defined)
                         {
-                            critNew.ValueSearchByType = ValueSearchByTypeEnum.IS_DEFINED;
+                            critNew.ValueSearchByType = ValueSearchByTypeEnum.Defined;
                         }
                         else if (nonNodeFilterNode.Text == ConstsToRefactor.String_Not_Defined)
                         {
-                            critNew.ValueSearchByType = ValueSearchByTypeEnum.IS_NOT_DEFINED;
+                            critNew.ValueSearchByType = ValueSearchByTypeEnum.NotDefined;
                         }
                     }                    
                     criteria.Add(critNew);

@@ -222,7 +222,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
                 MeltaRex.Domain.SearchCriteria.SearchCriteria item = new MeltaRex.Domain.SearchCriteria.SearchCriteria((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, propertyType, "=");
                 item.Enabled = true;
                 string str = string.Empty;
-                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DateTime)
+                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (mPropValue.Value_DateTime.HasValue)
                     {
@@ -540,7 +540,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
                 MeltaRex.Domain.SearchCriteria.SearchCriteria item = new MeltaRex.Domain.SearchCriteria.SearchCriteria((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, propertyType, "=");
                 item.Enabled = true;
                 string str = string.Empty;
-                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DateTime)
+                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (mPropValue.Value_DateTime.HasValue)
                         str = mPropValue.Value_DateTime.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
@@ -1277,7 +1277,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             MeltaRex.Domain.PropTypes.PropType parentType = _state.Types.Find(val => val.Type_ID == typeId);
 
             BLDocumentManager blDocumentManager = new BLDocumentManager((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession);
-            List<MeltaRex.Domain.PropTypes.PropType> types = blDocumentManager.SelectPropTypesFromCache(new SecurityAccess.EnumBitAccessMaskPropertyType?(SecurityAccess.EnumBitAccessMaskPropertyType.Use), new MeltaRex.Domain.PropTypes.PropType.Static_Type_Enum?(), (string[])null, (string[])null, new PropType.EnumPropertyCategory?(parentType.Type_Category), false, new short?());
+            List<MeltaRex.Domain.PropTypes.PropType> types = blDocumentManager.SelectPropTypesFromCache(new SecurityAccess.EnumBitAccessMaskPropertyType?(SecurityAccess.EnumBitAccessMaskPropertyType.View), new MeltaRex.Domain.PropTypes.PropType.Static_Type_Enum?(), (string[])null, (string[])null, new PropType.EnumPropertyCategory?(parentType.Type_Category), false, new short?());
             
             foreach (MeltaRex.Domain.PropTypes.PropType item in types)
             {
@@ -1311,7 +1311,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             if (typeList.Count == 0)
                 return false;
 
-            List<PropType> list = typeList.FindAll(val => val.Type_Category == PropType.EnumPropertyCategory.Attribute);
+            List<PropType> list = typeList.FindAll(val => val.Type_Category == PropType.EnumPropertyCategory.UserDefined);
             if (list.Count == 0) return true;
 
             MeltaRex.Domain.PropTypes.PropType item = list.Last<MeltaRex.Domain.PropTypes.PropType>();
