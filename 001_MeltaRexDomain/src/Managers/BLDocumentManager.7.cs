@@ -400,7 +400,7 @@ namespace MeltaRex.Domain.Managers
         /// Reads through PropTypesGetter. Unlike the database variant, it takes no profile for
         /// sorting.
         /// </summary>
-        public List<PropType> SelectPropTypesFromCache(SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType? checkBit, PropType.Static_Type_Enum? staticType, string[] filefilterList, string[] emailfilterList, PropType.EnumPropertyCategory? category, bool inculdePropertyDetailTypes, short? parentTypeIdToFilterBy = null)
+        public List<PropType> SelectPropTypesFromCache(SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType? checkBit, PropType.Static_Type_Enum? staticType, string[] filefilterList = null, string[] emailfilterList = null, PropType.EnumPropertyCategory? category = null, bool inculdePropertyDetailTypes = false, short? parentTypeIdToFilterBy = null)
         {
             PropTypesGetter propTypesGetter = new PropTypesGetter(_session, checkBit, staticType, filefilterList, emailfilterList, category, inculdePropertyDetailTypes, parentTypeIdToFilterBy, null);
 

@@ -3,7 +3,7 @@ namespace MeltaRex.Domain.PropCategory
     public class PropCategoryEnums
     {
         /// <summary>
-        /// Values from 100 up are search scopes rather than property categories; 105 is unused.
+        /// Values from 100 up are search scopes rather than property categories.
         /// </summary>
         public enum EnumSearchPropertyCategory
         {
@@ -22,6 +22,7 @@ namespace MeltaRex.Domain.PropCategory
             Everywhere = 102,
             MySavedSearches = 103,
             SharedSavedSearches = 104,
+            LicenseKey = 105,
             EForm = 106,
             Notes = 107
         }

@@ -23,7 +23,7 @@ namespace MeltaRex.Desktop.Ui.Views
 
 
         #region ** constructor **
-        public FileVersionHistoryView() : base(DockState.DockLeft)
+        public FileVersionHistoryView() : base(DockState.DockLeft, null)
 		{
             InitializeComponent();
             ThemeState.ThemeSettings.SetThemeForForm(this);

@@ -235,7 +235,7 @@ namespace MeltaRex.Desktop.Ui.Views
 						else if (val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo && val.Property_Type_System_Name == "Document_Title")
 							doc.Document_Title = val.Value_Display_Name;
 						else if (!doc.PropValueAndTypes.Exists(val2 => val2.Property_Type_ID == val.Property_Type_ID && val2.Value_Display_Name == val.Value_Display_Name))
-							doc.AddProperty(val);
+							doc.AddProperty(val, true);
 
 						// This counts values applied, including ones already present, not file
 						// rows.

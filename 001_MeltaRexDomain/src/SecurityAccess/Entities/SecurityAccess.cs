@@ -92,11 +92,13 @@ namespace MeltaRex.Domain.SecurityAccess.Entities
         }
 
         /// <summary>
-        /// Positions go up to 10, so the full mask is 1+4+8+16+128+256+512+1024 = 1949.
+        /// Positions go up to 10, so the full mask is 2047.
         /// </summary>
         public enum EnumBitAccessMaskPropertyType
         {
             [Description("View")] View = 0,
+
+            [Description("Add property values")] AddIndexValue = 1,
 
             [Description("Edit")]
             Edit = 2,
@@ -105,6 +107,10 @@ namespace MeltaRex.Domain.SecurityAccess.Entities
             Move = 3,
 
             [Description("Delete")] Delete = 4,
+
+            [Description("Change property values")] ChangeIndexValue = 5,
+
+            [Description("Delete property values")] DeleteIndexValue = 6,
 
             [Description("Change permissions")] Change_Permissions = 7,
 

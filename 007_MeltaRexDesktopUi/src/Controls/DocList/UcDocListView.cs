@@ -559,12 +559,16 @@ namespace MeltaRex.Desktop.Ui.Controls.DocList
 
         #region Actions
 
-        internal void OpenObjects(bool isAllVersions)
+        /// <summary>
+        /// Returns whether any document was selected to open.
+        /// </summary>
+        internal bool OpenObjects(bool isAllVersions)
         {
             var ids = GetSelectedDocIds();
-            if (ids.Count == 0) return;
+            if (ids.Count == 0) return false;
             bool showLatestVersion = !isAllVersions && DocViewMode != EnumDocumentViewMode.DocumentVersionSingleDocumentView;
             CommonFunction.Open_Files(ids, null, null, false, false, showLatestVersion, new List<KeyValuePair<string, string>>(), true);
+            return true;
         }
 
         internal void Delete_Selection()

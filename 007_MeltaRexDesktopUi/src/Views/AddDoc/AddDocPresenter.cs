@@ -372,7 +372,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
                 // The count passed with the docs tells the property view whether it shows one or
                 // several documents.
                 List<Doc> selectedDocs = GetSelectedDocs_WithThreadSafety();
-                FormManager.RefreshProps(selectedDocs, (IPropGeneric) this, selectedDocs.Count);
+                FormManager.RefreshProps(selectedDocs, this, selectedDocs.Count);
             }
         }
 

@@ -165,7 +165,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    PropType docSummaryType = blDocManager.Read_Document_Property_Type_BySystemName_FromCache("Document_Summary");
+                    PropType docSummaryType = blDocManager.Read_Document_Property_Type_BySystemName_FromCache("Document_Summary", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.DocumentInfo);
                     //Get all document infos
                     TList<DocumentInfo> allDocuments = new TList<DocumentInfo>();
                     // All documents are read and committed before the write transaction opens, so

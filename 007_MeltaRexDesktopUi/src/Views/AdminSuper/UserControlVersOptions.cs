@@ -286,9 +286,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             // types, DeleteIndexValue stays granted here and ChangeIndexValue is removed.
             var sa = new SecurityAccess(DesktopContextBase.CurrentSession)
             {
-                Bit_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAction.Delete) - 
-                                  SecurityAccess.ConvertToBit((int) SecurityAction.AddIndexValue) - 
-                                  SecurityAccess.ConvertToBit((int) SecurityAction.ChangeIndexValue),
+                Bit_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.Delete) - 
+                                  SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.AddIndexValue) - 
+                                  SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.ChangeIndexValue),
                 
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                 Object_ID = type.Type_ID,
@@ -347,9 +347,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             // get this same mask.
             var sa = new SecurityAccess(DesktopContextBase.CurrentSession)
             {
-                Bit_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAction.Delete) - 
-                                  SecurityAccess.ConvertToBit((int) SecurityAction.AddIndexValue) - 
-                                  SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
+                Bit_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.Delete) - 
+                                  SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.AddIndexValue) - 
+                                  SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.DeleteIndexValue),
                 
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                 Object_ID = type.Type_ID,
@@ -372,9 +372,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             sa = new SecurityAccess(DesktopContextBase.CurrentSession)
                      {
                          Bit_Access_Mask =
-                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAction.Delete) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.AddIndexValue) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
+                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.Delete) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.AddIndexValue) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
                          Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
@@ -395,9 +395,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             sa = new SecurityAccess(DesktopContextBase.CurrentSession)
                      {
                          Bit_Access_Mask =
-                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAction.Delete) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.AddIndexValue) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
+                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.Delete) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.AddIndexValue) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
                          Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,
@@ -418,9 +418,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
             sa = new SecurityAccess(DesktopContextBase.CurrentSession)
                      {
                          Bit_Access_Mask =
-                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAction.Delete) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.AddIndexValue) -
-                             SecurityAccess.ConvertToBit((int) SecurityAction.DeleteIndexValue),
+                             SecurityAccess.Get_Max_Property_Type_Bits() - SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.Delete) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.AddIndexValue) -
+                             SecurityAccess.ConvertToBit((int) SecurityAccess.EnumBitAccessMaskPropertyType.DeleteIndexValue),
                          Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Property_Type_Bits(),
                          Object_ID = type2.Type_ID,
                          Object_Type = SecurityAccess.Object_Type_Enum.PROPERTY_TYPE,

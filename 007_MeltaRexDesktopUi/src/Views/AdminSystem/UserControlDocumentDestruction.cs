@@ -434,7 +434,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSystem
                 BLDocumentManager blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
                 List<int> ids_all = new List<int>();
-                LoadingDialog.UiProgressBar progressWatcher = new LoadingDialog.UiProgressBar();
+                Managers.LoadingDialog.UiProgressBar progressWatcher = new Managers.LoadingDialog.UiProgressBar();
                 // There is one step per listed property, so the bar maximum is the item count.
                 progressWatcher.ShowLoadingDialog(listView.Items.Count, "Finding documents with properties...");
 
@@ -475,7 +475,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSystem
                     return;
 
                 //Start watcher over again:
-                progressWatcher = new LoadingDialog.UiProgressBar();
+                progressWatcher = new Managers.LoadingDialog.UiProgressBar();
                 // There is one step per distinct document, so three properties sharing two
                 // documents give a maximum of 2.
                 progressWatcher.ShowLoadingDialog(ids_searched.Count(), "Permanently deleting documents...");

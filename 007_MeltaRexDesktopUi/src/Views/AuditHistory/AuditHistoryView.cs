@@ -8,11 +8,13 @@ using MeltaRex.Domain.Exceptions;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MeltaRex.Domain.UserInfo;
+using UserInfo = MeltaRex.Domain.UserInfo.UserInfo;
 
 namespace MeltaRex.Desktop.Ui.Views.AuditHistory
 {
@@ -38,7 +40,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             this.cmbEntityOperationType.DataSource = lstEnums2;
 
             //Load users
-            List<UserInfo> lstUserInfo = userManager.Select_User_Info_List(UserInfo.IsActive_Enum.Both);
+            List<UserInfo> lstUserInfo = userManager.Select_User_Info_List(UserInfo.IsActive_Enum.ALL);
             this.cmbUserName.DisplayMember = "User_Login_Name";
             this.cmbUserName.ValueMember = "User_ID";
             this.cmbUserName.DataSource = lstUserInfo;

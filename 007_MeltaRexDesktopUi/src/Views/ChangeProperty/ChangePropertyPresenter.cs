@@ -2,6 +2,7 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
+using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 
 
@@ -35,7 +36,7 @@ namespace MeltaRex.Desktop.Ui.Views.ChangeProperty
         {
             // Only text-typed properties are handled; for any other data type this method does
             // nothing and the form stays open.
-            if (_propType.Type_Data_Type == PropValueData.CodePropTxt)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
             {
                 var bl_Docmanager = new BLDocumentManager(DesktopContextBase.CurrentSession);
                 Doc doc = bl_Docmanager.Read_Document_Info_ByID(_docInfoId, null);

@@ -1236,7 +1236,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 					
 					var updateIfFound = false;
 					//update meta data for first time with indexes
-					var docPropsAndInfoSaver = new DocPropsAndInfoSaver(DesktopContextBase.CurrentSession, doc, keywordAutoAssign: false, logEvent: updateIfFound, file_description_props_types: DesktopContextBase.CurrentSession.File_Description_PropTypes);
+					var docPropsAndInfoSaver = new DocPropsAndInfoSaver(DesktopContextBase.CurrentSession, doc, false, updateIfFound, DesktopContextBase.CurrentSession.File_Description_PropTypes);
 					docPropsAndInfoSaver.Execute();
 
 
@@ -1342,7 +1342,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 			
 					importStats.WriteToFile(System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "- ***LEGACY***");
 
-                    docManager.Insert_Document_Info_Legacy_Record(doc.Document_ID, Convert.ToInt64(row["Rec_ID"]), legacyType: 0);
+                    docManager.Insert_Document_Info_Legacy_Record(doc.Document_ID, Convert.ToInt64(row["Rec_ID"]), leagacyTypeID: 0);
 
 					var hardEndTime = DateTime.Now.Subtract(hardStartTime);
 

@@ -20,6 +20,7 @@ using MeltaRex.Domain.Managers;
 using System.IO;
 
 using MeltaRex.Domain.Sql;
+using MeltaRex.DataInterface.Helpers;
 
 
 #endregion
@@ -599,15 +600,15 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                 // isSilent is false, so a failed test also reports through the manager. Exceptions
                 // are shown using their inner exception's message.
                 _manager.TestConnection(
-                                       isConnectionFileChecked: radioButton2.Checked,
+                                       useConnectionFile: radioButton2.Checked,
                                        connectionFileItem: comboBoxConnectionFile.SelectedItem,
-                                       enumDatabaseType: EnumDatabaseType.SqlClient,
+                                       dbType: EnumDatabaseType.MSSQL,
                                        serverName: txtServerName.Text,
                                        databaseName: txtDatabaseName.Text,
-                                       chkWinAuthentication: checkBox4.Checked,
-                                       txtConnectionUserName: txtConnectionUserName.Text,
-                                       txtConnectionPassword: txtConnectionPassword.Text,
-                                       isSilent: false);
+                                       useWindowsAuthentication: checkBox4.Checked,
+                                       userName: txtConnectionUserName.Text,
+                                       password: txtConnectionPassword.Text,
+                                       testFileStream: false);
 
             }
             catch (Exception ex)
@@ -627,15 +628,15 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                 // The connection is tested before the connection string is built or any question
                 // is asked. A failure returns without changing anything.
                 _manager.TestConnection(
-                                       isConnectionFileChecked: radioButton2.Checked,
+                                       useConnectionFile: radioButton2.Checked,
                                        connectionFileItem: comboBoxConnectionFile.SelectedItem,
-                                       enumDatabaseType: EnumDatabaseType.SqlClient,
+                                       dbType: EnumDatabaseType.MSSQL,
                                        serverName: txtServerName.Text,
                                        databaseName: txtDatabaseName.Text,
-                                       chkWinAuthentication: checkBox4.Checked,
-                                       txtConnectionUserName: txtConnectionUserName.Text,
-                                       txtConnectionPassword: txtConnectionPassword.Text,
-                                       isSilent: false);
+                                       useWindowsAuthentication: checkBox4.Checked,
+                                       userName: txtConnectionUserName.Text,
+                                       password: txtConnectionPassword.Text,
+                                       testFileStream: false);
             }
             catch (Exception ex)
             {
@@ -650,15 +651,15 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             string displayConnectionUsed;
 
             clientConnectionString = _manager.GetConnectionString(
-                                                                 isConnectionFileChecked: radioButton2.Checked,
-                                                                 connectionFileItem: comboBoxConnectionFile.SelectedItem,
-                                                                 enumDatabaseType: EnumDatabaseType.SqlClient,
+                                                                 useConnectionFile: radioButton2.Checked,
+                                                                 selectedConnectionFileItem: comboBoxConnectionFile.SelectedItem,
+                                                                 dbType: EnumDatabaseType.MSSQL,
                                                                  serverName: txtServerName.Text,
                                                                  databaseName: txtDatabaseName.Text,
-                                                                 chkWinAuthentication: checkBox4.Checked,
-                                                                 txtConnectionUserName: txtConnectionUserName.Text,
-                                                                 txtConnectionPassword: txtConnectionPassword.Text,
-                                                                 displayConnectionString: out displayConnectionUsed);
+                                                                 useWindowsAuthentication: checkBox4.Checked,
+                                                                 userName: txtConnectionUserName.Text,
+                                                                 password: txtConnectionPassword.Text,
+                                                                 message: out displayConnectionUsed);
 
             // Both confirmations must be accepted. Declining either one ends the handler before
             // anything is closed or run.
@@ -697,12 +698,12 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                     // look after an import.
                     _manager.DoImport(
                         clientConnectionString,
-                        listExceptions: listBoxError,
-                        chkGiveAllDocumentsAndFoldersEveryonePermission
+                        listBoxError: listBoxError,
+                        isGiveAllFoldersAndDocumentsEveryonePermission
                             :
                             chkGiveAllDocumentsAndFoldersEveryonePermission.Checked,
 
-                        chkMergeFoldersIfExists
+                        mergeFoldersIfExist
                             :
                             chkMergeFoldersIfExists.Checked
                         );
@@ -720,15 +721,15 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             try
             {
                 _manager.TestConnection(
-                         isConnectionFileChecked: radioButton2.Checked,
+                         useConnectionFile: radioButton2.Checked,
                          connectionFileItem: comboBoxConnectionFile.SelectedItem,
-                         enumDatabaseType: EnumDatabaseType.SqlClient,
+                         dbType: EnumDatabaseType.MSSQL,
                          serverName: txtServerName.Text,
                          databaseName: txtDatabaseName.Text,
-                         chkWinAuthentication: checkBox4.Checked,
-                         txtConnectionUserName: txtConnectionUserName.Text,
-                         txtConnectionPassword: txtConnectionPassword.Text,
-                         isSilent: false);
+                         useWindowsAuthentication: checkBox4.Checked,
+                         userName: txtConnectionUserName.Text,
+                         password: txtConnectionPassword.Text,
+                         testFileStream: false);
 
             }
             catch (Exception ex)
@@ -746,15 +747,15 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             // ok get connection string to use.
 
             clientConnectionString = _manager.GetConnectionString(
-                isConnectionFileChecked : radioButton2.Checked,
-                connectionFileItem      : comboBoxConnectionFile.SelectedItem,
-                enumDatabaseType        : EnumDatabaseType.SqlClient,
+                useConnectionFile : radioButton2.Checked,
+                selectedConnectionFileItem      : comboBoxConnectionFile.SelectedItem,
+                dbType        : EnumDatabaseType.MSSQL,
                 serverName              : txtServerName.Text,
                 databaseName            : txtDatabaseName.Text,
-                chkWinAuthentication    : checkBox4.Checked,
-                txtConnectionUserName   : txtConnectionUserName.Text,
-                txtConnectionPassword   : txtConnectionPassword.Text,
-                displayConnectionString : out displayConnectionUsed);
+                useWindowsAuthentication    : checkBox4.Checked,
+                userName   : txtConnectionUserName.Text,
+                password   : txtConnectionPassword.Text,
+                message : out displayConnectionUsed);
 
             if (MessageManager.Show_Question_YesNo(MessageStrings.Question_Before_Import) == DialogResult.Yes)
             {
@@ -779,7 +780,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                         lastRecId,
                         lastIndexRecId,
                         listBoxError,
-                        chkGiveAllDocumentsAndFoldersEveryonePermission: chkGiveAllDocumentsAndFoldersEveryonePermission.Checked
+                        isGiveAllFoldersAndDocumentsEveryonePermission: chkGiveAllDocumentsAndFoldersEveryonePermission.Checked
                        );
                 }
             }

@@ -6,6 +6,7 @@ using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
+using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DbConnections;
@@ -34,7 +35,7 @@ namespace MeltaRex.Desktop.Ui.Views.NewDatabase
             {
                 _newDatabaseViewArgs = (NewDatabaseViewArgs)args;
 
-                this.cmbDatabaseType.DataSource = Enum.GetNames(typeof(Domain.EnumDatabaseType));
+                this.cmbDatabaseType.DataSource = Enum.GetNames(typeof(EnumDatabaseType));
                 // Selection only takes effect when the string exactly matches one of the enum
                 // names bound above.
                 this.cmbDatabaseType.SelectedItem = _newDatabaseViewArgs.DatabaseType;
@@ -199,9 +200,9 @@ namespace MeltaRex.Desktop.Ui.Views.NewDatabase
         private bool TryRunScriptOnSqlServer(string scriptToRun, string database)
         {
             var dbTypeText = this.cmbDatabaseType.Text;
-            // Falls back to Microsoft_SqlServer when the text is empty or is not an exact,
+            // Falls back to MSSQL when the text is empty or is not an exact,
             // case-sensitive name of EnumDatabaseType, for example when the list was never filled.
-            EnumDatabaseType chosenDbType = dbTypeText != null && dbTypeText != string.Empty && Enum.IsDefined(typeof (EnumDatabaseType), dbTypeText) ? (EnumDatabaseType) Enum.Parse(typeof (EnumDatabaseType), dbTypeText) : EnumDatabaseType.Microsoft_SqlServer;
+            EnumDatabaseType chosenDbType = dbTypeText != null && dbTypeText != string.Empty && Enum.IsDefined(typeof (EnumDatabaseType), dbTypeText) ? (EnumDatabaseType) Enum.Parse(typeof (EnumDatabaseType), dbTypeText) : EnumDatabaseType.MSSQL;
             
             string error = string.Empty;
             var connectionString = BLSystemInformationManager.Format_ConnectionString(chosenDbType, this.cmbServerName.Text, database, this.chkUseWindowsAuthentication.Checked, this.txtConnectionUserName.Text, this.txtConnectionPassword.Text, out error);
@@ -262,7 +263,7 @@ namespace MeltaRex.Desktop.Ui.Views.NewDatabase
         private bool Test_Connection()
         {
             var dbTypeText = this.cmbDatabaseType.Text;
-            EnumDatabaseType chosenDbType = dbTypeText != null && dbTypeText != string.Empty && Enum.IsDefined(typeof(EnumDatabaseType), dbTypeText) ? (EnumDatabaseType)Enum.Parse(typeof(EnumDatabaseType), dbTypeText) : EnumDatabaseType.Microsoft_SqlServer;
+            EnumDatabaseType chosenDbType = dbTypeText != null && dbTypeText != string.Empty && Enum.IsDefined(typeof(EnumDatabaseType), dbTypeText) ? (EnumDatabaseType)Enum.Parse(typeof(EnumDatabaseType), dbTypeText) : EnumDatabaseType.MSSQL;
 
             string error;
             var connectionString = BLSystemInformationManager.Format_ConnectionString(chosenDbType, this.cmbServerName.Text, "master", this.chkUseWindowsAuthentication.Checked, this.txtConnectionUserName.Text, this.txtConnectionPassword.Text, out error);

@@ -61,7 +61,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
 
         private void txtHistoryNote_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            CommonFunction.Run_File_Process(e.LinkText, null, null, false);
+            CommonFunction.Run_File_Process(e.LinkText, null, null, false, false, null);
         }
     }
 }

@@ -149,7 +149,7 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
         /// </param>
         private void txtNewNote_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            CommonFunction.Run_File_Process(e.LinkText, null, null, false);
+            CommonFunction.Run_File_Process(e.LinkText, null, null, false, false, null);
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
         /// <summary>
         /// Explicit interface implementations let the shared menu and toolbar reach these commands
         /// without making them part of this presenter's public surface; each one delegates to the
-        /// inherited member with the same name.
+        /// member with the same name below.
         /// </summary>
         void IMenuAndToolbarConnectable.DeleteObject()
         {
@@ -178,12 +178,45 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
         }
 
         /// <summary>
-        /// Unlike the other commands, this one returns the inherited result so the menu and toolbar
+        /// Unlike the other commands, this one returns the result of OpenObjects below so the menu and toolbar
         /// can see whether the open succeeded.
         /// </summary>
         bool IMenuAndToolbarConnectable.OpenObjects()
         {
             return OpenObjects();
         }
+
+        /// <summary>
+        /// The Office panel holds the one document being filed and no list of documents, so the
+        /// menu's document commands have nothing to act on here, and no document is opened.
+        /// </summary>
+        private void DeleteObject() { }
+        private void SelectAllObjects() { }
+        private void RecoverFiles() { }
+        private void CheckInOut() { }
+        private void ClearProperties() { }
+        private void CopyDocumentLegacyId() { }
+        private void CopyObjectId() { }
+        private void CopyObjectText() { }
+        private void PreviousObject() { }
+        private void NextObject() { }
+        private void History() { }
+        private void DocumentVersions() { }
+        private void PasswordProtect() { }
+        private void OpenSecurity() { }
+        private void PrintDocument() { }
+        private void SendDocumentTo(string sendToFilename) { }
+        private void EmailDocument() { }
+        private void SaveDocumentOutWithXml() { }
+        private void SaveDocumentOut() { }
+        private void Properties() { }
+        private void ReuseProperties() { }
+        private void DocumentIconView(string iconViewType) { }
+        private void ExportRecordVeo() { }
+        private void OtherCommonFormIsSelectingItems() { }
+        private void BulkEmail(short templateId, int templateCount) { }
+        private void OpenNotesForm() { }
+
+        private bool OpenObjects() { return false; }
     }
 }

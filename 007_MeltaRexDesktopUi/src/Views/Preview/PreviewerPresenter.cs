@@ -55,7 +55,7 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
         /// </summary>
         internal void ShowPreview(string path)
         {
-            Doc d = new Doc(DesktopContextBase.CurrentSession, path, path, "", DesktopContextBase.CurrentUserId, null);
+            Doc d = new Doc(DesktopContextBase.CurrentSession, path, path, "", DesktopContextBase.CurrentUserId, null, null, null, DesktopContextBase.CurrentSession.Current_User_Login_Name);
             GetView().LoadNextPreview(d);
         }
 

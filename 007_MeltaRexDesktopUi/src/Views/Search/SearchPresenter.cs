@@ -606,7 +606,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
 
             // This status entry is removed in the completed handler's finally block, including
             // when no documents were found.
-            UserControlStatus userControlStatus = FormManager.AddUserControlStatusToFormDockControlStatus("Search Criteria");
+            UserControlStatus userControlStatus = FormManager.AddUserControlStatusToFormDockControlStatus("Search Criteria", 0);
 
             // The list's filter criteria come first and the search criteria are appended after
             // them. The worker gets this combined list, while _criterias keeps only the search
@@ -797,7 +797,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
 
             // This status entry is removed at the start of the completed handler, before results
             // are checked.
-            UserControlStatus userControlStatus = FormManager.AddUserControlStatusToFormDockControlStatus("Search Anywhere");
+            UserControlStatus userControlStatus = FormManager.AddUserControlStatusToFormDockControlStatus("Search Anywhere", 0);
 
             SearchAnywhereBackgroundWorker backgroundWorker = new SearchAnywhereBackgroundWorker();
             backgroundWorker.UserControlStatus = userControlStatus;

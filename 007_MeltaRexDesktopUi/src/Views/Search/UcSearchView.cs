@@ -563,14 +563,14 @@ namespace MeltaRex.Desktop.Ui.Views.Search
                 NotesSearchPropType notesSearchPropType = (NotesSearchPropType)selectedItem;
                 if (notesSearchPropType.Name == "Text" || notesSearchPropType.Name == "Created by")
                 {
-                    control.cmbValue.Visible = false;
-                    control.dtpDate.Visible = true;
+                    control.cmbValue.Visible = true;
+                    control.dtpDate.Visible = false;
                     control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.TEXT, EnumSqlInstalled.ExchangeServer2007Integrated));
                 }
                 else if (notesSearchPropType.Name == "Date created")
                 {
-                    control.cmbValue.Visible = true;
-                    control.dtpDate.Visible = false;
+                    control.cmbValue.Visible = false;
+                    control.dtpDate.Visible = true;
                     control.cmbCondition.DataSource = new List<string>(SearchCriteriaEntity.GetOperatorsByDataType(PropType.PropertyDataTypeEnum.DATETIME, EnumSqlInstalled.ExchangeServer2007Integrated));
                 }
                 control.cmbCondition.Visible = true;

@@ -349,7 +349,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 
         public void LoadNewSessionStateForSmartDocView()
         {
-            GetSmartViewView().ReInitalizeControl();
+            GetSmartViewView().ReinitalizeControl();
         }
 
 

@@ -378,7 +378,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             CommonFunction.RemoveMenuSeperatorIfLastMenuControl(ucDocListView.contextMenuStripDocumentView);
         }
 
-        internal void LoadDocumentViewBySearchCriteria(bool isResetCache, List<SearchCriteria> criterias, bool selectAllAfterLoad, List<int> lviIdsToSelect, int startCacheRange, int endCacheRange, bool? isShowAllVersions)
+        internal void LoadDocumentViewBySearchCriteria(bool isResetCache, List<SearchCriteria> criterias, bool selectAllAfterLoad, List<int> lviIdsToSelect, int startCacheRange = 0, int endCacheRange = 200, bool? isShowAllVersions = null)
         {
             // The criteria are stored before either early return, so a dropped or empty request
             // still replaces the criteria that ReloadCache and the completion handlers reuse
@@ -478,7 +478,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
         }
 
         public void LoadDocumentViewByChildrenNodesAndNode(bool isResetCache, List<DocNode> lstChildrenNodes, DocNode node,
-                                                 bool isAsynch, bool selectAllAfterLoad, bool useStatusBar, int startCacheRange, int endCacheRange)
+                                                 bool isAsynch, bool selectAllAfterLoad, bool useStatusBar, int startCacheRange = 0, int endCacheRange = 200)
         {
             // Only one node worker runs at a time. A request made while one is running is dropped.
             if (BackgroundWorkerManager.IsObjTypeRunning(typeof(GetDocumentsByNodeBackgroundWorker))) return;

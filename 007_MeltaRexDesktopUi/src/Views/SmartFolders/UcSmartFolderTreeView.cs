@@ -1840,7 +1840,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             try
             {
                 if (useStatus)
-                    userControlStatusCurrentOperation = FormManager.AddUserControlStatusToFormDockControlStatus("Loading Folders");
+                    userControlStatusCurrentOperation = FormManager.AddUserControlStatusToFormDockControlStatus("Loading Folders", 0);
 
                 // BeginUpdate and both SuspendLayout calls are undone in the finally block, so an
                 // exception in a loader still leaves the tree painting.

@@ -232,7 +232,7 @@ namespace MeltaRex.Desktop.Ui.Views.Toolbar
                 // A locked button is enabled even if DisableDocumentOperationButtons disabled it
                 // earlier.
                 btn.Enabled = true;
-                btn.Image = Resources.lock_closed;
+                btn.Image = Properties.Resources.lock_closed;
 
                btn.BackColor = ThemeState.ThemeSettings.GetToolbarButtonSelectedColor();
                btn.FlatAppearance.BorderSize = 1;
@@ -252,7 +252,7 @@ namespace MeltaRex.Desktop.Ui.Views.Toolbar
             {
                 btn.Tag = CheckedInOutStatusEnum.UnLocked;
                 btn.Enabled = true;
-                btn.Image = Resources.lock_open;
+                btn.Image = Properties.Resources.lock_open;
                 btn.BackColor = Color.Transparent;
             }
 

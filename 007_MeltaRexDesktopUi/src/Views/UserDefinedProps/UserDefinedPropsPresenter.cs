@@ -8,6 +8,7 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Relational;
+using PropValueState = MeltaRex.Domain.PropValueState;
 
 namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
 {
@@ -23,8 +24,8 @@ namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
             ((UcIndexTool)View).SetSearchAnywhereChecked(!_settings.IsStartsWith);
             ((UcIndexTool)View).SetIsOnlyIndexesUsedChecked(_settings.IsFilteredByOnlyPropertiesThatAreUsed);
             SetImageOnBtnIsOnlyIndexesUsedByDocuments();
-            // Unlike the workflow screen, lines are created without a category filter.
-            CreateIndexToolLines();
+            // Lines are created for the user-defined category, as the workflow screen does for its own.
+            CreateIndexToolLines(PropType.EnumPropertyCategory.UserDefined);
             PopulateAddIndexToolines();
             LoadCommonIndexes();
         }
@@ -74,12 +75,12 @@ namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
                 // not in common, whatever the property.
                 if (!isReuseIndexes && _isOverMaximumIndexesSelected)
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyNotInCommon;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Various;
                     line.Load_ComboCell(null, true);
                 }
                 else if (!isReuseIndexes & multiSelection && !commonTypeIds.Exists(val => val == type.Type_ID))
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyNotInCommon;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Various;
                     line.Load_ComboCell(null, true);
                 }
                 else if (Docs[0].PropValueAndTypeUserDefined == null)
@@ -101,7 +102,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
                     }
                     else
                     {
-                        line.RowMode = PropValueState.PropValueState.RowMode.HasPropertyInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.View;
                         line.Load_ComboCell(null, true);
                     }
                 }

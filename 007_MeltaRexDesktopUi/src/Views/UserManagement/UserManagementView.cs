@@ -20,6 +20,7 @@ using MeltaRex.Domain.UserInfo;
 using MeltaRex.Domain.UserProfile;
 using System.Globalization;
 using ZendaRex.Helper.Csv;
+using MeltaRex.Desktop.Ui.Views.FileManagement;
 using MeltaRex.Desktop.Ui.Controls;
 using MeltaRex.Desktop.Ui.Properties;
 

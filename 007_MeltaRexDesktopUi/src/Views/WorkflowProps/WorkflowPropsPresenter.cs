@@ -8,6 +8,7 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Relational;
+using PropValueState = MeltaRex.Domain.PropValueState;
 
 namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
 {
@@ -77,7 +78,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                // the type is not in commonTypeIds.
                if (!isReuseIndexes & multiSelection && !commonTypeIds.Exists(val => val == type.Type_ID))
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyNotInCommon;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Various;
                     line.Load_ComboCell(null, true);
                 }
                 else if (Docs[0].PropValueAndTypeWorkflow == null)
@@ -98,7 +99,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                     }
                     else
                     {
-                        line.RowMode = PropValueState.PropValueState.RowMode.HasPropertyInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.View;
                         line.Load_ComboCell(null, true);
                     }
                 }

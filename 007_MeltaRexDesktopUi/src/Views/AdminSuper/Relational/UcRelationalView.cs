@@ -243,7 +243,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
             }
             if (list.Count == 0)
                 return;
-            LoadingDialog.UiProgressBar progressBar = new LoadingDialog.UiProgressBar();
+            Managers.LoadingDialog.UiProgressBar progressBar = new Managers.LoadingDialog.UiProgressBar();
             progressBar.ShowLoadingDialog(list.Count, "Auto populating relationships...");
             try
             {
@@ -283,7 +283,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
                 return;
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             TList<DocumentInfo> list = new TList<DocumentInfo>();
-            LoadingDialog.UiProgressBar progressBar = new LoadingDialog.UiProgressBar();
+            Managers.LoadingDialog.UiProgressBar progressBar = new Managers.LoadingDialog.UiProgressBar();
             // The dialog opens with no count because the document list is loaded after it; the
             // count is set once known.
             progressBar.ShowLoadingDialog(null, "Building relationships...");
@@ -304,8 +304,8 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
 
                 foreach (DocumentInfo item in list)
                 {
-                    progressBar.Step();
-                    List<MeltaRex.Domain.PropValues.Entities.PropValueAndType> results = manager.Select_Document_Property_Value_And_Type_List_ByDocumentID(item.DocumentId);
+                    progressBar.Step(item.DisplayFileName);
+                    List<MeltaRex.Domain.PropValues.Entities.PropValueAndType> results = manager.Select_Document_Property_Value_And_Type_List_ByDocumentID(item.DocumentId, PropType.Static_Type_Enum.ALL);
                     // No index type is passed, and the event source marks the run as if each
                     // active document was opened.
                     RelationalInputArgs args = new RelationalInputArgs(DesktopContextBase.CurrentSession, null, results, RelationalEventSourceEnum.INITALIZING);

@@ -10,6 +10,7 @@ using MeltaRex.Desktop.Ui.Controls;
 using MeltaRex.Desktop.Ui.Controls.IndexTools;
 using MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base;
 using MeltaRex.Desktop.Ui.Managers;
+using MeltaRex.Domain.PropCategory;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Relational;
@@ -180,7 +181,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
             var cmbPropertyCategoryData = new List<KeyValuePair<byte, string>>();
             cmbPropertyCategoryData.AddRange(DesktopContextBase.CurrentSession.Document_Property_Type_Category_List);
             // Snippets are listed under the name Notes.
-            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.Snippets, "Notes"));
+            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.Notes, "Notes"));
             // Whole-file and everywhere categories are offered only when the server reports the
             // advanced full-text install.
             if ((DesktopContextBase.CurrentSession.SqlFullTextInstalled == ZendaRex.Helper.Sql.SqlEnums.EnumSqlInstalled.ServerWithFullTextInstalled))
@@ -190,14 +191,14 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
             else if ((DesktopContextBase.CurrentSession.SqlFullTextInstalled == ZendaRex.Helper.Sql.SqlEnums.EnumSqlInstalled.AdvancedServerWithFullTextInstalled))
             {
                 //can search all, file and everywhere
-                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.AllIndexes, "All Indexes"));
-                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.FileContents, "File Contents"));
-                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.Everywhere, "Everywhere"));
+                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.AllIndexes, "All Indexes"));
+                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.FileContents, "File Contents"));
+                cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere, "Everywhere"));
             }
-            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.MyFavouriteSearches, "My Searches"));
-            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>(DocumentPropertyTypeCategory.SharedSearches, "Shared Searches"));
+            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.MySavedSearches, "My Searches"));
+            cmbPropertyCategoryData.Add(new KeyValuePair<byte, string>((byte)PropCategoryEnums.EnumSearchPropertyCategory.SharedSavedSearches, "Shared Searches"));
             //remove license key
-            cmbPropertyCategoryData.RemoveAll(val => val.Key == DocumentPropertyTypeCategory.LicenseKey);
+            cmbPropertyCategoryData.RemoveAll(val => val.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.LicenseKey);
             // The list is copied to an array, so later changes to the list do not reach the combo.
             cmbPropertyCategory.DataSource = cmbPropertyCategoryData.ToArray();
 
@@ -314,8 +315,8 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
                 if ("BETWEEN" == conditionCombo.Text)
                 {
                     isDateBetween = true;
-                    dateTimePicker.Value = DateTimeHelper.GetTodayStartDate();
-                    dateTimePickerBetweenEnd.Value = DateTimeHelper.GetTodayEndDate();
+                    dateTimePicker.Value = DateTimeHelper.GetTodayStartDate(null);
+                    dateTimePickerBetweenEnd.Value = DateTimeHelper.GetTodayEndDate(null);
                 }
                 else if ("TODAY" == conditionCombo.Text)
                 {

@@ -23,7 +23,6 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
     using Managers.Settings;
     using Desktop.Ui.Theme;
     using Desktop.Resources;
-    using BackgroundWorkerDecorators;
     using MeltaRex.Desktop.Ui;
     using Desktop.Ui.Managers;
     using ZendaRex.Helper.Desktop.Controls;

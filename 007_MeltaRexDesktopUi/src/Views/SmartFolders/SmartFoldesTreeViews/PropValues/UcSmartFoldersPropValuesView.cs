@@ -65,7 +65,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             // This order is passed to every value search through ConvertSortOrderSTringToInt.
             VirualListViewSortOrder = "DESC";
             
-            ImageList = ImageListManager.TreeStateImageList;
+            StateImageList = ImageListManager.TreeStateImageList;
             this.FullRowSelect = true;
 
             this.AllowDrop = true;
@@ -471,7 +471,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         private void ChangeToExpandImage(HeaderNode headerNode)
         {
-            ListViewItem lvi = GetLviByIndex(HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNode));
+            ListViewItem lvi = GetLviByIndex(HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNode), true);
             lvi.StateImageIndex = 1;
 
 
@@ -577,7 +577,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             if (selectedHeaderNode == null || selectedHeaderNode.Parent == null) return null;
 
             int propTypeHeaderCacheIndex = HeaderTreeMapData.GetCacheIndexOfHeaderNode(selectedHeaderNode.Parent);
-            return GetCacheItemByIndex(propTypeHeaderCacheIndex);
+            return GetCacheItemByIndex(propTypeHeaderCacheIndex, true);
         }
 
         /// <summary>
@@ -653,7 +653,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         /// </summary>
         private HeaderNode AddPropertyTypeNodeOnNewLevel(ZendaRex.Helper.Desktop.Controls.CacheObject parentCacheObject, MeltaRex.Domain.PropTypes.PropType lastChildType, int parentCacheObjectindex)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject nextCacheObject = GetCacheItemByIndex(parentCacheObjectindex + 1);
+            ZendaRex.Helper.Desktop.Controls.CacheObject nextCacheObject = GetCacheItemByIndex(parentCacheObjectindex + 1, true);
             HeaderNode headerNodePropType = HeaderTreeMapData.InsertHeaderNodeOnNextLevel(parentCacheObject, parentCacheObjectindex,  lastChildType, nextCacheObject);
             int headerTreeCacheIndex = HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNodePropType);
             GrowCacheAtIndex(1, headerTreeCacheIndex);
@@ -663,7 +663,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         
         private void ExpandOrCollapse(ListViewItem lvi)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index);
+            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index, true);
             HeaderNode node = HeaderTreeMapData.GetHeaderNodeByHeaderCacheIndex(lvi.Index);
 
             // A row with no header of its own counts as collapsed and is expanded.
@@ -821,7 +821,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             // The saved search is added only for types in the configured id list. Otherwise the
             // search is told that only properties are used.
             if (!string.IsNullOrWhiteSpace(DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml) && this.IndexViewFilterOnIsInCustomTypeIds((int)typeId))
-                listCriteria.AddRange((IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria>)Search.Get_Search_Criteria_From_XML((SessionBase)DesktopContextBase.CurrentSession, DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml));
+                listCriteria.AddRange((IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria>)MeltaRex.Domain.Search.Search.Get_Search_Criteria_From_XML((SessionBase)DesktopContextBase.CurrentSession, DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml));
             else
                 isOnlyPropertiesUsed = true;
             
@@ -910,7 +910,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         private IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria> GetCustomIndexViewFilterOffSavedSearchXml()
         {
-            return Search.Get_Search_Criteria_From_XML((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml);
+            return MeltaRex.Domain.Search.Search.Get_Search_Criteria_From_XML((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml);
         }
 
         /// <summary>
@@ -965,7 +965,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         /// </summary>
         private TreeNode GetTreeNodeFromLvi(ListViewItem lvi)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index);
+            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index, true);
             if (cacheObject == null || cacheObject.Tag == null) return null;
 
             TreeNode tn = new TreeNode();
@@ -1377,6 +1377,32 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         public void AddTopNode(TreeNode treeNode, int totalRows)
         {
+        }
+
+        public void AddChildNode(TreeNode parentNode, TreeNode childNode, int totalRows)
+        {
+        }
+
+        public void AddChildNodes(List<TreeNode> childNodes, TreeNode parentNode, int totalRows)
+        {
+        }
+
+        /// <summary>
+        /// The bridge's form of the paged searches below: the values of the page, and the total
+        /// in totalRows.
+        /// </summary>
+        List<PropValue> ITreeViewBridge.GetFilteredValueListBySearchCriteria(bool isShowAllVersions, List<MeltaRex.Domain.SearchCriteria.SearchCriteria> listCriteria, PropType type, int rowNumberStart, int rowNumberEnd, out int totalRows, string textFilter)
+        {
+            PagedPropValueGroup values = GetFilteredValueListBySearchCriteria(isShowAllVersions, listCriteria, type, rowNumberStart, rowNumberEnd, textFilter, false, false, null);
+            totalRows = values.TotalNoOfIndexes;
+            return values.IndexValueList.ConvertAll(val => (PropValue)val);
+        }
+
+        List<PropValue> ITreeViewBridge.GetUnFilteredValueList(short typeId, int rowNumberStart, int rowNumberEnd, out int totalRows, string textFilter)
+        {
+            PagedPropValueGroup values = GetUnFilteredValueList(typeId, rowNumberStart, rowNumberEnd, textFilter, false);
+            totalRows = values.TotalNoOfIndexes;
+            return values.IndexValueList.ConvertAll(val => (PropValue)val);
         }
 
         public TreeNode GetNodeAt(int p1, int p2)

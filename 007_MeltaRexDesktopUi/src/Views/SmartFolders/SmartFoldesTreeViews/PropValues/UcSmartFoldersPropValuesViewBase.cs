@@ -155,6 +155,41 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         }
 
         /// <summary>
+        /// Draws one cell as a tree row: a selected row on the gradient, and in the first column
+        /// the row's indent, its expand state image and its icon before the text.
+        /// </summary>
+        private void DrawTreeSubListViewItem(DrawListViewSubItemEventArgs e, Color fontColor)
+        {
+            m_Rect = e.Bounds;
+            if (e.Item.Selected)
+                using (LinearGradientBrush brush = CreateBrush())
+                    e.Graphics.FillRectangle(brush, m_Rect);
+            else
+                e.DrawBackground();
+
+            Rectangle textRect = m_Rect;
+            if (e.ColumnIndex == 0)
+            {
+                int indent = e.Item.IndentCount * 16;
+                textRect.X += indent;
+                textRect.Width -= indent;
+                textRect = DrawTreeImage(e.Graphics, StateImageList, e.Item.StateImageIndex, textRect);
+                textRect = DrawTreeImage(e.Graphics, SmallImageList, e.Item.ImageIndex, textRect);
+            }
+            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, textRect, fontColor, s_MTff);
+        }
+
+        private static Rectangle DrawTreeImage(Graphics graphics, ImageList images, int index, Rectangle rect)
+        {
+            if (images == null || index < 0 || index >= images.Images.Count)
+                return rect;
+            images.Draw(graphics, rect.X, rect.Y + (rect.Height - images.ImageSize.Height) / 2, index);
+            rect.X += images.ImageSize.Width;
+            rect.Width -= images.ImageSize.Width;
+            return rect;
+        }
+
+        /// <summary>
         /// Uses the current m_Rect, so that must be set before calling; the caller owns and
         /// disposes the brush.
         /// </summary>
