@@ -4,31 +4,31 @@ using MsgReader;
 namespace MeltaRex.Domain.Office
 {
     /// <summary>
-    /// Writes an Outlook .msg file out as HTML into a folder, for the previewer and for reading a
-    /// message's text.
+    /// Writes an Outlook .msg e-mail into a folder as an HTML page (its header table and body), with
+    /// its attachments beside it. The conversion is handed on to MsgReader.
     /// </summary>
     public class OutlookMsgToHtmlConverter
     {
         private readonly string _msgPath;
-        private readonly string _folder;
+        private readonly string _outputFolder;
         private string _htmlPath;
 
-        public OutlookMsgToHtmlConverter(SessionBase session, string msgPath, string folder)
+        public OutlookMsgToHtmlConverter(SessionBase session, string msgPath, string outputFolder)
         {
             _msgPath = msgPath;
-            _folder = folder;
+            _outputFolder = outputFolder;
         }
 
-        /// <summary>
-        /// The message body is the first file that MsgReader extracts; its attachments follow it
-        /// into the same folder.
-        /// </summary>
         public void Execute()
         {
-            string[] files = new Reader().ExtractToFolder(_msgPath, _folder, ReaderHyperLinks.Both);
+            // The body page comes first in the files written, then the attachments.
+            string[] files = new Reader().ExtractToFolder(_msgPath, _outputFolder);
             _htmlPath = files.Length > 0 ? files[0] : null;
         }
 
+        /// <summary>
+        /// The page written by Execute; null before it runs or when nothing was written.
+        /// </summary>
         public string GetHtmlPath()
         {
             return _htmlPath;
