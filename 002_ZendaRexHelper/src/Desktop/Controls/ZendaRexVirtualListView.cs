@@ -157,11 +157,6 @@ namespace ZendaRex.Helper.Desktop.Controls
         /// This initalizes the control both cacheUI and _cache
         /// </summary>
         /// <param name="columns">Column keys must be unique enough not to collide with system reserved column keys</param>
-        public bool IsVerticalScrollBarVisible()
-        {
-            return new Helper().IsVerticalScrollBarVisible(this);
-        }
-
         public void Initalize(List<KeyValuePair<string, string>> columns)
         {
             InitalizeColumns(columns);
