@@ -85,7 +85,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
                 }
                 else if (Docs[0].PropValueAndTypeUserDefined == null)
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Add;
                     line.Load_ComboCell(null, true);
                 }
                 else
@@ -97,7 +97,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserDefinedProps
                         // When indexes are reused, a property absent from the document is marked
                         // as removed.
                         if(isReuseIndexes) line.HasRemoveIndexBeenClicked = true;
-                        line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.Add;
                         line.Load_ComboCell(null, true);
                     }
                     else

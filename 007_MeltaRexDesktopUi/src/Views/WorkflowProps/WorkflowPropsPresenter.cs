@@ -83,7 +83,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                 }
                 else if (Docs[0].PropValueAndTypeWorkflow == null)
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Add;
                     line.Load_ComboCell(null, true);
                 }
                 else
@@ -94,7 +94,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                         // When indexes are reused, a property absent from the document is marked
                         // as removed.
                         if(isReuseIndexes) line.HasRemoveIndexBeenClicked = true;
-                        line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.Add;
                         line.Load_ComboCell(null, true);
                     }
                     else
