@@ -8,11 +8,13 @@ using MeltaRex.Domain.Exceptions;
 using MeltaRex.NetTiers;
 using MeltaRex.NetTiers.Data;
 using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MeltaRex.Domain.UserInfo;
+using UserInfo = MeltaRex.Domain.UserInfo.UserInfo;
 
 namespace MeltaRex.Desktop.Ui.Views.AuditHistory
 {
@@ -38,7 +40,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             this.cmbEntityOperationType.DataSource = lstEnums2;
 
             //Load users
-            List<UserInfo> lstUserInfo = userManager.Select_User_Info_List(UserInfo.IsActive_Enum.Both);
+            List<UserInfo> lstUserInfo = userManager.Select_User_Info_List(UserInfo.IsActive_Enum.ALL);
             this.cmbUserName.DisplayMember = "User_Login_Name";
             this.cmbUserName.ValueMember = "User_ID";
             this.cmbUserName.DataSource = lstUserInfo;
@@ -204,7 +206,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             using (TransactionManager tm = DesktopContextBase.CurrentDbConn.GetNetTiersProvider().CreateTransaction())
             {
                 tm.BeginTransaction();
-                string sortExpression = IoViewUserLogColumn.IoViewUserLogId.ToString() + " ASC";
+                string sortExpression = IoViewUserLogColumn.LogId.ToString() + " ASC";
                 // Only the row with this log id is read, and the first result replaces the cached
                 // item at the same list index.
                 retrievedLogs = DesktopContextBase.CurrentDbConn.GetNetTiersProvider().IoViewUserLogProvider.Get(tm, string.Format("Log_ID = {0}", id), sortExpression);
@@ -271,7 +273,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
         {
             return new List<KeyValuePair<string, string>>()
             { 
-                new KeyValuePair<string, string>(IoViewUserLogColumn.IoViewUserLogId.ToString(), "Log Id"),
+                new KeyValuePair<string, string>(IoViewUserLogColumn.LogId.ToString(), "Log Id"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.UserId.ToString(), "User Id"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.UserLoginName.ToString(), "User name"),
                 new KeyValuePair<string, string>(IoViewUserLogColumn.LogDateTime.ToString(), "Log DateTime"),

@@ -8,6 +8,7 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Relational;
+using PropValueState = MeltaRex.Domain.PropValueState;
 
 namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
 {
@@ -24,7 +25,7 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
             ((UcIndexTool)View).SetIsOnlyIndexesUsedChecked(_settings.IsFilteredByOnlyPropertiesThatAreUsed);
         SetImageOnBtnIsOnlyIndexesUsedByDocuments();
             // Only lines for the Project property category are created on this screen.
-            CreateIndexToolLines(PropType.EnumPropertyCategory.Project);
+            CreateIndexToolLines(PropType.EnumPropertyCategory.Workflow);
             PopulateAddIndexToolines();
             LoadCommonIndexes();
         }
@@ -77,12 +78,12 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                // the type is not in commonTypeIds.
                if (!isReuseIndexes & multiSelection && !commonTypeIds.Exists(val => val == type.Type_ID))
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyNotInCommon;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Various;
                     line.Load_ComboCell(null, true);
                 }
                 else if (Docs[0].PropValueAndTypeWorkflow == null)
                 {
-                    line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                    line.RowMode = PropValueState.PropValueState.RowMode.Add;
                     line.Load_ComboCell(null, true);
                 }
                 else
@@ -93,12 +94,12 @@ namespace MeltaRex.Desktop.Ui.Views.WorkflowProps
                         // When indexes are reused, a property absent from the document is marked
                         // as removed.
                         if(isReuseIndexes) line.HasRemoveIndexBeenClicked = true;
-                        line.RowMode = PropValueState.PropValueState.RowMode.PropertyTypeNotInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.Add;
                         line.Load_ComboCell(null, true);
                     }
                     else
                     {
-                        line.RowMode = PropValueState.PropValueState.RowMode.HasPropertyInDocValues;
+                        line.RowMode = PropValueState.PropValueState.RowMode.View;
                         line.Load_ComboCell(null, true);
                     }
                 }
