@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -16,6 +18,17 @@ namespace MeltaRex.Desktop.Ui.Base
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
+        }
+
+        /// <summary>
+        /// A dialog centred on its parent is kept inside the screen's working area, as Windows keeps
+        /// it; Mono's centring leaves it where it falls.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            var area = Screen.FromControl(this).WorkingArea;
+            Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            base.OnShown(e);
         }
     }
 }

@@ -311,7 +311,7 @@ namespace MeltaRex.Domain.UserProfile
             Parse_Additional_TakeUp_Folders_Deprc();
             ParseUiMenuLayout_Deprc();
 
-			UserProfileSettings = new UserProfileXml();
+			UserProfileSettings = ProfileConverter.ToUserProfileXml(this);
 		}
 
         /// <summary>
@@ -388,6 +388,14 @@ namespace MeltaRex.Domain.UserProfile
 
                 // A malformed text makes Deserialize throw; nothing here catches it.
                 UserProfileSettings = (UserProfileXml) ser.Deserialize(reader);
+            }
+            else
+            {
+                // A profile never saved with its settings, such as a new database's first user,
+                // takes the default settings, as the profile conversion gives them.
+                SetDefaultSettings_Deprc();
+                Parse_General_Settings_Deprc();
+                UserProfileSettings = ProfileConverter.ToUserProfileXml(this);
             }
 
             // Runs whether or not stored settings were found, so a new profile still gets its

@@ -11,6 +11,15 @@ namespace ZendaRex.Helper.DebugTools
         public static Control GetFocusedControl()
         {
             Control focusedControl = null;
+            // Off Windows there is no user32: the focus is followed down the active form's active
+            // controls.
+            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                focusedControl = Form.ActiveForm;
+                while (focusedControl is ContainerControl && ((ContainerControl)focusedControl).ActiveControl != null)
+                    focusedControl = ((ContainerControl)focusedControl).ActiveControl;
+                return focusedControl;
+            }
             // To get hold of the focused control:
             IntPtr focusedHandle = GetFocus();
             if (focusedHandle != IntPtr.Zero)

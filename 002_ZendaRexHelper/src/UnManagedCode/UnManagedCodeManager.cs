@@ -109,16 +109,21 @@ namespace ZendaRex.Helper.UnManagedCode
             public static extern bool DestroyIcon(IntPtr hIcon);
         }
 
+        /// <summary>
+        /// Off Windows there is no user32 to ask, and the position is the top.
+        /// </summary>
         public static int GetVerticalScrollPos(int handle)
         {
+            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT) return 0;
             return GetScrollPos(new IntPtr(handle), SB_VERT);
         }
 
         /// <summary>
-        /// Moves the scroll bar and scrolls the content to the same place.
+        /// Moves the scroll bar and scrolls the content to the same place (on Windows only).
         /// </summary>
         public static void SetVerticalScrollPos(IntPtr handle, int position, bool redraw)
         {
+            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             SetScrollPos(handle, SB_VERT, position, redraw);
             SendMessage(handle, WM_VSCROLL, SB_THUMBPOSITION + 0x10000 * position, 0);
         }

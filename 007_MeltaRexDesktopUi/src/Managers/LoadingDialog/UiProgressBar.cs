@@ -64,9 +64,13 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
             _progressDialog = new FormLoadingDialog();
             // The handler is attached before the thread starts, so a click is never missed.
             _progressDialog.BtnCancel().Click += new EventHandler(Cancel_Click);
+            // Off Windows (Mono's X11 windows share one display connection, and a second thread
+            // pumping a dialog loop takes the first thread's window events) the dialog is shown
+            // without a loop of its own on the calling thread.
+            bool isOwnThread = Environment.OSVersion.Platform == PlatformID.Win32NT;
             // ShowDialog blocks, so the dialog runs its own message loop on this thread. The lines
             // after it run only once the dialog has closed.
-            var t = new Thread(() =>
+            ThreadStart show = () =>
                 {
                     isProcessRunning = true;
                     if (noOfItems.HasValue)
@@ -74,12 +78,20 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
                     else
                         _progressDialog.SetupLoadingScreenWithNoProgress(message);
                     _progressDialog.TopMost = true;
+                    if (!isOwnThread)
+                    {
+                        _progressDialog.Show();
+                        return;
+                    }
                     _progressDialog.ShowDialog();
                     var mainView = FormManager.GetOpenFormByName("MainView");
                     if (mainView != null)
                         _progressDialog.StartPosition = FormStartPosition.CenterScreen;
-                });
-            t.Start();
+                };
+            if (isOwnThread)
+                new Thread(show).Start();
+            else
+                show();
         }
 
         private void Cancel_Click(object sender, EventArgs e)

@@ -221,10 +221,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     case UiMenuItemEnum.CopyObjectText:
                         handler.CopyObjectText();
                         break;
-                    case UiMenuItemEnum.CopyId:
+                    case UiMenuItemEnum.CopyObjectIrlLinkToClipboard:
                         handler.CopyObjectId();
                         break;
-                    case UiMenuItemEnum.CopyIRL:
+                    case UiMenuItemEnum.CopyLegacyIdIrlLinkToClipboard:
                         handler.CopyDocumentLegacyId();
                         break;
                     case UiMenuItemEnum.AddDocuments:

@@ -53,7 +53,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
             // same across all tooltips.
             switch (menuItemEnum)
             {
-                case UiMenuItemEnum.Save:
+                case UiMenuItemEnum.SaveDocument:
                     t = new ButtonTooltip();
                     // Two lines give a description with a blank line between the sentences and a
                     // full stop added where missing.
@@ -61,34 +61,34 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                                                              "Saves all properties once changed.");
                     t.Title = "Save";
                     return t;
-                case UiMenuItemEnum.Open:
+                case UiMenuItemEnum.OpenDocument:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the selected documents from the MeltaRex database.");
                     t.Title = "Open";
                     return t;
-                case UiMenuItemEnum.Update:
+                case UiMenuItemEnum.UpdateDocument:
                     t = new ButtonTooltip();
                     // The first line gains a trailing full stop from the helper. The second
                     // already has one, so it is left as is.
                     t.Description = CreateTooltipDescription("Updates the document", "Either saves the document as a new version or replaces the lastest version.");
                     t.Title = "Update";
                     return t;
-                case UiMenuItemEnum.SelectAll:
+                case UiMenuItemEnum.SelectAllObjects:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Selects all documents","This is usually a precursor to performing an additional function.");
                     t.Title = "Select All";
                     return t;
-                case UiMenuItemEnum.Copy:
+                case UiMenuItemEnum.CopyObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Copies the current documents selected.");
                     t.Title = "Copy";
                     return t;
-                case UiMenuItemEnum.Cut:
+                case UiMenuItemEnum.CutObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Cut the documents from the current location");
                     t.Title = "Cut";
                     return t;
-                case UiMenuItemEnum.Paste:
+                case UiMenuItemEnum.PasteObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Paste the documents in a new location");
                     t.Title = "Paste";
@@ -100,52 +100,52 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("This checks the document out of the database to enable editing/modification", "Once this is selected no other user can edit the document.", "Read-only access is still available when checked out.");
                     t.Title = "Check In/Out";
                     return t;
-                case UiMenuItemEnum.Recover:
+                case UiMenuItemEnum.RecoverDocument:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Recovers document from the recycler that may have been accidententally deleted");
                     t.Title = "Recover";
                     return t;
-                case UiMenuItemEnum.Delete:
+                case UiMenuItemEnum.DeleteObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Delete the document selected", "Note: your administrator may have restricted this function");
                     t.Title = "Delete";
                     return t;
-                case UiMenuItemEnum.Clear:
+                case UiMenuItemEnum.ClearProperties:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Clears all user defined document properties from the document", "Note: system Metadata is NOT cleared");
                     t.Title = "Clear";
                     return t;
-                case UiMenuItemEnum.Reuse:
+                case UiMenuItemEnum.ReuseProperties:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Reuse populates the document being edited with the user defined values saved on the previous document.", "You can then edit any of the fields after using reuse", "Press save once done");
                     t.Title = "Reuse";
                     return t;
-                case UiMenuItemEnum.DocumentProperties:
+                case UiMenuItemEnum.Properties:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Shows all properties associated with the document");
                     t.Title = "Properties";
                     return t;
-                case UiMenuItemEnum.SaveOut:
+                case UiMenuItemEnum.SaveDocumentOut:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Save the documents out from the database and onto a location on your computer");
                     t.Title = "Save Out";
                     return t;
-                case UiMenuItemEnum.SaveOutWithXml:
+                case UiMenuItemEnum.SaveDocumentOutWithXml:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document out with all metadata in an XML format");
                     t.Title = "Save Out With Xml";
                     return t;
-                case UiMenuItemEnum.Email:
+                case UiMenuItemEnum.EmailDocument:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Select the document and click e-mail and it will send the document as an attachment to Outlook ready for sending", "Multiple document can be selected and e-mailled");
                     t.Title = "Email";
                     return t;
-                case UiMenuItemEnum.SendTo:
+                case UiMenuItemEnum.SendDocumentTo:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Integrates with your windows SEND TO functions", "Use the drop down list to select your function.");
                     t.Title = "Send To";
                     return t;
-                case UiMenuItemEnum.Print:
+                case UiMenuItemEnum.PrintDocument:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Send the document to your default printer for printing");
                     t.Title = "Print";
@@ -155,7 +155,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Shows the active security setting on a document", "See your administrator to change these");
                     t.Title = "Security";
                     return t;
-                case UiMenuItemEnum.Versions:
+                case UiMenuItemEnum.DocumentVersions:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Shows all document versions for the document");
                     t.Title = "Versions";
@@ -165,29 +165,29 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Show a complete history for the document");
                     t.Title = "History";
                     return t;
-                case UiMenuItemEnum.Next:
+                case UiMenuItemEnum.NextObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Moves you to the next document in the active window");
                     t.Title = "Next";
                     return t;
-                case UiMenuItemEnum.Previous:
+                case UiMenuItemEnum.PreviousObject:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Moves you to the previous document in the active window");
                     t.Title = "Previous";
                     return t;
-                case UiMenuItemEnum.CopyUserDefinedMetadataProperties:
+                case UiMenuItemEnum.CopyObjectText:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Copies the user-defined metadata to the windows clipboard", "You can paste this into any other document.");
                     t.Title = "Copy text";
                     return t;
-                case UiMenuItemEnum.CopyIrlLinkByDocumentId:
+                case UiMenuItemEnum.CopyObjectIrlLinkToClipboard:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Works by using the document Id. IRL link allows you to paste a link into another windows program.", "This allows for the document to be accessed using i-Link from another program", "Note: see admin i-Link for more options.");
                     t.Title = "Copy IRL Link";
                     return t;
                 // Same title and closing lines as CopyIrlLinkByDocumentId. Only the first line
                 // tells the two apart.
-                case UiMenuItemEnum.CopyIrlLinkByLegacyId:
+                case UiMenuItemEnum.CopyLegacyIdIrlLinkToClipboard:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Works by using the legacy Id. IRL link allows you to paste a link into another windows program.", "This allows for the document to be accessed using i-Link from another program", "Note: see admin i-Link for more options.");
                     t.Title = "Copy IRL Link";
@@ -197,12 +197,12 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("This function sends selected documents as email attachments.", "The mail message is created as a template in admin system settings.", "You can send email via your own email server or via a gmail account.");
                     t.Title = "Bulk Email";
                     return t;
-                case UiMenuItemEnum.AddFile:
+                case UiMenuItemEnum.AddDocuments:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Adds a copy of the document from your computer");
                     t.Title = "Add";
                     return t;
-                case UiMenuItemEnum.AddFolder:
+                case UiMenuItemEnum.AddDocumentsFromFolder:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Adds all documents from an entire folder", "Click and navigate to a folder and select");
                     t.Title = "From Folder";
@@ -212,49 +212,49 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Adds a place holder within MeltaRex to represent a physical file", "This can be indexed so it then appears on all document searches");
                     t.Title = "Paper Document";
                     return t;
-                case UiMenuItemEnum.IoTemplate:
+                case UiMenuItemEnum.NewEForm:
                     t = new ButtonTooltip();
                     // The trailing empty argument adds a blank line and then a line holding only
                     // ".". It is not dropped.
                     t.Description = CreateTooltipDescription("Creates a template that does not change. After opening it and saving it creates a new copy of itself.", "");
                     t.Title = "IoTemplate";
                     return t;
-                case UiMenuItemEnum.IncludeSubFolders:
+                case UiMenuItemEnum.IncludeSubFoldersWhenAdding:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Adds all documents from an entire folder and sub folders", "Click and navigate to a parent folder", "Note: all sub folders are stripped out in the add file screen");
                     t.Title = "Include Sub Folders";
                     return t;
-                case UiMenuItemEnum.TakeUpFolder:
+                case UiMenuItemEnum.TakeUp:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("This will add all documents in the TakeUp folder ready to add into MeltaRex.", "TakeUp is configured in the General Settings Tab.", "Note: TakeUp documents are moved from the takeup folder into MeltaRex. If you remove a document on the add document screen it will be placed in the windows recycle bin.");
                     t.Title = "TakeUp";
                     return t;
-                case UiMenuItemEnum.SaveLastLocation:
+                case UiMenuItemEnum.UseLastLocationWhenAdding:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Sets the document folder location based on the last location saved");
                     t.Title = "Last Location";
                     return t;
-                case UiMenuItemEnum.SavePublic:
+                case UiMenuItemEnum.AddToPublicDocuments:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document into the Public Document folder");
                     t.Title = "Public Document";
                     return t;
-                case UiMenuItemEnum.SaveMyDocuments:
+                case UiMenuItemEnum.AddToMyDocuments:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document into your MeltaRex my documents folder");
                     t.Title = "My Documents";
                     return t;
-                case UiMenuItemEnum.SaveToOfficeDocreposFolder:
+                case UiMenuItemEnum.AddToOfficeDocuments:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document into the Office Document folder");
                     t.Title = "Office Documents";
                     return t;
-                case UiMenuItemEnum.IndexLater:
+                case UiMenuItemEnum.AddToPropertyQueue:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document into the Index Queue folder", "Documents will wait here for future indexing");
                     t.Title = "Index Later";
                     return t;
-                case UiMenuItemEnum.SaveCustomLocation:
+                case UiMenuItemEnum.AddToCustomLocation:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Saves the document into a Custom location folder", "Note: the location can be selected in the folder stucture section on the folder tree");
                     t.Title = "Custom Location";
@@ -271,7 +271,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Allows all properties to be added via a CSV file", "CSV file needs to be created consistent with your 'user defined' property structure");
                     t.Title = "Load Properties From a file";
                     return t;
-                case UiMenuItemEnum.CopyIrlLinkByLastDocument:
+                case UiMenuItemEnum.CopyIRLToClipboardAfterAddingDocument:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("IRL (Links) can be added to any windows based program", "Paste the IRL link from your clipboard to any windows program", "Use the i-Link Feature to retrieve any file");
                     t.Title = "Copy IRL to Clipboard (of last added document)";
@@ -281,22 +281,22 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Opens a new search window");
                     t.Title = "New Search";
                     return t;
-                case UiMenuItemEnum.MySearches:
+                case UiMenuItemEnum.MySavedSearches:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Drop down shows all search saved", "Select your option and click", "Returns all documents in your search criteria");
                     t.Title = "My Searches";
                     return t;
-                case UiMenuItemEnum.SharedSearches:
+                case UiMenuItemEnum.SharedSavedSearches:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Drop down shows all search saved by other users and shared", "Select your option and click", "Returns all documents in your search criteria");
                     t.Title = "Shared Search";
                     return t;
-                case UiMenuItemEnum.AddSearch:
+                case UiMenuItemEnum.AddSavedSearch:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Any search created can be saved", "Once added it can be selected in 'My Searches' or 'Shared Searches'");
                     t.Title = "Add Search";
                     return t;
-                case UiMenuItemEnum.SearchManagement:
+                case UiMenuItemEnum.SavedSearchManagement:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Shows all saved searches", "These can be edited here (deleted, set to shared etc)");
                     t.Title = "Search Management";
@@ -344,7 +344,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("");
                     t.Title = "";
                     return t;
-                case UiMenuItemEnum.IconView:
+                case UiMenuItemEnum.DocumentIconView:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Allows you to change the display of your document views", "Select from Drop down", "Detailed, Small Icons, Large Icon, List");
                     t.Title = "Icon View";
@@ -369,12 +369,12 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Restores the default layout settings.");
                     t.Title = "Default Layout";
                     return t;
-                case UiMenuItemEnum.ShowDocumentView:
+                case UiMenuItemEnum.DocumentWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Open the document view window.");
                     t.Title = "Document Window";
                     return t;
-                case UiMenuItemEnum.ShowFolderView:
+                case UiMenuItemEnum.FolderTreeWindow:
                     t = new ButtonTooltip();
                     // These strings span several source lines as separate arguments. Each argument
                     // is still one description line, separated from the next by a blank line.
@@ -383,17 +383,17 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                                                              "Note: you can drag documents from windows onto a virtual properties folder to automatically populate the properties. Also can select a folder to populate properties in add documents.");
                     t.Title = "Folder Tree";
                     return t;
-                case UiMenuItemEnum.ShowPreviewView:
+                case UiMenuItemEnum.PreviewWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the document preview window.");
                     t.Title = "Preview Window";
                     return t;
-                case UiMenuItemEnum.ShowDocumentPropertiesView:
+                case UiMenuItemEnum.DocumentPropertiesWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the document properties window", "This includes standard meltarex document properties");
                     t.Title = "Document Properties window";
                     return t;
-                case UiMenuItemEnum.ShowUserDefinedPropertiesView:
+                case UiMenuItemEnum.UserDefinedPropertiesWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the user-defined properties window", "This includes user defined properties, which are custom created to suit your business");
                     t.Title = "User-Defined properties window";
@@ -409,17 +409,17 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("");
                     t.Title = "";
                     return t;
-                case UiMenuItemEnum.ShowToolBar:
+                case UiMenuItemEnum.ToolbarWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the tool bar and allows you to move it to your desired position", "Note: You can right click any main menu item and add it to the toolbar for quick access.");
                     t.Title = "Toolbar window";
                     return t;
-                case UiMenuItemEnum.ShowPropertyDetailSubPropView:
+                case UiMenuItemEnum.SubPropertyWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the property details for a property.", "These show detailed information on a property, like an address for a customer", "This is configured in admin properties.");
                     t.Title = "Sub-Properties";
                     return t;
-                case UiMenuItemEnum.ShowNotesView:
+                case UiMenuItemEnum.NotesWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Select your document and shows any notes on the document.");
                     t.Title = "Notes Window";
@@ -439,51 +439,51 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Exports properties and documents that containt the properties as VERS VEO(s) format", "MeltaRex is VERS certified and can export documents to the Public Record Office of Victoria for storage.");
                     t.Title = "Export File And Record Veo(s)";
                     return t;
-                case UiMenuItemEnum.GeneralSettingsShow:
+                case UiMenuItemEnum.GeneralSettings:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Access the administration for individual users settings", "General, search, TakeUp, printing, preview, cache");
                     t.Title = "General Settings";
                     return t;
-                case UiMenuItemEnum.SystemSettingsShow:
+                case UiMenuItemEnum.SystemSettings:
                     t = new ButtonTooltip();
                     // The short first line becomes its own paragraph with a full stop, separate
                     // from the description that follows.
                     t.Description = CreateTooltipDescription("Administrators only", "Access the administration for system-wide settings");
                     t.Title = "System Settings";
                     return t;
-                case UiMenuItemEnum.PropertySettingsShow:
+                case UiMenuItemEnum.PropertySettings:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Administrators Only", "Settings system wide property settings including permissions");
                     t.Title = "Property Settings";
                     return t;
-                case UiMenuItemEnum.UserSettingsShow:
+                case UiMenuItemEnum.UserManagement:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Administrators Only", "Settings user access settings including permissions and security groups");
                     t.Title = "User Management";
                     return t;
-                case UiMenuItemEnum.AdminAdvShow:
+                case UiMenuItemEnum.SuperAdmin:
                     t = new ButtonTooltip();
                     // AdminAdvShow and WorkflowConsoleShow share this description and differ only
                     // by title.
                     t.Description = CreateTooltipDescription("MeltaRex development team only");
                     t.Title = "Super admin";
                     return t;
-                case UiMenuItemEnum.WorkflowConsoleShow:
+                case UiMenuItemEnum.Console:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("MeltaRex development team only");
                     t.Title = "Workflow console";
                     return t;
-                case UiMenuItemEnum.HelpShow:
+                case UiMenuItemEnum.Help:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Access online help file");
                     t.Title = "Help";
                     return t;
-                case UiMenuItemEnum.AboutShow:
+                case UiMenuItemEnum.About:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Technical details about the version you are running");
                     t.Title = "About";
                     return t;
-                case UiMenuItemEnum.ReadmeShow:
+                case UiMenuItemEnum.ReadmeNotes:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Information on version changes");
                     t.Title = "Readme Notes";
@@ -498,17 +498,17 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Sends an email to the sales team");
                     t.Title = "Email Sales";
                     return t;
-                case UiMenuItemEnum.Website:
+                case UiMenuItemEnum.PelsaRioHome:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the MeltaRex website for the latest news and blogs");
                     t.Title = "MeltaRex Home";
                     return t;
-                case UiMenuItemEnum.WebsiteSupport:
+                case UiMenuItemEnum.SupportTicketing:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the MeltaRex support website where you can post issues and ask for help");
                     t.Title = "MeltaRex Support";
                     return t;
-                case UiMenuItemEnum.OfficeInstallerDownload:
+                case UiMenuItemEnum.OfficeAddins:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Downloads the latest office add-ins");
                     t.Title = "Office add-ins";
@@ -523,8 +523,8 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Shows our end user license agreement");
                     t.Title = "Eula";
                     return t;
-                // SaveDoc and OpenDoc return empty titles and a "." description, unlike Save and
-                // Open, which carry full text.
+                // SaveDoc and OpenDoc return empty titles and a "." description, unlike SaveDocument
+                // and OpenDocument, which carry full text.
                 case UiMenuItemEnum.SaveDoc:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("");
@@ -535,76 +535,76 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("");
                     t.Title = "";
                     return t;
-                case UiMenuItemEnum.PasswordProtectedOnly:
+                case UiMenuItemEnum.PasswordProtect:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Add a password to a document. The document cannot be opened without the password.");
                     t.Title = "Password Protect";
                     return t;
-                case UiMenuItemEnum.IrlOpen:
+                case UiMenuItemEnum.EnterIRL:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Enter an IRL link or text to search on.");
                     t.Title = "Enter IRL";
                     return t;
-                case UiMenuItemEnum.SetHotkey:
+                case UiMenuItemEnum.SetIlinkKey:
                     t = new ButtonTooltip();
                     // The verbatim text contains a doubled backslash in source, which is a single
                     // backslash in the displayed string.
                     t.Description = CreateTooltipDescription("This sets the shortcut you can use to search on text in other programs or IRL links.", "IRL links are in the format IRL:\\(Document Id)");
                     t.Title = "Set i-Link key";
                     return t;
-                case UiMenuItemEnum.CreateManageWorkflow:
+                case UiMenuItemEnum.WorkflowCreate:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Create and manage workflow.", "Customize standard workflow or create your own.");
                     t.Title = "Create/manage workflow";
                     return t;
-                case UiMenuItemEnum.EmailMessageTemplate:
+                case UiMenuItemEnum.WorkflowMailMessage:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Create mail message templates for emailing to customers or alerts for MeltaRex users.");
                     t.Title = "Email message template";
                     return t;
-                case UiMenuItemEnum.MailProfiles:
+                case UiMenuItemEnum.WorkflowMailProfile:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Create E-Mail profiles. Setup SMTP, Recipents, cc etc.");
                     t.Title = "E-Mail profiles";
                     return t;
-                case UiMenuItemEnum.SelectPresetWorkflow:
+                case UiMenuItemEnum.WorkflowSelect:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Activate an MeltaRex preset workflow.", "When you select a workflow it will be added to the create workflow section. You can then customize it further.");
                     t.Title = "Select preset workflow";
                     return t;
-                case UiMenuItemEnum.TextBlockTemplates:
+                case UiMenuItemEnum.WorkflowTextBlock:
                     t = new ButtonTooltip();
                     // The trailing space sits after the full stop, so EndsWith(".") is false and
                     // another full stop is appended after the space.
                     t.Description = CreateTooltipDescription("Create a text block template that can be used in e-mail messages, cover sheets, headers, footers. ");
                     t.Title = "Text block templates";
                     return t;
-                case UiMenuItemEnum.CreateExternalDatasourceConnections:
+                case UiMenuItemEnum.WorkflowDataSource:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Create connections to external datasources using a UDL connection and a SQL statement.", "These can be used to read data from a 3rd party datasource into MeltaRex.");
                     t.Title = "Create external datasouce connections";
                     return t;
-                case UiMenuItemEnum.Templates:
+                case UiMenuItemEnum.WorkflowTemplates:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Create printable templates from MeltaRex propertes.");
                     t.Title = "Templates";
                     return t;
-                case UiMenuItemEnum.MultiDatabaseConnection:
+                case UiMenuItemEnum.MultiDatabaseWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Connect and switch between mulitple MeltaRex databases.");
                     t.Title = "Multi Database";
                     return t;
-                case UiMenuItemEnum.ShowIoPropertiesView:
+                case UiMenuItemEnum.WorkflowPropertiesWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the Workflow properties window", "This includes Workflow properties, which are built in properties for document control (assgined to, status etc)");
                     t.Title = "Workflow properties window";
                     return t;
-                case UiMenuItemEnum.ShowTakeUpSettingsView:
+                case UiMenuItemEnum.TakeUpSettings:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the TakeUp settings window", "Configure and add new TakeUp folders in this area");
                     t.Title = "TakeUp settings window";
                     return t;
-                case UiMenuItemEnum.SharedTakeUpAmount:
+                case UiMenuItemEnum.TakeUpProcessAmount:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Controls how many TakeUp files you receive at one time to process", "This allows sharing of takeup folders by distrubing documents between users");
                     t.Title = "Shared TakeUp amount";
@@ -619,17 +619,17 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Stops auto TakeUp on all folders");
                     t.Title = "Stop auto TakeUp";
                     return t;
-                case UiMenuItemEnum.LoadDefaultView:
+                case UiMenuItemEnum.DefaultView:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the default windows view", "saved and set in view management");
                     t.Title = "Loads default view";
                     return t;
-                case UiMenuItemEnum.LoadUsersView:
+                case UiMenuItemEnum.MySavedViews:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the list of views you have saved.", "Select which one you want to load from the list");
                     t.Title = "Select your saved view to load";
                     return t;
-                case UiMenuItemEnum.LoadSharedView:
+                case UiMenuItemEnum.SharedSavedViews:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens the list of views that are shared to everyone.", "Select which one you want to load from the list");
                     t.Title = "Select shared saved view to load";
@@ -639,14 +639,14 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("Save the current windows layout into a view");
                     t.Title = "Save the current view";
                     return t;
-                case UiMenuItemEnum.ManageViews:
+                case UiMenuItemEnum.ViewManagement:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Opens view management window", "Here you can rename, delete, add and share views");
                     // Title and the start of the description are the same phrase. The description
                     // gains punctuation and a second paragraph.
                     t.Title = "Opens view management window";
                     return t;
-                case UiMenuItemEnum.ShowTasksRecieved:
+                case UiMenuItemEnum.NotificationsRecievedWindow:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Check all notifications you have recieved from other users");
                     t.Title = "Opens notifications recieved window";
@@ -658,7 +658,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     return t;
                 // Title and description share the same text. Only the description has the full
                 // stop added.
-                case UiMenuItemEnum.TakeUpNextSet:
+                case UiMenuItemEnum.TakeNextSet:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("TakeUp next set amount of docs");
                     t.Title = "TakeUp next set amount of docs";
@@ -685,6 +685,15 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     t.Description = CreateTooltipDescription("");
                     t.Title = "";
                     return t;
+                // These buttons have no tooltip text of their own.
+                case UiMenuItemEnum.AddDocsWindow:
+                case UiMenuItemEnum.WindowsExplorer:
+                case UiMenuItemEnum.PropertiesWindow:
+                case UiMenuItemEnum.NotificationsWindow:
+                case UiMenuItemEnum.SavedSearches:
+                case UiMenuItemEnum.SearchForEForms:
+                case UiMenuItemEnum.AddNewEFormMaster:
+                case UiMenuItemEnum.SearchForEFormMasters:
                 case UiMenuItemEnum.Windows:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("");
@@ -692,7 +701,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                     return t;
                 // Title and description carry the same sentence. The description gains a full stop
                 // and the title does not.
-                case UiMenuItemEnum.LoadFromCSV:
+                case UiMenuItemEnum.CsvAutoComplete:
                     t = new ButtonTooltip();
                     t.Description = CreateTooltipDescription("Auto complete seleted document properties from CSV file");
                     t.Title = "Auto complete seleted document properties from CSV file";

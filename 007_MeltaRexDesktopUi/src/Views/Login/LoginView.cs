@@ -151,7 +151,8 @@ namespace MeltaRex.Desktop.Ui.Views.Login
         }
         private void control_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            // Only Windows moves a window on a caption click sent to it.
+            if (e.Button == MouseButtons.Left && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 UnManagedCodeManager.ReleaseCapture();
                 // The form has no border or title bar, so a left press on a drag control releases
