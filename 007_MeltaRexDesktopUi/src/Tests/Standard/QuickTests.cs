@@ -798,7 +798,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var manager = new BLUserManager((DesktopContext.CurrentSession));
             // All_Records includes inactive groups. Find returns null when no group has this
             // system name.
-            return manager.Select_User_Group_List(UserGroup.IsActive_Enum.All_Records)
+            return manager.Select_User_Group_List(UserGroup.IsActive_Enum.ALL)
                 .Find(val => val.Group_System_Name == systemName);
         }
 
@@ -807,7 +807,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var manager = new BLUserManager((DesktopContext.CurrentSession));
             // Only active groups are searched. An unknown or already inactive name gives a null
             // group to Deactivate_Group.
-            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.Active_Only);
+            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.ACTIVE);
             var group = groups.Find(val => val.Group_System_Name == systemName);
             manager.Deactivate_Group(DesktopContext.CurrentSession, group);
         }
@@ -815,7 +815,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         public static void ReactivateGroup(string systemName)
         {
             var manager = new BLUserManager((DesktopContext.CurrentSession));
-            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.Active_Only);
+            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.ACTIVE);
             var group = groups.Find(val => val.Group_System_Name == systemName);
             manager.Reactivate_Group(group);
         }
@@ -1115,7 +1115,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             int? objectIdTemp = null;
             var total = 0;
             // The rows are sorted by user log id.
-            var sortExpression = IoViewUserLogColumn.UserLogId.ToString();
+            var sortExpression = IoViewUserLogColumn.LogId.ToString();
             var service = new IoViewUserLogService();
             // A start of 0 and a page length of int.MaxValue return every matching row in one
             // page. The total count is discarded.
@@ -1139,7 +1139,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         public static List<UserInfo> GetUsers()
         {
             var dbm = new BLUserManager(DesktopContext.CurrentSession);
-            return dbm.Select_User_Info_List(UserInfo.IsActive_Enum.Active_Only);
+            return dbm.Select_User_Info_List(UserInfo.IsActive_Enum.ACTIVE);
         }
 
         /// <summary>
@@ -1151,13 +1151,13 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             // The data source type enum is cast to short because the factory takes the type as a
             // short code.
             return ExternalDataSourceBase.CreateExternalDataSource(
-                name, connString, selectCommand, "", (short)ExternalDataSource.ExternalDataSource_Enum.ODBC_Database, string.Empty);
+                name, connString, selectCommand, "", (short)ExternalDataSourceTypeEnumList.ODBC_Datasource, string.Empty);
         }
 
         public static ExternalDataSource CreateWebPointExternalDatasource(string name, string url)
         {
             return ExternalDataSourceBase.CreateExternalDataSource(
-                name, string.Empty, string.Empty, "", (short)ExternalDataSource.ExternalDataSource_Enum.WebPoint, url);
+                name, string.Empty, string.Empty, "", (short)ExternalDataSourceTypeEnumList.Web_Endpoint, url);
         }
 
         public static void LogOff()

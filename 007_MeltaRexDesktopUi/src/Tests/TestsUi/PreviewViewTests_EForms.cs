@@ -61,7 +61,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
 
             // The test passes as long as selecting a queued e-form raises nothing while events are
             // pumped three times; there is no assertion.
-            QuickUiTests.WaitForUiEvents(numberOfTimes: 3);
+            QuickUiTests.WaitForUiEvents(0, 3);
         }
 
         [TestCase()]

@@ -212,7 +212,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Custom.Evvozo
             // dropped files straight into node 19.
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_NodeID = 19;
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Go_To_IndexQueue = true;
-            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Auto.ToString();
+            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Automatic.ToString();
             DesktopContextBase.UserProfile.UserProfileSettings.IsSharedTakeUpOn = false;
         }
 

@@ -6,6 +6,7 @@ using MeltaRex.Domain;
 using MeltaRex.Domain.PropValues.Entities;
 using ZendaRex.Helper.List;
 using MeltaRex.Domain.Relational;
+using PropValueState = MeltaRex.Domain.PropValueState;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Tests.Standard.Doc;
 
@@ -58,11 +59,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom
             MeltaRex.Domain.Docs.Entities.Doc doc = DocAddTests.AddTestDoc();
             //create property values for doc
             
-            RelationalInputLine docInputLine1 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type1.Value_ID, type1, type1.Type_ID);
-            RelationalInputLine docInputLine2 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type2.Value_ID, type2, type2.Type_ID);
+            RelationalInputLine docInputLine1 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type1.Value_ID, type1, type1.Type_ID, null);
+            RelationalInputLine docInputLine2 = new RelationalInputLine(PropValueState.PropValueState.RowMode.Add, "1", propValue1Type2.Value_ID, type2, type2.Type_ID, null);
             // The third line is left empty with no value id, so the resolver must supply it from
             // the chain.
-            RelationalInputLine docInputLine3 = new RelationalInputLine(PropValueState.PropValueState.RowMode.View, "", null, type3, type3.Type_ID);
+            RelationalInputLine docInputLine3 = new RelationalInputLine(PropValueState.PropValueState.RowMode.View, "", null, type3, type3.Type_ID, null);
             List<RelationalInputLine> docInputLines = new ZendaRexList<RelationalInputLine>() { docInputLine1, docInputLine2, docInputLine3 };
             // The tree-node event source and type1 as the starting type are the inputs the
             // resolver matches from.

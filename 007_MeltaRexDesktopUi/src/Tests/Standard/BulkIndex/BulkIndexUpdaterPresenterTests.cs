@@ -40,7 +40,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.BulkIndex
                 new SetPropertyRule(
                     "<Options><CategoryName>Document Info</CategoryName><TypeSystemName>Document_Summary</TypeSystemName><ToValue>test</ToValue><IsToValue>True</IsToValue><IsToDateTimeNow>False</IsToDateTimeNow><IsRemoveExistingProperties>False</IsRemoveExistingProperties></Options>", 
                     WorkflowActionOptionEnumList
-                        .CodeBlockActionOptions_SetPropertyRule);
+                        .Set_Rule);
             optionsClasses.Add(setPropertyRule1);
             // Runs the rule over every document ID in the store; only document 1 is checked
             // afterwards.

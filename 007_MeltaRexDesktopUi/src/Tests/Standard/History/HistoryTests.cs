@@ -55,7 +55,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.History
             step.Execute();
             // verify that a history event has been made
             var list = QuickTests.GetHistoryLogs(1, UserLogObjectTypeEnumList.Document, 1,
-                                                             UserLogOperationTypeEnumList.DocSaveFileOut, null, null);
+                                                             UserLogOperationTypeEnumList.SAVE_FILE_OUT, null, null, null);
             Assert.IsTrue(list.Count == 1);
         }
 
@@ -120,7 +120,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.History
             MeltaRex.Desktop.Ui.Managers.CommonFunction.Open_Files(vals, false);
             // verify that a history event has been made
             var list = QuickTests.GetHistoryLogs(1, UserLogObjectTypeEnumList.Document, 1,
-                                                             UserLogOperationTypeEnumList.DocOpenedIn, null, null);
+                                                             UserLogOperationTypeEnumList.CONTENT_ACCESSED, null, null, null);
             Assert.IsTrue(list.Count == 1);
         }
     }

@@ -458,10 +458,6 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             var filterValue = new ZendaRexList<int>();
             var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            // From isSearchText on, the arguments are passed by name. In the earlier tests the
-            // same values go by position, where the fifteenth argument lines up with the
-            // filterByPropValueCriteria parameter that the local doSearchUsingFilterCriteria feeds
-            // here.
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
@@ -476,11 +472,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: isSearchText,
-                filterByPropValueCriteria: doSearchUsingFilterCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                isSearchText,
+                doSearchUsingFilterCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // The text filter "test" is passed with ignoreCase false and the saved EXACT criterion
             // has an empty Value, yet one value is still expected. The saved criterion therefore
@@ -541,11 +537,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: isSearchText,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                isSearchText,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // An empty text value with an Or criterion on the one stored value is expected to give
             // exactly one value.
@@ -606,11 +602,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: doSearchUsingFilterCriteria,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                doSearchUsingFilterCriteria,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // Two values are expected for the text filter "a" under the Group_Owner criterion, so
             // matching values already in the store, beyond the one this test inserts, count
@@ -669,11 +665,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: doSearchUsingFilterCriteria,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                doSearchUsingFilterCriteria,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // Three values are expected for the text filter "t". This count includes values
             // present in the store beyond the single "test" value this test inserts, so a change
@@ -732,11 +728,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: doSearchUsingFilterCriteria,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                doSearchUsingFilterCriteria,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // Two values are expected for the text filter "v", though "test" does not contain "v",
             // so both matches come from values already in the store.
@@ -796,11 +792,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: isSearchText,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                isSearchText,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // With an empty text value and the criterion not applied as a value filter, one value
             // is expected.
@@ -858,11 +854,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
                 isSortAscending,
                 showInUse,
                 textValue,
-                isSearchText: isSearchText,
-                filterByPropValueCriteria: filterByPropValueCriteria,
-                ignoreCase: ignoreCase,
-                exactMatch: exactMatch,
-                filterValue: filterValue);
+                isSearchText,
+                filterByPropValueCriteria,
+                ignoreCase,
+                exactMatch,
+                filterValue);
 
             // An empty text value with the Or criterion applied as a value filter is expected to
             // give the one inserted value.

@@ -67,7 +67,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Setup
             // Uses Windows integrated security, so the account running the tests needs rights on
             // the instance; asynchronous processing is enabled on the connection.
             string connString = "server = " + InstanceName + "; database = " + DatabaseName + "; Integrated Security = SSPI; Asynchronous Processing = true";
-            BLFactory factory = new BLFactory(testSettings.DAMSSQL_PATH, EnumDatabaseType.MSSQL_Server);
+            BLFactory factory = new BLFactory(testSettings.DAMSSQL_PATH, DataInterface.Helpers.EnumDatabaseType.MSSQL);
 
             _conn = new DbConn(factory, connString, 0, 0, 1, "office");
             // Major schema upgrades go ahead without a confirmation prompt, which a headless test

@@ -111,7 +111,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
                  QuickTests.InsertPropValue(dateProp, dateValueD.ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601));
 
             var list = new ZendaRexList<PropValueAndType> {dateValue};
-            QuickTests.InsertDoc_WithCacheUpdateWait(list: list);
+            QuickTests.InsertDoc_WithCacheUpdateWait(propValues: list);
 
             // The doc and docType locals are not used in the assertion. The inserts still take
             // place.
@@ -182,7 +182,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
             var docTypeValue = QuickTests.InsertPropValue(docType, "TEST TYPE");
 
             QuickTests.InsertPdfDoc();
-            QuickTests.WaitForUiEvents(propValueIndexUpdate: 3);
+            QuickTests.WaitForUiEvents();
             var docManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var doc = QuickTests.GetDocById(1);
             NetTiers.Entities.Workflow workflow = CreateExpiryWorkflow_WithPropValueFilter();

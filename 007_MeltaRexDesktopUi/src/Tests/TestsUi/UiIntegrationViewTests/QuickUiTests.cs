@@ -41,7 +41,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
 
             // Documents are cleared first so each test starts without files from earlier runs.
             QuickTests.DeleteDocsInMeltaRexFolders();
-            Setup.TestEnvironmentV11 testEnv = new Setup.TestEnvironmentV11();
+            Standard.Setup.TestEnvironmentV11 testEnv = new Standard.Setup.TestEnvironmentV11();
             testEnv.CreateWithNoSessionState();
             // The registry logon settings must be in place before DesktopContext is built.
             QuickUiTests.SetRegistryForUiLogon();
@@ -162,7 +162,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
             MeltaRex.Domain.Connection.IConnectionSettings connSettings = mainView.GetConnectionSettings();
             TestSettingsBase tsb = TestSettingsBase.GetTestSettings();
             connSettings.ServerName = tsb.INSTANCE_NAME;
-            connSettings.Database = Setup.TestEnvironmentV11.databaseName;
+            connSettings.Database = Standard.Setup.TestEnvironmentV11.databaseName;
 
             connSettings.UserName = "office";
             connSettings.Password = "PASSWORD_PLACEHOLDER";
@@ -180,7 +180,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
             RegistryConnector.User_Remembered_Password = "PASSWORD_PLACEHOLDER";
             RegistryConnector.User_Remembered_User_Name = "office";
             TestSettingsBase tsb = TestSettingsBase.GetTestSettings();
-            RegistryConnector.Connection_Database_Name = Setup.TestEnvironmentV11.databaseName;
+            RegistryConnector.Connection_Database_Name = Standard.Setup.TestEnvironmentV11.databaseName;
             RegistryConnector.Connection_Server_Name = tsb.INSTANCE_NAME;
             RegistryConnector.User_Is_Sign_In_Automatically = true;
             RegistryConnector.Connection_Use_Windows_Authentication = true;

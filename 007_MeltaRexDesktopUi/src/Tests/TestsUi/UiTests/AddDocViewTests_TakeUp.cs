@@ -149,7 +149,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             
             // Auto mode is switched on after the file is already in the folder, so this checks
             // that files waiting before the switch are still taken up.
-            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Auto).ToString();            
+            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Automatic).ToString();            
             QuickTests.WaitForUiEvents();
 
             var addDocPres = (AddDocPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.AddDocView);
@@ -169,7 +169,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             // expected to be empty below.
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_NodeID = 19;
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Go_To_IndexQueue = true;
-            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Auto).ToString();
+            DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Automatic).ToString();
             
             DocumentPropertyTypeFormStormFieldService opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
             var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);

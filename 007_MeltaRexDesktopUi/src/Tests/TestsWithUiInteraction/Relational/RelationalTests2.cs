@@ -87,9 +87,9 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
 
             // The first two lines keep their existing value "1" and its Value_ID. The third line
             // is new, with an empty value and no ID, so the resolver has to fill it in.
-            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
-            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
-            var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID);
+            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID, null);
+            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID, null);
+            var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID, null);
 
             var list3 = new ZendaRexList<RelationalInputLine>()
                             {
@@ -155,11 +155,11 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithUiInteraction.Relational
             // from the stored relationship alone.
             var doc = DocAddTests.AddTestDoc();
 
-            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID);
-            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID);
+            var input1 = new RelationalInputLine(PropValueState.RowMode.View, "1", value1.Value_ID, textProp0, textProp0.Type_ID, null);
+            var input2 = new RelationalInputLine(PropValueState.RowMode.View, "1", value2.Value_ID, textProp1, textProp1.Type_ID, null);
             // The third line is blank, just as in SaveRelationalWhenAddDocs, so both tests
             // exercise the same resolution path from different sources.
-            var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID);
+            var input3 = new RelationalInputLine(PropValueState.RowMode.Add, string.Empty, null, testProp2, testProp2.Type_ID, null);
 
             var list4 = new ZendaRexList<RelationalInputLine>()
                             {

@@ -6,6 +6,7 @@ using MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 {

@@ -89,7 +89,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             switch (externalDataSource.TypeId)
             {
                 // SQL Source
-                case (int)ExternalDatasourceTypeEnum.Sql:
+                case (int)ExternalDataSourceTypeEnumList.ODBC_Datasource:
                     if (string.IsNullOrWhiteSpace(externalDataSource.UdlConnectionString))
                     {
                         return null;
@@ -272,7 +272,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                     // paths leave the changes on the in-memory Doc.
                     var bLdocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                    bLdocumentManager.SavePropValuesToDoc(doc);
+                    bLdocumentManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
                 }
                 else if (trigger is AfterIndexChangedTriggerClass)
                 {
@@ -353,7 +353,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
                     var bLdocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                    bLdocumentManager.SavePropValuesToDoc(doc);
+                    bLdocumentManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
                 }
                 else if (trigger is AfterIndexesSavedTriggerClass)
                 {
@@ -391,7 +391,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
                             var bLdocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                            bLdocumentManager.SavePropValuesToDoc(doc);
+                            bLdocumentManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
 
                             // Cancel is checked only after the current document is saved, so one
                             // more document always finishes.
@@ -444,7 +444,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                             }
 
 
-                            bLdocumentManager.SavePropValuesToDoc(doc);
+                            bLdocumentManager.SavePropValuesToDoc(doc, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
 
                             if (bar.Cancelled)
                             {

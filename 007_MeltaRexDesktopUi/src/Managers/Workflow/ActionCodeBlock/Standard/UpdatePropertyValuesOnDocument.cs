@@ -47,7 +47,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         //-------------------------------------------------------
         public override object RunCodeBlock(TriggerClass trigger)
         {
-            trigger._session.UiController.Log(string.Format("Action UpdatePropertyValuesOnDocument - processing"));
+            trigger._session.UiController.Log(string.Format("Action UpdatePropertyValuesOnDocument - processing"), Domain.ConsoleDisplay.ConsoleTypeEnum.Workflow);
 
             Log.Info("");
 
@@ -115,7 +115,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
             trigger._session.UiController.Log(string.Format("Action UpdatePropertyValuesOnDocument Changes to Add: {0}"
                                                             , String.Join(" ", changes.Select(val => val.Value_Display_Name + " ")))
-                );
+                , Domain.ConsoleDisplay.ConsoleTypeEnum.Workflow);
 
             // The email triggers may give a document that is not stored yet. A negative
             // Document_ID means that, and such a document is left unsaved here.
@@ -243,8 +243,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             foreach (Doc d in documents)
             {
                 var blDoc = new BLDocumentManager(DesktopContextBase.CurrentSession);
-                blDoc.SavePropValuesToDoc(d, PropTypes.PropType.EnumPropertyCategory.DocumentInfo);
-                blDoc.SavePropValuesToDoc(d, PropTypes.PropType.EnumPropertyCategory.UserDefined);
+                blDoc.SavePropValuesToDoc(d, Domain.PropTypes.PropType.EnumPropertyCategory.DocumentInfo);
+                blDoc.SavePropValuesToDoc(d, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
             }
         }
 

@@ -120,7 +120,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
             var message = string.Empty;
             // The true argument together with null user and password is passed to the formatter in
             // place of any credentials.
-            var connection = BLSystemInformationManager.Format_ConnectionString(EnumDatabaseType.SqlServer, _io7servername, _io7dbname, true, null, null, out message);
+            var connection = BLSystemInformationManager.Format_ConnectionString(DataInterface.Helpers.EnumDatabaseType.MSSQL, _io7servername, _io7dbname, true, null, null, out message);
             var sqlcon = new SqlConnection(connection);
             return sqlcon;
         }

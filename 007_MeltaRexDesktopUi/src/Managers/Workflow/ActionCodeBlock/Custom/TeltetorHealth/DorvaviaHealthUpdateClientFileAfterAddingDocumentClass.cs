@@ -98,7 +98,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 					// this document does not exist, so we need to add this client
 
 					var ownerName = bllDocument.Read_Group_Owner_Name_From_NodeID(19);
-					var listPropTypes = bllDocument.SelectPropTypesFromCache();
+					var listPropTypes = bllDocument.SelectPropTypesFromCache(null, null, null, null, null, false);
 
 					//get the file to be inserted
 					var doc = Doc.CreateDoc(DesktopContextBase.CurrentSession, filePathToUpdate, filePathToUpdate, ownerName,
@@ -182,7 +182,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 		private Doc GetDocumentToUpdateFromSearch(List<SearchCriteria> searchCriteriaList)
 		{
 			var bllDocument = new BLDocumentManager(DesktopContextBase.CurrentSession);
-			var listDocIdsAlreadyFound = bllDocument.SelectDocumentInfoIdListBySearchCriteria(searchCriteriaList, false, 1, 1);
+			var listDocIdsAlreadyFound = bllDocument.SelectDocumentInfoIdListBySearchCriteria(searchCriteriaList, false, 1, 1, false, false, true);
 			if (listDocIdsAlreadyFound.Count == 0)
 				return null;
 
@@ -209,7 +209,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 			}
 
 			// get the mrn prop type
-			var mrnPropType = bllDocument.Read_Document_Property_Type_BySystemName_FromCache("MRN");
+			var mrnPropType = bllDocument.Read_Document_Property_Type_BySystemName_FromCache("MRN", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
 			if (mrnPropType == null)
 				throw new WorkflowException("index: MRN does not exist");
 
@@ -217,7 +217,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 			listSearchCriteria.Add(criteria);
 
 			// get the type prop type
-			var typePropType = bllDocument.Read_Document_Property_Type_BySystemName_FromCache("TYPE");
+			var typePropType = bllDocument.Read_Document_Property_Type_BySystemName_FromCache("TYPE", PropType.Static_Type_Enum.ALL, PropType.EnumPropertyCategory.UserDefined);
 			if (typePropType == null)
 				throw new WorkflowException("index: TYPE does not exist");
 
