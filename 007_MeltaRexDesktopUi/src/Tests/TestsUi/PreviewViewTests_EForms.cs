@@ -60,7 +60,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
             presenter.SelectAllObjects();
 
             // The test passes as long as selecting a queued e-form raises nothing while events are
-            // pumped three times; there is no assertion.
+            // pumped for three seconds; there is no assertion.
             QuickUiTests.WaitForUiEvents(0, 3);
         }
 
@@ -79,9 +79,9 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
 
             var previewWindow = (PreviewerView)QuickUiTests.OpenView(DesktopViewsEnum.PreviewerView);
             previewWindow.BringToFront();
-            // The previewer loads on UI events, so twenty pumps give it time to render; the test
+            // The previewer loads on UI events, so twenty seconds of pumping give it time to render; the test
             // checks only that nothing throws.
-            QuickUiTests.WaitForUiEvents(numberOfTimes:20);
+            QuickUiTests.WaitForUiEvents(0, 20);
         }
     }
 }
