@@ -2,18 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using MeltaRex.Domain.Entities;
 
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Entities.Move;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.CustomExceptions;
 using MeltaRex.Desktop.Ui.Managers;
 
 namespace MeltaRex.Desktop.Ui.Views
@@ -36,7 +33,7 @@ namespace MeltaRex.Desktop.Ui.Views
             {
                 var bl_document = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
-                var propertyTypeList = bl_document.SelectPropTypesFromCache(default(SecurityAccess.EnumBitAccessMaskPropertyType), PropType.Static_Type_Enum.Static_Lookup_Choice_Lookup_List);
+                var propertyTypeList = bl_document.SelectPropTypesFromCache(default(SecurityAccess.EnumBitAccessMaskPropertyType), PropType.Static_Type_Enum.ALL);
 
                 var valuesList = new List<PropValueAndType>();
 

@@ -3,52 +3,30 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using MeltaRex.Domain.AfterReadOfDocumentTriggerActions;
-using MeltaRex.Domain.AppTypes.Managers;
-using MeltaRex.Domain.CaseInsensitive;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.ComFileIn;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.EFormMasters.DataStructs;
 using MeltaRex.Domain.Exceptions;
-using MeltaRex.Domain.GeneratedCode.Managers;
 using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.IoXml;
-using MeltaRex.Domain.LotusScript;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.Service.Entities;
-using MeltaRex.Domain.Settings;
-using MeltaRex.Domain.UserProfileSettings;
 using MeltaRex.Domain.Workflow.TriggerCodeBlock.ButtonClickTriggers;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
-using MeltaRex.Desktop.Ui.Managers.CifManagement;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
-using MeltaRex.Desktop.Ui.Managers.IntegratedDesktopApplicationsManagement;
-using MeltaRex.Desktop.Ui.Managers.PrintService;
-using MeltaRex.Desktop.Ui.Managers.PropsScreen;
-using MeltaRex.Desktop.Ui.Managers.QuickFlow;
 using MeltaRex.Desktop.Ui.Managers.Settings;
-using MeltaRex.Desktop.Ui.Managers.TreeManagement;
-using MeltaRex.Desktop.Ui.Managers.Workflow.CommonWf.DocumentDockScreen;
-using MeltaRex.Desktop.Ui.Managers.Workflow.CommonWf.EditArrangement;
 using MeltaRex.Desktop.Ui.Managers.Workflow.Engine;
-using MeltaRex.Desktop.Ui.Managers.Workflow.Forms;
-using MeltaRex.Desktop.Ui.Managers.Workflow.Triggers;
-using MeltaRex.Desktop.Ui.Managers.Workflow.UserControls;
 using MeltaRex.Desktop.Ui.Views.Status;
-using MeltaRex.Desktop.Ui.Views.Workflow;
 using WeifenLuo.WinFormsUI.Docking;
 using ZendaRex.Helper.Desktop.Controls;
-using MeltaRex.Domain.ReadTransaction.TimeDelay.Entities;
 using MeltaRex.Domain.SelectedReference;
-using MeltaRex.Domain.Assignee.BusinessLogic.Workflow;
 using System.Windows.Forms;
 
 namespace MeltaRex.Desktop.Ui.Views.AddDoc
@@ -106,7 +84,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             // Permissions are copied from the folder only once; later opens keep the user's edits
             // to this document.
             if(selectedDoc.Special_Temp_Security_Permissions == null)
-                selectedDoc.Special_Temp_Security_Permissions = blSecurityService.Select_Security_Access_List(lngAddingNodeid, SecurityAccess.Object_Type_Enum.Doc_Node);
+                selectedDoc.Special_Temp_Security_Permissions = blSecurityService.Select_Security_Access_List(lngAddingNodeid, SecurityAccess.Object_Type_Enum.NODE);
 
             FormManager.OpenPermissionsForm(selectedDoc);
         }
@@ -327,7 +305,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             // On close, every TakeUp document is reset to not processed so it can be picked up
             // again.
             foreach (ComDocumentIn comdi in DesktopContextBase._currentSession.TakeUpManager.ComDocumentsIn)
-                comdi.StatusEnum = ComDocumentIn.Status_Enum.Not_Processed;
+                comdi.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
         }
 
         //
@@ -394,7 +372,7 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
                 // The count passed with the docs tells the property view whether it shows one or
                 // several documents.
                 List<Doc> selectedDocs = GetSelectedDocs_WithThreadSafety();
-                FormManager.RefreshProps(selectedDocs, (IPropGeneric) this, selectedDocs.Count);
+                FormManager.RefreshProps(selectedDocs, this, selectedDocs.Count);
             }
         }
 
@@ -702,8 +680,8 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             string filePath = PaperDocument.WritePaperDocumentToPath();
             ComDocumentIn comDocumentIn = new ComDocumentIn();
             comDocumentIn.EnumDocumentSender = ComDocumentIn.Enum_Document_Sender.PaperDocument;
-            comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.Move_From_Source_To_Destination;
-            comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Not_Processed;
+            comDocumentIn.SendingTypeEnum = ComDocumentIn.Sending_Type_Enum.TakeUp;
+            comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
             comDocumentIn.Path = filePath;
             comDocumentIn.IsPaperDocument = true;
 

@@ -1,19 +1,14 @@
 using ZendaRex.Helper.Desktop.Controls;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
-using MeltaRex.Desktop.Ui.Constants;
-using MeltaRex.Desktop.Ui.Controls.DocList.Enums;
-using MeltaRex.Desktop.Ui.Controls.DocList.Forms;
+using static MeltaRex.Desktop.Ui.Controls.DocList.Enums;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Managers.Settings;
-using MeltaRex.Desktop.Ui.ReportForms;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.DataManager;
 using MeltaRex.Domain.DocNodes;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Helpers;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SearchCriteria;
 using System;
@@ -142,7 +137,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                     !secMgr.User_Has_Access_To_Node(
                         (int)DesktopContextBase.CurrentSession.Current_User_ID,
                         selectedNode.Node_ID,
-                        SecurityAccess.EnumBitAccessMaskNode.EditNodes
+                        SecurityAccess.EnumBitAccessMaskNode.Edit
                         )
                     )
                 {
@@ -245,7 +240,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                 List<DocNode> list = dm.Select_Folder_List_Check(
                     (int)GetSmartViewView().ucDocListView.CurrentViewNode.Tree_ID,
                     GetSmartViewView().ucDocListView.CurrentViewNode.Node_ID,
-                    SecurityAccess.EnumBitAccessMaskNode.None,
+                    SecurityAccess.EnumBitAccessMaskNode.View,
                     isAsynch);
                 GetSmartViewView().LoadDocumentViewByChildrenNodesAndNode(
                     true,
@@ -354,7 +349,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 
         public void LoadNewSessionStateForSmartDocView()
         {
-            GetSmartViewView().ReInitalizeControl();
+            GetSmartViewView().ReinitalizeControl();
         }
 
 

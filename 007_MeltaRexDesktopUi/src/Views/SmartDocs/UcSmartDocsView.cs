@@ -8,7 +8,7 @@ using ZendaRex.Helper.List;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Controls.DocList;
-using MeltaRex.Desktop.Ui.Controls.DocList.Enums;
+using static MeltaRex.Desktop.Ui.Controls.DocList.Enums;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
@@ -22,7 +22,7 @@ using MeltaRex.Domain.PagedDocGroup;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 
 namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 {
@@ -378,7 +378,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             CommonFunction.RemoveMenuSeperatorIfLastMenuControl(ucDocListView.contextMenuStripDocumentView);
         }
 
-        internal void LoadDocumentViewBySearchCriteria(bool isResetCache, List<SearchCriteria> criterias, bool selectAllAfterLoad, List<int> lviIdsToSelect, int startCacheRange, int endCacheRange, bool? isShowAllVersions)
+        internal void LoadDocumentViewBySearchCriteria(bool isResetCache, List<SearchCriteria> criterias, bool selectAllAfterLoad, List<int> lviIdsToSelect, int startCacheRange = 0, int endCacheRange = 200, bool? isShowAllVersions = null)
         {
             // The criteria are stored before either early return, so a dropped or empty request
             // still replaces the criteria that ReloadCache and the completion handlers reuse
@@ -478,7 +478,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
         }
 
         public void LoadDocumentViewByChildrenNodesAndNode(bool isResetCache, List<DocNode> lstChildrenNodes, DocNode node,
-                                                 bool isAsynch, bool selectAllAfterLoad, bool useStatusBar, int startCacheRange, int endCacheRange)
+                                                 bool isAsynch, bool selectAllAfterLoad, bool useStatusBar, int startCacheRange = 0, int endCacheRange = 200)
         {
             // Only one node worker runs at a time. A request made while one is running is dropped.
             if (BackgroundWorkerManager.IsObjTypeRunning(typeof(GetDocumentsByNodeBackgroundWorker))) return;
@@ -627,7 +627,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
                 if (ucDocListView.CurrentViewNode == null) return;
                 // Child folders are read again, synchronously, before the reload so the folder
                 // rows match the current folder.
-                List<DocNode> childNodes = docMan.Select_Folder_List_Check(ucDocListView.CurrentViewNode.Tree_ID, ucDocListView.CurrentViewNode.Node_ID,  EnumBitAccessMaskNode.None, isAsynch);
+                List<DocNode> childNodes = docMan.Select_Folder_List_Check(ucDocListView.CurrentViewNode.Tree_ID, ucDocListView.CurrentViewNode.Node_ID,  EnumBitAccessMaskNode.View, isAsynch);
 
                 LoadDocumentViewByChildrenNodesAndNode(true, childNodes, ucDocListView.CurrentViewNode, isAsynch, false, true, startCacheRange, endCacheRange);
             }
@@ -656,7 +656,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             // The prop type is looked up by the fixed id 1 and matched exactly against the
             // document id.
             var docIdProp = DesktopContextBase.CurrentSession.SqlDataCache.GetPropTypeById(1);
-            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, docIdProp, ValueSearchByTypeEnum.ExactMatch, docId.ToString());
+            var criteria = new SearchCriteria(DesktopContextBase.CurrentSession, docIdProp, ValueSearchByTypeEnum.ByValue, docId.ToString());
 
             bool isResetCache = true;
             List<SearchCriteria> criterias = new ZendaRexList<SearchCriteria>();
@@ -723,7 +723,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             var apiMethod = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
             // Documents load only if the child folder list was read. Otherwise the view keeps its
             // current contents.
-            if (apiMethod.Read_Child_Node_List(node, (int)DesktopContextBase.CurrentSession.Current_User_ID, EnumBitAccessMaskNode.None, nodeSortMode, true))
+            if (apiMethod.Read_Child_Node_List(node, (int)DesktopContextBase.CurrentSession.Current_User_ID, EnumBitAccessMaskNode.View, nodeSortMode, true))
                 LoadDocumentViewByChildrenNodesAndNode(true, node.Child_Document_Group_Node_List, node, true, selectAllFilesAfterLoad, true, 0, 200);
         }
 

@@ -12,16 +12,12 @@ using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.SelectedReference;
-using MeltaRex.Domain.SessionManagement;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZendaRex.Helper.Desktop.Controls;
-using MeltaRex.Desktop.Ui.ToolBars;
-using MeltaRex.Desktop.Ui.Views.DocumentView.UserControls;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues;
-using MeltaRex.Desktop.UiController;
 using MeltaRex.Domain.SearchCriteria;
 
 namespace MeltaRex.Desktop.Ui.Views.SmartFolders
@@ -166,7 +162,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 // With security disabled in the session, any user may add under the node;
                 // otherwise the user needs CanEdit on that node.
                 if (DesktopContextBase.CurrentSession.IsSecurityEnabled &&
-                    !securityManager.User_Has_Access_To_Node(DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.CanEdit))
+                    !securityManager.User_Has_Access_To_Node(DesktopContextBase.CurrentSession.Current_User_ID, docNode.Node_ID, SecurityAccess.EnumBitAccessMaskNode.Edit))
                 {
                     MessageManager.Show_Warning(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Node, docNode.Node_Display_Name));
                     return;

@@ -10,11 +10,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZendaRex.Helper.Desktop.Controls;
-using ZendaRex.Helper.Dialog;
 using ZendaRex.Helper.Enums;
 using ZendaRex.Helper.List;
 using ZendaRex.Helper.UnManagedCode;
-using ZendaRex.Helper.Utils;
 using MeltaRex.Desktop.Resources;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
@@ -23,10 +21,7 @@ using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.DragDrop;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Managers.Settings;
-using MeltaRex.Desktop.Ui.Services.Nodes;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
-using MeltaRex.Desktop.Ui.Views.PropertyDetails;
-using MeltaRex.Desktop.Ui.Views.PropValues;
 using MeltaRex.Desktop.Ui.Views.SmartDocs;
 using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews;
 using MeltaRex.Desktop.Ui.Views.Status;
@@ -36,13 +31,10 @@ using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.DocGroupTrees;
 using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.Managers.ApiCall;
 using MeltaRex.Domain.Nodes;
 using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
-using MeltaRex.Domain.Res;
 using MeltaRex.Domain.SearchCriteria;
-using MeltaRex.Domain.Settings;
 using MeltaRex.Domain.SecurityAccess.Entities;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.NetTiers.Entities;
@@ -216,7 +208,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileOnly);
         }
         private void exportToFileVEOAndRecordVEOsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -229,7 +221,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileAndRecordVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.FileAndRecords);
         }
 
         private void exportRecordVEOsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -244,7 +236,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 return;
 
             var itemList = new List<object> { selectedNode.Tag };
-            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.RecordVeo);
+            SaveFileOut.SaveVeoFileListOut(itemList, false, VersManager.VeoTypeEnum.RecordsOnly);
         }
 
         /// <summary>
@@ -260,8 +252,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             if (cacheObject.CacheItemType == CacheItemStructEnum.Folder)
                 docInfoIdList = bLDocumentManager.Select_Document_Info_IDs_List_ByNodeID_OrderByPropertyTypeID(
                     DesktopContextBase.CurrentSession.Current_User_ID,
-                    cacheObject.Id , SecurityAccess.EnumBitAccessMaskDocument.Write, 1, true,
-                    false, 1, 1, PropType.PropertyDataTypeEnum.text,false);
+                    cacheObject.Id , SecurityAccess.EnumBitAccessMaskDocument.Edit, 1, true,
+                    false, 1, 1, PropType.PropertyDataTypeEnum.TEXT,false);
             else if (cacheObject.CacheItemType == CacheItemStructEnum.PropValue)
                 docInfoIdList =
                     bLDocumentManager.Select_Document_Info_IDs_List_ByPropertyValueId(cacheObject.Id);
@@ -785,10 +777,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             if (selectedPropType != null)
             {
                 CurrentPropertyTypeId = selectedPropType.Type_ID;
-                var propertyTypeCatNew =
-                    MeltaRex.Domain.PropTypes.PropType.Get_Property_Category_Type(
-                        selectedPropType.Type_Category.ToString(),
-                        MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.Unknown);
+                var propertyTypeCatNew = selectedPropType.Type_Category;
                 cmbPropertyCategory.SelectedValue = Convert.ToByte(propertyTypeCatNew);
                 cmbPropertyType.Text = selectedPropType.Type_Display_Name;
             }
@@ -839,7 +828,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                     // ReadParentNode is relied on to fill Parent_Document_Group_Node. The loop
                     // stops once that stays null.
                     var apiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
-                    apiCall.ReadParentNode(parentNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.Read);
+                    apiCall.ReadParentNode(parentNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View);
                 }
                 parentNode = parentNode.Parent_Document_Group_Node; 
             }
@@ -1683,8 +1672,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
 
             var propTypesGetter = new PropTypesGetter(
                 DesktopContextBase.CurrentSession,
-                SecurityAccess.EnumBitAccessMaskPropertyType.RetrieveLinkedObjects,
-                PropType.Static_Type_Enum.User,
+                SecurityAccess.EnumBitAccessMaskPropertyType.View,
+                PropType.Static_Type_Enum.NON_STATIC,
                 indexTypeIgnoreList,
                 indexEmailIgnoreList,
                 category,
@@ -1851,7 +1840,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             try
             {
                 if (useStatus)
-                    userControlStatusCurrentOperation = FormManager.AddUserControlStatusToFormDockControlStatus("Loading Folders");
+                    userControlStatusCurrentOperation = FormManager.AddUserControlStatusToFormDockControlStatus("Loading Folders", 0);
 
                 // BeginUpdate and both SuspendLayout calls are undone in the finally block, so an
                 // exception in a loader still leaves the tree painting.
@@ -1961,7 +1950,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             var typeList = new List<PropType>();
 
             var api = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            typeList = api.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.RetrieveLinkedObjects, PropType.Static_Type_Enum.User, null, null);
+            typeList = api.SelectPropTypesFromCache(SecurityAccess.EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null);
 
             return typeList;
         }
@@ -2087,7 +2076,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                     return null;
 
                 var apiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
-                apiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.Read, sortMode, true);
+                apiCall.Read_Child_Node_List(docNode, (int)DesktopContextBase.CurrentSession.Current_User_ID, SecurityAccess.EnumBitAccessMaskNode.View, sortMode, true);
                 childNodes = docNode.Child_Document_Group_Node_List;
             }
             return childNodes;

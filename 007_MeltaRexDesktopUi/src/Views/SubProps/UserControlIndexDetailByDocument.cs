@@ -16,33 +16,13 @@ using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager;
-using MeltaRex.Desktop.Ui.Library;
-using MeltaRex.Desktop.Ui.Library.Exceptions;
-using MeltaRex.Desktop.Ui.Library.Tools;
-using MeltaRex.Desktop.Ui.Library.Tools.LinqTools;
-using MeltaRex.Desktop.Ui.Models.MainMenuModels;
-using MeltaRex.Desktop.Ui.Resources.DatabaseResources;
-using MeltaRex.Desktop.Ui.ViewModels.Pm;
-using MeltaRex.Desktop.Ui.Views.Pm;
-using MeltaRex.Desktop.Ui.Views.Pm.SubPages;
-using MeltaRex.Desktop.Ui.Views.Pm.Temp;
-using MeltaRex.Desktop.Ui.Views.Pm.Temp.TempView1;
-using MeltaRex.Desktop.Ui.WindowsManagement;
 using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
-using MeltaRex.Domain.Dbs.Entities.DatabaseManagment;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Folders.Components;
-using MeltaRex.Domain.Folders.Entities;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.PropTypes;
-using MeltaRex.Domain.Security.Entities;
-using MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
-using MeltaRex.Domain.Misc;
-using MeltaRex.Domain.SecurityCurrent.Entities.SecurityCurrnet;
-using MeltaRex.Domain.Utilities;
+using static MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess;
 using PropertyGridEx;
-using Microsoft.VisualBasic.CompilerServices;
 using MeltaRex.Desktop.Resources;
 
 
@@ -144,8 +124,8 @@ using MeltaRex.NetTiers;
 			
 			var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var list =
-            manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.AccessRight_Default, PropType.Static_Type_Enum.Index, null, null,
-            PropType.EnumPropertyCategory.Main, false);
+            manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null,
+            PropType.EnumPropertyCategory.UserDefined, false);
             foreach (var propertyType in list)
             {
 				// Tabs are keyed by "Index Detail:" plus the type id, so a type that appears twice
@@ -154,8 +134,8 @@ using MeltaRex.NetTiers;
 				{
 
 					var subLlist =
-					  manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.AccessRight_Default, PropType.Static_Type_Enum.Index, null, null,
-					  PropType.EnumPropertyCategory.IndexDetail, true);
+					  manager.SelectPropTypesFromCache(EnumBitAccessMaskPropertyType.View, PropType.Static_Type_Enum.NON_STATIC, null, null,
+					  PropType.EnumPropertyCategory.SubProperty, true);
 					// Each tab gets its own list of index-detail sub-types through ToList.
 					var item = new UserControlIndexDetailTab(propertyType) {TypeList = subLlist.ToList()};
 					tabControl1.TabPages.Add("Index Detail:" + propertyType.Type_ID, propertyType.Type_Display_Name);
@@ -299,7 +279,7 @@ using MeltaRex.NetTiers;
                     var detailRecord = list2.Find(val => 
 					(val.ParentPropertyValueId == propValue.Value_ID &&
 					val.PropertyValueIdSource.PropertyTypeId == subPropType.Type_ID));
-                    if (subPropType.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (subPropType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         // DateTime rows get DateTime.MinValue when no record exists, so the row is
                         // typed as a date rather than a string.

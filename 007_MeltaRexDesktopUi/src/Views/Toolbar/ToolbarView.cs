@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
-using MeltaRex.Desktop.Ui.Common;
-using MeltaRex.Desktop.Ui.Common.Base;
-using MeltaRex.Desktop.Ui.FilingOut;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.MainMenuButton;
 using MeltaRex.Desktop.Ui.Properties;
 using MeltaRex.Desktop.Ui.Views.Main;
-using MeltaRex.Desktop.Ui.Views.Main.Window_Control;
 using MeltaRex.Domain;
 using MeltaRex.NetTiers.Entities;
 
@@ -236,7 +232,7 @@ namespace MeltaRex.Desktop.Ui.Views.Toolbar
                 // A locked button is enabled even if DisableDocumentOperationButtons disabled it
                 // earlier.
                 btn.Enabled = true;
-                btn.Image = Resources.lock_closed;
+                btn.Image = Properties.Resources.lock_closed;
 
                btn.BackColor = ThemeState.ThemeSettings.GetToolbarButtonSelectedColor();
                btn.FlatAppearance.BorderSize = 1;
@@ -256,7 +252,7 @@ namespace MeltaRex.Desktop.Ui.Views.Toolbar
             {
                 btn.Tag = CheckedInOutStatusEnum.UnLocked;
                 btn.Enabled = true;
-                btn.Image = Resources.lock_open;
+                btn.Image = Properties.Resources.lock_open;
                 btn.BackColor = Color.Transparent;
             }
 

@@ -15,26 +15,16 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
     using MeltaRex.Domain.PropValues.Entities;
     using MeltaRex.Domain.Search;
     using MeltaRex.Domain.SearchCriteria;
-    using MeltaRex.Domain.TypeListExtension;
     using ZendaRex.Helper.DateAndTime;
     using ZendaRex.Helper.List;
     using System.Linq;
     using Base;
     using Domain.Sql;
     using Managers.Settings;
-    using Domain.Trees;
-    using Domain.Trees.DocNodeTrees.DocNodesMerge;
-    using Domain.Trees.DocNodeTrees.DocNodeMerge;
-    using Domain.Trees.DocNodeTrees.PropsAndDocNodesMerge;
-    using Domain.Trees.PropTrees.PropsMerge;
     using Desktop.Ui.Theme;
     using Desktop.Resources;
-    using BackgroundWorkerDecorators;
     using MeltaRex.Desktop.Ui;
-    using MeltaRex.Desktop.Ui.Services;
     using Desktop.Ui.Managers;
-    using Domain.DocNodes.Helpers;
-    using Domain.DocumentTrees.Events;
     using ZendaRex.Helper.Desktop.Controls;
 
     public class UcSmartFoldersDocNodesView : TreeView, ITreeViewBridge
@@ -393,7 +383,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
                     string value1 = string.Empty;
                     // Dates are matched by their ISO 8601 text, and a value without a date
                     // searches for an empty string.
-                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DateTime)
+                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
                     {
                         if (value.Value_DateTime != null)
                         {
@@ -417,11 +407,11 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
                     {
                         if (nonNodeFilterNode.Text == ConstsToRefactor.String_Defined)
                         {
-                            critNew.ValueSearchByType = ValueSearchByTypeEnum.IS_DEFINED;
+                            critNew.ValueSearchByType = ValueSearchByTypeEnum.Defined;
                         }
                         else if (nonNodeFilterNode.Text == ConstsToRefactor.String_Not_Defined)
                         {
-                            critNew.ValueSearchByType = ValueSearchByTypeEnum.IS_NOT_DEFINED;
+                            critNew.ValueSearchByType = ValueSearchByTypeEnum.NotDefined;
                         }
                     }                    
                     criteria.Add(critNew);

@@ -17,8 +17,6 @@ using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Search;
 using MeltaRex.Domain.SearchCriteria;
 using MeltaRex.Domain.SecurityAccess.Entities;
-using MeltaRex.Domain.Users.Entities;
-using MeltaRex.DomainServices.Presenter.SmartFolders;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.DragDrop;
@@ -67,7 +65,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             // This order is passed to every value search through ConvertSortOrderSTringToInt.
             VirualListViewSortOrder = "DESC";
             
-            ImageList = ImageListManager.TreeStateImageList;
+            StateImageList = ImageListManager.TreeStateImageList;
             this.FullRowSelect = true;
 
             this.AllowDrop = true;
@@ -224,7 +222,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
                 MeltaRex.Domain.SearchCriteria.SearchCriteria item = new MeltaRex.Domain.SearchCriteria.SearchCriteria((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, propertyType, "=");
                 item.Enabled = true;
                 string str = string.Empty;
-                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DateTime)
+                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (mPropValue.Value_DateTime.HasValue)
                     {
@@ -473,7 +471,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         private void ChangeToExpandImage(HeaderNode headerNode)
         {
-            ListViewItem lvi = GetLviByIndex(HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNode));
+            ListViewItem lvi = GetLviByIndex(HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNode), true);
             lvi.StateImageIndex = 1;
 
 
@@ -542,7 +540,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
                 MeltaRex.Domain.SearchCriteria.SearchCriteria item = new MeltaRex.Domain.SearchCriteria.SearchCriteria((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, propertyType, "=");
                 item.Enabled = true;
                 string str = string.Empty;
-                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DateTime)
+                if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (mPropValue.Value_DateTime.HasValue)
                         str = mPropValue.Value_DateTime.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
@@ -579,7 +577,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             if (selectedHeaderNode == null || selectedHeaderNode.Parent == null) return null;
 
             int propTypeHeaderCacheIndex = HeaderTreeMapData.GetCacheIndexOfHeaderNode(selectedHeaderNode.Parent);
-            return GetCacheItemByIndex(propTypeHeaderCacheIndex);
+            return GetCacheItemByIndex(propTypeHeaderCacheIndex, true);
         }
 
         /// <summary>
@@ -655,7 +653,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         /// </summary>
         private HeaderNode AddPropertyTypeNodeOnNewLevel(ZendaRex.Helper.Desktop.Controls.CacheObject parentCacheObject, MeltaRex.Domain.PropTypes.PropType lastChildType, int parentCacheObjectindex)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject nextCacheObject = GetCacheItemByIndex(parentCacheObjectindex + 1);
+            ZendaRex.Helper.Desktop.Controls.CacheObject nextCacheObject = GetCacheItemByIndex(parentCacheObjectindex + 1, true);
             HeaderNode headerNodePropType = HeaderTreeMapData.InsertHeaderNodeOnNextLevel(parentCacheObject, parentCacheObjectindex,  lastChildType, nextCacheObject);
             int headerTreeCacheIndex = HeaderTreeMapData.GetCacheIndexOfHeaderNode(headerNodePropType);
             GrowCacheAtIndex(1, headerTreeCacheIndex);
@@ -665,7 +663,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         
         private void ExpandOrCollapse(ListViewItem lvi)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index);
+            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index, true);
             HeaderNode node = HeaderTreeMapData.GetHeaderNodeByHeaderCacheIndex(lvi.Index);
 
             // A row with no header of its own counts as collapsed and is expanded.
@@ -823,7 +821,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             // The saved search is added only for types in the configured id list. Otherwise the
             // search is told that only properties are used.
             if (!string.IsNullOrWhiteSpace(DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml) && this.IndexViewFilterOnIsInCustomTypeIds((int)typeId))
-                listCriteria.AddRange((IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria>)Search.Get_Search_Criteria_From_XML((SessionBase)DesktopContextBase.CurrentSession, DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml));
+                listCriteria.AddRange((IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria>)MeltaRex.Domain.Search.Search.Get_Search_Criteria_From_XML((SessionBase)DesktopContextBase.CurrentSession, DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml));
             else
                 isOnlyPropertiesUsed = true;
             
@@ -912,7 +910,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         private IEnumerable<MeltaRex.Domain.SearchCriteria.SearchCriteria> GetCustomIndexViewFilterOffSavedSearchXml()
         {
-            return Search.Get_Search_Criteria_From_XML((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml);
+            return MeltaRex.Domain.Search.Search.Get_Search_Criteria_From_XML((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession, MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession.IndexViewFilterOffSavedSearchXml);
         }
 
         /// <summary>
@@ -967,7 +965,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         /// </summary>
         private TreeNode GetTreeNodeFromLvi(ListViewItem lvi)
         {
-            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index);
+            ZendaRex.Helper.Desktop.Controls.CacheObject cacheObject = GetCacheItemByIndex(lvi.Index, true);
             if (cacheObject == null || cacheObject.Tag == null) return null;
 
             TreeNode tn = new TreeNode();
@@ -1279,7 +1277,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             MeltaRex.Domain.PropTypes.PropType parentType = _state.Types.Find(val => val.Type_ID == typeId);
 
             BLDocumentManager blDocumentManager = new BLDocumentManager((SessionBase)MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession);
-            List<MeltaRex.Domain.PropTypes.PropType> types = blDocumentManager.SelectPropTypesFromCache(new SecurityAccess.EnumBitAccessMaskPropertyType?(SecurityAccess.EnumBitAccessMaskPropertyType.Use), new MeltaRex.Domain.PropTypes.PropType.Static_Type_Enum?(), (string[])null, (string[])null, new PropType.EnumPropertyCategory?(parentType.Type_Category), false, new short?());
+            List<MeltaRex.Domain.PropTypes.PropType> types = blDocumentManager.SelectPropTypesFromCache(new SecurityAccess.EnumBitAccessMaskPropertyType?(SecurityAccess.EnumBitAccessMaskPropertyType.View), new MeltaRex.Domain.PropTypes.PropType.Static_Type_Enum?(), (string[])null, (string[])null, new PropType.EnumPropertyCategory?(parentType.Type_Category), false, new short?());
             
             foreach (MeltaRex.Domain.PropTypes.PropType item in types)
             {
@@ -1313,7 +1311,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             if (typeList.Count == 0)
                 return false;
 
-            List<PropType> list = typeList.FindAll(val => val.Type_Category == PropType.EnumPropertyCategory.Attribute);
+            List<PropType> list = typeList.FindAll(val => val.Type_Category == PropType.EnumPropertyCategory.UserDefined);
             if (list.Count == 0) return true;
 
             MeltaRex.Domain.PropTypes.PropType item = list.Last<MeltaRex.Domain.PropTypes.PropType>();
@@ -1379,6 +1377,32 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         public void AddTopNode(TreeNode treeNode, int totalRows)
         {
+        }
+
+        public void AddChildNode(TreeNode parentNode, TreeNode childNode, int totalRows)
+        {
+        }
+
+        public void AddChildNodes(List<TreeNode> childNodes, TreeNode parentNode, int totalRows)
+        {
+        }
+
+        /// <summary>
+        /// The bridge's form of the paged searches below: the values of the page, and the total
+        /// in totalRows.
+        /// </summary>
+        List<PropValue> ITreeViewBridge.GetFilteredValueListBySearchCriteria(bool isShowAllVersions, List<MeltaRex.Domain.SearchCriteria.SearchCriteria> listCriteria, PropType type, int rowNumberStart, int rowNumberEnd, out int totalRows, string textFilter)
+        {
+            PagedPropValueGroup values = GetFilteredValueListBySearchCriteria(isShowAllVersions, listCriteria, type, rowNumberStart, rowNumberEnd, textFilter, false, false, null);
+            totalRows = values.TotalNoOfIndexes;
+            return values.IndexValueList.ConvertAll(val => (PropValue)val);
+        }
+
+        List<PropValue> ITreeViewBridge.GetUnFilteredValueList(short typeId, int rowNumberStart, int rowNumberEnd, out int totalRows, string textFilter)
+        {
+            PagedPropValueGroup values = GetUnFilteredValueList(typeId, rowNumberStart, rowNumberEnd, textFilter, false);
+            totalRows = values.TotalNoOfIndexes;
+            return values.IndexValueList.ConvertAll(val => (PropValue)val);
         }
 
         public TreeNode GetNodeAt(int p1, int p2)
