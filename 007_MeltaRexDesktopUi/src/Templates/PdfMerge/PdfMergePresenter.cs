@@ -1,15 +1,9 @@
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers;
-using MeltaRex.Desktop.Ui.Templates.Mvp;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
-using MeltaRex.Domain.Docs.Interface;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.PropTypes.Entities;
-using MeltaRex.Domain.PropTypes.Interfaces;
-using MeltaRex.Domain.PropTypes.Types;
 using MeltaRex.Domain.PropValues.Entities;
-using PropertyGrid.PropertyGridEx;
 using System;
 
 namespace MeltaRex.Desktop.Ui.Templates.PdfMerge

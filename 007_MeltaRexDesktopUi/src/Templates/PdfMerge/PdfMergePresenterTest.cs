@@ -1,9 +1,7 @@
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
-using MeltaRex.Domain.PropTypes.Entities;
 using MeltaRex.Domain.PropValues.Entities;
-using PropertyGrid.PropertyGridEx;
 
 namespace MeltaRex.Desktop.Ui.Templates.PdfMerge
 {
