@@ -94,20 +94,19 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         public void NotesSearchText() {
             // Waits for the cache to update, so the inserted document is visible to the search
             // that follows.
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
            
 
 
             DocumentNoteService localService = new DocumentNoteService();
             // The note is added to document 1, and the search below filters on document type 1.
             // The asserted counts rely on the inserted document lining up with these fixed ids.
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
             SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.TEXT, "EXACT", "test");
-            // The note type is placed in Property_Type_ID, so the text search is limited to Open
-            // notes, which is the type of the note added above.
-            localNoteText.Property_Type_ID = (short)StaticNoteTypes.Open;
+            // Property_Type_ID picks the note field that the search compares: here the text.
+            localNoteText.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[0].Id;
 
 
             bool localIsAND = false;
@@ -139,14 +138,14 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         }
         [TestCase]
         public void NotesSearchDoesntEqualText() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
 
             DocumentNoteService localService = new DocumentNoteService();
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
             SearchCriteria localNoteText = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.TEXT, "EXACT", "test2");
-            localNoteText.Property_Type_ID = (short)StaticNoteTypes.Open;
+            localNoteText.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[0].Id;
 
 
             bool localIsAND = false;
@@ -177,20 +176,20 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
 
         [TestCase]
         public void NotesSearchCreatedBy() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
            
 
 
             DocumentNoteService localService = new DocumentNoteService();
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
-            // Uses the text search category, but the USER property set below makes it match on the
+            // Uses the notes search category, but the author field set below makes it match on the
             // note's author instead of its text.
             SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.TEXT, "EXACT", "office");
-            // Selecting USER makes the criterion compare against the user who created the note,
+            // Selecting the author makes the criterion compare against the user who created the note,
             // not the text given to AddNote.
-            localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.USER.AsShort();
+            localCreatedBy.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[2].Id;
 
 
             bool localIsAND = false;
@@ -218,15 +217,15 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         }
         [TestCase]
         public void NotesSearchNotEqualToCreatedBy() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
 
 
             DocumentNoteService localService = new DocumentNoteService();
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
             SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.TEXT, "EXACT", "office2");
-            localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.USER.AsShort();
+            localCreatedBy.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[2].Id;
 
 
             bool localIsAND = false;
@@ -254,12 +253,12 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         }
         [TestCase]
         public void NotesSearchDateCreated() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
 
 
 
             DocumentNoteService localService = new DocumentNoteService();
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
             SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.DATETIME, "EXACT", "");
@@ -267,9 +266,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             // the end date one day after the start.
             localCreatedBy.Value = DateTime.Now.ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601) ;
             localCreatedBy.TextDateSearchEndValue = DateTime.Now.AddDays(1).ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
-            // Selecting DATE makes the criterion compare the note's creation date against Value
+            // Selecting the creation date makes the criterion compare the note's creation date against Value
             // through TextDateSearchEndValue.
-            localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.DATE.AsShort();
+            localCreatedBy.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[1].Id;
 
 
             bool localIsAND = false;
@@ -297,12 +296,12 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         }
         [TestCase]
         public void NotesSearchNotEqualToDateCreated() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
 
 
 
             DocumentNoteService localService = new DocumentNoteService();
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "hi", "test");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "hi", "test");
 
             SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.DATETIME, "EXACT", "");
@@ -311,7 +310,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
             // 2 March for a note made on 2 March.
             localCreatedBy.Value = DateTime.Now.AddDays(-1).ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
             localCreatedBy.TextDateSearchEndValue = DateTime.Now.ToString(DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
-            localCreatedBy.Property_Type_ID = (short)Domain.DocumentNotes.ServiceSettings.PrimitiveNoteProps.DATE.AsShort();
+            localCreatedBy.Property_Type_ID = Managers.NotesSearchPropType.GetTypes()[1].Id;
 
 
             bool localIsAND = false;
@@ -339,16 +338,16 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch {
         }
         [TestCase]
         public void NotesSearchEverywhereLookingForText() {
-            Domain.DocumentInfo.DocumentInfo localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
+            Domain.Docs.Entities.Doc localDoc = QuickTests.InsertDoc_WithCacheUpdateWait();
 
 
 
             DocumentNoteService localService = new DocumentNoteService();
             // The same word is used for both note arguments, so the all-notes search can find it
             // in either field.
-            localService.AddNote(1, StaticNoteTypes.Open.AsByte(), "notetest", "notetest");
+            localService.AddNote(1, DesktopContextBase.CurrentUserId, "notetest", "notetest");
 
-            // AllNotesSearch needs no Property_Type_ID, since it searches across every note
+            // The notes search needs no Property_Type_ID here, since it searches across every note
             // property.
             SearchCriteria localCreatedBy = new SearchCriteria(DesktopContextBase.CurrentSession, PropCategoryEnums.EnumSearchPropertyCategory.Notes,
                 PropType.PropertyDataTypeEnum.TEXT, "EXACT", "notetest");
