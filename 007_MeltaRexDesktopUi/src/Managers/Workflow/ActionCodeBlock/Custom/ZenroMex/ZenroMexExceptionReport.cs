@@ -63,13 +63,13 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.ZenroMex
             // The three property types are looked up after the log and progress dialog are opened
             // but before the try block. If a lookup throws here, the finally below does not run
             // and the dialog and log stay open.
-            fileNumberType = docManager.Read_Document_Property_Type_BySystemName_FromCache("File Number", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.DocumentInfo);
+            fileNumberType = docManager.Read_Document_Property_Type_BySystemName_FromCache("File Number", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.UserDefined);
             if (fileNumberType == null)
                 throw new WorkflowException("File Number type does not exist in database");
-            surnameType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Surname", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.DocumentInfo);
+            surnameType = docManager.Read_Document_Property_Type_BySystemName_FromCache("Surname", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.UserDefined);
             if (surnameType == null)
                 throw new WorkflowException("Surname type does not exist in database");
-            firstnameType = docManager.Read_Document_Property_Type_BySystemName_FromCache("First Name", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.DocumentInfo);
+            firstnameType = docManager.Read_Document_Property_Type_BySystemName_FromCache("First Name", PropType.Static_Type_Enum.NON_STATIC, PropType.EnumPropertyCategory.UserDefined);
             if (firstnameType == null)
                 throw new WorkflowException("First Name type does not exist in database");
 
@@ -196,7 +196,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.ZenroMex
         {
             doc.AddPropertyToDocumentInfo(DesktopContextBase.CurrentSession, value, typeId, true, false);
             var docManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            docManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo, null);
+            docManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.UserDefined, null);
 
         }
 
