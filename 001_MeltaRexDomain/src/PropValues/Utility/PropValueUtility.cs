@@ -128,7 +128,7 @@ namespace MeltaRex.Domain.PropValues.Utility
         /// <summary>
         /// dateTimeContent must have a value for DATETIME types, or .Value throws.
         /// </summary>
-        public static PropValueAndType CreateNewProperty(SessionBase session, PropType PropType, string content, DateTime? dateTimeContent)
+        public static PropValueAndType CreateNewProperty(SessionBase session, PropType PropType, string content, DateTime? dateTimeContent = null)
         {
             var propertyValue = new PropValueAndType(session);
             propertyValue.Property_Type_Category = PropType.Type_Category;

@@ -123,6 +123,33 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             return text;
         }
         
+        /// <summary>
+        /// Opens the workbook in Excel and puts the text in the centre footer of every worksheet; a
+        /// failure, such as no Excel on the machine, is listed against the file.
+        /// </summary>
+        private void AddFooterToDocumentPath(string originalFilename, string path, string content, System.Text.StringBuilder errorList)
+        {
+            dynamic excelApp = null;
+            dynamic workbook = null;
+            try
+            {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+                workbook = excelApp.Workbooks.Open(path);
+                foreach (dynamic worksheet in workbook.Worksheets)
+                    worksheet.PageSetup.CenterFooter = content;
+                workbook.Save();
+            }
+            catch (Exception ex)
+            {
+                errorList.AppendLine(originalFilename + ": " + ex.Message);
+            }
+            finally
+            {
+                if (workbook != null) workbook.Close(false);
+                if (excelApp != null) excelApp.Quit();
+            }
+        }
+
         private void AddCustomFooter(string htmlTemplatePath,int totalNumberOfPages)
         {
            

@@ -111,6 +111,41 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         }
 
         /// <summary>
+        /// Opens the workbook in Excel: a name that is blank or "NONE" clears the centre header of
+        /// every worksheet, any other name puts the draft image there. A failure, such as no Excel
+        /// on the machine, is listed against the file.
+        /// </summary>
+        private void AddWatermarkToDocumentPath(string path, string builtInWaterMarkName, System.Text.StringBuilder errorList)
+        {
+            dynamic excelApp = null;
+            dynamic workbook = null;
+            string imagePath = null;
+            try
+            {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+                workbook = excelApp.Workbooks.Open(path);
+                bool isRemove = string.IsNullOrWhiteSpace(builtInWaterMarkName) || builtInWaterMarkName == "NONE";
+                if (!isRemove) imagePath = GetTempDraftImageLocation();
+                foreach (dynamic worksheet in workbook.Worksheets)
+                {
+                    if (!isRemove) worksheet.PageSetup.CenterHeaderPicture.Filename = imagePath;
+                    worksheet.PageSetup.CenterHeader = isRemove ? "" : "&G";
+                }
+                workbook.Save();
+            }
+            catch (Exception ex)
+            {
+                errorList.AppendLine(path + ": " + ex.Message);
+            }
+            finally
+            {
+                if (workbook != null) workbook.Close(false);
+                if (excelApp != null) excelApp.Quit();
+                if (imagePath != null) FilesUtility.TryDeleteFileOnDisk(imagePath);
+            }
+        }
+
+        /// <summary>
         /// Copies the embedded draft image to a new temp file and returns its path; the caller owns
         /// that file and must delete it.
         /// </summary>

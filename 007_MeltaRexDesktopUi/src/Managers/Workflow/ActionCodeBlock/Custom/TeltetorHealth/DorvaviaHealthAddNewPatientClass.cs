@@ -116,7 +116,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 Entity_Type = SecurityAccess.Entity_Type_Enum.USER
             };
             securityAccesses.Add(securityA2ccess);
-            FormManager.Open_Add_Document_Form_WithComFileInObjects(comDocumentInList, propValueAndTypes, securityAccesses);
+            FormManager.Open_Add_Document_Form_WithComFileInObjects(comDocumentInList, propValueAndTypes, securityAccesses, true);
             // The view may be owned by another thread, so focus is moved through Invoke when
             // needed.
             var view = (AddDocView)DesktopContext.DesktopUiController.GetView(DesktopViewsEnum.AddDocView);

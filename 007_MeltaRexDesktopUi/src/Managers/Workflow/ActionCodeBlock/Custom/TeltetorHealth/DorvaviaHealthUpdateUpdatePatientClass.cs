@@ -78,7 +78,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
 
                 var propTypeSystemNames = blDocumentManager.SelectPropTypesFromCache(Domain.SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.View, Domain.PropTypes.PropType.Static_Type_Enum.NON_STATIC, null, null, Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined, false);
                 // make document info for new document
-                var documentNew = Domain.Docs.Entities.Doc.CreateDoc(DesktopContextBase.CurrentSession, filePath, filePath, nodePath, DesktopContextBase.CurrentSession.Current_User_ID,
+                var documentNew = Domain.Docs.Entities.Doc.CreateDoc(DesktopContextBase.CurrentSession, filePath, filePath, nodePath, DesktopContextBase.CurrentSession.Current_User_ID, null, null, null, null,
                     userLoginName: DesktopContextBase.CurrentSession.Current_User_Login_Name);
 
                 // Both Find calls below return null when the index is absent, and the next line
@@ -123,7 +123,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             bool isNewDocument = true;
             var isRenameOnly = false;
             IAddFileManager addFileManager = DesktopContext.UiGateway.CreateAddFileManager();
-            if (addFileManager.Update_Document(isNewDocument, isRenameOnly, documentId, filePath))
+            if (addFileManager.Update_Document(isNewDocument, isRenameOnly, documentId, filePath, null))
             {
                 FormManager.Refresh_Form_ToolWindow_FileVersionHistory();
                 FormManager.Full_Refresh_Form_DockContent_DocumentView(true, true);
