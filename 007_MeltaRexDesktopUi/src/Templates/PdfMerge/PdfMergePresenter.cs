@@ -3,6 +3,7 @@ using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.Managers;
+using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
 using System;
 
@@ -28,9 +29,9 @@ namespace MeltaRex.Desktop.Ui.Templates.PdfMerge
 
         public void SaveChange()
         {
-            // Only Choices-type properties are saved; for any other type this method does nothing
+            // Only text (choice list) properties are saved; for any other type this method does nothing
             // and leaves the dialog open.
-            if (_propType.Type_Data_Type == BL_PropTypes_Data_Type.Types.Choices)
+            if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.TEXT)
             {
 
 
