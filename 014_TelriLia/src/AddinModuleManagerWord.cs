@@ -184,7 +184,7 @@ namespace TelriLia
 
             try
             {
-                if (!addFileManager.AddDocumentsDirectFromOffice(documentList, nodeId, null, isLinkedFile: false)) return false;
+                if (!addFileManager.AddDocumentsDirectFromOffice(documentList, nodeId, null, false)) return false;
             }
             catch (RequiredPropValuesMissingExc exc)
             {

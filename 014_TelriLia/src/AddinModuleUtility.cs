@@ -68,7 +68,7 @@ namespace TelriLia
             RegistrySettings current = RegistrySettingGetter.GetRegistryUserConnectionSettings();
             var currentConSettings = (IConnectionSettings)current;
 
-            var loginView = new LoginView(currentConSettings, sOfficeAddinPath, isMasterLoaderView: false);
+            var loginView = new LoginView(currentConSettings, sOfficeAddinPath, false);
             loginView.IsBlockAppExitOnCLose = true;
             loginView.IsBlockAutoSignIn = true;
             DialogResult result = loginView.ShowDialog();
@@ -132,7 +132,7 @@ namespace TelriLia
             RegistrySettings current = RegistrySettingGetter.GetRegistryUserConnectionSettings();
             var currentConSettings = (IConnectionSettings)current;
 
-            var loginView = new LoginView(currentConSettings, sOfficeAddinPath, isMasterLoaderView: false);
+            var loginView = new LoginView(currentConSettings, sOfficeAddinPath, false);
             loginView.IsBlockAppExitOnCLose = true;
             DialogResult result = loginView.ShowDialog();
 

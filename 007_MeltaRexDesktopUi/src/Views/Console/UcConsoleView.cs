@@ -13,7 +13,12 @@ namespace MeltaRex.Desktop.Ui.Views.Console
     public partial class UcConsoleView : MeltaRexUserControl
     {
         public UcConsoleView()
-            : base(new ConsolePresenter())
+            : this(new ConsolePresenter())
+        {
+        }
+
+        public UcConsoleView(ConsolePresenter presenter)
+            : base(presenter)
         {
             InitializeComponent();
         }
