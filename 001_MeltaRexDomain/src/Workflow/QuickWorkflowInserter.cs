@@ -82,7 +82,7 @@ namespace MeltaRex.Domain.Workflow
         /// Grants the Everyone entity the full workflow bit mask on this workflow, regardless of
         /// _isSecurityEnabled.
         /// </summary>
-        private void AddSecurityForNewWorkflow(MeltaRex.NetTiers.Entities.Workflow workflow)
+        public void AddSecurityForNewWorkflow(MeltaRex.NetTiers.Entities.Workflow workflow)
         {
             var managerSecurity = new BLSecurityManager(_session);
 

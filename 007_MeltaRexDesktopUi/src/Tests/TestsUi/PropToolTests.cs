@@ -57,7 +57,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
             // The row is put into filled mode and its combo cell reloaded so the save reads these
             // items, as a user would.
             line.SetRowToFilledMode();
-            line.Load_ComboCell();
+            line.Load_ComboCell(null, false);
 
             // save 
             var docPropsPresenter = (DocPropsPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.DocPropsView);
@@ -97,7 +97,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi
             line.Add_Item("test", false);
             line.Add_Item("TEST", false);
             line.SetRowToFilledMode();
-            line.Load_ComboCell();
+            line.Load_ComboCell(null, false);
 
             // save 
             var docPropsPresenter = (DocPropsPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.DocPropsView);

@@ -137,7 +137,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
             var workflow = workflowService.InsertWithTransaction("Test expiry workflow", DesktopContextBase.CurrentUserId);
             // Gives the new workflow its default security entries, the same step the management UI
             // takes for a new workflow.
-            UcWorkflowManagement.AddSecurityForNewWorkflow(workflow);
+            new QuickWorkflowInserter(DesktopContextBase.CurrentSession, null, DesktopContextBase.CurrentUserId, true).AddSecurityForNewWorkflow(workflow);
             var triggerService = new WorkflowTriggerEnumService();
             var trigger = triggerService.GetByName("Document Date Property Has Expired");
             workflow.TriggerEnumId = trigger.TriggerEnumId;

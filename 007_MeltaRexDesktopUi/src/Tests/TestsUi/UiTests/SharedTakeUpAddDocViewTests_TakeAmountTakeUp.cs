@@ -50,7 +50,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             // a folder that is already watched.
             DesktopContextBase.CurrentSession.TakeUpManager.AddNewTakeAmountSharedTakeupProcessor(_sharedTakeUpFolder);
             QuickTests.AddTestDocsToFolder(20, _sharedTakeUpFolder);
-            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Amount.ToString();
+            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Automatic.ToString();
 
             //test
             QuickUiTests.WaitForUiEvents(0, 10);
@@ -89,7 +89,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             DesktopContextBase.CurrentSession.TakeUpManager.AddNewTakeAmountSharedTakeupProcessor(_sharedTakeUpFolder2);
             QuickTests.AddTestDocsToFolder(2, _sharedTakeUpFolder2);
             QuickTests.WaitForUiEvents();
-            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Amount.ToString();
+            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Automatic.ToString();
             QuickUiTests.WaitForCacheToUpdate();
 
             //test
@@ -127,7 +127,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
            
             QuickTests.AddTestDocsToFolder(20, _sharedTakeUpFolder);
             QuickTests.WaitForUiEvents();
-            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Amount.ToString();
+            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Automatic.ToString();
             // This forces a take on the next timer tick instead of waiting for the normal
             // interval.
             DesktopContextBase.CurrentSession.TakeUpManager.RunTakeupOnNextTimer();
@@ -155,7 +155,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             DesktopContextBase.CurrentSession.TakeUpManager.AddNewTakeAmountSharedTakeupProcessor(_sharedTakeUpFolder);
             QuickTests.AddTestDocsToFolder(20, _sharedTakeUpFolder);
             QuickTests.WaitForUiEvents();
-            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Amount.ToString();
+            DesktopContextBase.CurrentSession.UserProfileSettings.TakeUp_Method = UserProfile.TakeUp_Method.Automatic.ToString();
             QuickUiTests.WaitForCacheToUpdate();
             QuickUiTests.WaitForUiEvents(0, 10);
 

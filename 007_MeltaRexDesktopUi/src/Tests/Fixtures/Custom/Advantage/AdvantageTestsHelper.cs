@@ -44,7 +44,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.Advantage
             WorkflowService ws = new WorkflowService();
             // Security is added straight after insert, before any trigger or action is attached.
             var workflow = ws.InsertWithTransaction("Auto Takeup for CC docs", DesktopContextBase.CurrentUserId);
-            UcWorkflowManagement.AddSecurityForNewWorkflow(workflow);
+            new Domain.Workflow.QuickWorkflowInserter(DesktopContextBase.CurrentSession, null, DesktopContextBase.CurrentUserId, true).AddSecurityForNewWorkflow(workflow);
             WorkflowTriggerEnumService wtes = new WorkflowTriggerEnumService();
             var triggerEnum1 = wtes.GetByName("After auto takeup document into PelsaRio");
             workflow.TriggerEnumId = triggerEnum1.TriggerEnumId;
