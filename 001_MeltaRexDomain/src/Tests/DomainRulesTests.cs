@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.IO;
+using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain.Connection;
+using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CustomUrlProtocol;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.Sql;
@@ -34,6 +37,18 @@ namespace MeltaRex.Domain.Tests
             RegistryConnector.MultiDbConnSettings = _multiDbConnSettings;
             RegistryConnector.Connection_User_Name = _sqlUserName;
             RegistryManager.SetRegistryKey("Connection", "SqlPassword", _sqlPassword);
+        }
+
+        [Test]
+        public void TheSessionsFactory_LoadsTheDataLayerFromTheProgramsFolderAndCreatesItsManager()
+        {
+            string message;
+            string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
+
+            var manager = SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory).Create_Instance_IDA_IO_Manager(connString);
+
+            Assert.AreEqual("MeltaRex.Data.MsSql.DAManager", manager.GetType().FullName);
+            Assert.AreEqual(Path.Combine(TestContext.CurrentContext.TestDirectory, "MeltaRex.Data.MsSql.dll"), manager.GetType().Assembly.Location);
         }
 
         [Test]

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using MeltaRex.DataInterface.Helpers;
-using MeltaRex.DataInterface.Managers;
 using NUnit.Framework;
 
 namespace MeltaRex.DataInterface.Tests
@@ -30,18 +29,6 @@ namespace MeltaRex.DataInterface.Tests
             string path = Path.Combine(_folder, name);
             File.WriteAllText(path, text, encoding);
             return path;
-        }
-
-        [Test]
-        public void LoadsTheDataLayerBesideItselfAndCreatesItsManager()
-        {
-            string message;
-            string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
-
-            IDAManager manager = new DAFactory(null, EnumDatabaseType.MSSQL).Create_Instance<IDAManager>(connString);
-
-            Assert.AreEqual("MeltaRex.Data.MsSql.DAManager", manager.GetType().FullName);
-            Assert.AreEqual("MeltaRex.Data.MsSql.dll", Path.GetFileName(manager.GetType().Assembly.Location));
         }
 
         [Test]
