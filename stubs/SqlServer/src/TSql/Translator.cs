@@ -974,7 +974,7 @@ namespace SqlServerStandIn.TSql
                     continue;
                 }
                 if (t.Is("ROWGUIDCOL") || t.Is("FILESTREAM") || t.Is("SPARSE") || t.Is("CLUSTERED") || t.Is("NONCLUSTERED")) continue;
-                if (t.Is("COLLATE")) { Emit(At(j + 1).V.IndexOf("_CS_", StringComparison.OrdinalIgnoreCase) >= 0 ? "" : ""); j++; continue; }
+                if (t.Is("COLLATE")) { j++; continue; }
                 if (t.Is("NOT") && At(j + 1).Is("FOR")) { j += 2; continue; }
                 if (t.Is("WITH") && At(j + 1).K == TK.LParen) { j = Close(j + 1); continue; }
                 if (t.Is("DEFAULT"))
