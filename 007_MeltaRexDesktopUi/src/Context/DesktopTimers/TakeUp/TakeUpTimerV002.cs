@@ -348,7 +348,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.TakeUp
             }
             catch (System.Security.SecurityException ex)
             {
-                // In automatic mode, an access failure switches the setting to OnRequest and
+                // In automatic mode, an access failure switches the setting to Manual and
                 // blocks further passes, instead of showing the same warning every two seconds.
                 if (close_down_takeup_option_if_security_fails)
                 {
