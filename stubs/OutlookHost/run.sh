@@ -1,9 +1,17 @@
 #!/usr/bin/env bash
-# The README's add-in example: builds the Outlook stand-in host (src/Program.cs), starts the SQL Server
-# stand-in that the add-in's login talks to, then runs the host under Mono on a display (Xvfb when there is none).
+# The README's add-in example: starts the SQL Server stand-in that the add-in's login talks to, then the
+# Outlook stand-in host (src/Program.cs) under Mono, on a virtual display (Xvfb) when there is no screen,
+# given the stand-in's address and SQL login from its SqlServer.conf. Build first with ./build-and-test.sh
+# or dotnet build MeltaRex.sln.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
-dotnet build "$root/stubs/OutlookHost/OutlookHost.csproj" -nologo -v q -clp:ErrorsOnly
 "$root/stubs/SqlServer/start.sh"
+conf="$root/stubs/SqlServer/SqlServer.conf"
+port=$(sed -n 's/^port=//p' "$conf" | head -1); login=$(sed -n 's/^login=//p' "$conf" | head -1)
+server=127.0.0.1; [ "$port" = 1433 ] || server="127.0.0.1:$port"
 export MONO_IOMAP=all
-if [ -n "${DISPLAY:-}" ]; then mono "$root/bin/Debug/OutlookHost.exe"; else xvfb-run -a mono "$root/bin/Debug/OutlookHost.exe"; fi
+# As the program, the add-in writes beside it in its working folder (its session licence file), so the
+# host runs in the user's home folder.
+cd "$HOME"
+host=(mono "$root/bin/Debug/OutlookHost.exe" "$server" "${login%%:*}" "${login#*:}")
+if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" "${host[@]}"; else exec "${host[@]}"; fi

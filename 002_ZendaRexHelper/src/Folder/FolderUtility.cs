@@ -239,7 +239,7 @@ namespace ZendaRex.Helper.Folder
         public static string GetExecutingDirectoryName()
         {
             var location = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
-            var browserPathOnly = location.Replace("file:///", string.Empty);
+            var browserPathOnly = new Uri(location).LocalPath;
 
             var browserFolder = Path.GetDirectoryName(browserPathOnly);
             return browserFolder;
