@@ -180,8 +180,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             document.Output_File_Name = tmpFolder + @"\" + FolderUtility.GetSafeFilename(attachment.Filename);
 
             var propAttachNo = new PropValueAndType(DesktopContextBase.CurrentSession);
-            propAttachNo.Property_Type_Category = PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType;
-            propAttachNo.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.PropertyDataTypeString;
+            propAttachNo.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+            propAttachNo.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
             propAttachNo.Property_Type_System_Name = "Attachment_No";
             propAttachNo.Property_Type_ID = attachmentNoTypeID;
             // Display text such as "2 of 5", built from the 1-based position and the count given
@@ -230,8 +230,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             document.Output_File_Name = tmpFolder + @"\" + Path.GetFileName(FolderUtility.GetSafeFilename(message.Subject) + ".msg");
 
             var propAttachNo = new PropValueAndType(DesktopContextBase.CurrentSession);
-            propAttachNo.Property_Type_Category = PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType;
-            propAttachNo.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.PropertyDataTypeString;
+            propAttachNo.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+            propAttachNo.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.TEXT;
             propAttachNo.Property_Type_System_Name = "Attachment_No";
             propAttachNo.Property_Type_ID = attachmentNoTypeID;
             propAttachNo.Value_Display_Name = attachmentNo + " of " + totalAttachments;
@@ -251,7 +251,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
         /// </summary>
         public bool AddDocumentsDirectFromOffice(List<Doc> list, int nodeIdToAddTo, AddEmailsInfo addEmailInfo, bool isAsync)
         {
-            bool recordlessFiling = false; 
+            bool isUseTransaction = false;
 
             FormManager.ClearFormToolWindowDocumentPropertyForAddingFiles();
             FormManager.Form_DockContent_AddDocument_DisableAll();
@@ -283,8 +283,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                                                                      AddDocumentsUpdateUIChangedDelegate, 
                                                                      addEmailInfo,
                                                                      null, 
-                                                                     fastInsert:true,
-                                                                     recordLessFiling: recordlessFiling);
+                                                                     runTriggers: true,
+                                                                     isUseTransaction: isUseTransaction);
             }
             else
             {
@@ -296,8 +296,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                                                            AddDocumentsUpdateUIChangedDelegate,
                                                            addEmailInfo, 
                                                            null, 
-                                                           fastInsert:true,
-                                                           recordLessFiling: recordlessFiling);
+                                                           runTriggers: true,
+                                                           isUseTransaction: isUseTransaction);
             }
 
             return true;
@@ -381,7 +381,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                 // time.
                 loadComFileEventArgs.ReportProgress(0, loadComFileEventArgs);
 
-                comDocument.StatusEnum = ComDocumentIn.Status_Enum.StatusCopiedToDC;
+                comDocument.StatusEnum = ComDocumentIn.Status_Enum.InAddQueue;
 
                 // Cancelling stops after the current file. Files already loaded are still inserted
                 // on completion.
@@ -405,7 +405,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             if (addDocumentBackgroundWorker != null &&
                 addDocumentBackgroundWorker.DocumentAdded != null &&
                 addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo != null)
-                addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.StatusComponentLoaded2;
+                addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
         }
 
         private void loadComFileAddDocumentsCompleted(AddDocumentBackgroundWorker addDocumentBackgroundWorker)
@@ -417,7 +417,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
 
             // Runs on the UI thread, so the status control can be removed here before the insert
             // starts.
-            bool recordlessFiling = false; 
+            bool isUseTransaction = false;
 
             var loadComFileEventArgs = (LoadComFilesBackgroundWorker)e.Result;
 
@@ -431,8 +431,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                                                        AddDocumentsUpdateUIChangedDelegate,
                                                        null,
                                                        null,
-                                                       fastInsert:true,
-                                                       recordLessFiling: recordlessFiling);
+                                                       runTriggers: true,
+                                                       isUseTransaction: isUseTransaction);
         }
 
         /// <summary>
@@ -444,8 +444,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
         {
             var blManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var propType = blManager.Read_Document_Property_Type_BySystemName_FromCache("Attached_To_Legacy_ID",
-                                                                                                PropType.Static_Type_Enum.EnumCuztomPropertyStatic,
-                                                                                                PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType);
+                                                                                                PropType.Static_Type_Enum.STATIC,
+                                                                                                PropType.EnumPropertyCategory.EmailMetaData);
 
             foreach (var docAdded in documentsAddedSuccessfully)
             {
@@ -453,18 +453,18 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                 if (docAdded.Special_Is_Attachment)
                 {
                     var doc = docAdded.Special_Attached_To;
-                    docAdded.AddProperties(doc.PropValueAndTypes.FindAll(x => x.Property_Type_Category == PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType), false);
+                    docAdded.AddProperties(doc.PropValueAndTypes.FindAll(x => x.Property_Type_Category == PropType.EnumPropertyCategory.EmailMetaData), false);
 
                     var attachedToPropValue = new PropValueAndType(DesktopContextBase.CurrentSession);
-                    attachedToPropValue.Property_Type_Category = PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType;
-                    attachedToPropValue.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.PropertyDataTypeLong;
+                    attachedToPropValue.Property_Type_Category = PropType.EnumPropertyCategory.EmailMetaData;
+                    attachedToPropValue.Property_Type_Data_Type = PropType.PropertyDataTypeEnum.BIGINT;
                     attachedToPropValue.Property_Type_System_Name = "Attached_To_Legacy_ID";
                     attachedToPropValue.Value_BigInt = doc.Legacy_ID;
                     attachedToPropValue.Value_Display_Name = doc.Legacy_ID.ToString();
                     attachedToPropValue.Property_Type_ID = propType.Type_ID;
                     attachedToPropValue.Property_Type_Static = true;
                     docAdded.AddProperty(attachedToPropValue, false);
-                    blManager.SavePropValuesToDoc(docAdded, PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType, null);
+                    blManager.SavePropValuesToDoc(docAdded, PropType.EnumPropertyCategory.EmailMetaData, null);
                 }
             }
         }
@@ -477,8 +477,8 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
         {
             var blManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var propType = blManager.Read_Document_Property_Type_BySystemName_FromCache("Attachment_No",
-                                                                                        PropType.Static_Type_Enum.EnumCuztomPropertyStatic, 
-                                                                                        PropType.EnumPropertyCategory.EnumPropertyCategoryLookupType);
+                                                                                        PropType.Static_Type_Enum.STATIC, 
+                                                                                        PropType.EnumPropertyCategory.EmailMetaData);
             // get attachments to save
             var attachments = new List<Doc>();
 

@@ -111,7 +111,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
 
             // The Outlook add-in drops the XML beside the message with the same base name, e.g.
             // C:\in\mail.msg pairs with C:\in\mail.xml.
-            if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.AddInMsOutlook) //xComAddin sender is email        
+            if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.Outlook) //xComAddin sender is email        
             {
                 List<string> metaDataIgnoreList = new List<string>(
                     _interactor._session.UserProfileSettings.Email_Metadata_Ignore_List.ToString().Split(
@@ -135,7 +135,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                     MessageManager.Show_Information("cannot find xml for outlook message");
                 }
             }
-            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.AddInForms35) //xComAddin sender is formStorm        
+            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.FormStorm) //xComAddin sender is formStorm        
             {
                 FormStormManager formStormManager = new FormStormManager();
                 string xmlPath = formStormManager.GetXmlInfoFilePath(path);
@@ -143,7 +143,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                 formStormManager.PopulateDocumentInfoIndexes(path, docInfo, xmlPath);
                 docInfo.Document_Title = path;
             }
-            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.AddInSmartSoft)
+            else if (enumDocumentSender == ComDocumentIn.Enum_Document_Sender.SmartSoft)
             {
                 SmartSoftManager smartsoftManager = new SmartSoftManager();
                 string xmlPath = smartsoftManager.GetXmlPath(path);
@@ -377,7 +377,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                     if (info.PropValueAndTypes.Exists(
                         val =>
                         val.Property_Type_System_Name == "Group_Owner" &&
-                        val.Property_Type_Category == PropType.EnumPropertyCategory.Form_IndexType &&
+                        val.Property_Type_Category == PropType.EnumPropertyCategory.UserDefined &&
                         String.IsNullOrEmpty(val.Value_Display_Name)))
                     {
                         throw new Exception("Error no group owner set.");
@@ -387,7 +387,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                         info.PropValueAndTypes.Exists(
                         val =>
                         val.Property_Type_System_Name == "Root_Folder_Name" &&
-                        val.Property_Type_Category == PropType.EnumPropertyCategory.Document_IndexType &&
+                        val.Property_Type_Category == PropType.EnumPropertyCategory.DocumentInfo &&
                         String.IsNullOrEmpty(val.Value_Display_Name)))
                     {
                         throw new Exception("Error no group owner set.");
@@ -407,7 +407,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                                                            conn.UserControlStatus, true, prefix_Added_Files_By_DocumentID, aclAccessFromParent, _interactor._session.File_Description_PropTypes);
                     updater.Execute();
 
-                    DesktopContext.DesktopUiController.Log("Document added by: " + _interactor._session.Current_User_Login_Name, ConsoleDisplay.ConsoleTypeEnum.Checkout);
+                    DesktopContext.DesktopUiController.Log("Document added by: " + _interactor._session.Current_User_Login_Name, Domain.ConsoleDisplay.ConsoleTypeEnum.Checkout);
 
                     if (conn.UserControlStatus != null)
                     {
@@ -425,7 +425,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
                     // The form add-ins' extra XML is stored only after the insert, once the
                     // document exists in the database.
                     if (info.ComDocumentInfo != null &&
-                        (info.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.AddInForms35 || info.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.AddInSmartSoft))
+                        (info.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.FormStorm || info.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender.SmartSoft))
                     {
                         var formStormManager = new FormStormManager();
                         formStormManager.AddAdditionalXmlForDocumentToDb(info);

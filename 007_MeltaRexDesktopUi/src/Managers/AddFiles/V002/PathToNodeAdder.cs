@@ -2,7 +2,7 @@ using MeltaRex.Desktop.Ui.Managers.BackgroundWorker;
 using MeltaRex.Desktop.Ui.Managers.FormManagement;
 using MeltaRex.Desktop.Ui.Views.AddDoc;
 using MeltaRex.Desktop.Ui.Views.Status;
-using MeltaRex.Domain.ComFileIn.ComDocumentIn;
+using static MeltaRex.Domain.ComFileIn.ComDocumentIn;
 using MeltaRex.Domain.PropValues.Entities;
 using System.Collections.Generic;
 using System.ComponentModel;
