@@ -20,7 +20,6 @@ using MeltaRex.Domain;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DbConnections;
 using MeltaRex.Domain.FolderPaths;
-using MeltaRex.Domain.Licensing;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Registry;
 using Microsoft.Office.Interop.Outlook;
@@ -98,17 +97,17 @@ namespace OutlookHost
 
         /// <summary>
         /// As the login window's New Database does it: the create script on master, then the tables and
-        /// data script with a trial licence key for this server and database, one batch per "\r\nGO".
+        /// data script, one batch per "\r\nGO". A host makes no licence key: the database gets none, and the
+        /// add-in's session (OfficeDesktopContext) runs with the licensing that its code sets.
         /// </summary>
         private static void CreateDatabase(string server, string sqlLogin, string sqlPassword)
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "MeltaRexDataFiles");
             Directory.CreateDirectory(folder);
-            string trialLicenseKey = TrialLicenseGenerator.GenerateTrialLicenseKey(server.ToUpper(), DatabaseName);
             RunScript(server, "master", sqlLogin, sqlPassword, "CreateStandardDatabase.sql",
                 new Dictionary<string, string> { ["-DATABASE_DIRECTORY-"] = folder, ["-DATABASE_NAME-"] = DatabaseName });
             RunScript(server, DatabaseName, sqlLogin, sqlPassword, "CreateStandardTablesAndData.sql",
-                new Dictionary<string, string> { ["-DATABASE_DIRECTORY-"] = folder, ["-DATABASE_NAME-"] = DatabaseName, ["-TRIAL_LICENSE_KEY-"] = trialLicenseKey });
+                new Dictionary<string, string> { ["-DATABASE_DIRECTORY-"] = folder, ["-DATABASE_NAME-"] = DatabaseName, ["-TRIAL_LICENSE_KEY-"] = string.Empty });
             Console.WriteLine("Created the database " + DatabaseName + " on " + server);
         }
 
