@@ -21,7 +21,17 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
     class ButtonLayoutManager
     {
         internal static bool DocumentOperationButtonsEnabled;
-        internal static List<UiMenuItemEnum> DocumentOperationButtonList;
+        // The buttons that act on the selected documents: enabled while documents are selected.
+        internal static List<UiMenuItemEnum> DocumentOperationButtonList = new List<UiMenuItemEnum>
+        {
+            UiMenuItemEnum.OpenDocument, UiMenuItemEnum.UpdateDocument, UiMenuItemEnum.CheckInOut,
+            UiMenuItemEnum.CopyObject, UiMenuItemEnum.CutObject, UiMenuItemEnum.DeleteObject,
+            UiMenuItemEnum.SaveDocumentOut, UiMenuItemEnum.SaveDocumentOutWithXml, UiMenuItemEnum.EmailDocument,
+            UiMenuItemEnum.SendDocumentTo, UiMenuItemEnum.PrintDocument, UiMenuItemEnum.Security,
+            UiMenuItemEnum.DocumentVersions, UiMenuItemEnum.History, UiMenuItemEnum.PasswordProtect,
+            UiMenuItemEnum.CopyObjectText, UiMenuItemEnum.CopyObjectIrlLinkToClipboard,
+            UiMenuItemEnum.CopyLegacyIdIrlLinkToClipboard
+        };
 
         /// <summary>
         /// Layouts are stored as one string of button values, each followed by
