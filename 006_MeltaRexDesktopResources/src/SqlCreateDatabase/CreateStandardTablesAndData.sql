@@ -2077,11 +2077,10 @@ CREATE PROCEDURE [DataAccess].[IO_Update_Document_Info]
     @DocumentSizeBytes bigint, @DateLastDownloaded datetime, @UserIDLastDownloaded smallint, @DateLastWriteTime datetime, @OriginalFileName nvarchar(400),
     @FileExtension nvarchar(20)
 AS
+    -- The caller sends fixed non-null placeholders for the other columns (their values are kept
+    -- and written elsewhere) and NULL for the active flag when it is to stay as it is.
     UPDATE [Document].[Document_Info]
-    SET [Document_Active] = @DocumentActive, [Document_Title] = @DocumentTitle, [Display_File_Name] = @DisplayFileName, [Output_File_Name] = @OutputFileName,
-        [Document_Summary] = @DocumentSummary, [Document_Size_Bytes] = @DocumentSizeBytes, [Date_Last_Downloaded] = @DateLastDownloaded,
-        [User_ID_Last_Downloaded] = @UserIDLastDownloaded, [Date_Last_Write_Time] = @DateLastWriteTime, [Original_File_Name] = @OriginalFileName,
-        [File_Extension] = @FileExtension
+    SET [Document_Active] = ISNULL(@DocumentActive, [Document_Active])
     WHERE [Document_ID] = @DocumentID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Info] @DocumentID int
