@@ -1120,7 +1120,7 @@ GO
 -- Procedures of the data access layer (004 DAManager), each written from its caller: the
 -- parameters it passes and the columns it reads.
 -- Security: a row of Operation.Security_Access gives an entity (0 owner, 1 user, 2 group,
--- 3 everyone) the bits of Bit_Access_Mask on an object (0 folder, 1 document, 2 search,
+-- 3 everyone, with id 0 or -1) the bits of Bit_Access_Mask on an object (0 folder, 1 document, 2 search,
 -- 3 property type, 4 property value, 5 workflow, 6 menu item). The callers pass the bit to check
 -- as a mask (@CheckBit, e.g. 1 for view). An insert both selects and returns the new id.
 -- ===================================================================================
@@ -1131,6 +1131,7 @@ RETURN
     SELECT CAST(1 AS tinyint) AS [Entity_Type], @UserID AS [Entity_ID]
     UNION ALL SELECT CAST(0 AS tinyint), @UserID
     UNION ALL SELECT CAST(3 AS tinyint), 0
+    UNION ALL SELECT CAST(3 AS tinyint), -1
     UNION ALL SELECT CAST(2 AS tinyint), CAST(ugr.[Group_ID] AS int)
     FROM [Operation].[User_Group_Record] ugr
     JOIN [Operation].[User_Group] ug ON ug.[Group_ID] = ugr.[Group_ID]
