@@ -138,6 +138,22 @@ namespace MeltaRex.Data.MsSql.Tests
         }
 
         [Test]
+        public void EveryonePermission_SavedWithEntityIdMinusOne_GrantsEachUser()
+        {
+            // As QuickWorkflowInserter gives Everyone (entity -1) the workflow bits of a new workflow (object type 5).
+            IDASecurityAccess access = _factory.Create_Instance<IDASecurityAccess>();
+            access.Object_ID = 77;
+            access.Object_Type = 5;
+            access.Entity_ID = -1;
+            access.Entity_Type = 3;
+            access.Bit_Access_Mask = access.Bit_Is_Set_Access_Mask = 151;
+            Assert.IsTrue(_manager.Save_Security_Access(access));
+
+            Assert.IsTrue(_manager.Read_Effective_Permission_By_UserID(4, 77, 5, 1));
+            Assert.IsFalse(_manager.Read_Effective_Permission_By_UserID(8, 77, 5, 1));
+        }
+
+        [Test]
         public void NodeIcon_SavedInChunks_ReadsBackWithItsName_AndASecondSaveReplacesIt()
         {
             // Folder 19 of the first-start data, as BLUserManager saves the icons of a new user's folders.
