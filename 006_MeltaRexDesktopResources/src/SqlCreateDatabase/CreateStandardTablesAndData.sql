@@ -1098,7 +1098,7 @@ SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_N
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, 0, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000
+SELECT [Node_ID], 0, -1, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
@@ -1112,7 +1112,7 @@ JOIN [Operation].[Document_Group_Node] n ON n.[Node_System_Name] = g.[Group_Syst
 WHERE g.[Group_ID] <> @AdminID AND n.[Node_Level] >= 2
 -- Everyone may view and use the standard property types (property type bits: view 1, edit 4, move 8, delete 16, change permissions 128).
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Property_Type_ID], 3, 0, 3, 1, 1 FROM [Document].[Document_Property_Type]
+SELECT [Property_Type_ID], 3, -1, 3, 1, 1 FROM [Document].[Document_Property_Type]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Property_Type_ID], 3, @AdminID, 2, 157, 157 FROM [Document].[Document_Property_Type]
 GO
@@ -1120,7 +1120,7 @@ GO
 -- Procedures of the data access layer (004 DAManager), each written from its caller: the
 -- parameters it passes and the columns it reads.
 -- Security: a row of Operation.Security_Access gives an entity (0 owner, 1 user, 2 group,
--- 3 everyone) the bits of Bit_Access_Mask on an object (0 folder, 1 document, 2 search,
+-- 3 everyone, as Entity_ID -1) the bits of Bit_Access_Mask on an object (0 folder, 1 document, 2 search,
 -- 3 property type, 4 property value, 5 workflow, 6 menu item). The callers pass the bit to check
 -- as a mask (@CheckBit, e.g. 1 for view). An insert both selects and returns the new id.
 -- ===================================================================================
@@ -1130,7 +1130,7 @@ AS
 RETURN
     SELECT CAST(1 AS tinyint) AS [Entity_Type], @UserID AS [Entity_ID]
     UNION ALL SELECT CAST(0 AS tinyint), @UserID
-    UNION ALL SELECT CAST(3 AS tinyint), 0
+    UNION ALL SELECT CAST(3 AS tinyint), -1
     UNION ALL SELECT CAST(2 AS tinyint), CAST(ugr.[Group_ID] AS int)
     FROM [Operation].[User_Group_Record] ugr
     JOIN [Operation].[User_Group] ug ON ug.[Group_ID] = ugr.[Group_ID]
