@@ -46,6 +46,7 @@ using System.Data.SqlTypes;
              set
              {
                  this._IndexList = value;
+                 base.IndexList = value; // the callers read the list through IDAPagedIndexGroup
              }
          }
         
@@ -61,6 +62,7 @@ using System.Data.SqlTypes;
              set
              {
                  this._TotalNoOfIndexes = value;
+                 base.TotalNoOfIndexes = (int)value;
              }
          }
         
