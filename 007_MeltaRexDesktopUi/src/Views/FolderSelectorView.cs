@@ -4,6 +4,7 @@ using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Domain;
 using MeltaRex.Domain.DocNodes;
+using MeltaRex.Domain.InvalidValue;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.SecurityAccess.Entities;
 
@@ -40,7 +41,7 @@ namespace MeltaRex.Desktop.Ui.Views
         {
             var manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             var folders = manager.Select_Folder_List_Check(ConstsToRefactor.FolderStructureTreeId,
-                parent == null ? (long?) null : parent.Node_ID, SecurityAccess.EnumBitAccessMaskNode.View, false);
+                parent == null ? InvalidValueConsts.InvalidValueInt32 : parent.Node_ID, SecurityAccess.EnumBitAccessMaskNode.View, false);
             if (folders == null) return;
             foreach (var folder in folders)
             {
