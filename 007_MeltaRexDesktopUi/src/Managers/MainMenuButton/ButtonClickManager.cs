@@ -433,6 +433,7 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
                         handler.ViewManagement();
                         break;
                     case UiMenuItemEnum.NotificationsWindow:
+                    case UiMenuItemEnum.NotificationsRecievedWindow:
                         handler.Notifications();
                         break;
                     case UiMenuItemEnum.SaveView:
