@@ -496,7 +496,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
 
             KeyValuePair<byte, string> category = (KeyValuePair<byte, string>)((ComboBox)sender).SelectedItem;
             // These categories have no property type to pick and always use the string operators.
-            if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.UserDefined ||
+            if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.AllIndexes ||
                     category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.FileContents ||
                     category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere)
             {
@@ -1164,7 +1164,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         internal SearchCriteriaEntity GetSearchCriteria(KeyValuePair<byte, string> category, string condition, object propertyType, SearchCriteriaEntity.EnumJoinOperation joinOperation, string value, DateTimePicker dateTimePicker, DateTimePicker dateTimePickerBetweenEndDate, UcSelectExpiry selectExpiry, UcSelectExpiryWithDate selectExpiryWithDate)
         {
             SearchCriteriaEntity crit = null;
-            if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.UserDefined ||
+            if (category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.AllIndexes ||
                     category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.FileContents ||
                     category.Key == (byte)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere)
             {
