@@ -264,10 +264,12 @@ namespace MeltaRex.Desktop.Ui.Views.Search.SearchCriteria
         /// </summary>
         private void ChangeDateVisibility(ComboBox conditionCombo, ComboBox propertyTypeCombo, Controls.InfiniteLookUp.Base.UcInfiniteLookUpView valueCombo, DateTimePicker dateTimePicker, DateTimePicker dateTimePickerBetweenEnd, Panel dateBetweenPanel, UcSelectExpiry expiryControl, UcSelectExpiryWithDate expiryControlWithDate)
         {
-            // The expiry control is reset to hidden on every call, and a later branch shows it
-            // again if the current condition still needs it.
+            // Both expiry controls are reset to hidden on every call, and a later branch shows the
+            // one the current condition still needs.
             if (expiryControl != null)
                 expiryControl.Visible = false;
+            if (expiryControlWithDate != null)
+                expiryControlWithDate.Visible = false;
 
             bool usesDateControl = false;
 
