@@ -111,9 +111,9 @@ namespace ZendaRex.Helper.Folder
 
         public static string GetDirectory(string path)
         {
-            // Splits on the last backslash only; a backslash at index 0 or no backslash at all
-            // gives an empty directory.
-            var lastIndex = path.LastIndexOf(@"\");
+            // Splits on the last separator, backslash or slash, as Path.GetFileName does; one at
+            // index 0 or none at all gives an empty directory.
+            var lastIndex = path.LastIndexOfAny(new[] { '\\', '/' });
             string dirPartOnly = string.Empty;
             if (lastIndex > 0)
             {
