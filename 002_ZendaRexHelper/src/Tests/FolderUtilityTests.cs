@@ -15,5 +15,15 @@ namespace ZendaRex.Helper.Tests
         {
             Assert.AreEqual(Path.GetDirectoryName(typeof(FolderUtility).Assembly.Location), FolderUtility.GetExecutingDirectoryName());
         }
+
+        /// <summary>
+        /// A document is opened from a file in its temp folder; that folder may be written with
+        /// slashes, as DirectoryInfo gives it under Mono.
+        /// </summary>
+        [Test]
+        public void SafePathKeepsAFolderWrittenWithSlashes()
+        {
+            Assert.AreEqual(@"/tmp/MeltaRex\OpenFile\note1.txt", FolderUtility.GetSafePath("note1.txt", "/tmp/MeltaRex/OpenFile"));
+        }
     }
 }
