@@ -15,6 +15,10 @@ namespace MeltaRex.Desktop.App
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that a window lets through shows the exception dialog, as .NET does by
+            // default; Mono (not user-interactive there) would end the program. Its Abort quits.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                Application.ThreadException += (sender, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
             var context = new DesktopContext(args, Application.StartupPath, true, true);
             // No session means the login window was closed without a login.
             if (DesktopContextBase.CurrentSession == null)
