@@ -979,6 +979,13 @@ INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Va
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'VersCompliant', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsForceAllDocumentsToBeFiledInSelectedFolder', N'False')
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'IsOnlyShowFolderViewToAdministrators', N'False')
+-- The system settings' values as their readers take them when a setting is missing; folder 19 is Public Documents.
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'AutoSaveToNewFileVersion', N'True')
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'DefaultDateTimeControlsToToday', N'True')
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'ForceAllDocumentsToBeFiledInSelectedFolderId', N'19')
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'EFormFolderId', N'19')
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'EFormMastersFolderId', N'19')
+INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'ActiveDirectoryLogonGroupName', N'PelsaRio Users')
 -- The date (yyyy/MM/dd) that UserManagementView counts a week from before it offers ReindexDatabase.sql.
 INSERT INTO [Operation].[System_Information] ([Information_Key], [Information_Value]) VALUES (N'LastReIndexDate', CONVERT(nvarchar(10), GETDATE(), 111))
 GO

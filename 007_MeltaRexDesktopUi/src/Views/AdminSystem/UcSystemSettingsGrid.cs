@@ -34,14 +34,13 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSystem
             _loadedValues.Clear();
             foreach (var key in flags)
             {
-                var value = manager.Read_System_Information_ByKey_FromDb(key, bool.FalseString);
                 bool isSet;
-                bool.TryParse(value, out isSet);
+                bool.TryParse(manager.Read_System_Information_ByKey_FromDb(key)?.Information_Value, out isSet);
                 AddRow(key, new DataGridViewCheckBoxCell { Value = isSet }, isSet.ToString());
             }
             foreach (var key in texts)
             {
-                var value = manager.Read_System_Information_ByKey_FromDb(key, string.Empty);
+                var value = manager.Read_System_Information_ByKey_FromDb(key)?.Information_Value ?? string.Empty;
                 AddRow(key, new DataGridViewTextBoxCell { Value = value }, value);
             }
         }
