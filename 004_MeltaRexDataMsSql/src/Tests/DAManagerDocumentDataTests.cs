@@ -167,5 +167,13 @@ namespace MeltaRex.Data.MsSql.Tests
             read.Node_Icon_Data.CopyTo(data);
             CollectionAssert.AreEqual(new byte[] { 9, 8 }, data.ToArray());
         }
+
+        [Test]
+        public void FolderIdSettings_OfANewDatabase_AreNumbers()
+        {
+            // SessionBase and the e-form filers read them with Convert.ToInt32 and int.Parse; folder 19 is Public Documents.
+            foreach (string key in new[] { "ForceAllDocumentsToBeFiledInSelectedFolderId", "EFormFolderId", "EFormMastersFolderId" })
+                Assert.AreEqual("19", _manager.Select_System_Information_ByKey_FromDb(key).Information_Value, key);
+        }
     }
 }
