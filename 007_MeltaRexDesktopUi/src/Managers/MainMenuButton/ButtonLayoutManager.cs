@@ -207,9 +207,9 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
         {
             var button = new RibbonButton();
             button.Text = workflowButton.Name + " ";
-            // The value is "CreateWorkflow-" plus the workflow id, so the id can be split back out
-            // after the dash.
-            button.Value = UiMenuItemEnum.CreateWorkflow.ToString() + '-' + workflowButton.WorkflowId.ToString();
+            // The value is "WorkFlow-" plus the workflow id, so that ButtonClickManager routes the
+            // click to the workflow and splits the id back out after the dash.
+            button.Value = UiMenuItemEnum.WorkFlow.ToString() + '-' + workflowButton.WorkflowId.ToString();
             button.Image = Properties.Resources.New;
             button.SmallImage = Properties.Resources.NewSmall;
 

@@ -227,7 +227,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                                 }
                             }
                         }
-                        else if (button.Value == UiMenuItemEnum.SendEmailWithAttachmentMergedUsingTemplate.ToString())
+                        else if (button.Value == UiMenuItemEnum.BulkEmail.ToString())
                         {
                             button.DropDownItems.Clear();
                             var displayOnlyFileIdInFileName =

@@ -73,9 +73,9 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Workflows
             // The trailing space is part of the caption text.
             item.Text = workflowButton.Name + " ";
 
-            // Value is "<enum name>-<workflow id>", for example "Workflow-1" when
-            // UiMenuItemEnum.Workflow's name is "Workflow".
-            item.Value = UiMenuItemEnum.Workflow.ToString() + "-" + workflowButton.WorkflowId.ToString();
+            // Value is "<enum name>-<workflow id>", for example "WorkFlow-1", as ButtonLayoutManager
+            // names a workflow button.
+            item.Value = UiMenuItemEnum.WorkFlow.ToString() + "-" + workflowButton.WorkflowId.ToString();
             item.Image = Ui.Properties.Resources.New;
             item.SmallImage = Ui.Properties.Resources.NewSmall;
             item.ToolTip = workflowButton.Name;
