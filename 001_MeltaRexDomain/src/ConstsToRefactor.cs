@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using MeltaRex.Domain.Context;
+using MeltaRex.Domain.Docs.Entities;
 using MeltaRex.Domain.FolderPaths;
 using MeltaRex.Domain.Office;
 using MeltaRex.Domain.PropTypes;
@@ -93,21 +96,23 @@ namespace MeltaRex.Domain
         public const int Default_UserControl_FolderTree_Display_Tree_Index = IsFolderViewSelectedId;
 
         /// <summary>
-        /// The columns of the search results: one for each property type, in the order given.
+        /// The columns of the search results, as those of the folder's document list.
         /// </summary>
-        public static string Default_Seach_Columns_Ordering(List<PropType> propTypes)
+        public static string Default_Seach_Columns_Ordering(SessionBase session, List<PropType> propTypes)
         {
-            return Default_DocView_Columns_Ordering(propTypes);
+            return Default_DocView_Columns_Ordering(session, propTypes);
         }
 
         /// <summary>
-        /// The columns of the folder's document list: one for each property type, in the order given.
+        /// The columns of the folder's document list: the document's own (Document Info) property
+        /// types that the list reads with every document, then one for each property type given,
+        /// in the order given.
         /// </summary>
-        public static string Default_DocView_Columns_Ordering(List<PropType> propTypes)
+        public static string Default_DocView_Columns_Ordering(SessionBase session, List<PropType> propTypes)
         {
             var xml = new StringBuilder("<Columns>");
-            foreach (var propType in propTypes)
-                xml.Append("<Column Id=\"" + propType.Type_ID + "\" />");
+            foreach (var typeId in Doc.GetSystemPropTypeIds(session).Concat(propTypes.Select(p => (int) p.Type_ID)).Distinct())
+                xml.Append("<Column Id=\"" + typeId + "\" />");
             return xml.Append("</Columns>").ToString();
         }
     }

@@ -703,10 +703,10 @@ namespace MeltaRex.Domain.UserProfile
                         break;
 
                     case Setting_Enum.Search_Columns_Ordering:
-                        Settings[keyEnum] = ConstsToRefactor.Default_Seach_Columns_Ordering(docMetaIndexesIncludingSuppressed);
+                        Settings[keyEnum] = ConstsToRefactor.Default_Seach_Columns_Ordering(_session, docMetaIndexesIncludingSuppressed);
                         break;
                     case Setting_Enum.DocView_Columns_Ordering:
-                        Settings[keyEnum] = ConstsToRefactor.Default_DocView_Columns_Ordering(docMetaIndexesIncludingSuppressed);
+                        Settings[keyEnum] = ConstsToRefactor.Default_DocView_Columns_Ordering(_session, docMetaIndexesIncludingSuppressed);
                         break;
 
                     case Setting_Enum.Auto_Save_To_New_Version:

@@ -24,8 +24,8 @@ namespace MeltaRex.Domain.UserProfile
             UserInfo.UserInfo userInfo = userManager.Read_User_Info_ByID_FromDb(session.Current_User_ID);
             DocNode docNode = userManager.GetUserIndexQueueNode(userInfo);
 
-            if (string.IsNullOrWhiteSpace(DocView_Columns_Ordering)) DocView_Columns_Ordering = ConstsToRefactor.Default_DocView_Columns_Ordering(list);
-            if (string.IsNullOrWhiteSpace(Search_Columns_Ordering)) Search_Columns_Ordering = ConstsToRefactor.Default_Seach_Columns_Ordering(list);
+            if (string.IsNullOrWhiteSpace(DocView_Columns_Ordering)) DocView_Columns_Ordering = ConstsToRefactor.Default_DocView_Columns_Ordering(session, list);
+            if (string.IsNullOrWhiteSpace(Search_Columns_Ordering)) Search_Columns_Ordering = ConstsToRefactor.Default_Seach_Columns_Ordering(session, list);
 
             TakeUp_NodeID = docNode.Node_ID;
 
