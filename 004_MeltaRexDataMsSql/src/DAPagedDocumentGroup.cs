@@ -19,7 +19,7 @@ namespace MeltaRex.Data.MsSql
         
         /// <summary>
         /// This explicit interface count is separate storage, so values set through the interface
-        /// are not seen by the public TotalNoOfDocuments, and the reverse.
+        /// are not seen by the public TotalNoOfDocuments; the public setter sets it as well.
         /// </summary>
         int IDAPagedDocumentGroup.TotalNoOfDocuments { get; set; }
 
@@ -58,7 +58,11 @@ namespace MeltaRex.Data.MsSql
             // Reading .Value on a null SqlInt64 throws SqlNullValueException, so the total must be
             // set before it is read.
             get { return this._TotalNoOfDocuments.Value; }
-            set { this._TotalNoOfDocuments = value; }
+            set
+            {
+                this._TotalNoOfDocuments = value;
+                ((IDAPagedDocumentGroup)this).TotalNoOfDocuments = (int)value; // the callers read the total through IDAPagedDocumentGroup
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
@@ -7,6 +8,7 @@ using MeltaRex.DataInterface.Helpers;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
 using NUnit.Framework;
+using ZendaRex.Helper.Sql;
 
 namespace MeltaRex.Data.MsSql.Tests
 {
@@ -127,6 +129,47 @@ namespace MeltaRex.Data.MsSql.Tests
             Assert.AreEqual(5, _manager.Insert_Document_Preview_FromStream(documentId, preview, 2));
 
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5 }, _manager.Read_Preview_Data_ByID_ToStream(documentId, 2).ToArray());
+        }
+
+        [Test]
+        public void SearchByDocumentId_GivesTheTotal_TheDocumentListReads()
+        {
+            // As IrlLinkManager opens a document: its Document ID property, typed as the database holds it, by value.
+            IDADocumentPropertyType idType = _manager.Read_Document_Property_Type_BySystemName("Document_ID", 2, 1);
+            int[] ids = { InsertDocument(), InsertDocument() };
+            foreach (int id in ids)
+            {
+                // As a new document's Document ID is stored (Doc: BIGINT), and its owner's rights and view access.
+                IDADocumentPropertyValue value = _factory.Create_Instance<IDADocumentPropertyValue>();
+                value.Property_Type_ID = idType.Type_ID;
+                value.Value_Display_Name = id.ToString();
+                value.Value_BigInt = id;
+                Assert.IsTrue(_manager.Insert_Document_Property_Record(id, _manager.Insert_Document_Property_Value(value, false, 1)));
+                IDASecurityAccess access = _factory.Create_Instance<IDASecurityAccess>();
+                access.Object_ID = id;
+                access.Object_Type = 1;
+                access.Entity_ID = 1;
+                access.Entity_Type = 1;
+                access.Bit_Access_Mask = access.Bit_Is_Set_Access_Mask = 191;
+                Assert.IsTrue(_manager.Save_Security_Access(access));
+                _manager.Update_User_View_Access_To_Document_Info_ByDocumentID(id);
+            }
+            IDASearchCriteria criteria = _factory.Create_Instance<IDASearchCriteria>();
+            criteria.JoinOperation = 1;
+            criteria.Property_Type_ID = idType.Type_ID;
+            criteria.Property_Data_Type = idType.Type_Data_Type;
+            criteria.Type_Category_ID = 1;
+            criteria.Operator = "=";
+            criteria.Value = ids[1].ToString();
+            criteria.ValueSearchBy = "ByValue";
+            criteria.TextDateSearchEndOperator = criteria.TextDateSearchEndValue = string.Empty;
+            criteria.Enabled = true;
+
+            IDAPagedDocumentGroup found = _manager.SelectPagedDocumentGroupBySearchCriteria(new List<IDASearchCriteria> { criteria }, 1, 1, false,
+                idType, 1, false, true, SqlEnums.EnumSqlInstalled.NONE, new List<int> { idType.Type_ID }, 0, 200, true);
+
+            Assert.AreEqual(1, found.TotalNoOfDocuments);
+            Assert.AreEqual(ids[1], found.X_Documents[0].Document_ID);
         }
 
         [Test]
