@@ -962,6 +962,14 @@ INSERT INTO [Operation].[WorkflowTriggerOptionEnum] ([TriggerOptionEnumId], [Nam
 INSERT INTO [Operation].[WorkflowTriggerOptionEnum] ([TriggerOptionEnumId], [Name], [TriggerEnumId], [Required]) VALUES (12, 'Filename Filter', 19, 0)
 INSERT INTO [Operation].[WorkflowTriggerOptionEnum] ([TriggerOptionEnumId], [Name], [TriggerEnumId], [Required]) VALUES (13, 'Generic Call Key', 20, 0)
 GO
+-- The documents' notes as the searches read them (004 SearchQueryBlocks: the Notes scope and Everywhere):
+-- each note's document, its plain text, when it was written and its writer's login name.
+CREATE VIEW [DataAccess].[NotesView]
+AS
+    SELECT n.[Document_ID], n.[RawText], n.[Date_Created], u.[User_Login_Name]
+    FROM [Document].[Document_Note] n
+    JOIN [Operation].[User_Info] u ON u.[User_ID] = n.[User_ID]
+GO
 -- ===================================================================================
 -- The data the program reads at its first start
 -- ===================================================================================
@@ -999,7 +1007,7 @@ GO
 -- Document_Info and each value the program keeps beside them.
 INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type], [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID], [TextCasingEnumId])
 SELECT v.[SystemName], v.[DisplayName], v.[DisplayName], v.[DataType], N'', N'Alphabetical', 1, v.[Ordering], 1, 0
-FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'INT' AS [DataType], 1 AS [Ordering]
+FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'BIGINT' AS [DataType], 1 AS [Ordering]
       UNION ALL SELECT N'Document_Title', N'Title', N'TEXT', 2
       UNION ALL SELECT N'Original_File_Name', N'Original File Name', N'TEXT', 3
       UNION ALL SELECT N'Output_File_Name', N'Output File Name', N'TEXT', 4
@@ -1683,7 +1691,7 @@ AS
       AND (@ParentTypeIdToFilterBy IS NULL OR t.[ParentTypeIdForDetailTypes] = @ParentTypeIdToFilterBy)
       AND (@CheckBit IS NULL OR EXISTS (SELECT 1 FROM [Operation].[Security_Access] sa
            JOIN [DataAccess].[IO_Fn_Security_Select_User_Entities](@UserID) e ON e.[Entity_Type] = sa.[Entity_Type] AND e.[Entity_ID] = sa.[Entity_ID]
-           WHERE sa.[Object_Type] = 3 AND sa.[Object_ID] = t.[Property_Type_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) <> 0))
+           WHERE sa.[Object_Type] = 3 AND sa.[Object_ID] = t.[Property_Type_ID] AND (sa.[Bit_Access_Mask] & @CheckBit) = @CheckBit))
     ORDER BY t.[Property_Type_Ordering], t.[Property_Type_Display_Name]
 GO
 CREATE PROCEDURE [DataAccess].[IO_Select_Document_Property_Type_List_WithPropertyDetailTypes] @StaticType int, @UserID smallint, @CheckBit bigint, @CategoryID int, @ParentTypeIdToFilterBy smallint = NULL
