@@ -138,6 +138,18 @@ namespace MeltaRex.Data.MsSql.Tests
         }
 
         [Test]
+        public void Document_MovedToAnotherFolder_IsFiledThereAlone()
+        {
+            // As DocMover moves a document cut from office's Documents (folder 4) and pasted in Public Documents (19).
+            int documentId = InsertDocument();
+            Assert.IsTrue(_manager.Insert_Document_Group_Node_Document_Record(4, documentId, null));
+
+            Assert.IsTrue(_manager.Update_Document_Group_Node_Document_Record_ByDocumentID(documentId, 19));
+
+            CollectionAssert.AreEqual(new[] { 19 }, _manager.Select_Document_Group_Node_List_ByDocumentID(documentId).ConvertAll(n => n.Node_ID));
+        }
+
+        [Test]
         public void EveryonePermission_SavedWithEntityIdMinusOne_GrantsEachUser()
         {
             // As QuickWorkflowInserter gives Everyone (entity -1) the workflow bits of a new workflow (object type 5).

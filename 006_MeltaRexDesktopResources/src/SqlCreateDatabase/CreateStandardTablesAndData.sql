@@ -1548,11 +1548,10 @@ CREATE PROCEDURE [DataAccess].[IO_Delete_Document_Group_Node_Document_Record] @N
 AS
     DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Node_ID] = @NodeID AND [Document_ID] = @DocumentID
 GO
--- Moves a document: it is filed in @Node_ID only.
+-- Moves a document: its placement becomes @Node_ID, one row changed, as its caller counts.
 CREATE PROCEDURE [DataAccess].[IO_Update_Document_Group_Node_Document_Record_ByDocumentID] @Document_ID bigint, @Node_ID bigint
 AS
-    DELETE FROM [Operation].[Document_Group_Node_Document_Record] WHERE [Document_ID] = @Document_ID
-    INSERT INTO [Operation].[Document_Group_Node_Document_Record] ([Node_ID], [Document_ID]) VALUES (@Node_ID, @Document_ID)
+    UPDATE [Operation].[Document_Group_Node_Document_Record] SET [Node_ID] = @Node_ID WHERE [Document_ID] = @Document_ID
 GO
 CREATE PROCEDURE [DataAccess].[IO_Insert_Document_Group_Node_User_Group_Record] @NodeID int, @UserGroupID int, @IsUser bit, @AccessValue bigint
 AS
