@@ -42,7 +42,9 @@ namespace MeltaRex.Domain.DocData.Utilities
                 // The profile setting must convert to a bool, or this throws.
                 bool display_File_Name_For_Saving_File_Out = System.Convert.ToBoolean(session.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
 
-                if (display_File_Name_For_Saving_File_Out)
+                // An empty description (none of its property types chosen) gives the file's own name,
+                // as opening and previewing a document do.
+                if (display_File_Name_For_Saving_File_Out && FolderUtility.GetSafeFilename(d.FileDescription) != string.Empty)
                     file_Save_Name = FolderUtility.GetSafeFilename(d.FileDescription) + d.File_Extension;
                 else
                     file_Save_Name = d.Original_File_Name;
