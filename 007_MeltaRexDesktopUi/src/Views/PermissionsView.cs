@@ -26,6 +26,7 @@ namespace MeltaRex.Desktop.Ui.Views
     public partial class PermissionsView : MeltaRexDockableView
     {
         private readonly List<SecurityObject> _securityObjects = new List<SecurityObject>();
+        private List<SecurityAccess> _loadedAccesses = new List<SecurityAccess>();
         private Type _bitEnum;
 
         public PermissionsView()
@@ -100,6 +101,7 @@ namespace MeltaRex.Desktop.Ui.Views
 
         private void LoadGrid(List<SecurityAccess> accesses)
         {
+            _loadedAccesses = accesses;
             dataGridPermissions.Rows.Clear();
             dataGridPermissions.Columns.Clear();
             dataGridPermissions.Columns.Add("ColumnEntity", "User or group");
@@ -173,7 +175,15 @@ namespace MeltaRex.Desktop.Ui.Views
             }
             try
             {
-                new SecurityAccessSaver_Multi(session, saveList, _securityObjects, null).Execute();
+                // One object, as a folder always is, goes to the single saver: the rows removed from the
+                // grid are deleted and the others saved. The multi saver replaces all rows of several
+                // documents or property values, the only kinds whose full delete it logs.
+                if (_securityObjects.Count == 1)
+                    new SecurityAccessSaver(session, saveList, _securityObjects,
+                        _loadedAccesses.FindAll(a => !saveList.Exists(s => s.Entity_Type == a.Entity_Type && s.Entity_ID == a.Entity_ID))).Execute();
+                else
+                    new SecurityAccessSaver_Multi(session, saveList, _securityObjects, null).Execute();
+                _loadedAccesses = saveList;
             }
             catch (Exception exception)
             {
