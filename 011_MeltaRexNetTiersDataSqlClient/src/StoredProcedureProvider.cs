@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 using MeltaRex.NetTiers.Entities;
@@ -52,6 +53,9 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				columns.Add("[" + attribute.Name + "]");
 				if (attribute.IsPrimaryKey)
 					keys.Add("[" + attribute.Name + "]");
+				// The callers sort by the entity's member names (e.g. "LogId ASC"): each stands for its column.
+				if (!string.IsNullOrEmpty(orderBy))
+					orderBy = Regex.Replace(orderBy, @"(?<![\w\[])" + column + @"\b", "[" + attribute.Name + "]");
 			}
 
 			string where = string.IsNullOrEmpty(parameters.FilterExpression) ? string.Empty : " WHERE " + parameters.FilterExpression;

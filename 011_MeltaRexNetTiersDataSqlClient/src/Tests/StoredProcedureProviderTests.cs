@@ -50,6 +50,16 @@ namespace MeltaRex.NetTiers.Data.SqlClient.Tests
 		}
 
 		[Test]
+		public void AFindSortedByTheEntitysMemberNamesSortsByTheirColumns()
+		{
+			// As the audit history sorts its log by the column clicked, named by its IoViewUserLogColumn member.
+			DbCommand command = StoredProcedureProvider.GetCommandWrapper(database, "Operation.IO_View_User_Log_Find_Dynamic",
+				typeof(IoViewUserLogColumn), new SqlFilterParameterCollection(), "UserId DESC, LogId ASC", 0, 200);
+
+			StringAssert.Contains(" FROM [Operation].[IO_View_User_Log] ORDER BY [User_ID] DESC, [Log_ID] ASC OFFSET", command.CommandText);
+		}
+
+		[Test]
 		public void ATextFilterWithAWildcardIsALikeThatCanIgnoreCase()
 		{
 			UserInfoParameterBuilder builder = new UserInfoParameterBuilder(true);
