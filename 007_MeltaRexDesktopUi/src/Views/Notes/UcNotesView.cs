@@ -375,7 +375,9 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
 
             this.rtbNotesHistory.ReadOnly = true;
 
-            UnManagedCodeManager.HideCaret(this.rtbNotesHistory.Handle);
+            // Only Windows has user32's caret to hide.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                UnManagedCodeManager.HideCaret(this.rtbNotesHistory.Handle);
 
             this.rtbNotesHistory.ResumeLayout();
             this.pnlNoteHistory.ResumeLayout();
@@ -395,18 +397,14 @@ namespace MeltaRex.Desktop.Ui.Views.Notes
         /// </returns>
         private string Merge(string s1, string s2)
         {
-            RichTextBox rtb1 = new RichTextBox();
+            // Each text goes in at the caret as its pasted copy would, without the clipboard: under
+            // Mono, SelectAll on a box that is not shown selects nothing, so the cut hands on an
+            // empty text whose paste throws.
             RichTextBox rtbfinal = new RichTextBox();
-            rtb1.Rtf = s1;
-            rtb1.SelectAll();
-            rtb1.Cut();
-            rtbfinal.Paste();
+            rtbfinal.SelectedRtf = s1;
             rtbfinal.AppendText(Environment.NewLine);
             rtbfinal.AppendText(Environment.NewLine);
-            rtb1.Rtf = s2;
-            rtb1.SelectAll();
-            rtb1.Cut();
-            rtbfinal.Paste();
+            rtbfinal.SelectedRtf = s2;
             return rtbfinal.Rtf;
         }
 
