@@ -999,7 +999,7 @@ GO
 -- Document_Info and each value the program keeps beside them.
 INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type], [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID], [TextCasingEnumId])
 SELECT v.[SystemName], v.[DisplayName], v.[DisplayName], v.[DataType], N'', N'Alphabetical', 1, v.[Ordering], 1, 0
-FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'INT' AS [DataType], 1 AS [Ordering]
+FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'BIGINT' AS [DataType], 1 AS [Ordering]
       UNION ALL SELECT N'Document_Title', N'Title', N'TEXT', 2
       UNION ALL SELECT N'Original_File_Name', N'Original File Name', N'TEXT', 3
       UNION ALL SELECT N'Output_File_Name', N'Output File Name', N'TEXT', 4

@@ -96,7 +96,11 @@ namespace MeltaRex.Desktop.Ui.Views
                 return;
 
             //clear the nodes
+            // Mono selects the next node while clearing and raises AfterSelect, which would show that
+            // version instead of the one selected; Windows raises none.
+            treeFileVersionHistory.AfterSelect -= treeFileVersionHistory_AfterSelect;
             treeFileVersionHistory.Nodes.Clear();
+            treeFileVersionHistory.AfterSelect += treeFileVersionHistory_AfterSelect;
 
             //*** Select the document version relationship
 

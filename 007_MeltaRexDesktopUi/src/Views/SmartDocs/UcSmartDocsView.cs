@@ -665,6 +665,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
             // Uses a range of 0 to 0 with isShowAllVersions set to true. Other callers pass null,
             // which LoadDocumentViewBySearchCriteria turns into false.
             LoadDocumentViewBySearchCriteria(isResetCache, criterias, false, null, 0, 0, true);
+            // The list now holds the one version chosen in the Versions window, so it is reloaded
+            // and opened as that version, not as the latest.
+            ucDocListView.DocViewMode = EnumDocumentViewMode.DocumentVersionSingleDocumentView;
         }
 
         internal List<int> GetSelectedLviIds()
