@@ -466,43 +466,43 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 			// first, then the chosen value is stored and its button highlighted. Doing the
 			// highlight before the clear would leave no button lit.
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddToLatestLocationUsed.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddToLatestLocationUsed.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.UseLastLocationWhenAdding.ToString();
+			HighlightButton(UiMenuItemEnum.UseLastLocationWhenAdding.ToString());
 			return true;
 		}
 		
 		public bool AddToMyDocuments(){
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddToMyDocuments.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddToMyDocuments.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.AddToMyDocuments.ToString();
+			HighlightButton(UiMenuItemEnum.AddToMyDocuments.ToString());
 			return true;
 		}
 		
 		public bool AddToPublicDocuments(){
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddToPublicDocuments.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddToPublicDocuments.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.AddToPublicDocuments.ToString();
+			HighlightButton(UiMenuItemEnum.AddToPublicDocuments.ToString());
 			return true;
 		}
 		
 		public bool AddToOfficeDocuments(){
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddToOfficeDocuments.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddToOfficeDocuments.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.AddToOfficeDocuments.ToString();
+			HighlightButton(UiMenuItemEnum.AddToOfficeDocuments.ToString());
 			return true;
 		}
 		
 		public bool AddToCustomLocation(){
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddToCustomLocation.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddToCustomLocation.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.AddToCustomLocation.ToString();
+			HighlightButton(UiMenuItemEnum.AddToCustomLocation.ToString());
 			return true;
 		}
 		
 		public bool AddToPropertyQueue(){
 			UnhighlightAllAddToButtons();
-			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.Btn_AddProperyQueue.ToString();
-			HighlightButton(UiMenuItemEnum.Btn_AddProperyQueue.ToString());
+			DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum = UiMenuItemEnum.AddToPropertyQueue.ToString();
+			HighlightButton(UiMenuItemEnum.AddToPropertyQueue.ToString());
 			return true;
 		}
 		
@@ -715,12 +715,12 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 		}
 		
 		private void UnhighlightAllAddToButtons(){
-			UnHighlightButton(UiMenuItemEnum.Btn_AddToLatestLocationUsed.ToString());
-			UnHighlightButton(UiMenuItemEnum.Btn_AddToPublicDocuments.ToString());
-			UnHighlightButton(UiMenuItemEnum.Btn_AddToMyDocuments.ToString());
-			UnHighlightButton(UiMenuItemEnum.Btn_AddToOfficeDocuments.ToString());								
-			UnHighlightButton(UiMenuItemEnum.Btn_AddToCustomLocation.ToString());
-			UnHighlightButton(UiMenuItemEnum.Btn_AddProperyQueue.ToString());	
+			UnHighlightButton(UiMenuItemEnum.UseLastLocationWhenAdding.ToString());
+			UnHighlightButton(UiMenuItemEnum.AddToPublicDocuments.ToString());
+			UnHighlightButton(UiMenuItemEnum.AddToMyDocuments.ToString());
+			UnHighlightButton(UiMenuItemEnum.AddToOfficeDocuments.ToString());								
+			UnHighlightButton(UiMenuItemEnum.AddToCustomLocation.ToString());
+			UnHighlightButton(UiMenuItemEnum.AddToPropertyQueue.ToString());	
 		}
 		
 		public bool BulkEmail(string templateId, int templateCount){

@@ -43,15 +43,15 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             // smart-folder view and then to the dialog.
             switch (GetAddToLocationFromSetting())
             {
-                case UiMenuItemEnum.SaveLocation_UseLast:
+                case UiMenuItemEnum.UseLastLocationWhenAdding:
                     return GetLastSaveLocationNode();
-                case UiMenuItemEnum.SaveLocation_PublicDocuments:
+                case UiMenuItemEnum.AddToPublicDocuments:
                     return ConstsToRefactor.PublicDocumentsNodeId;
-                case UiMenuItemEnum.SaveLocation_MyDocuments:
+                case UiMenuItemEnum.AddToMyDocuments:
                     return _session.User_Documents_Node.Node_ID;
-                case UiMenuItemEnum.SaveLocation_OfficeDocuments:
+                case UiMenuItemEnum.AddToOfficeDocuments:
                     return _session.OfficeDocumentsNode.Node_ID;
-                case UiMenuItemEnum.SaveLocation_IndexQueue:
+                case UiMenuItemEnum.AddToPropertyQueue:
                     return _session.User_Index_Queue_Node.Node_ID;
             }
 
@@ -110,7 +110,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             if (_session.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum != null)
                 Enum.TryParse(_session.User_Profile.UserProfileSettings.AddToLocationMenuButtonEnum, out nextLocationPreference);
             else
-                nextLocationPreference = UiMenuItemEnum.SaveLocation_PublicDocuments;
+                nextLocationPreference = UiMenuItemEnum.AddToPublicDocuments;
 
             return nextLocationPreference;
         }
