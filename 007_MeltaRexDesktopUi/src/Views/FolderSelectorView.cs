@@ -16,6 +16,7 @@ namespace MeltaRex.Desktop.Ui.Views
     public partial class FolderSelectorView : MeltaRexDialogBox
     {
         private readonly DocNode _selectedOnOpen;
+        private DocNode _chosen;
 
         public FolderSelectorView(object args)
         {
@@ -28,8 +29,13 @@ namespace MeltaRex.Desktop.Ui.Views
             AddChildNodes(treeFolders.Nodes, null);
         }
 
+        /// <summary>
+        /// The folder chosen with OK, once the dialog has closed (Mono clears the tree's selection
+        /// then); before that, the tree's selected folder.
+        /// </summary>
         public DocNode GetSelectedFolder()
         {
+            if (_chosen != null) return _chosen;
             return treeFolders.SelectedNode == null ? null : (DocNode) treeFolders.SelectedNode.Tag;
         }
 
@@ -62,7 +68,8 @@ namespace MeltaRex.Desktop.Ui.Views
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (GetSelectedFolder() == null) return;
+            _chosen = GetSelectedFolder();
+            if (_chosen == null) return;
             DialogResult = DialogResult.OK;
         }
     }
