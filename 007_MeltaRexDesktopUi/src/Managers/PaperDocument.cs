@@ -18,9 +18,9 @@ namespace MeltaRex.Desktop.Ui.Managers
             if (Directory.Exists(FolderPathsConsts.StaticAppDataPaperDocumentTempFolder) == false)
                 Directory.CreateDirectory(FolderPathsConsts.StaticAppDataPaperDocumentTempFolder);
 
-            // GetSafePath is used so the template is written to a path returned for that folder,
-            // rather than a fixed file name.
-            string docPath = FolderUtility.GetSafePath("Paper Document.rtf", FolderPathsConsts.StaticAppDataPaperDocumentTempFolder);
+            // Each paper document gets a file of its own, named with a short guid as the other
+            // incoming files are, which the add list takes off the name it shows.
+            string docPath = FolderUtility.Attach_ShortGuid_ToPath(FolderUtility.GetSafePath("Paper Document.rtf", FolderPathsConsts.StaticAppDataPaperDocumentTempFolder));
 
 
             var assembly = System.Reflection.Assembly.GetAssembly(typeof(Resources.Properties.Resources));
