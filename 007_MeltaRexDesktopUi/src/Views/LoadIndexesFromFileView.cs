@@ -35,6 +35,9 @@ namespace MeltaRex.Desktop.Ui.Views
 		{
 			InitializeComponent();
 			ThemeState.ThemeSettings.SetThemeForForm(this);
+			// The form's binding context is made here, as .NET has made it before a drop-down cell is
+			// edited: Mono makes it at the first edit, and the grid's rebinding then ends that edit.
+			BindingContext = new BindingContext();
 		}
 
 		private void btnBrowse_Click(object sender, EventArgs e)
@@ -99,24 +102,35 @@ namespace MeltaRex.Desktop.Ui.Views
 
 					// Preselects the mapping when a header equals a display name, ignoring case.
 					var propType = filterPropTypeList.Find(val => val != null && val.Type_Display_Name.ToUpper() == column.ColumnName.ToUpper());
+					// .NET's drop-down cell holds the type's id (ValueMember); Mono's holds text (its
+					// ValueType is string), the display name.
 					if (propType != null)
-						dataGridView1.Rows[i].Cells[1].Value = propType.Type_ID;
+						dataGridView1.Rows[i].Cells[1].Value = dataGridView1.Rows[i].Cells[1].ValueType == typeof(string) ? (object) propType.Type_Display_Name : propType.Type_ID;
 				}
 			}
 		}
 
 		private void btnLoadValues_Click(object sender, EventArgs e)
 		{
+			// .NET has committed the cell being edited when the grid lost the focus to this button;
+			// Mono has not.
+			dataGridView1.EndEdit();
 			BLDocumentManager m = new BLDocumentManager(DesktopContextBase.CurrentSession);
 
 			List<KeyValuePair<int, PropType>> keyList = new List<KeyValuePair<int, PropType>>();
 			foreach (DataGridViewRow row in dataGridView1.Rows)
 			{
-				if (row.Cells[1].Value == null)
+				object value = row.Cells[1].Value;
+				// .NET's drop-down cell holds the chosen type's id, Mono's its display name: the name
+				// is taken back to the id.
+				PropType chosen = value is string ? ((List<PropType>)((DataGridViewComboBoxColumn)row.Cells[1].OwningColumn).DataSource).Find(val => val.Type_Display_Name == (string)value) : null;
+				if (chosen != null)
+					value = chosen.Type_ID;
+				if (value == null)
 					continue;
-				if (row.Cells[1].Value.ToString() == "-1")
+				if (value.ToString() == "-1")
 					continue;
-				if (row.Cells[1].Value.toString() == "0")
+				if (value.toString() == "0")
 				{
 					// Inserting the filename column at position 0 makes keyList[0] the match key
 					// used for every data row; the value loop below skips that position.
@@ -124,7 +138,7 @@ namespace MeltaRex.Desktop.Ui.Views
 				}
 				else
 				{
-					string propType_ID = row.Cells[1].Value.toString();
+					string propType_ID = value.toString();
 					PropType propType = m.Read_Document_Property_Type_ByID(short.Parse(propType_ID));
 					keyList.Add(new KeyValuePair<int, PropType>(dataGridView1.Rows.IndexOf(row), propType));
 				}
