@@ -11,6 +11,7 @@ namespace MeltaRex.Desktop.Ui.Base
         /// Win32 message and mouse-activation return codes used by the strip subclasses below.
         /// </summary>
         public const uint WM_MOUSEMOVE = 0x200;
+        public const uint WM_LBUTTONDOWN = 0x201;
         public const uint WM_MOUSEACTIVATE = 0x0021;
         public const uint MA_ACTIVATE = 1;
         public const uint MA_ACTIVATEANDEAT = 0x0002;

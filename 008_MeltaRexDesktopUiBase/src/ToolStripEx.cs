@@ -29,11 +29,19 @@ namespace MeltaRex.Desktop.Ui.Base
         {
             // The null check lets the strip handle mouse moves before it is placed in a form, for
             // example in the designer.
-            if (m.Msg == WinConst.WM_MOUSEMOVE
+            if ((m.Msg == WinConst.WM_MOUSEMOVE || m.Msg == WinConst.WM_LBUTTONDOWN)
               && suppressHighlighting
               && TopLevelControl != null
               && !TopLevelControl.ContainsFocus)
-                return;
+            {
+                if (m.Msg == WinConst.WM_MOUSEMOVE)
+                    return;
+                // Mono's strip clicks the item that the last mouse move found, where .NET's takes
+                // it from the click, so a click whose moves were dropped hands its position on as
+                // a move first.
+                var move = Message.Create(m.HWnd, (int) WinConst.WM_MOUSEMOVE, IntPtr.Zero, m.LParam);
+                base.WndProc(ref move);
+            }
             base.WndProc(ref m);
             // Changing activate-and-eat to activate lets the click that focuses the window also
             // press a button.
