@@ -28,8 +28,9 @@ namespace MeltaRex.Desktop.Ui.Views.Login
 
         private void FormLogin_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // When set, closing only hides this dialog and leaves the application running.
-            if (IsBlockAppExitOnCLose) return;
+            // When set, closing only hides this dialog and leaves the application running. A login
+            // closes it through DialogResult OK, which Mono reports as UserClosing: it never exits.
+            if (IsBlockAppExitOnCLose || DialogResult == DialogResult.OK) return;
 
 
             // Other close reasons, such as an owner or application closing, never trigger the
