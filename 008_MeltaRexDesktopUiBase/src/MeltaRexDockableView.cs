@@ -30,6 +30,16 @@ namespace MeltaRex.Desktop.Ui.Base
             return _userControl == null ? null : _userControl.GetPresenter();
         }
 
+        /// <summary>
+        /// Whether this is the window the user works in. The dock panel finds it from the Win32
+        /// focus, which it does not read under Mono, where no window is ever activated; there the
+        /// window in front of its pane stands for it.
+        /// </summary>
+        public new bool IsActivated
+        {
+            get { return Win32Helper.IsRunningOnMono ? Pane != null && Pane.ActiveContent == this : base.IsActivated; }
+        }
+
         public void ShowDockableWindow(DockPanel dockPanel)
         {
             Show(dockPanel, _defaultDockState);

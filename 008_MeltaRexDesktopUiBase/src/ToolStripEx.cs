@@ -29,10 +29,13 @@ namespace MeltaRex.Desktop.Ui.Base
         {
             // The null check lets the strip handle mouse moves before it is placed in a form, for
             // example in the designer.
+            // Mono's strip presses the item that the last mouse move was over, so there a dropped
+            // move would leave the click pressing nothing; under Mono no move is dropped.
             if (m.Msg == WinConst.WM_MOUSEMOVE
               && suppressHighlighting
               && TopLevelControl != null
-              && !TopLevelControl.ContainsFocus)
+              && !TopLevelControl.ContainsFocus
+              && Type.GetType("Mono.Runtime") == null)
                 return;
             base.WndProc(ref m);
             // Changing activate-and-eat to activate lets the click that focuses the window also
