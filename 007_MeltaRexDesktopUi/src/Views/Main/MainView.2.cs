@@ -257,7 +257,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             }
                         }
 
-                        else if (button.Value == UiMenuItemEnum.SearchSaved.ToString())
+                        else if (button.Value == UiMenuItemEnum.MySavedSearches.ToString())
                         {
                             button.DropDownItems.Clear();
                             var searchService = new SearchService();
@@ -281,7 +281,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                                 button.DropDownItems.Add(button2);
                             }
                         }
-                        else if (button.Value == UiMenuItemEnum.SearchShared.ToString())
+                        else if (button.Value == UiMenuItemEnum.SharedSavedSearches.ToString())
                         {
                             button.DropDownItems.Clear();
                             var searchService = new SearchService();
@@ -346,7 +346,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                                 button.DropDownItems.Add(button2);
                             }
                         }
-                        else if (button.Value == UiMenuItemEnum.Scripts.ToString())
+                        else if (button.Value == UiMenuItemEnum.NewEForm.ToString())
                         {
                             button.DropDownItems.Clear();
 
