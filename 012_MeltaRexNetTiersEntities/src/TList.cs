@@ -12,7 +12,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// entity changes, validates, filters and exports its entities.
 	/// </summary>
 	[Serializable]
-	public class TList<T> : ListBase<T> where T : IEntity, new()
+	public class TList<T> : ListBase<T>, ICloneable, ICloneableEx where T : IEntity, new()
 	{
 		private readonly List<T> deletedItems = new List<T>();
 		private string filter;
@@ -71,6 +71,34 @@ namespace MeltaRex.NetTiers.Entities
 		public TList<T> FindAll(Predicate<T> match)
 		{
 			return new TList<T>(((List<T>)this.Items).FindAll(match));
+		}
+
+		/// <summary>
+		/// Returns a deep copy of the list: a copy of each of its entities, as an entity's Copy copies its lists.
+		/// </summary>
+		public object Clone()
+		{
+			return Clone(new Hashtable());
+		}
+
+		/// <summary>
+		/// Returns a deep copy of the list; the list or an entity already copied in this graph is taken from
+		/// existingCopies, which an entity's Copy fills before it copies its lists.
+		/// </summary>
+		public object Clone(IDictionary existingCopies)
+		{
+			if (existingCopies.Contains(this))
+				return existingCopies[this];
+			TList<T> copy = new TList<T>();
+			existingCopies.Add(this, copy);
+			foreach (T item in this)
+			{
+				if (existingCopies.Contains(item))
+					copy.Add((T)existingCopies[item]);
+				else
+					copy.Add((T)(item is ICloneableEx ? ((ICloneableEx)item).Clone(existingCopies) : ((ICloneable)item).Clone()));
+			}
+			return copy;
 		}
 
 		/// <summary>

@@ -65,6 +65,20 @@ namespace MeltaRex.NetTiers.Entities.Tests
 		}
 
 		[Test]
+		public void ASearchListedWithItsCreatorAcceptsItsChanges()
+		{
+			// As Search Management renames a saved search listed with its creator: the update accepts the changes,
+			// copying the creator and its lists.
+			Search search = new Search();
+			search.UserIdCreatorSource = new UserInfo();
+			search.SearchDisplayName = "Clients";
+
+			search.AcceptChanges();
+
+			Assert.AreEqual(EntityState.Unchanged, search.EntityState);
+		}
+
+		[Test]
 		public void ALoadedEntityRemovedFromItsListIsKeptForDeletionButANewOneIsNot()
 		{
 			DbVersion loaded = Loaded(1, "1.0");

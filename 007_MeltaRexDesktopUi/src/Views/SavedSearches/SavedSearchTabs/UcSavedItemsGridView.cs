@@ -94,9 +94,12 @@ namespace MeltaRex.Desktop.Ui.Views.SavedSearches.SavedSearchTabs
                 dataGridSaved.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        /// <summary>
+        /// A row being loaded gets its values before its entity (Tag), so it saves nothing.
+        /// </summary>
         private void dataGridSaved_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && dataGridSaved.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            if (e.RowIndex >= 0 && dataGridSaved.Rows[e.RowIndex].Tag != null && dataGridSaved.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 GridPresenter.SaveRowChanges(dataGridSaved, e);
         }
     }
