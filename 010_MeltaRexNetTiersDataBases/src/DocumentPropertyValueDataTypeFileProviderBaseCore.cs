@@ -370,8 +370,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// one-to-many and many-to-many associations up to the level specified in the <see cref="DeepLoadType"/> parameter.</param>
 		/// <param name="deepLoadType">The <see cref="DeepLoadType"/> which determines elements of the object graph to include or exclude.</param>
 		/// <param name="childTypes">If the deepLoadType parameter is passed in the value of DeepLoadType.IncludeChildren, then this parameter specifies which child 
-		/// objects to include (deep load). Otherwise if the deepLoadType parameter is passed in the value of DeepLoadType.ExcludeChildren, then this parameter specifies
-		/// which child objects to exclude from the graph.</param>
+		/// objects to include (deep load); DeepLoadType.ExcludeChildren reads it the same way.</param>
 		/// <param name="innerList">A collection of objects (with their associations) that have already been processed by the Deep Loading method. It is used to prevent 
 		/// infinite recursion because of circular references. 
 		/// <b>This is an internal parameter</b>: it shouldn't be specified when calling the DeepLoad method because it's used for
@@ -434,8 +433,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// <param name="entity">MeltaRex.NetTiers.Entities.DocumentPropertyValueDataTypeFile object.</param>
 		/// <param name="deepSaveType">The <see cref="DeepSaveType"/> which determines object graph elements to include or exclude.</param>
 		/// <param name="childTypes">If the deepSaveType parameter is passed in the value of DeepSaveType.IncludeChildren, then this parameter specifies which child 
-		/// objects to include (deep save). Otherwise if the deepSaveType parameter is passed in the value of DeepSaveType.ExcludeChildren, then this parameter specifies
-		/// which child objects to exclude from the graph.</param>
+		/// objects to include (deep save); DeepSaveType.ExcludeChildren reads it the same way.</param>
 		/// <param name="innerList">A hashtable of objects already processed by the <see cref="DeepSave(TransactionManager,MeltaRex.NetTiers.Entities.DocumentPropertyValueDataTypeFile,DeepSaveType,System.Type[],DeepSession)">Save</see>
 		///  Method.
 		/// This parameter is passed so we can keep track of the <see cref="MeltaRex.NetTiers.Entities.DocumentPropertyValueDataTypeFile"/> instances that has been processed

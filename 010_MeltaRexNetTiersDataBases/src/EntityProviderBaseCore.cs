@@ -349,7 +349,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// <summary>Whether the relation named key ("TypeName|PropertyName") of the entity is loaded now.</summary>
 		protected bool CanDeepLoad(object entity, string key, DeepLoadType deepLoadType, DeepSession innerList)
 		{
-			return innerList.CanRun(entity, key, deepLoadType == DeepLoadType.IncludeChildren);
+			return innerList.CanRun(entity, key);
 		}
 
 		#endregion
@@ -413,7 +413,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 		/// <summary>Whether the relation named key ("TypeName|PropertyName") of the entity is saved now.</summary>
 		protected bool CanDeepSave(object entity, string key, DeepSaveType deepSaveType, DeepSession innerList)
 		{
-			return innerList.CanRun(entity, key, deepSaveType == DeepSaveType.IncludeChildren);
+			return innerList.CanRun(entity, key);
 		}
 
 		#endregion

@@ -946,8 +946,7 @@ namespace MeltaRex.NetTiers.Services
 		///<param name="childTypes">child types</param>
 		///<param name="_id">Primary Key.</param>
 		///<remarks>If you pass in DeepLoadType.IncludeChildren an array of Types then you get to decide which child properties 
-		/// in the object model to deep load, otherwise, if you pass in DeepLoadType.ExcludeChildren then everything *EXCEPT* the 
-		/// properties specified in the array are loaded.</remarks>		
+		/// in the object model to deep load; DeepLoadType.ExcludeChildren reads the array the same way.</remarks>		
 		[DataObjectMethod(DataObjectMethodType.Select)]
 		public virtual CacheAuditDocumentPropertyRecord DeepLoadById(System.Int32 _id, bool deep, DeepLoadType deepLoadType, params Type[] childTypes)
 		{
@@ -998,8 +997,7 @@ namespace MeltaRex.NetTiers.Services
 		/// <param name="deepLoadType">deepload type</param>
 		/// <param name="childTypes">child types</param>
 		/// <remarks>If you pass in DeepLoadType.IncludeChildren an array of Types then you get to decide which child properties 
-		/// in the object model to drill-down to.  If you pass in DeepLoadType.ExcludeChildren then everything *EXCEPT* the 
-		/// properties specified in the array are loaded.
+		/// in the object model to drill-down to; DeepLoadType.ExcludeChildren reads the array the same way.
 		/// <para>The array of child Types should include at minimum the following types:
 		/// Type[]{ typeof(TList&lt;T>)} if dealing with one to many relationships (<see cref="TList&lt;T>"/> where T : <see cref="IEntity"/>), 
 		/// Type[]{ typeof(TList&lt;T>), typeof(IEntity)} if dealing with many to many relationships.
@@ -1069,8 +1067,7 @@ namespace MeltaRex.NetTiers.Services
 		/// <param name="deepLoadType">deepload type</param>
 		/// <param name="childTypes">child types</param>
 		/// <remarks>If you pass in DeepLoadType.IncludeChildren an array of Types then you get to decide which child properties 
-		/// in the object model to drill-down to.  If you pass in DeepLoadType.ExcludeChildren then everything *EXCEPT* the 
-		/// properties specified in the array are loaded.
+		/// in the object model to drill-down to; DeepLoadType.ExcludeChildren reads the array the same way.
 		/// <para>The array of child Types should include at minimum the following types:
 		/// Type[]{ typeof(TList&lt;T>)} if dealing with one to many relationships (<see cref="TList&lt;T>"/> where T : <see cref="IEntity"/>), 
 		/// Type[]{ typeof(TList&lt;T>), typeof(IEntity)} if dealing with many to many relationships.

@@ -107,6 +107,19 @@ namespace MeltaRex.NetTiers.Data.SqlClient.Tests
 			Assert.IsNull(documents.GetByDocumentId(document.DocumentId));
 		}
 
+		[Test]
+		public void SavedViewsDeepLoadedAsTheSavedViewServiceLoadsThemHaveTheirCreator()
+		{
+			SavedView view = SavedView.CreateSavedView(1, "Mine", null, "<layout/>", null, false, false, false, 1, DateTime.Today);
+			Assert.IsTrue(provider.SavedViewProvider.Insert(view));
+
+			// As SavedViewService.GetMySavedViews loads them for View Management, whose grid shows the creator.
+			TList<SavedView> views = provider.SavedViewProvider.GetByUserIdCreator(1);
+			provider.SavedViewProvider.DeepLoad(views, true, DeepLoadType.ExcludeChildren, typeof(UserInfo));
+
+			Assert.AreEqual(1, views.Single(v => v.Id == view.Id).UserIdCreatorSource.UserId);
+		}
+
 		private static string Setting(string[] settings, string key)
 		{
 			return settings.First(line => line.StartsWith(key + "=")).Substring(key.Length + 1);

@@ -8,7 +8,7 @@ namespace MeltaRex.NetTiers.Data
 		/// <summary>Only the given child types; all of them when none is given.</summary>
 		IncludeChildren,
 
-		/// <summary>Every child type except the given ones.</summary>
+		/// <summary>As IncludeChildren: only the given child types, which the callers read after the save; all of them when none is given.</summary>
 		ExcludeChildren
 	}
 }

@@ -36,14 +36,14 @@ namespace MeltaRex.NetTiers.Data
 		/// Whether the relation, named "TypeName|PropertyName" (a collection's type as "List&lt;TypeName&gt;"), of
 		/// the entity or collection is to run now; it runs once per session.
 		/// </summary>
-		internal bool CanRun(object entity, string key, bool includeChildren)
+		internal bool CanRun(object entity, string key)
 		{
 			string[] parts = key.Split('|');
 			if (SkipChildren && !parts[1].EndsWith("Source", StringComparison.Ordinal))
 				return false;
 
 			bool listed = Array.Exists(this.childTypes, delegate(Type type) { return TypeName(type) == parts[0]; });
-			if (includeChildren ? this.childTypes.Length > 0 && !listed : listed)
+			if (this.childTypes.Length > 0 && !listed)
 				return false;
 
 			// A stored entity is known by its key, so that a row read again along a cycle ends it; a new entity, whose
