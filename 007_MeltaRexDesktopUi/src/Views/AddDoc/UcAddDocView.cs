@@ -443,15 +443,16 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
 
     public void AddDocumentsUpdateUIChanged(
       AddDocumentBackgroundWorker addDocumentBackgroundWorker) {
-      // May be called from the worker thread. The takeup entry is marked InProcess before the row
-      // is removed from the list on the UI thread.
+      // May be called from the worker thread. The takeup entry of the filed document is marked
+      // Completed, so that the take-up timer deletes its file, before the row is removed from the
+      // list on the UI thread.
       if (addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo != null) {
         ComDocumentIn comDocumentIn =
           DesktopContextBase._currentSession.TakeUpManager.ComDocumentsIn.Find(
             val => val.Path == addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.Path);
 
         if (comDocumentIn != null) {
-          comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Inserting;
+          comDocumentIn.StatusEnum = ComDocumentIn.Status_Enum.Completed;
         }
       }
 

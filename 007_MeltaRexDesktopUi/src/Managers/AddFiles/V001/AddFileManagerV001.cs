@@ -546,7 +546,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                 if (addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo != null)
                 {
                     addDocumentBackgroundWorker.DocumentAdded.ComDocumentInfo.StatusEnum =
-                        ComDocumentIn.Status_Enum.Inserted;
+                        ComDocumentIn.Status_Enum.Completed;
                 }
             }
             Log.Debug("");
@@ -926,7 +926,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                             doc.ComDocumentInfo.EnumDocumentSender == ComDocumentIn.Enum_Document_Sender
                             .FormStorm)
                         {
-                            doc.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.Inserted;
+                            doc.ComDocumentInfo.StatusEnum = ComDocumentIn.Status_Enum.Completed;
                             DesktopContextBase.CurrentSession.TakeUpManager.DeleteFiles();
                         }
                 }
