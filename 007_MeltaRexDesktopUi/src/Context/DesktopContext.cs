@@ -186,9 +186,6 @@ namespace MeltaRex.Desktop.Ui.Context
             {
                 RegistryConnector.IsFirstTimeRunOnWindowsProfileAfterInstall = false;
                 CurrentSession.UserProfileSettings.LastClientVersionUserHasLoggedInto = MeltaRex.Domain.Context.SessionBase.ClientVersion;
-                // Under Mono the quit message that ended the login's nested dialogs may still be
-                // queued; it would end the notes' loop at once and leave the main window disabled.
-                Application.DoEvents();
                 FormManager.OpenReadmeNotes();
             }
         }

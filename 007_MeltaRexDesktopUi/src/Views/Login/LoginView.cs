@@ -33,8 +33,9 @@ namespace MeltaRex.Desktop.Ui.Views.Login
 
 
             // Other close reasons, such as an owner or application closing, never trigger the
-            // exit.
-            if (e.CloseReason == CloseReason.UserClosing || e.CloseReason == CloseReason.WindowsShutDown)
+            // exit. Mono reports the close that a signed-in login's DialogResult makes as
+            // UserClosing, where .NET reports None; that close never exits.
+            if ((e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK) || e.CloseReason == CloseReason.WindowsShutDown)
                 DesktopContext.Context.ExitApplication();
         }
 
