@@ -167,5 +167,13 @@ namespace MeltaRex.Data.MsSql.Tests
             read.Node_Icon_Data.CopyTo(data);
             CollectionAssert.AreEqual(new byte[] { 9, 8 }, data.ToArray());
         }
+
+        [Test]
+        public void EmailPropertyTypes_ThatFilingAMailsAttachmentsReads_AreInANewDatabase()
+        {
+            // As AddFileManagerV001 reads them: static types (1) of category Email Metadata (3).
+            Assert.IsNotNull(_manager.Read_Document_Property_Type_BySystemName("Attachment_No", 1, 3));
+            Assert.IsNotNull(_manager.Read_Document_Property_Type_BySystemName("Attached_To_Legacy_ID", 1, 3));
+        }
     }
 }

@@ -1024,6 +1024,14 @@ FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'
       UNION ALL SELECT N'Highlight_Colour', N'Highlight Colour', N'TEXT', 23) v
 ORDER BY v.[Ordering]
 GO
+-- The email property types that the filing of a mail's attachments reads (category Email Metadata),
+-- as code update 8.1.19.06 makes them in an older database.
+INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type], [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID], [TextCasingEnumId])
+SELECT v.[SystemName], v.[DisplayName], v.[DisplayName], v.[DataType], N'', N'Alphabetical', 1, 0, 3, 0
+FROM (SELECT N'Attachment_No' AS [SystemName], N'Attachment No' AS [DisplayName], N'TEXT' AS [DataType]
+      UNION ALL SELECT N'Attached_To_Document_ID', N'Attached To Document ID', N'BIGINT'
+      UNION ALL SELECT N'Attached_To_Legacy_ID', N'Attached To Legacy ID', N'BIGINT') v
+GO
 -- Groups, the built-in office user and its membership.
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Administrators', N'Administrators', N'Administrators of the database', 1)
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Users', N'Users', N'Users of the database', 1)
