@@ -3,7 +3,10 @@
 # Outlook stand-in host (src/Program.cs) under Mono, on a virtual display (Xvfb) when there is no screen,
 # given the stand-in's address and SQL login from its SqlServer.conf. Build first with ./build-and-test.sh
 # or dotnet build MeltaRex.sln.
+# Usage: stubs/OutlookHost/run.sh DBNAME [CAPTION]; DBNAME is a database that the program made with New
+# Database (a host never creates one).
 set -euo pipefail
+[ $# -ge 1 ] || { echo "usage: $0 DBNAME [CAPTION]" >&2; exit 2; }
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 "$root/stubs/SqlServer/start.sh"
 conf="$root/stubs/SqlServer/SqlServer.conf"
@@ -13,5 +16,5 @@ export MONO_IOMAP=all
 # As the program, the add-in writes beside it in its working folder (its session licence file), so the
 # host runs in the user's home folder.
 cd "$HOME"
-host=(mono "$root/bin/Debug/OutlookHost.exe" "$server" "${login%%:*}" "${login#*:}")
+host=(mono "$root/bin/Debug/OutlookHost.exe" "$server" "${login%%:*}" "${login#*:}" "$@")
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" "${host[@]}"; else exec "${host[@]}"; fi

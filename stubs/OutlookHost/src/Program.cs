@@ -4,21 +4,16 @@
 // that Outlook has started, selects the mail in the explorer and clicks the add-in's
 // "File to IO Add (Copy)" menu button. Everything after that is the add-in's own code; this prints
 // the files that it wrote into its Outlook filing folder, and the mail's categories.
-// Before that it sets up what the user would have: the database that the login window's New Database
-// makes (006's scripts, as NewDatabaseView runs them), when the server lacks it, and the user's
-// connection settings as the login window saves them, "Sign me in automatically" ticked, so that the
-// add-in's own login window signs the first user in. Arguments: server, SQL login, SQL password.
+// Before that it sets up what the user would have: the connection settings as the login window saves
+// them, "Sign me in automatically" ticked, so that the add-in's own login window signs the first user
+// in. A host never creates the database: it must be one that the program made with New Database.
+// Arguments: server, SQL login, SQL password, database name.
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using AddinExpress.MSO;
 using MeltaRex.DataInterface.Helpers;
-using MeltaRex.Desktop.Resources;
-using MeltaRex.Domain;
-using MeltaRex.Domain.Context;
-using MeltaRex.Domain.DbConnections;
 using MeltaRex.Domain.FolderPaths;
 using MeltaRex.Domain.Managers;
 using MeltaRex.Domain.Registry;
@@ -31,16 +26,18 @@ namespace OutlookHost
         private const string AddinProgId = "TelriLia.AddinModule";
         private const string FilingButtonCaption = "File to IO Add (Copy)";
 
-        private const string DatabaseName = ConstsToRefactor.Default_Database_Name;
         private const string FirstUser = "office", FirstUserPassword = "PASSWORD_PLACEHOLDER";
 
         [STAThread]
         private static int Main(string[] args)
         {
-            string server = args[0], sqlLogin = args[1], sqlPassword = args[2];
-            if (!DatabaseExists(server, sqlLogin, sqlPassword))
-                CreateDatabase(server, sqlLogin, sqlPassword);
-            SaveLoginSettings(server, sqlLogin, sqlPassword);
+            string server = args[0], sqlLogin = args[1], sqlPassword = args[2], database = args[3];
+            if (!DatabaseExists(server, database, sqlLogin, sqlPassword))
+            {
+                Console.Error.WriteLine("No database " + database + " on " + server + ": make it with the program's New Database first");
+                return 2;
+            }
+            SaveLoginSettings(server, database, sqlLogin, sqlPassword);
 
             var outlook = new MemoryApplication("user@mailbox.example");
             MemoryMailItem mail = outlook.MemorySession.Inbox.Add(new MemoryMailItem
@@ -84,53 +81,27 @@ namespace OutlookHost
             return BLSystemInformationManager.Format_ConnectionString(EnumDatabaseType.MSSQL, server, database, false, sqlLogin, sqlPassword, out error);
         }
 
-        private static bool DatabaseExists(string server, string sqlLogin, string sqlPassword)
+        private static bool DatabaseExists(string server, string database, string sqlLogin, string sqlPassword)
         {
             using (var connection = new SqlConnection(ConnectionString(server, "master", sqlLogin, sqlPassword)))
             using (var command = new SqlCommand("SELECT DB_ID(@name)", connection))
             {
-                command.Parameters.AddWithValue("@name", DatabaseName);
+                command.Parameters.AddWithValue("@name", database);
                 connection.Open();
                 return command.ExecuteScalar() != DBNull.Value;
             }
         }
 
         /// <summary>
-        /// As the login window's New Database does it: the create script on master, then the tables and
-        /// data script, one batch per "\r\nGO". A host makes no licence key: the database gets none, and the
-        /// add-in's session (OfficeDesktopContext) runs with the licensing that its code sets.
-        /// </summary>
-        private static void CreateDatabase(string server, string sqlLogin, string sqlPassword)
-        {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "MeltaRexDataFiles");
-            Directory.CreateDirectory(folder);
-            RunScript(server, "master", sqlLogin, sqlPassword, "CreateStandardDatabase.sql",
-                new Dictionary<string, string> { ["-DATABASE_DIRECTORY-"] = folder, ["-DATABASE_NAME-"] = DatabaseName });
-            RunScript(server, DatabaseName, sqlLogin, sqlPassword, "CreateStandardTablesAndData.sql",
-                new Dictionary<string, string> { ["-DATABASE_DIRECTORY-"] = folder, ["-DATABASE_NAME-"] = DatabaseName, ["-TRIAL_LICENSE_KEY-"] = string.Empty });
-            Console.WriteLine("Created the database " + DatabaseName + " on " + server);
-        }
-
-        private static void RunScript(string server, string database, string sqlLogin, string sqlPassword, string scriptName, Dictionary<string, string> replacements)
-        {
-            string script = replacements.Aggregate(ResourceGetter.GetSqlCreateDatabaseResource(scriptName), (text, pair) => text.Replace(pair.Key, pair.Value));
-            var factory = new BLFactory(AppDomain.CurrentDomain.BaseDirectory, EnumDatabaseType.MSSQL);
-            var connection = new DbConn(factory, ConnectionString(server, database, sqlLogin, sqlPassword), 0, 1, 1, "office");
-            var manager = new BLDocumentManager(new DbConnOnlyAdminSessionWithNoCache(connection));
-            foreach (string batch in script.Split(new[] { "\r\nGO" }, StringSplitOptions.RemoveEmptyEntries))
-                manager.ExecuteSqlScript_withNoTrans(batch);
-        }
-
-        /// <summary>
         /// The settings that the login window saves when the first user signs in with "Remember my
         /// password" and "Sign me in automatically" ticked, in the user's registry where the add-in reads them.
         /// </summary>
-        private static void SaveLoginSettings(string server, string sqlLogin, string sqlPassword)
+        private static void SaveLoginSettings(string server, string database, string sqlLogin, string sqlPassword)
         {
             RegistrySettings settings = RegistrySettingGetter.GetRegistryUserConnectionSettings();
             settings.UseConnectionFile = false;
             settings.ServerName = server;
-            settings.Database = DatabaseName;
+            settings.Database = database;
             settings.UseWindowsAuthentication = false;
             settings.UserName = sqlLogin;
             settings.Password = sqlPassword;
