@@ -230,5 +230,13 @@ namespace MeltaRex.Data.MsSql.Tests
             foreach (string key in new[] { "ForceAllDocumentsToBeFiledInSelectedFolderId", "EFormFolderId", "EFormMastersFolderId" })
                 Assert.AreEqual("19", _manager.Select_System_Information_ByKey_FromDb(key).Information_Value, key);
         }
+
+        [Test]
+        public void EmailPropertyTypes_ThatFilingAMailsAttachmentsReads_AreInANewDatabase()
+        {
+            // As AddFileManagerV001 reads them: static types (1) of category Email Metadata (3).
+            Assert.IsNotNull(_manager.Read_Document_Property_Type_BySystemName("Attachment_No", 1, 3));
+            Assert.IsNotNull(_manager.Read_Document_Property_Type_BySystemName("Attached_To_Legacy_ID", 1, 3));
+        }
     }
 }
