@@ -378,7 +378,8 @@ namespace TelriLia.OutlookAddin
 
             if (isAttachmentsOnly) form.SetBtnSaveAttachmentOnlyAsSelected(); else form.SetBtnSaveAttachmentOnlyAsNotSelected();
 
-            form.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, composedEmail);
+            // Filled once shown, as the desktop program fills its property views: their lines are made when they load.
+            form.Shown += (sender, e) => form.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, composedEmail);
 
             
             // Size and splitter positions are stored only when the dialog is confirmed with OK.

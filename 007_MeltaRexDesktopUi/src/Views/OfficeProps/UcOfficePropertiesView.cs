@@ -4,8 +4,8 @@ using MeltaRex.Desktop.Ui.Controls.IndexTools;
 namespace MeltaRex.Desktop.Ui.Views.OfficeProps
 {
     /// <summary>
-    /// The property panes of the Office add-in in one control: the user-defined and workflow
-    /// property lines and the document property tabs.
+    /// The property panes of the Office add-in in one control, one above the other: the
+    /// user-defined and workflow property lines and the document property tabs.
     /// </summary>
     public partial class UcOfficePropertiesView : MeltaRexUserControl
     {
