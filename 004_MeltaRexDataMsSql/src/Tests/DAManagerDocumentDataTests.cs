@@ -167,5 +167,14 @@ namespace MeltaRex.Data.MsSql.Tests
             read.Node_Icon_Data.CopyTo(data);
             CollectionAssert.AreEqual(new byte[] { 9, 8 }, data.ToArray());
         }
+
+        [Test]
+        public void EmailTypes_ThatFilingAMailsAttachmentsReadsByName_AreInANewDatabase()
+        {
+            // AddFileManagerV001 numbers a filed mail's attachments with Attachment_No and links them to the
+            // mail with Attached_To_Legacy_ID: static types (1) of the Email Metadata category (3).
+            Assert.AreEqual("TEXT", _manager.Read_Document_Property_Type_BySystemName("Attachment_No", 1, 3).Type_Data_Type);
+            Assert.AreEqual("BIGINT", _manager.Read_Document_Property_Type_BySystemName("Attached_To_Legacy_ID", 1, 3).Type_Data_Type);
+        }
     }
 }

@@ -1023,6 +1023,11 @@ FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'
       UNION ALL SELECT N'Paper_Document', N'Paper Document', N'BIT', 22
       UNION ALL SELECT N'Highlight_Colour', N'Highlight Colour', N'TEXT', 23) v
 ORDER BY v.[Ordering]
+-- The email property types that filing a mail's attachments as documents of their own reads by name
+-- (category Email Metadata); the program makes the other email types as it first files them.
+INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type], [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID], [TextCasingEnumId])
+VALUES (N'Attachment_No', N'Attachment No', N'Attachment No', N'TEXT', N'', N'Alphabetical', 1, 0, 3, 0),
+       (N'Attached_To_Legacy_ID', N'Attached To Legacy ID', N'Attached To Legacy ID', N'BIGINT', N'', N'Alphabetical', 1, 0, 3, 0)
 GO
 -- Groups, the built-in office user and its membership.
 INSERT INTO [Operation].[User_Group] ([Group_System_Name], [Group_Display_Name], [Group_Description], [Group_Active]) VALUES (N'Administrators', N'Administrators', N'Administrators of the database', 1)
