@@ -28,13 +28,14 @@ namespace TelriLia
 
         /// <summary>
         /// Shows a view window inside the control, docked as given. Views docked to a side are
-        /// added after the one that fills, so they take their side first.
+        /// added after the one that fills, so they take their side first, a quarter of the width.
         /// </summary>
         protected void AddView(Form view, DockStyle dock)
         {
             view.TopLevel = false;
             view.FormBorderStyle = FormBorderStyle.None;
             view.Dock = dock;
+            if (dock == DockStyle.Left || dock == DockStyle.Right) view.Width = Width / 4;
             Controls.Add(view);
             view.Show();
         }

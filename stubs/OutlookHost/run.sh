@@ -2,7 +2,8 @@
 # The README's add-in example: starts the SQL Server stand-in that the add-in's login talks to, then the
 # Outlook stand-in host (src/Program.cs) under Mono, on a virtual display (Xvfb) when there is no screen,
 # given the stand-in's address and SQL login from its SqlServer.conf. Build first with ./build-and-test.sh
-# or dotnet build MeltaRex.sln.
+# or dotnet build MeltaRex.sln. Usage: run.sh DBNAME [CAPTION], CAPTION being the caption of the add-in's
+# menu button to click ("File to IO Add (Copy)" when none is given).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 "$root/stubs/SqlServer/start.sh"
@@ -13,5 +14,5 @@ export MONO_IOMAP=all
 # As the program, the add-in writes beside it in its working folder (its session licence file), so the
 # host runs in the user's home folder.
 cd "$HOME"
-host=(mono "$root/bin/Debug/OutlookHost.exe" "$server" "${login%%:*}" "${login#*:}")
+host=(mono "$root/bin/Debug/OutlookHost.exe" "$server" "${login%%:*}" "${login#*:}" "${2:-}")
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" "${host[@]}"; else exec "${host[@]}"; fi

@@ -99,6 +99,15 @@ namespace AddinExpress.MSO
         }
 
         /// <summary>
+        /// The host's part when it unloads the add-in: the module's components (and the panes' windows) go.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) GetContainer().Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Registers the add-in with each Office application it supports, under the key that the
         /// application reads at start: Software\Microsoft\Office\[app]\Addins\[ProgId].
         /// </summary>

@@ -1,13 +1,15 @@
 // Stand-in for Outlook loading the add-in, for the README's example: Outlook is a host program that
 // can't run here, so this does the host's part and no more. It holds a mailbox in memory with one
 // mail in its Inbox, creates the add-in registered as TelriLia.AddinModule as Outlook would, tells it
-// that Outlook has started, selects the mail in the explorer and clicks the add-in's
-// "File to IO Add (Copy)" menu button. Everything after that is the add-in's own code; this prints
-// the files that it wrote into its Outlook filing folder, and the mail's categories.
+// that Outlook has started, selects the mail in the explorer and clicks the add-in's menu button
+// with the caption given ("File to IO Add (Copy)" when none is). Everything after that is the
+// add-in's own code; this prints the files that it wrote into its Outlook filing folders (direct and
+// take-up), and the mail's categories. While a task pane is open, the host stays, as Outlook does.
 // Before that it sets up what the user would have: the database that the login window's New Database
 // makes (006's scripts, as NewDatabaseView runs them), when the server lacks it, and the user's
 // connection settings as the login window saves them, "Sign me in automatically" ticked, so that the
-// add-in's own login window signs the first user in. Arguments: server, SQL login, SQL password.
+// add-in's own login window signs the first user in. Arguments: server, SQL login, SQL password and,
+// optionally, the caption of the button to click.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -38,6 +40,7 @@ namespace OutlookHost
         private static int Main(string[] args)
         {
             string server = args[0], sqlLogin = args[1], sqlPassword = args[2];
+            string caption = args.Length > 3 && args[3] != "" ? args[3] : FilingButtonCaption;
             if (!DatabaseExists(server, sqlLogin, sqlPassword))
                 CreateDatabase(server, sqlLogin, sqlPassword);
             SaveLoginSettings(server, sqlLogin, sqlPassword);
@@ -61,21 +64,27 @@ namespace OutlookHost
             addin.ConnectToHost(outlook, ADXOfficeHostApp.ohaOutlook, 16);
 
             outlook.Explorer.Select(mail);
-            string filingFolder = FolderPathsConsts.Static_Com_Files_In_Outlook_Direct_Folder;
-            string[] before = FilesIn(filingFolder);
+            string[] filingFolders = { FolderPathsConsts.Static_Com_Files_In_Outlook_Direct_Folder, FolderPathsConsts.Static_Com_Files_In_Outlook_Takeup_Folder };
+            string[] before = filingFolders.SelectMany(FilesIn).ToArray();
 
             ADXCommandBarButton button = addin.GetContainer().Components.OfType<ADXCommandBarButton>()
-                .First(control => control.Caption == FilingButtonCaption);
-            Console.WriteLine("Clicking \"" + FilingButtonCaption + "\" with \"" + mail.Subject + "\" selected");
+                .First(control => control.Caption == caption);
+            Console.WriteLine("Clicking \"" + caption + "\" with \"" + mail.Subject + "\" selected");
             button.RaiseClick();
+            while (addin.TaskPanes.Any(pane => pane.Visible))
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
 
-            string[] filed = FilesIn(filingFolder).Except(before).ToArray();
+            string[] filed = filingFolders.SelectMany(FilesIn).Except(before).ToArray();
             foreach (string file in filed)
                 Console.WriteLine("Filed: " + file.Replace('\\', Path.DirectorySeparatorChar));
             Console.WriteLine("Categories of the mail: " + mail.Categories);
 
             addin.BeginShutdown();
-            return filed.Any() ? 0 : 1;
+            addin.Dispose();
+            return filed.Any() || !string.IsNullOrEmpty(mail.Categories) ? 0 : 1;
         }
 
         private static string ConnectionString(string server, string database, string sqlLogin, string sqlPassword)
