@@ -4,7 +4,8 @@
 # given the stand-in's address and SQL login from its SqlServer.conf. Build first with ./build-and-test.sh
 # or dotnet build MeltaRex.sln.
 # Usage: stubs/OutlookHost/run.sh DBNAME [CAPTION]; DBNAME is a database that the program made with New
-# Database (a host never creates one).
+# Database (a host never creates one), CAPTION the caption of the add-in's menu button to click
+# ("File to IO Add (Copy)" when none is given).
 set -euo pipefail
 [ $# -ge 1 ] || { echo "usage: $0 DBNAME [CAPTION]" >&2; exit 2; }
 root="$(cd "$(dirname "$0")/../.." && pwd)"

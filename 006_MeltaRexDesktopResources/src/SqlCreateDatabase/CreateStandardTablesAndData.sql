@@ -1038,7 +1038,6 @@ FROM (SELECT N'Document_ID' AS [SystemName], N'Document ID' AS [DisplayName], N'
       UNION ALL SELECT N'Paper_Document', N'Paper Document', N'BIT', 22
       UNION ALL SELECT N'Highlight_Colour', N'Highlight Colour', N'TEXT', 23) v
 ORDER BY v.[Ordering]
-GO
 -- The email property types that the filing of a mail's attachments reads (category Email Metadata),
 -- as code update 8.1.19.06 makes them in an older database.
 INSERT INTO [Document].[Document_Property_Type] ([Property_Type_System_Name], [Property_Type_Display_Name], [Property_Type_Description], [Property_Type_Data_Type], [Property_Type_Format_String], [Property_Type_Order_Type], [Property_Type_Static], [Property_Type_Ordering], [Property_Type_Category_ID], [TextCasingEnumId])
