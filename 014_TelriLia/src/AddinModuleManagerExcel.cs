@@ -123,7 +123,8 @@ namespace TelriLia
             }
             // The dialog calls back into SendPropertyListToExternalApplication, which finds this
             // view by its form name "OfficePropsView". Renaming the form breaks that lookup.
-            officePropsView.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, null);
+            // Filled once shown, as the desktop program fills its property views: their lines are made when they load.
+            officePropsView.Shown += (sender, e) => officePropsView.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, null);
             officePropsView.ShowDialog();
             // The bounds are stored after the dialog closes, so the next open restores the last
             // position, provided the check above finds it on screen.

@@ -117,7 +117,8 @@ namespace TelriLia
 
             // Filing happens in the SendPropertyListToExternalApplication callback; the dialog
             // result itself is ignored.
-            propView.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, null);
+            // Filled once shown, as the desktop program fills its property views: their lines are made when they load.
+            propView.Shown += (sender, e) => propView.PopulateReadyForAddingItem(false, SendPropertyListToExternalApplication, null);
             if (propView.ShowDialog() == DialogResult.OK)
             {
             }
