@@ -1,5 +1,5 @@
 // Stand-in for Add-in Express's application-event components of Outlook, Word and Excel: the events
-// that the add-in handles. The host programs can't run here, so nothing raises them.
+// that the add-in handles. The host programs can't run here, so whoever stands in for the host raises them.
 using System;
 using System.ComponentModel;
 
@@ -45,6 +45,14 @@ namespace AddinExpress.MSO
         public event ADXOlNewMailEx_EventHandler NewMailEx;
 
         public event ADXOlExplorer_EventHandler ExplorerSelectionChange;
+
+        /// <summary>
+        /// The host's part when the user selects an item in the explorer.
+        /// </summary>
+        public void RaiseExplorerSelectionChange(object explorer)
+        {
+            ExplorerSelectionChange?.Invoke(this, explorer);
+        }
     }
 
     public class ADXWordAppEvents : Component

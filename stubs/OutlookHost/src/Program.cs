@@ -4,7 +4,8 @@
 // that Outlook has started, selects the mail in the explorer and clicks the add-in's menu button
 // with the caption given ("File to IO Add (Copy)" when none is). Everything after that is the
 // add-in's own code; this prints the files that it wrote into its Outlook filing folders (direct and
-// take-up), and the mail's categories. While a task pane is open, the host stays, as Outlook does.
+// take-up), and the mail's categories. When a task pane is open, the host raises the explorer's selection
+// change, as Outlook does when the user clicks the mail, and stays while one is open, as Outlook does.
 // Before that it sets up what the user would have: the connection settings as the login window saves
 // them, "Sign me in automatically" ticked, so that the add-in's own login window signs the first user
 // in. A host never creates the database: it must be one that the program made with New Database.
@@ -68,6 +69,9 @@ namespace OutlookHost
                 .First(control => control.Caption == caption);
             Console.WriteLine("Clicking \"" + caption + "\" with \"" + mail.Subject + "\" selected");
             button.RaiseClick();
+            // With a pane shown, the mail's selection is told as Outlook tells of a user's click on it.
+            if (addin.TaskPanes.Any(pane => pane.Visible))
+                addin.GetContainer().Components.OfType<ADXOutlookAppEvents>().First().RaiseExplorerSelectionChange(outlook.Explorer);
             while (addin.TaskPanes.Any(pane => pane.Visible))
             {
                 System.Windows.Forms.Application.DoEvents();

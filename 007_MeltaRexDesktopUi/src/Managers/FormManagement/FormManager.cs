@@ -108,6 +108,7 @@ namespace MeltaRex.Desktop.Ui.Managers.FormManagement
             DeslectItemsOnOtherCommonForms (presenter);
 
             DesktopContext.PropsUiGateway.LoadProperties(docs, false, presenter, docCount);
+            if (DesktopContext.Context is OfficeDesktopContext) RefreshFormDocumentPropOffice(docs, presenter);
 		}
 
 		
