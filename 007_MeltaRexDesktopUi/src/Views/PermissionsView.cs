@@ -184,6 +184,7 @@ namespace MeltaRex.Desktop.Ui.Views
                 else
                     new SecurityAccessSaver_Multi(session, saveList, _securityObjects, null).Execute();
                 _loadedAccesses = saveList;
+                session.SqlDataCache.LoadSecurityAccess();
             }
             catch (Exception exception)
             {

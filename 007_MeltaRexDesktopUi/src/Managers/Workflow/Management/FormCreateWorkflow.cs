@@ -266,11 +266,13 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
         }
 
         /// <summary>
-        /// The cached workflows are reloaded so that the engine runs the edited ones.
+        /// The cached workflows are reloaded so that the engine runs the edited ones, and the ribbon
+        /// is rebuilt so that it shows their menu buttons.
         /// </summary>
         private void FormCreateWorkflow_FormClosed(object sender, FormClosedEventArgs e)
         {
             DesktopContextBase.CurrentSession.SqlDataCache.LoadWorkflows();
+            FormManagement.FormManager.RefreshUiMenuLayout();
         }
     }
 }

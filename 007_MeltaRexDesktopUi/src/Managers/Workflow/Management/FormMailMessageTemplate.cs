@@ -40,11 +40,13 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
         protected override void CreateRecord(string name)
         {
             _service.InsertTemplateWithTransaction(name);
+            FormManagement.FormManager.RefreshUiMenuLayout();
         }
 
         protected override void DeleteRecord(object record)
         {
             _service.DeleteTemplateWithTransaction((BulkEmailTemplate)record);
+            FormManagement.FormManager.RefreshUiMenuLayout();
         }
 
         protected override void ShowRecord(object record)

@@ -79,6 +79,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedSearches.SavedSearchTabs
                 service.DeleteSearch(search);
             }
             View.RefreshControls();         
+            FormManager.RefreshUiMenuLayout();
         }
 
         public override void MoveRowUp(MyDataGridView dataGridSavedSearch)

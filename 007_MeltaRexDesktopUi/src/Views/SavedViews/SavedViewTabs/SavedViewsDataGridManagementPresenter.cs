@@ -48,6 +48,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
             }
 
             ((UcDataGridManagementAbstract)View).RefreshControls();
+            FormManager.RefreshUiMenuLayout();
         }
 
         public override void MoveRowUp(MyDataGridView dataGridSavedSavedView)
