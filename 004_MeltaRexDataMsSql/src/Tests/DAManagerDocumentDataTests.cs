@@ -232,6 +232,15 @@ namespace MeltaRex.Data.MsSql.Tests
         }
 
         [Test]
+        public void OfficeDocumentsFolder_OfANewDatabase_IsInPublicDocuments_AndTakesEachUsersFiles()
+        {
+            // As SessionBase reads it for Save To → Office Documents (not office's own "office Documents"); user 4 may add items (32).
+            IDADocumentGroupNode node = _manager.Read_Document_Group_Node_BySystemName("Office Documents");
+            Assert.AreEqual(19, node.Parent_Node_ID);
+            Assert.IsTrue(_manager.Read_Effective_Permission_By_UserID(32, node.Node_ID, 0, 4));
+        }
+
+        [Test]
         public void EmailPropertyTypes_ThatFilingAMailsAttachmentsReads_AreInANewDatabase()
         {
             // As AddFileManagerV001 reads them: static types (1) of category Email Metadata (3).

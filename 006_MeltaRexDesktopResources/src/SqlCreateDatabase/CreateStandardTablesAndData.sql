@@ -1076,11 +1076,12 @@ GO
 -- The folder tree: tree 1 "Folder Structure". Its top folders are Root User Documents (the users'
 -- folders), Root Group Documents (the groups') and Root Public Documents; below them the office
 -- user's folders and each group's folders, made as BLUserManager makes them for a new user or
--- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId). A top
+-- group. Root Public Documents is made last, so that it is folder 19 (PublicDocumentsNodeId), and
+-- below it Office Documents, the folder SessionBase reads as OfficeDocumentsNode. A top
 -- folder's parent is -10000, the program's invalid id (InvalidValueConsts), as DocNode makes it and
 -- Select_Root_Folder_List asks for it.
 INSERT INTO [Operation].[Document_Group_Tree] ([Tree_System_Name], [Tree_Display_Name]) VALUES (N'Folder Structure', N'Folder Structure')
-DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int
+DECLARE @OfficeID smallint, @UserRoot int, @GroupRoot int, @PublicRoot int
 SELECT @OfficeID = [User_ID] FROM [Operation].[User_Info] WHERE [User_Login_Name] = N'office'
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root User Documents', N'User Documents', 1, -10000, 1, 2, @OfficeID, 1, 1)
@@ -1108,19 +1109,23 @@ CROSS JOIN (SELECT N'Documents' AS [Name], 1 AS [Ordering] UNION ALL SELECT N'In
 ORDER BY g.[Group_ID], v.[Ordering]
 INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
 VALUES (N'Root Public Documents', N'Public Documents', 1, -10000, 1, 1, @OfficeID, 1, 1)
+SET @PublicRoot = SCOPE_IDENTITY()
+INSERT INTO [Operation].[Document_Group_Node] ([Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static])
+VALUES (N'Office Documents', N'Office Documents', 1, @PublicRoot, 2, 1, @OfficeID, 1, 1)
 INSERT INTO [Operation].[Document_Group_Node_Icon] ([Node_ID], [Default_Node_System_Name], [Node_Icon_Data])
 SELECT [Node_ID], CASE WHEN [Node_Display_Name] = N'Index Queue' THEN 'Folder-IndexQueue' ELSE 'Folder-Recycler' END, NULL
 FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_Name] IN (N'Index Queue', N'Recycler')
 GO
 -- Folder permissions (node bits: view 1, open 2, edit 4, move 8, delete 16, add items 32, change
 -- permissions 128; all 191). Administrators may do all on every folder; everyone may view the
--- top folders and work in Public Documents; the office user owns its folders; each group its own.
+-- top folders and work in Public Documents and Office Documents; the office user owns its folders;
+-- each group its own.
 DECLARE @AdminID smallint
 SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_Name] = N'Administrators'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, -1, 3, CASE WHEN [Node_System_Name] = N'Root Public Documents' THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000
+SELECT [Node_ID], 0, -1, 3, CASE WHEN [Node_System_Name] IN (N'Root Public Documents', N'Office Documents') THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000 OR [Node_System_Name] = N'Office Documents'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
@@ -1471,10 +1476,13 @@ AS
     SELECT [Node_ID], [Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static]
     FROM [Operation].[Document_Group_Node] WHERE [Node_ID] = @NodeID
 GO
+-- Names compare without case, so "Office Documents" also matches the office user's "office Documents":
+-- the folder whose name matches exactly comes first.
 CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_BySystemName] @SystemName varchar(255)
 AS
     SELECT [Node_ID], [Node_System_Name], [Node_Display_Name], [Tree_ID], [Parent_Node_ID], [Node_Level], [Node_Order], [User_ID_Creator], [Node_Active], [Node_Static]
     FROM [Operation].[Document_Group_Node] WHERE [Node_System_Name] = @SystemName
+    ORDER BY CASE WHEN [Node_System_Name] COLLATE Latin1_General_CS_AS = @SystemName THEN 0 ELSE 1 END
 GO
 CREATE PROCEDURE [DataAccess].[IO_Read_Document_Group_Node_ByDisplayName] @DisplayName varchar(255), @TreeID tinyint
 AS
