@@ -512,10 +512,10 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton{
 			var includeSubFoldersAfterAdding = bool.Parse(DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.IncludSubFoldersWhenAdding.ToString());
 			if (includeSubFoldersAfterAdding){
 				DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.IncludSubFoldersWhenAdding=false;
-				UnHighlightButton(UiMenuItemEnum.Btn_IncludeSubFoldersWhenAdding.ToString());
+				UnHighlightButton(UiMenuItemEnum.IncludeSubFoldersWhenAdding.ToString());
 			}else{
 				DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.IncludSubFoldersWhenAdding=true;
-				HighlightButton(UiMenuItemEnum.Btn_IncludeSubFoldersWhenAdding.ToString());
+				HighlightButton(UiMenuItemEnum.IncludeSubFoldersWhenAdding.ToString());
 			}
 			
 			return true;

@@ -58,7 +58,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
 
                         var itemToCheck = (RibbonButton) itemToCheckIfUpDown;
 
-                        if (itemToCheck.Value == UiMenuItemEnum.IncludeChildren.ToString())
+                        if (itemToCheck.Value == UiMenuItemEnum.IncludeSubFoldersWhenAdding.ToString())
                         {
                             // bool.Parse accepts only "True" or "False" (any case, outer
                             // whitespace allowed) and throws FormatException on anything else, so
