@@ -908,7 +908,7 @@ namespace MeltaRex.Domain {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do you wish to update documents to the highest version available?.
+        ///   Looks up a localized string similar to Document updated to version {0}..
         /// </summary>
         public static string Message_UpdateDocument_UpdateToFollowingVersion {
             get {
