@@ -48,11 +48,14 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc {
     /// The first selected row is the merge target and stays in the list. The other selected rows
     /// are removed from the highest index down. SelectedIndices is ascending, so every removed
     /// index is above the target and the target's index stays valid. With selection 1, 3, 4, rows 4
-    /// and 3 go and row 1 is reselected. Callers must ensure at least one row is selected.
+    /// and 3 go and row 1 is reselected. Callers must ensure at least one row is selected. The
+    /// target's Doc takes the size of the merged file that replaced its file.
     /// </summary>
     public void RefreshViewAfterMerge() {
       List<int> indices = GetSelectedItemIndicies();
       int mergedFileIndex = indices[0];
+      Doc mergedDoc = GetDocInfoByIndex(mergedFileIndex);
+      mergedDoc.Document_Size_Bytes = new FileInfo(mergedDoc.Original_File_Name).Length;
 
       indices.RemoveAt(0);
       indices.Reverse();
