@@ -91,7 +91,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             this.btnToolStripSearchAddCriteria.DefaultItem = aNDToolStripMenuItem;
             toolStripBtnSearch.DefaultItem = btnToolStripSearch;
             // Mono's split button raises ButtonClick without clicking its DefaultItem, which .NET's does.
-            if (Type.GetType("Mono.Runtime") != null)
+            if (Win32Helper.IsRunningOnMono)
             {
                 toolStripBtnSearch.ButtonClick += (sender, e) => toolStripBtnSearch.DefaultItem.PerformClick();
                 btnToolStripSearchAddCriteria.ButtonClick += (sender, e) => btnToolStripSearchAddCriteria.DefaultItem.PerformClick();
