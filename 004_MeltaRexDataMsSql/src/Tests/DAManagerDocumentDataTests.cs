@@ -238,6 +238,7 @@ namespace MeltaRex.Data.MsSql.Tests
             IDADocumentGroupNode node = _manager.Read_Document_Group_Node_BySystemName("Office Documents");
             Assert.AreEqual(19, node.Parent_Node_ID);
             Assert.IsTrue(_manager.Read_Effective_Permission_By_UserID(32, node.Node_ID, 0, 4));
+            Assert.IsFalse(_manager.Read_Effective_Permission_By_UserID(32, _manager.Read_Document_Group_Node_BySystemName("office Documents").Node_ID, 0, 4));
         }
 
         [Test]

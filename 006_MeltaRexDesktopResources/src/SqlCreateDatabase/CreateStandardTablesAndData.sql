@@ -1118,14 +1118,14 @@ FROM [Operation].[Document_Group_Node] WHERE [Node_Level] = 3 AND [Node_Display_
 GO
 -- Folder permissions (node bits: view 1, open 2, edit 4, move 8, delete 16, add items 32, change
 -- permissions 128; all 191). Administrators may do all on every folder; everyone may view the
--- top folders and work in Public Documents and Office Documents; the office user owns its folders;
--- each group its own.
+-- top folders and work in Public Documents and Office Documents (matched with case: the office user's
+-- "office Documents" is its own); the office user owns its folders; each group its own.
 DECLARE @AdminID smallint
 SELECT @AdminID = [Group_ID] FROM [Operation].[User_Group] WHERE [Group_System_Name] = N'Administrators'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT [Node_ID], 0, @AdminID, 2, 191, 191 FROM [Operation].[Document_Group_Node]
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
-SELECT [Node_ID], 0, -1, 3, CASE WHEN [Node_System_Name] IN (N'Root Public Documents', N'Office Documents') THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000 OR [Node_System_Name] = N'Office Documents'
+SELECT [Node_ID], 0, -1, 3, CASE WHEN [Node_System_Name] COLLATE Latin1_General_CS_AS IN (N'Root Public Documents', N'Office Documents') THEN 63 ELSE 1 END, 191 FROM [Operation].[Document_Group_Node] WHERE [Parent_Node_ID] = -10000 OR [Node_System_Name] COLLATE Latin1_General_CS_AS = N'Office Documents'
 INSERT INTO [Operation].[Security_Access] ([Object_ID], [Object_Type], [Entity_ID], [Entity_Type], [Bit_Access_Mask], [Bit_Is_Set_Access_Mask])
 SELECT n.[Node_ID], 0, u.[User_ID], e.[Entity_Type], CASE WHEN n.[Node_Level] = 2 THEN 199 ELSE 191 END, 191
 FROM [Operation].[Document_Group_Node] n
