@@ -30,6 +30,7 @@ namespace MeltaRex.Domain.Shortcuts
 
         public static void InstallShortcuts()
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             try
             {
                 //load and change the shorcut link in the send to directory.

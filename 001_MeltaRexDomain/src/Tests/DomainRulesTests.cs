@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.IO;
@@ -6,6 +7,7 @@ using MeltaRex.Domain.Connection;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CustomUrlProtocol;
 using MeltaRex.Domain.Registry;
+using MeltaRex.Domain.Shortcuts;
 using MeltaRex.Domain.Sql;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.TakeUp.Utilities;
@@ -142,6 +144,19 @@ namespace MeltaRex.Domain.Tests
             Assert.IsFalse(Regex.IsMatch("report.tmp.pdf", tmp));
             Assert.IsTrue(Regex.IsMatch("~$doc1.docx", office));
             Assert.IsFalse(Regex.IsMatch("a~$doc1.docx", office));
+        }
+
+        /// <summary>
+        /// The first login in a new profile installs the take-up shortcuts, Windows .lnk files that the
+        /// Windows Script Host writes; off Windows it writes none and the login goes on.
+        /// </summary>
+        [Test]
+        public void TakeUpShortcuts_OfTheFirstLoginAreInstalledOnWindowsOnly()
+        {
+            ShortcutsUtility.InstallShortcuts();
+
+            Assert.AreEqual(Environment.OSVersion.Platform == PlatformID.Win32NT,
+                File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "MeltaRex TakeUp.lnk")));
         }
     }
 }

@@ -161,6 +161,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             {
                 // A new hidden instance is created for each file and is always quit and released
                 // in the finally block, so no Word process is left behind.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) throw new COMException("Word can't be started off Windows.");
                 wordApp = (Word._Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
 
                 wordApp.Visible = false;
