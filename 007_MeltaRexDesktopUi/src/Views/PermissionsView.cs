@@ -91,7 +91,7 @@ namespace MeltaRex.Desktop.Ui.Views
         {
             var manager = new BLUserManager(DesktopContextBase.CurrentSession);
             cmbEntity.Items.Clear();
-            cmbEntity.Items.Add(new Entity(Entity_Type_Enum.EVERYONE, 0, "Everyone"));
+            cmbEntity.Items.Add(new Entity(Entity_Type_Enum.EVERYONE, -1, "Everyone"));
             foreach (var group in manager.Select_User_Group_List(MeltaRex.Domain.UserGroup.Entities.UserGroup.IsActive_Enum.ACTIVE))
                 cmbEntity.Items.Add(new Entity(Entity_Type_Enum.GROUP, group.Group_ID, group.Group_Display_Name));
             foreach (var user in manager.Select_User_Info_List(UserInfo.IsActive_Enum.ACTIVE))
