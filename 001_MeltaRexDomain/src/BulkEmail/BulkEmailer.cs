@@ -64,20 +64,22 @@ namespace MeltaRex.Domain.BulkEmail
 
             string eventDescription;
 
-            // Throwing here happens on the SMTP completion thread, not on the caller of SendEmail,
-            // so the caller never sees this exception.
+            // This runs on the SMTP completion thread, not on the caller of SendEmail, so failures
+            // are only logged here.
             if (e.Cancelled)
             {
                 eventDescription = "[" + token.EmailName + "] Send cancelled";
-                _session.UiController.Log(eventDescription, ConsoleTypeEnum.Workflow);
-                throw new Exception(eventDescription);
+                if (_session.UiController != null)
+                    _session.UiController.Log(eventDescription, ConsoleTypeEnum.Workflow);
+                return;
             }
 
             if (e.Error != null)
             {
                 eventDescription = "[" + token.EmailName + "] Send error " + e.Error.Message;
-                _session.UiController.Log(eventDescription, ConsoleTypeEnum.Workflow);
-                throw new Exception(eventDescription);
+                if (_session.UiController != null)
+                    _session.UiController.Log(eventDescription, ConsoleTypeEnum.Workflow);
+                return;
             }
 
             //save a note to the document saying email has sent...could have multiple emails in a workflow
@@ -94,7 +96,8 @@ namespace MeltaRex.Domain.BulkEmail
             {
             }
             mailSent = true;
-            _session.UiController.Log("Email sent OK", ConsoleTypeEnum.Workflow);
+            if (_session.UiController != null)
+                _session.UiController.Log("Email sent OK", ConsoleTypeEnum.Workflow);
         }
         
         /// <summary>
@@ -265,11 +268,24 @@ namespace MeltaRex.Domain.BulkEmail
                 smtpClient.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
 
                 if (isAsync)
+                {
+                    smtpClient.SendCompleted += (s, e) => { message.Dispose(); smtpClient.Dispose(); };
                     smtpClient.SendAsync(message, token);
+                }
                 else
-                    smtpClient.Send(message);
+                {
+                    try
+                    {
+                        smtpClient.Send(message);
+                    }
+                    finally
+                    {
+                        message.Dispose();
+                        smtpClient.Dispose();
+                    }
+                }
                 
-                // UiController can be null in some sessions, so the log call is guarded here only.
+                // UiController can be null in some sessions, so the log call is guarded.
                 if(_session.UiController !=null)//got null exception so just checking
                     _session.UiController.Log("Sending email to: " + recipEmail, ConsoleTypeEnum.Workflow);
             }
@@ -471,13 +487,20 @@ namespace MeltaRex.Domain.BulkEmail
                     }
 
                     // The document is attached unless the template explicitly disables it.
-                    if (!SendEmail(isAsync, recipentEmailList, subject.ToString(), htmlBody.ToString(), template.SendDocumentAsAttachment ?? true, lastEmailSent, ei.Document, template.EmailProfileIdSource))
-                        break;
+                    try
+                    {
+                        if (!SendEmail(isAsync, recipentEmailList, subject.ToString(), htmlBody.ToString(), template.SendDocumentAsAttachment ?? true, lastEmailSent, ei.Document, template.EmailProfileIdSource))
+                            break;
+                    }
+                    catch (FormatException fe)
+                    {
+                        errorSb.AppendLine("Document Id: " + ei.Document.Document_ID + " could not be emailed. " + fe.Message);
+                    }
                 }
                 
                
                 // Sends that succeeded are not rolled back; this only reports the documents that
-                // had no recipient.
+                // had no recipient or could not be emailed.
                 if (errorSb.Length > 0) throw new Exception(errorSb.ToString());
             }
             catch (BulkEmailException bee)
