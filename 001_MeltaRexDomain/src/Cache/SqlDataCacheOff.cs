@@ -221,7 +221,9 @@ namespace MeltaRex.Domain.Cache
 
             foreach (var iDA in ld)
             {
-                ret.Add(new PropType(iDA));
+                var propType = new PropType(iDA);
+                if (dataType == null || propType.Type_Data_Type == dataType)
+                    ret.Add(propType);
             }
 
             return ret;
