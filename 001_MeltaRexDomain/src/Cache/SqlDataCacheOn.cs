@@ -203,11 +203,11 @@ namespace MeltaRex.Domain.Cache
             if (inculdePropertyDetailTypes && category.HasValue && category.Value != PropType.EnumPropertyCategory.SubProperty) //PropertyDetails may not be allowed for URI, Signature, Classification etc.
             {
                 List<PropType> filteredTypeForPropDetails = new List<PropType>();
-                // Each pass replaces filteredTypeForPropDetails rather than adding to it. After
-                // the loop it holds only the detail types of the last type in propTypes.
+                // Each pass adds to filteredTypeForPropDetails. After the loop it holds the
+                // detail types of every type in propTypes.
                 foreach (PropType propType in propTypes)
                 {
-                    filteredTypeForPropDetails = GetAllPropTypes().FindAll(val => val.ParentTypeIdForDetailTypes == propType.Type_ID);
+                    filteredTypeForPropDetails.AddRange(GetAllPropTypes().FindAll(val => val.ParentTypeIdForDetailTypes == propType.Type_ID));
                 }
                 if (filteredTypeForPropDetails.Count > 0)
                 {
