@@ -38,7 +38,15 @@ namespace MeltaRex.Domain.DocData.UseCases
             var transaction = new Transaction(_session);
             var bl = new BLDocumentManager(transaction);
             transaction.Start_Transaction();
-            bl.Update_Document_Data_FromMemoryStream(_docId, _stream, ConstsToRefactor.Default_Buffer_Size);
+            try
+            {
+                bl.Update_Document_Data_FromMemoryStream(_docId, _stream, ConstsToRefactor.Default_Buffer_Size);
+            }
+            catch
+            {
+                transaction.RollBackTransaction();
+                throw;
+            }
             transaction.Commit_Transaction();
         }
     }
