@@ -74,10 +74,10 @@ namespace MeltaRex.Domain.DocData.UseCases
                         return;
                     }
                 // A sequence code on the document gives the UI controller a veto; returning false
-                // cancels the export.
+                // cancels the export, as does having no UI controller to ask.
                 seq = SequenceUtility.GetDocumentSequenceCode(doc.Document_ID);
                 if (seq != null)
-                    if (!(_session.UiController).CheckSequenceOnDocument(seq))
+                    if (_session.UiController == null || !(_session.UiController).CheckSequenceOnDocument(seq))
                         return;
 
 
