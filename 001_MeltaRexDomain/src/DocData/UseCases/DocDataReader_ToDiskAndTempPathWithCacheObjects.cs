@@ -120,10 +120,11 @@ namespace MeltaRex.Domain.DocData.UseCases
                 }
                 else if (cacheObject.CacheItemType == CacheItemStructEnum.PropValues)
                 {
-                    // The transaction is started here once more before each document below starts
-                    // it again.
+                    // The id list is read in its own transaction, committed before each document
+                    // below starts it again.
                     transaction.Start_Transaction();
                     var propVIDs = tdManager.Select_Document_Info_IDs_List_ByPropertyValueId(cacheObject.Id);
+                    transaction.Commit_Transaction();
                     propVIDs.ForEach(docId =>
                     {
                         // copy string StorageFileNameByDate  from one to the other
