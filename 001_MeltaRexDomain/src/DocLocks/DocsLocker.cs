@@ -55,8 +55,8 @@ namespace MeltaRex.Domain.DocLocks
                 transaction.Start_Transaction();
 
                 
-                // The document is added to the history list before its access check, so a denied
-                // document is also listed.
+                // The document is added to the history list before its access check, and is taken
+                // off again if access is denied.
                 sbRemarkList.Add(new KeyValuePair<UserLogObjectTypeEnumList, int>(UserLogObjectTypeEnumList.Document,
                         doc.Document_ID));
 
@@ -66,12 +66,14 @@ namespace MeltaRex.Domain.DocLocks
                         doc.Document_ID));
 
                     // A denied document rolls back its own transaction and ends the whole run.
-                    // Earlier documents stay locked, and the change history is then not saved for
-                    // any of them.
+                    // Earlier documents stay locked, and their change history is still saved below.
                     transaction.RollBackTransaction();
-                    return;
+                    sbRemarkList.RemoveAt(sbRemarkList.Count - 1);
+                    break;
                 }
 
+                try
+                {
                 //Make a lock
                 DocLock dl = new DocLock(_session);
                 dl.Document_ID = doc.Document_ID;
@@ -97,13 +99,19 @@ namespace MeltaRex.Domain.DocLocks
                 doc.Document_Locked_By_DisplayName = user.Display_Name;
                 //Save the info
                 domManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo);
+                }
+                catch
+                {
+                    transaction.RollBackTransaction();
+                    throw;
+                }
 
                 //commit
                 transaction.Commit_Transaction();
             }
 
-            // Runs only when every document was processed, because a denial returns early.
-            if (_session.IsVersCompliant)
+            // Runs for every document that was locked, including those before a denial.
+            if (_session.IsVersCompliant && sbRemarkList.Count > 0)
             {
                 var versMngr = new VersManager();
                 versMngr.SaveChangeDetailsHistoryToObjectList(sbRemarkList, formReferenceKey,
