@@ -28,11 +28,9 @@ namespace MeltaRex.Domain.DocLocks
 
         public void Execute()
         {
-            // The dialog is used without a null check, so a session with no UI controller throws
-            // here.
             var loadingDialog = _session.UiController?.CreateLoadingDialog();
 
-            loadingDialog.ShowLoadingDialog(_docIds.Count, "Checking out files..");
+            loadingDialog?.ShowLoadingDialog(_docIds.Count, "Checking out files..");
 
             try
             {
@@ -44,18 +42,21 @@ namespace MeltaRex.Domain.DocLocks
 
                     var domManager = new BLDocumentManager(transaction);
 
-                    loadingDialog.Step(string.Empty);
+                    loadingDialog?.Step(string.Empty);
                     transaction.Start_Transaction();
+                    try
+                    {
 
                     var doc = domManager.Read_Document_Info_ByID(docId);
 
-                    // A denied document is skipped and the run goes on. Its transaction was
-                    // started but is neither committed nor rolled back.
+                    // A denied document is skipped and the run goes on. Its transaction is
+                    // closed before moving on.
                     if (!securityMngr.User_Has_Access_To_Document(_session.Current_User_ID, docId,
                                                                   SecurityAccess.EnumBitAccessMaskDocument.Edit))
                     {
                         _session.UiController?.ShowMessage(string.Format(MessageStrings.Message_Access_Denied_Cannot_Edit_Document,
                                                                  docId));
+                        transaction.Commit_Transaction();
                         continue;
                     }
 
@@ -82,19 +83,25 @@ namespace MeltaRex.Domain.DocLocks
                     //Save the info
                     string msg3 = string.Empty;
                     domManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo);
+                    }
+                    catch
+                    {
+                        transaction.RollBackTransaction();
+                        throw;
+                    }
 
                     //commit
                     transaction.Commit_Transaction();
 
                     // Cancel is checked only after a document has been committed, so the document
                     // in progress is always finished.
-                    if (loadingDialog.Cancelled()) break;
+                    if (loadingDialog?.Cancelled() == true) break;
                 }
             }
             finally
             {
                 // Closes the dialog even when an exception ends the loop.
-                loadingDialog.Close();
+                loadingDialog?.Close();
             }
         }
     }
