@@ -27,7 +27,7 @@ namespace MeltaRex.Domain.DocLocks
         {
             var loadingDialog = _session.UiController?.CreateLoadingDialog();
 
-            loadingDialog.ShowLoadingDialog(_documentIdList.Count, "Checking in files..");
+            loadingDialog?.ShowLoadingDialog(_documentIdList.Count, "Checking in files..");
 
             try
             {
@@ -40,8 +40,10 @@ namespace MeltaRex.Domain.DocLocks
 
                     var domManager = new BLDocumentManager(transaction);
 
-                    loadingDialog.Step(string.Empty);
+                    loadingDialog?.Step(string.Empty);
                     transaction.Start_Transaction();
+                    try
+                    {
 
                     // The document is read before the check, so an unknown ID fails on
                     // doc.Document_ID.
@@ -67,16 +69,22 @@ namespace MeltaRex.Domain.DocLocks
                     doc.Document_Locked_By_DisplayName = InvalidValue.InvalidValueConsts.InvalidValueString;
                     //Save the info
                     domManager.SavePropValuesToDoc(doc, PropType.EnumPropertyCategory.DocumentInfo);
+                    }
+                    catch
+                    {
+                        transaction.RollBackTransaction();
+                        throw;
+                    }
 
                     //commit
                     transaction.Commit_Transaction();
 
-                    if (loadingDialog.Cancelled()) break;
+                    if (loadingDialog?.Cancelled() == true) break;
                 }
             }
             finally
             {
-                loadingDialog.Close();
+                loadingDialog?.Close();
             }
         }
     }
