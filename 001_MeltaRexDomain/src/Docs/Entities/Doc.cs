@@ -184,9 +184,12 @@ namespace MeltaRex.Domain.Docs.Entities
                     _propValueAndTypes.FindAll(
                         val => val.Property_Type_Category == PropType.EnumPropertyCategory.EForm);
             }
-            // The setter replaces the whole property list, not only the EForm subset the getter
-            // returns.
-            set { _propValueAndTypes = value; }
+            // The setter replaces only the EForm entries, leaving the other categories in place.
+            set
+            {
+                _propValueAndTypes.RemoveAll(val => val.Property_Type_Category == PropType.EnumPropertyCategory.EForm);
+                _propValueAndTypes.AddRange(value);
+            }
         }
 
         public List<PropValueAndType> PropValueAndTypesFileMetadata
@@ -197,7 +200,11 @@ namespace MeltaRex.Domain.Docs.Entities
                     _propValueAndTypes.FindAll(
                         val => val.Property_Type_Category == PropType.EnumPropertyCategory.FileMetaData);
             }
-            set { _propValueAndTypes = value; }
+            set
+            {
+                _propValueAndTypes.RemoveAll(val => val.Property_Type_Category == PropType.EnumPropertyCategory.FileMetaData);
+                _propValueAndTypes.AddRange(value);
+            }
         }
 
         public List<PropValueAndType> PropValuesAddedTracker
@@ -2080,8 +2087,8 @@ namespace MeltaRex.Domain.Docs.Entities
                 _propValueAndTypes.Find(
                     delegate(PropValueAndType i) { return i.Property_Type_System_Name == name && i.Property_Type_Category == PropType.EnumPropertyCategory.UserDefined && i.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME; });
 
-            // A matching entry without a date reads as DateTime.MinValue.
-            if (value.Value_DateTime == null)
+            // A missing entry, or a matching entry without a date, reads as DateTime.MinValue.
+            if (value == null || value.Value_DateTime == null)
                 return DateTime.MinValue;
 
             return value.Value_DateTime.Value;
@@ -2215,8 +2222,11 @@ namespace MeltaRex.Domain.Docs.Entities
                                 // Get that part
                                 System.IO.Packaging.PackagePart part = package.GetPart(uri);
 
-                                // Store it to the stream
-                                streamToReadFrom = part.GetStream();
+                                // Store it to the stream, held in memory so it stays readable after the file closes
+                                streamToReadFrom = new MemoryStream();
+                                using (var partStream = part.GetStream())
+                                    partStream.CopyTo(streamToReadFrom);
+                                streamToReadFrom.Position = 0;
                             }
 
                             // No thumbnail relationship means no image is returned.
