@@ -52,17 +52,17 @@ namespace MeltaRex.Domain.Docs.UseCases
             _errorMessage = string.Empty;
             _documentWasMovedFromIndexQueue = false;
 
-            // A failed info update throws, while a failed property save further down returns
-            // quietly and skips all remaining steps.
+            // A failed info update throws, and so does a failed property save further down,
+            // which skips all remaining steps.
             if (!_dManager.Update_Document_Info(_docInfo, _updateDocumentActive))
                 throw new System.Exception("Update_Document_Info");
 
             if (!_dManager.SavePropValuesToDoc(_docInfo, PropType.EnumPropertyCategory.UserDefined, null))
-                return;
+                throw new System.Exception("SavePropValuesToDoc UserDefined");
             if (!_dManager.SavePropValuesToDoc(_docInfo, PropType.EnumPropertyCategory.Workflow, null))
-                return;
+                throw new System.Exception("SavePropValuesToDoc Workflow");
             if (!_dManager.SavePropValuesToDoc(_docInfo, PropType.EnumPropertyCategory.SubProperty, null))
-                return;
+                throw new System.Exception("SavePropValuesToDoc SubProperty");
 
 
             // The file description is rebuilt from the saved properties before the DocumentInfo
