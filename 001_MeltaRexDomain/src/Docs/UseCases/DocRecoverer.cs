@@ -30,10 +30,10 @@ namespace MeltaRex.Domain.Docs.UseCases
         {
             bool movedFilesToDefaultLocation = false;
 
-            // The null-conditional allows a missing UI controller, but pb is then used without a
-            // null check.
+            // The null-conditional allows a missing UI controller, and pb is then used only
+            // through null-conditionals.
             IUiProgressBar pb = _session.UiController?.CreateLoadingDialog();
-            pb.ShowLoadingDialog(_docIds.Count, "Recovering files..");
+            pb?.ShowLoadingDialog(_docIds.Count, "Recovering files..");
 
             try
             {
@@ -45,15 +45,18 @@ namespace MeltaRex.Domain.Docs.UseCases
                     var blSecurityManager = new BLSecurityManager(transaction);
                     var blDocManager = new BLDocumentManager(transaction);
                     transaction.Start_Transaction();
+                    try
+                    {
 
                     // Steps before the skip check, so skipped documents still advance the bar.
-                    pb.Step(string.Empty);
+                    pb?.Step(string.Empty);
                     List<DocNode> nodeList = blDocManager.Select_Document_Group_Node_List_ByDocumentID(docIdLong);
 
                     DocNode recyclerNode = nodeList.Find(val => val.Node_System_Name.EndsWith(" Recycler"));
                     if (recyclerNode == null)
                     {
-                        // Continuing here leaves the started transaction without a commit.
+                        // The started transaction is committed before moving on.
+                        transaction.Commit_Transaction();
                         continue;
                     }
 
@@ -85,11 +88,17 @@ namespace MeltaRex.Domain.Docs.UseCases
                         docPropsAndInfoSaver.Execute();
                         blSecurityManager.Update_User_View_Access_To_Document_Info_ByDocumentID(doc.Document_ID);
                     }
+                    }
+                    catch
+                    {
+                        transaction.RollBackTransaction();
+                        throw;
+                    }
 
                     transaction.Commit_Transaction();
                     // Cancel is checked only after a commit, so the current document is always
                     // finished.
-                    if (pb.Cancelled())
+                    if (pb?.Cancelled() == true)
                     {
                         break;
                     }
@@ -98,7 +107,7 @@ namespace MeltaRex.Domain.Docs.UseCases
             finally
             {
                 // The dialog is closed even if a restore fails.
-                pb.Close();
+                pb?.Close();
             }
 
             if (movedFilesToDefaultLocation)
