@@ -801,12 +801,12 @@ namespace MeltaRex.Domain.EFormReports.Custom.MelvaRia.SleepStudyRequestOutputDo
         }
 
         /// <summary>
-        /// This compares against the output of GetEnglishSpeakingPropResult, not the raw property
-        /// value.
+        /// This compares against the raw property value, not the output of
+        /// GetEnglishSpeakingPropResult.
         /// </summary>
         private bool IsNonEnglishSpeaking()
         {
-            if (GetEnglishSpeakingPropResult() == "No English")
+            if (_eFormDoc.GetTextPropResult("SleepStudyRequest-PatientDetails-EnglishSpeaking") == "No English")
                 return true;
             return false;
         }
