@@ -41,10 +41,10 @@ namespace MeltaRex.Domain.EFormReports.Helpers
                     continue;
                 }
 
-                // A DATETIME property with no value makes .Value throw; for example, 5 March 2024
+                // A DATETIME property with no value leaves the field blank; for example, 5 March 2024
                 // is written as "05/03/2024".
                 if (propValue.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
-                    field.Value = propValue.Value_DateTime.Value.ToString("dd/MM/yyyy");
+                    field.Value = propValue.Value_DateTime.HasValue ? propValue.Value_DateTime.Value.ToString("dd/MM/yyyy") : string.Empty;
                 else
                     field.Value = propValue.Value_Display_Name;
 
@@ -136,11 +136,18 @@ val.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.FILE);
 
                 Stream stream = ConversionHelper.ConvertByteArrayToStream(file.File);
                 org.pdfclown.documents.contents.entities.Image img1 = org.pdfclown.documents.contents.entities.Image.Get(stream);
-                // One XObject per stored image is shared across every slot it fills.
+                if (img1 == null)
+                    continue;
+                // One XObject is created per stored image and fills a single slot.
                 XObject imgTemplate =  img1.ToXObject(form.Document);
 
+                bool placed = false;
+                int pageNo = 0;
                 foreach (org.pdfclown.documents.Page page in form.Document.Pages)
                 {
+                    if (placed)
+                        break;
+                    pageNo++;
                     var res = page.Resources;
 
                     var xobjs = res.XObjects;
@@ -151,7 +158,7 @@ val.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.FILE);
                     // The keys are copied so entries can be replaced during the loop.
                     foreach (var xobjName in xobjs.Keys.ToList())
                     {
-                        if (imagesXobjectNames.Contains(xobjName.StringValue))
+                        if (imagesXobjectNames.Contains(pageNo + ":" + xobjName.StringValue))
                             continue;
 
                         var xobj = xobjs[xobjName];
@@ -159,7 +166,9 @@ val.Property_Type_Data_Type == PropType.PropertyDataTypeEnum.FILE);
                         if (xobj is ImageXObject)
                         {
                             xobjs[xobjName] = imgTemplate;
-                            imagesXobjectNames.Add(xobjName.StringValue);
+                            imagesXobjectNames.Add(pageNo + ":" + xobjName.StringValue);
+                            placed = true;
+                            break;
                         }
 
                     }
