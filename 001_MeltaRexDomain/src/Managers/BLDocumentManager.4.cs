@@ -130,7 +130,7 @@ namespace MeltaRex.Domain.Managers
             if (IsSearchUsingDateTimes(criteriaList))
                 enumSqlInstalled = SqlEnums.EnumSqlInstalled.FullTextInstalledOnSqlServer;
 
-            var criterias = GetCriterias(criteriaList, _session.SqlFullTextInstalled);
+            var criterias = GetCriterias(criteriaList, enumSqlInstalled);
 
             long userGroupIndicator = Convert.ToInt64(Math.Pow(2, 0));
 
@@ -244,10 +244,13 @@ namespace MeltaRex.Domain.Managers
                 else
                 {
                     //We are in the situation where we have extra rows to the exact page size.
-                    PropValueAndType defPropValue = PropValueAndType.GetDefined(_session, type);
-                    blPagedIndexGroup.IndexValueList.Add(defPropValue);
-                    PropValueAndType undefPropValue = PropValueAndType.GetUnDefined(_session, type);
-                    blPagedIndexGroup.IndexValueList.Add(undefPropValue);
+                    if (addDefinedAndUndefinedForEveryPage || rowNumberEnd >= blPagedIndexGroup.TotalNoOfIndexes + 2)
+                    {
+                        PropValueAndType defPropValue = PropValueAndType.GetDefined(_session, type);
+                        blPagedIndexGroup.IndexValueList.Add(defPropValue);
+                        PropValueAndType undefPropValue = PropValueAndType.GetUnDefined(_session, type);
+                        blPagedIndexGroup.IndexValueList.Add(undefPropValue);
+                    }
                     blPagedIndexGroup.TotalNoOfIndexes += 2;
                 }
             }
