@@ -207,10 +207,10 @@ namespace MeltaRex.Domain.Managers
                             var endDateTime = Converter.GetExpiryDate(DateTimeHelper.GetTodayEndDate(dateTimeContext),
                                                                       d);
 
-                            // ALL EXPIRED operators keep only an exclusive upper bound at the end
-                            // of the period. Every earlier expiry matches as well.
+                            // ALL EXPIRED operators keep only an exclusive upper bound at the day
+                            // after the period ends. Every earlier expiry matches as well.
                             criteria.Operator = "<";
-                            criteria.Value = endDateTime.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
+                            criteria.Value = endDateTime.AddDays(1).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
                         }
                         break;
                     case "ALL EXPIRED THIS WEEK":
@@ -220,7 +220,7 @@ namespace MeltaRex.Domain.Managers
                             var endDateTime = Converter.GetExpiryDate(DateTimeHelper.GetThisWeekEndDate(dateTimeContext), d);
 
                             criteria.Operator = "<";
-                            criteria.Value = endDateTime.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
+                            criteria.Value = endDateTime.AddDays(1).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
                         }
                         break;
                     case "ALL EXPIRED THIS MONTH":
@@ -231,7 +231,7 @@ namespace MeltaRex.Domain.Managers
                                                                       d);
 
                             criteria.Operator = "<";
-                            criteria.Value = endDateTime.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
+                            criteria.Value = endDateTime.AddDays(1).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
                         }
                         break;
 
@@ -243,7 +243,7 @@ namespace MeltaRex.Domain.Managers
                                                                       d);
 
                             criteria.Operator = "<";
-                            criteria.Value = endDateTime.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
+                            criteria.Value = endDateTime.AddDays(1).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_Date_Only_ISO8601);
                         }
                         break;
                 }
