@@ -556,14 +556,15 @@ namespace MeltaRex.Domain.Managers
             {
                 BLSecurityManager mgr = new BLSecurityManager(this._session);
 
-                // The document takes its rights from the new node. The boolean result is not
-                // checked here, unlike in the folder insert.
-                mgr.Copy_Security_Access(newNodeID,
+                // The document takes its rights from the new node. A failed copy throws, as in
+                // the folder insert.
+                if (!mgr.Copy_Security_Access(newNodeID,
                     SecurityAccess.Entities.SecurityAccess.Object_Type_Enum.NODE,
                     documentID,
                     SecurityAccess.Entities.SecurityAccess.Object_Type_Enum.DOCUMENT,
                     true,
-                    _session.Current_User_ID);
+                    _session.Current_User_ID))
+                    throw new System.Exception("Copy_Security_Access");
             }
 
             UserLogInserter logInserter = new UserLogInserter(_session
