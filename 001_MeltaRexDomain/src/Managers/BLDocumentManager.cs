@@ -392,9 +392,10 @@ namespace MeltaRex.Domain.Managers
                 // ReplaceIndexValue then fails on type.Type_ID.
                 PropType type = types.Find(val => val.Type_ID == value.Property_Type_ID);
                 ReplaceIndexValue(type, value, displayName, null);
-                // After a merge, value still holds the deleted id, so the link row keeps the old
-                // id.
-                item.ValueId = value.Value_ID;
+                // After a merge, value still holds the deleted id, so the link row takes the id of
+                // the value that now holds the name.
+                PropValue surviving = Read_Document_Property_Value_ByDisplayName(type.Type_ID, displayName, true);
+                item.ValueId = surviving != null ? surviving.Value_ID : value.Value_ID;
                 sVices.Update(item);
             }
         }
@@ -506,7 +507,7 @@ namespace MeltaRex.Domain.Managers
                 enumVersionToAdd,
                 null,
                 null,
-                true, false, null, true, _display_Name_Type_List))
+                true, prefixDocumentWithLegacyId, null, true, _display_Name_Type_List))
                 return false;
 
          
@@ -803,8 +804,8 @@ namespace MeltaRex.Domain.Managers
             try
             {
                 InsertDocInfo(doc);
-                // Document_Size_Bytes is filled from the id returned by the data insert, not from
-                // a measured file length.
+                // Document_Size_Bytes is filled from the number of bytes the data insert reports
+                // as written.
                 doc.Document_Size_Bytes = InsertDocumentDataWithTransaction(doc, path, bufferSize, progressBar);
                 transaction.Commit_Transaction();
             }
@@ -827,6 +828,7 @@ namespace MeltaRex.Domain.Managers
             //make sure we pass validation checks
             if(!doc.IsValid_Insert)
             {
+                throw new Exception("InsertDocInfo: IsValid_Insert");
             }
 
             doc.Document_Active = true;
@@ -834,6 +836,7 @@ namespace MeltaRex.Domain.Managers
             //insert to db
             if (!_IO_Manager.Insert_Document_Info(doc.X_Document_Info))
             {
+                throw new Exception("Insert_Document_Info");
             }
 
             //set docid property
