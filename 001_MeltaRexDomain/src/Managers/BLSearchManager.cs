@@ -28,6 +28,7 @@ namespace MeltaRex.Domain.Managers
 
         public BLSearchManager(DbConn conn)
         {
+            _Factory = conn.Factory;
             _IO_Manager = _Factory.Create_Instance_IDA_IO_Manager(conn.GetConnectionString());
         }
 
