@@ -111,7 +111,11 @@ namespace MeltaRex.Domain.Managers
 
             //size of tto large - only the buffer size bytes will be decrypted
             byte[] original = new byte[encrypted.Length];
-            csEncrypt.Read(original, 0, original.Length);
+            int totalRead = 0;
+            int bytesRead;
+            while ((bytesRead = csEncrypt.Read(original, totalRead, original.Length - totalRead)) > 0)
+                totalRead += bytesRead;
+            Array.Resize(ref original, totalRead);
             return original;
         } //end Rijndae DEcryption
 
