@@ -571,7 +571,7 @@ namespace MeltaRex.Domain.Managers
       }
 
       List<UserGroup.Entities.UserGroup> groupList = Select_User_Group_List(UserGroup.Entities.UserGroup.IsActive_Enum.ACTIVE);
-      UserGroup.Entities.UserGroup existingGroup = groupList.Find(u => u.Group_Display_Name == userGroup.Group_System_Name);
+      UserGroup.Entities.UserGroup existingGroup = groupList.Find(u => u.Group_System_Name == userGroup.Group_System_Name || u.Group_Display_Name == userGroup.Group_System_Name);
       if (existingGroup != null)
       {
         errorMessage = string.Format(MessageStrings.Message_Unique_Group_Name_Already_Exists, userGroup.Group_System_Name);
@@ -579,7 +579,7 @@ namespace MeltaRex.Domain.Managers
       }
 
       List<UserGroup.Entities.UserGroup> inactiveList = Select_User_Group_List(UserGroup.Entities.UserGroup.IsActive_Enum.NON_ACTIVE);
-      existingGroup = inactiveList.Find(u => u.Group_Display_Name == userGroup.Group_System_Name);
+      existingGroup = inactiveList.Find(u => u.Group_System_Name == userGroup.Group_System_Name || u.Group_Display_Name == userGroup.Group_System_Name);
       if (existingGroup != null)
       {
         errorMessage = string.Format(MessageStrings.Message_Unique_Group_Name_Already_Exists_In_NonActive, userGroup.Group_System_Name);
