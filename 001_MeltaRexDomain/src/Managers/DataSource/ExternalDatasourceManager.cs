@@ -264,7 +264,7 @@ namespace MeltaRex.Domain.Managers.DataSource
 
 		public ExternalDatasourceData GetExternalData(ExternalDataSource ds, Doc docInfo)
 		{
-			return GetOdbcExternalData(ds.SqlCommandText, ds.UdlConnectionString, docInfo.PropValueAndTypes);
+			return GetExternalData(ds, docInfo.PropValueAndTypes);
 		}
 	}
 
