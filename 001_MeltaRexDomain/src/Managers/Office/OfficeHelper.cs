@@ -102,7 +102,7 @@ namespace MeltaRex.Domain.Managers.Office
 				// instead; every space becomes &nbsp; and every newline becomes <br>.
 				RichTextBox obj = new RichTextBox();
 				obj.Rtf = rtf;
-				return obj.Text.Replace("\n", "<br>").Replace(" ", "&nbsp;");
+				return System.Net.WebUtility.HtmlEncode(obj.Text).Replace("\n", "<br>").Replace(" ", "&nbsp;");
 			}
 
 			while (p < cbRtf)
@@ -251,25 +251,22 @@ namespace MeltaRex.Domain.Managers.Office
 		#region execute Outlook 2007 helper
 		/// <summary>
 		/// Saves the item as HTML to a new temp file and returns its content. The temp file is
-		/// never deleted, and on failure the COM objects are not released.
+		/// deleted and the COM objects are released in every case.
 		/// </summary>
 		public static string CreateOutlook2007HtmlFileFromMsgFile(string path)
 		{
 			Microsoft.Office.Interop.Outlook.Application app = null;
 			NameSpace outlookNameSpace = null;
+			dynamic googledMailItem = null;
+			string newSaveFilePath = null;
 			try
 			{
 				app = new Microsoft.Office.Interop.Outlook.Application();         //Outlook application.
 				outlookNameSpace = app.Session;                                   
 
-				var googledMailItem = outlookNameSpace.OpenSharedItem(path);
-				string newSaveFilePath = System.IO.Path.GetTempFileName();
+				googledMailItem = outlookNameSpace.OpenSharedItem(path);
+				newSaveFilePath = System.IO.Path.GetTempFileName();
 				googledMailItem.SaveAs(newSaveFilePath, Microsoft.Office.Interop.Outlook.OlSaveAsType.olHTML);
-				googledMailItem.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
-				releaseObject(googledMailItem);
-				releaseObject(outlookNameSpace);
-				app.Quit();
-				releaseObject(app);
 				return System.IO.File.ReadAllText(newSaveFilePath);
 			}
 			catch (System.Exception)
@@ -278,6 +275,20 @@ namespace MeltaRex.Domain.Managers.Office
 			}
 			finally
 			{
+				if (googledMailItem != null)
+				{
+					googledMailItem.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
+					releaseObject(googledMailItem);
+				}
+				if (outlookNameSpace != null)
+					releaseObject(outlookNameSpace);
+				if (app != null)
+				{
+					app.Quit();
+					releaseObject(app);
+				}
+				if (newSaveFilePath != null)
+					System.IO.File.Delete(newSaveFilePath);
 			}
 		}
 
@@ -420,11 +431,6 @@ namespace MeltaRex.Domain.Managers.Office
 				pptPresentation.SaveAs(htmlPath,
 					powerpoint.PpSaveAsFileType.ppSaveAsGIF, office.MsoTriState.msoTrue);
 
-				pptPresentation.Close();
-				releaseObject(pptPresentation);
-				releaseObject(pptPresentations);
-				pptApp.Quit();
-				releaseObject(pptApp);
 				return true;
 			}
 			catch (System.Exception)
@@ -433,6 +439,18 @@ namespace MeltaRex.Domain.Managers.Office
 			}
 			finally
 			{
+				if (pptPresentation != null)
+				{
+					pptPresentation.Close();
+					releaseObject(pptPresentation);
+				}
+				if (pptPresentations != null)
+					releaseObject(pptPresentations);
+				if (pptApp != null)
+				{
+					pptApp.Quit();
+					releaseObject(pptApp);
+				}
 			}
 		}
 		#endregion
