@@ -60,6 +60,7 @@ namespace MeltaRex.Domain.Managers.Vers
             }
             catch (VEOError)
             {
+                if (vg == null) throw;
             }
             try
             {
@@ -241,6 +242,7 @@ namespace MeltaRex.Domain.Managers.Vers
             {
                 if (rData == null)
                 {
+                    tds.getNextRow();
                     endVEO(vg);
                     finalPath = veoFile.getPath();
                     return finalPath;
@@ -306,6 +308,7 @@ namespace MeltaRex.Domain.Managers.Vers
             else
             {
                 // An unrecognised row type closes the package without content.
+                tds.getNextRow();
                 endVEO(vg);
                 finalPath = veoFile.getPath();
                 return finalPath;
