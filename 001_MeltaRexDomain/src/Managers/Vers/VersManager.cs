@@ -179,15 +179,15 @@ namespace MeltaRex.Domain.Managers.Vers
                         var ids = documentIdsSelectedOnTree;
                         // Returning here skips the manifest step below. The finally block still
                         // deletes the temp folder.
-                        if (ids.Count == 0) return;
+                        if (ids.Count == 0 && veoType == VeoTypeEnum.RecordsOnly) return;
                         foreach (var currentId in ids)
                         {
                             var docInfo = manager.Read_Document_Info_ByID(currentId);
 
                             var extGood = CheckExtIsLongTermPreservation(docInfo);
-                            // CheckExtIsLongTermPreservation never returns false. It throws on an
-                            // unsupported extension, so one bad document ends the whole loop and
-                            // the manifest is not written.
+                            // CheckExtIsLongTermPreservation returns false on an unsupported
+                            // extension, so only that document is skipped and the manifest is
+                            // still written.
                             if (!extGood) continue;
 
                             // The record template is copied again for each document because the
@@ -256,9 +256,10 @@ namespace MeltaRex.Domain.Managers.Vers
             // becomes ".pdf". A null File_Extension throws here.
             if (!_longTermPreservationExts.Contains(docInfo.File_Extension.ToLower()))
             {
-                throw new Exception($"The document extension '{docInfo.File_Extension}' for Document Id: { docInfo.Document_ID } is not compatible with PROV." +
+                MessageBox.Show($"The document extension '{docInfo.File_Extension}' for Document Id: { docInfo.Document_ID } is not compatible with PROV." +
                     $"{Environment.NewLine}Long term preservation types accepted are: .txt, .pdf, .tif, .jpg, .jp2, .mp4'" +
                     $"{Environment.NewLine}This document/record will be skipped.");
+                return false;
             }
 
             return true;
