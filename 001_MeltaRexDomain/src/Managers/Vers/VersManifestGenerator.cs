@@ -211,6 +211,9 @@ namespace MeltaRex.Domain.Managers.Vers
                 catch (java.lang.ArrayIndexOutOfBoundsException)
                 {
                 }
+                catch (IndexOutOfRangeException)
+                {
+                }
                 if (vaNumber == -1)
                 {
                     WriteToLogFile("You must specify a VA number");
@@ -468,9 +471,8 @@ namespace MeltaRex.Domain.Managers.Vers
                 xml.Append("</dam:veo_disposal_authority>\n");
                 xml.Append("    <dam:veo_date_range>\n");
                 xml.Append("     <dam:veo_start_date>");
-                // This assumes every object has a DateTimeRegistered. If it has none,
-                // dateRegistered is null here.
-                xml.Append(this.dateRegistered.trim());
+                // If an object has no DateTimeRegistered, the start date is left empty.
+                xml.Append(this.dateRegistered == null ? "" : this.dateRegistered.trim());
                 xml.Append("</dam:veo_start_date>\n");
                 // If a RecordMetadata element was seen, the end date is written as nil whatever
                 // DateTimeClosed holds. "Not closed" is used only for file-level objects with no
@@ -507,7 +509,7 @@ namespace MeltaRex.Domain.Managers.Vers
                 // Truncated values are cut to maxLen - 1 characters and end in "*", so the result
                 // is never longer than maxLen. For example, 40 characters with a limit of 32 give
                 // 31 characters plus "*". A maxLen below 1 is treated as 1.
-                String s = value.trim();
+                String s = value == null ? "" : value.trim();
                 if (maxLen < 1)
                     maxLen = 1;
                 if(s.Length > maxLen)
