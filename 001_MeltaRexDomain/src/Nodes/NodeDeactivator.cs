@@ -53,9 +53,12 @@ namespace MeltaRex.Domain.Nodes
 			var logic = new BLDocumentManager(_session);
 			string errInfo = string.Empty;
 			if (!logic.Update_Document_Group_Node(_node, false, out errInfo))
+			{
 				_session.UiController?.ShowMessage(errInfo);
+				return;
+			}
 
-			// This is set even when the update fails and the error is shown.
+			// This is set only when the update succeeds.
 			_isSuccessful = true;
 		}
 
