@@ -53,9 +53,9 @@ namespace MeltaRex.Domain.PropTypes
                 DocumentPropertyTypeAutoId entity = DataRepository.Provider.DocumentPropertyTypeAutoIdProvider.GetByPropTypeId(tran, _type.Type_ID);
 
 
-                // Returns without committing or setting results unless the counter is eForm-only
-                // and the caller is eForm, so both getters stay null.
-                if (!entity.IsEformOnly || !_isEForm) return; //if it is not for this context then do not increment
+                // Returns without committing or setting results when the counter is eForm-only
+                // and the caller is not eForm, so both getters stay null.
+                if (entity.IsEformOnly && !_isEForm) return; //if it is not for this context then do not increment
 
                 // Example: NextAutoId 100 and IncrementAmount 5 give 105, which is both stored and
                 // issued.
