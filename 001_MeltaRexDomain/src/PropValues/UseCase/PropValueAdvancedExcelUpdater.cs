@@ -74,7 +74,10 @@ namespace MeltaRex.Domain.PropValues.UseCase
                 else if (correctiom != string.Empty)
                 {
                     var type = doclManager.Read_Document_Property_Type_ByID(indexValue.Property_Type_ID);
-                    if(!ReplaceIndexValue(type, indexValue, correctiom,null))
+                    DateTime? newDateTimeValue = null;
+                    if (type.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
+                        newDateTimeValue = DateTime.Parse(correctiom);
+                    if(!ReplaceIndexValue(type, indexValue, correctiom,newDateTimeValue))
                         throw new Exception("ReplaceIndexValue");
                 }
             }
