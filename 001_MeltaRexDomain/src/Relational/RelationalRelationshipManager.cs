@@ -211,10 +211,11 @@ namespace MeltaRex.Domain.Relational
                         // Get all rows (i.e. doc props) for this grouid and see if the number of rows is the same as the number of values we are trying to delete. If it is then we know
                         // that this group consits actually only of the values we are trying to delete and therefore can delete the entire group.
                         var justGroup = oneGroup.ToList();
+                        var completeGroup = ((DocumentPropertyTypeRelationshipXdocumentPropertyValueProviderBaseCore)(DataRepository.Provider.DocumentPropertyTypeRelationshipXdocumentPropertyValueProvider)).GetByGroupId(transactionManager2, oneGroup.Key).ToList();
                         // A group is deleted whole only when its matching rows are as many as the
-                        // selected values. Groups that share only some of the values are left in
-                        // place.
-                        if (justGroup.Count == valueList.Count)
+                        // selected values and the group holds no other rows. Groups that share only
+                        // some of the values are left in place.
+                        if (justGroup.Count == valueList.Count && completeGroup.Count == justGroup.Count)
                             DataRepository.Provider.DocumentPropertyTypeRelationshipGroupProvider.Delete(oneGroup.Key);
                     }
                     transactionManager2.Commit();
