@@ -96,8 +96,8 @@ namespace MeltaRex.Domain.Sql
         {
             _runnerRequest = (SqlScriptRunnerRequest)request;
             _sqlConnection = CreateSqlConnection(_runnerRequest);
-            // The UI controller is optional. With no controller there is no dialog, no cancel and
-            // no error message.
+            // The UI controller is optional. With no controller there is no dialog and no cancel,
+            // and an error reaches the caller instead of a message.
             IUiProgressBar progressDialog = _runnerRequest.UiController?.CreateLoadingDialog();
             
             try
@@ -127,7 +127,9 @@ namespace MeltaRex.Domain.Sql
             }
             catch (Exception exc)
             {
-                _runnerRequest.UiController?.ShowMessage(exc.Message);
+                if (_runnerRequest.UiController == null)
+                    throw;
+                _runnerRequest.UiController.ShowMessage(exc.Message);
             }
             finally
             {
