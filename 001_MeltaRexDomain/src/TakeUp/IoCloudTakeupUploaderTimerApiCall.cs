@@ -10,14 +10,15 @@ using Timer = System.Windows.Forms.Timer;
 namespace MeltaRex.Domain.TakeUp
 {
     /// <summary>
-    /// Polls a folder on a Windows Forms timer and starts an async upload for every file found on
-    /// each tick.
+    /// Polls a folder on a Windows Forms timer and starts an async upload for every file that
+    /// appears in it.
     /// </summary>
     public class IoCloudTakeupUploaderTimerApiCall : ICommandPattern
     {
         readonly Timer _timer = new Timer();
         string _folderPath;
         readonly string _url;
+        private readonly HashSet<string> _startedFiles = new HashSet<string>();
         public List<UploadFileAsyncApiCall> FilesBeingUploadedData  = new List<UploadFileAsyncApiCall>(); 
 
         public IoCloudTakeupUploaderTimerApiCall(string folderPath, string url)
@@ -27,7 +28,7 @@ namespace MeltaRex.Domain.TakeUp
         }
 
         /// <summary>
-        /// Each call adds another Tick handler, so calling this twice uploads every file twice per
+        /// Each call adds another Tick handler, so calling this twice polls the folder twice per
         /// tick.
         /// </summary>
         public void Execute()
@@ -38,13 +39,20 @@ namespace MeltaRex.Domain.TakeUp
         }
 
         /// <summary>
-        /// Files are not removed or marked here, so a file still in the folder is uploaded again on
-        /// every tick, every 500 ms by default.
+        /// Files already started are remembered by path and skipped while they stay in the folder;
+        /// a path that leaves the folder is forgotten, so a file put there again is uploaded again.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
             string[] files = System.IO.Directory.GetFiles(_folderPath);
-            UploadTakeUpFiles(files);
+            _startedFiles.IntersectWith(files);
+            List<string> newFiles = new List<string>();
+            foreach (string path in files)
+            {
+                if (_startedFiles.Add(path))
+                    newFiles.Add(path);
+            }
+            UploadTakeUpFiles(newFiles.ToArray());
         }
 
         public void UploadTakeUpFiles(string[] files)
