@@ -29,9 +29,13 @@ namespace MeltaRex.Domain.UserLog
         {
             _User_Log = session.Factory.Create_Instance_IDA_User_Log();
 
-            User_ID = InvalidValueConsts.InvalidValueInt16;
-            Log_DateTime = DateTime.MinValue;
-            Entity_ID = InvalidValueConsts.InvalidValueInt64;
+            User_ID = (Int16)userID;
+            Log_DateTime = dateTime;
+            Entity_ID = entityID;
+            _User_Log.Entity_Type = entityType;
+            _User_Log.Operation_Type = operationType;
+            Value_From = valueFrom;
+            Value_To = valueTo;
         }
 
         internal IDAUserLog X_User_Log
