@@ -79,7 +79,10 @@ namespace MeltaRex.Domain.UserLog
         public void Execute()
         {
             UserLogService service = new UserLogService();
-            MeltaRex.NetTiers.Entities.UserLog log = UserLogServiceBase.CreateUserLog(_userId, _logDateTime, _objectId, _deprecatedObjectType, _deprecatedOperationType, null, null, _operationType, _objectType);
+            // Value_From and Value_To hold at most 255 characters, cut as IO_Insert_User_Log does.
+            string from = _from != null && _from.Length > 255 ? _from.Substring(0, 255) : _from;
+            string to = _to != null && _to.Length > 255 ? _to.Substring(0, 255) : _to;
+            MeltaRex.NetTiers.Entities.UserLog log = UserLogServiceBase.CreateUserLog(_userId, _logDateTime, _objectId, _deprecatedObjectType, _deprecatedOperationType, from, to, _operationType, _objectType);
             log.UserLogDetails = AddUserLogDetails(log.LogId, _details);
             log.UserLogDetailsXml = AddUserLogDetailsXml(log.LogId, _xml);
             service.DeepSave(log);            
