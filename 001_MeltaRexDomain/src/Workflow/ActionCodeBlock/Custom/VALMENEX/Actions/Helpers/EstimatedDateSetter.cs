@@ -21,7 +21,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX.Actions.Helpe
             PropValueAndType estimatedDaysPropValue = d1.GetPropValueBySystemNameAndCategory("Estimated Days", PropType.EnumPropertyCategory.UserDefined);
             // A missing start date or blank days clears the estimated date, so no stale value
             // survives.
-            if (startDatePropValue == null || estimatedDaysPropValue == null || String.IsNullOrWhiteSpace(estimatedDaysPropValue.Value_Display_Name))
+            if (startDatePropValue == null || !startDatePropValue.Value_DateTime.HasValue || estimatedDaysPropValue == null || String.IsNullOrWhiteSpace(estimatedDaysPropValue.Value_Display_Name))
             {
                 d1.ClearPropValuesByTypeId(estimatedDatePropType.Type_ID);
                 d1.SavePropValues(PropType.EnumPropertyCategory.UserDefined);
@@ -35,11 +35,11 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX.Actions.Helpe
                 if (!int.TryParse(estimatedDaysPropValue.Value_Display_Name, out days))
                     return;
 
-                // Throws if Start Date exists but holds no date value.
+                // Start Date holds a date value here.
                 string estimatedDateValue = startDatePropValue.Value_DateTime.Value.AddDays(days).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
                 d1.AddPropValue(session, estimatedDateValue, (int)estimatedDatePropType.Type_ID, true, false);
                 d1.SavePropValues(PropType.EnumPropertyCategory.UserDefined);
-                session.UiController.Log("Updating estimated date to " + estimatedDateValue, ConsoleTypeEnum.Workflow);
+                session.UiController?.Log("Updating estimated date to " + estimatedDateValue, ConsoleTypeEnum.Workflow);
             }
 
         }
