@@ -72,7 +72,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
                 TrySendNotificationForNextTask(session, propsAdded, propsRemoved, doc);
             }
 
-            if (doc.HasAnyValueForPropTypeSyNameBeenAdded("Completed On"))
+            else if (doc.HasAnyValueForPropTypeSyNameBeenAdded("Completed On"))
             {
                 TrySendNotificationForNextTask(session, propsAdded, propsRemoved, doc);
             }
@@ -434,7 +434,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
                         if (!CheckDocsRequired(session, docsRequired, task))
                         {
                             // Logged once for each follow-on eForm that is skipped.
-                            session.UiController.Log("Required docs have not been uploaded", ConsoleTypeEnum.Workflow);
+                            session.UiController?.Log("Required docs have not been uploaded", ConsoleTypeEnum.Workflow);
                             continue;
                         }
                     }
