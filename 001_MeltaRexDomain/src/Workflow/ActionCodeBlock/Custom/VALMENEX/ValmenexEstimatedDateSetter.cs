@@ -43,9 +43,9 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX
 
                 EstimatedDateSetter.Execute(trigger._session, docInfo);
 
-                // Saves the filtered document object, not the freshly read docInfo that the setter
-                // was given.
-                DocPropsValuesSaver useCase = new DocPropsValuesSaver(trigger._session, doc, PropType.EnumPropertyCategory.UserDefined);
+                // Saves the freshly read docInfo that the setter was given, not the filtered document
+                // object.
+                DocPropsValuesSaver useCase = new DocPropsValuesSaver(trigger._session, docInfo, PropType.EnumPropertyCategory.UserDefined);
                 useCase.Execute();
             }
 
