@@ -224,13 +224,13 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcGetPartOfValue {
                 }
 
                 // found the text
-                if (splitText.Length > 0) {
+                if (splitText.Length > 1) {
                     // Only the part after the first occurrence is used. Later occurrences are
                     // ignored.
                     string[] valueSplit;
                     if (splitText.Length == 1) {
-                        // Regex.Split returns one element when the pattern does not occur, so this
-                        // branch reads the first word of the whole value.
+                        // Not reached: Regex.Split returns one element only when the pattern does
+                        // not occur, and such a value is skipped above.
                         valueSplit = splitText[0].Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     }
                     else {
