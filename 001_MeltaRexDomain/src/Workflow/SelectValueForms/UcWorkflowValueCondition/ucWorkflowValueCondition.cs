@@ -264,13 +264,11 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => !val.Value_Display_Name.EndsWith(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && !val.Value_Display_Name.EndsWith(value));
             else
             {
                 foreach (var val in containedValues)
                 {
-                    // Null entries and null display text are skipped only in the case-insensitive
-                    // path.
                     if (val == null || val.Value_Display_Name == null)
                         continue;
 
@@ -293,7 +291,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => val.Value_Display_Name.EndsWith(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && val.Value_Display_Name.EndsWith(value));
             else
             {
                 foreach (var val in containedValues)
@@ -319,7 +317,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => !val.Value_Display_Name.StartsWith(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && !val.Value_Display_Name.StartsWith(value));
             else
             {
                 foreach (var val in containedValues)
@@ -343,7 +341,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => val.Value_Display_Name.StartsWith(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && val.Value_Display_Name.StartsWith(value));
             else
             {
                 foreach (var val in containedValues)
@@ -367,7 +365,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => val.Value_Display_Name.Contains(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && val.Value_Display_Name.Contains(value));
             else
             {
                 foreach (var val in containedValues)
@@ -396,7 +394,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
             var resultList = new List<PropValueAndType>();
 
             if (isCaseSensitive)
-                resultList = containedValues.FindAll(val => val.Value_Display_Name.Contains(value));
+                resultList = containedValues.FindAll(val => val != null && val.Value_Display_Name != null && val.Value_Display_Name.Contains(value));
             else
             {
                 foreach (var val in containedValues)
