@@ -39,8 +39,10 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock
             var foundPropType = PropValueUtility.GetUserDefinedPropTypeFromText(session,
                 changedPropertyTypeOption.Value, false, propTypeDataType);
 
-            // If no property type matches the option text, foundPropType is null and this line
-            // throws.
+            // If no property type matches the option text, foundPropType is null and no values
+            // are kept.
+            if (foundPropType == null)
+                return target;
             target.AddRange(changedValues.FindAll(val => val.Property_Type_ID == foundPropType.Type_ID));
             target = target.Distinct().ToList();
             return target;
