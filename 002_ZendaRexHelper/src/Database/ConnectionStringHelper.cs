@@ -55,14 +55,21 @@ namespace ZendaRex.Helper.Database
       else
       {
         integratedSecurity = String.Empty;
-        userAndPasswordForSql = String.Format("User ID={0}; Password={1}; persist security info=True;", userName, password);
+        userAndPasswordForSql = String.Format("User ID={0}; Password={1}; persist security info=True;", QuoteValue(userName), QuoteValue(password));
       }
 
-      // Values go in unescaped, so a ';' inside a name or password splits the string into extra
-      // keys.
-      var connectionString = String.Format("server={0}; database={1}; {2}{3} Asynchronous Processing=true;", serverName, databaseName, integratedSecurity, userAndPasswordForSql);
+      var connectionString = String.Format("server={0}; database={1}; {2}{3} Asynchronous Processing=true;", QuoteValue(serverName), QuoteValue(databaseName), integratedSecurity, userAndPasswordForSql);
 
       return connectionString;
+    }
+
+    private static string QuoteValue(string value)
+    {
+      if (string.IsNullOrEmpty(value) || (value.IndexOf(';') < 0 && value[0] != '"' && value[0] != '\''))
+      {
+        return value;
+      }
+      return "\"" + value.Replace("\"", "\"\"") + "\"";
     }
   }
 }
