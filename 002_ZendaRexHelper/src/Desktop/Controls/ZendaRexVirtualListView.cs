@@ -468,6 +468,7 @@ namespace ZendaRex.Helper.Desktop.Controls
             // Works only when exactly one row is selected.
             if (selectedItems.Count != 1) return null;
             int index = selectedItems[0].Lvi.Index;
+            if (index + 1 >= _cache.Count) return null;
             return _cache[index + 1];
         }
 		public ListViewItem  GetPreviousListViewItem()
@@ -584,12 +585,14 @@ namespace ZendaRex.Helper.Desktop.Controls
 
         public int GetIndexOfCacheObjectByParent(CacheObject node)
         {
-        	return GetIndexOfCacheObjectByParent(node);
+        	return GetIndexOfCacheObject(node);
         }
 
         public void AddDummyNodesToParentNodeInTreeCache(CacheObject parentNode, int totalRows)
         {
-            AddDummyNodesToParentNodeInTreeCache(parentNode,totalRows);
+            int parentIndex = GetIndexOfCacheObjectByParent(parentNode);
+            if (parentIndex < 0) return;
+            GrowCacheAtIndex(totalRows, parentIndex + 1);
         }
 
         public int GetIndexOfCacheObject(CacheObject cacheObject)
