@@ -140,9 +140,8 @@ namespace ZendaRex.Helper.Files
                 using (var sourceStream = new FileStream(path,
                     FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    // OpenWrite does not truncate the file, so a longer existing target keeps its
-                    // trailing bytes.
-                    using (var destinationStream = File.OpenWrite(newPath))
+                    // FileMode.Create truncates an existing target before the copy is written.
+                    using (var destinationStream = new FileStream(newPath, FileMode.Create, FileAccess.Write))
                     {
                         sourceStream.CopyTo(destinationStream);
                     }
