@@ -68,7 +68,7 @@ namespace ZendaRex.Helper.Folder
             string safePath = GetSafePath(folderPath);
             string path = safePath + @"\" + safeFile;
             // Collapses the doubled separator made when folderPath already ends with a backslash.
-            path = path.Replace(@"\\", @"\").Trim();
+            path = (path.StartsWith(@"\\") ? @"\" : "") + path.Replace(@"\\", @"\").Trim();
 
             path = GetMaxLengthFileNameString(path);
 
@@ -94,7 +94,7 @@ namespace ZendaRex.Helper.Folder
                 // Trims the name so that dir plus name plus ext comes to at most about 200. For
                 // example, with a dir of 150 characters and ext ".txt", the name is cut to 46
                 // characters and then the extension is added back.
-                fileName = fileName.Substring(0, max - ext.Length);                
+                fileName = fileName.Substring(0, Math.Min(fileName.Length, max - ext.Length));                
             }
 
             return dir + Path.GetFileNameWithoutExtension(fileName) + ext;
@@ -291,14 +291,14 @@ namespace ZendaRex.Helper.Folder
             // when its file is copied.
             foreach (string dirPath in Directory.GetDirectories(sourcePath, "*", SearchOption.AllDirectories))
             {
-                // Replace changes every occurrence of sourcePath, not only the prefix.
-                string newDirectory = dirPath.Replace(sourcePath, destinationPath);
+                // Only the part after the sourcePath prefix is joined onto destinationPath.
+                string newDirectory = Path.Combine(destinationPath, dirPath.Substring(sourcePath.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                 Directory.CreateDirectory(newDirectory);
             }
 
             foreach (string newPath in Directory.GetFiles(sourcePath, "*.*", SearchOption.AllDirectories))
             {
-                string newFileName = newPath.Replace(sourcePath, destinationPath);
+                string newFileName = Path.Combine(destinationPath, newPath.Substring(sourcePath.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                 // Existing files at the destination are overwritten.
                 File.Copy(newPath, newFileName, true);
             }
