@@ -7,7 +7,7 @@ using System.Security.AccessControl;
 namespace ZendaRex.Helper.Folder
 {
     /// <summary>
-    /// Wraps another SharedDirectoryInfo and forwards most calls to it, while keeping its own size
+    /// Wraps a DirectoryInfo and forwards most calls to it, while keeping its own size
     /// totals that the GetDirectorySize overloads fill in.
     /// </summary>
     public class SharedDirectoryInfo : FileSystemInfo
@@ -15,7 +15,24 @@ namespace ZendaRex.Helper.Folder
         /// <summary>
         /// Every forwarded member reads this wrapped instance, never this object's own state.
         /// </summary>
-        private readonly SharedDirectoryInfo _Dir;
+        private readonly DirectoryInfo _Dir;
+
+        private static SharedDirectoryInfo Wrap(DirectoryInfo dir)
+        {
+            return dir == null ? null : new SharedDirectoryInfo(dir.FullName);
+        }
+
+        private static SharedDirectoryInfo[] WrapAll(DirectoryInfo[] dirs)
+        {
+            if (dirs == null)
+                return null;
+            var outDirs = new SharedDirectoryInfo[dirs.Length];
+            for (var i = 0; i < dirs.Length; i++)
+            {
+                outDirs[i] = Wrap(dirs[i]);
+            }
+            return outDirs;
+        }
 
         /// <summary>
         /// Holds the size in bytes from the last GetDirectorySize call; it stays 0 until that call
@@ -29,43 +46,42 @@ namespace ZendaRex.Helper.Folder
         public int Size_Number_Files { get; set; }
 
         /// <summary>
-        /// Builds the wrapped instance by calling this same constructor on the same path, and that
-        /// call does the same again, so construction by path never finishes.
+        /// Builds the wrapped directory from the given path.
         /// </summary>
         public SharedDirectoryInfo(string path)
         {
             Size_Bytes = 0;
             Size_Number_Files = 0;
-            _Dir = new SharedDirectoryInfo(path);
+            _Dir = new DirectoryInfo(path);
         }
         public SharedDirectoryInfo(SharedDirectoryInfo dirInfo)
         {
             Size_Bytes = 0;
             Size_Number_Files = 0;
-            _Dir = dirInfo;
+            _Dir = dirInfo._Dir;
         }
 
 
         public SharedDirectoryInfo Parent
         {
-            get { return _Dir.Parent; }
+            get { return Wrap(_Dir.Parent); }
         }
         /// <summary>
         /// Unlike Parent, this wraps the parent in a new instance whose size totals start at zero.
         /// </summary>
         public SharedDirectoryInfo ParentInfo
         {
-            get { return new SharedDirectoryInfo(_Dir.Parent); }
+            get { return Wrap(_Dir.Parent); }
         }
 
 
         public SharedDirectoryInfo Root
         {
-            get { return _Dir.Root; }
+            get { return Wrap(_Dir.Root); }
         }
         public SharedDirectoryInfo RootInfo
         {
-            get { return new SharedDirectoryInfo(_Dir.Root); }
+            get { return Wrap(_Dir.Root); }
         }
 
 
@@ -197,10 +213,9 @@ namespace ZendaRex.Helper.Folder
             sParentDirectory.Size_Bytes = 0;
             sParentDirectory.Size_Number_Files = 0;
 
-            // When searchOption is AllDirectories and recursive is also true, files in subfolders
-            // are counted again at each level below. For example, a file two levels down is
-            // counted three times.
-            var files = sParentDirectory.GetFiles(searchPattern, searchOption);
+            // When recursive is true, subfolders are counted by the recursive calls below, so only
+            // this folder's own files are read here.
+            var files = sParentDirectory.GetFiles(searchPattern, recursive ? SearchOption.TopDirectoryOnly : searchOption);
             if ((files != null) && (files.Length > 0))
             {
                 foreach (FileInfo oFileInfo in files)
@@ -244,12 +259,12 @@ namespace ZendaRex.Helper.Folder
 
         public SharedDirectoryInfo CreateSubdirectory(string path)
         {
-            return _Dir.CreateSubdirectory(path);
+            return Wrap(_Dir.CreateSubdirectory(path));
         }
 
         public SharedDirectoryInfo CreateSubdirectory(string path, DirectorySecurity directorySecurity)
         {
-            return _Dir.CreateSubdirectory(path, directorySecurity);
+            return Wrap(_Dir.CreateSubdirectory(path, directorySecurity));
         }
 
         public DirectorySecurity GetAccessControl()
@@ -268,7 +283,7 @@ namespace ZendaRex.Helper.Folder
         /// <returns></returns>
         public SharedDirectoryInfo[] GetDirectories()
         {
-            return _Dir.GetDirectories();
+            return WrapAll(_Dir.GetDirectories());
         }
 
         /// <summary>
@@ -278,7 +293,7 @@ namespace ZendaRex.Helper.Folder
         /// <returns></returns>
         public SharedDirectoryInfo[] GetDirectories(string searchPattern)
         {
-            return _Dir.GetDirectories(searchPattern);
+            return WrapAll(_Dir.GetDirectories(searchPattern));
         }
 
         /// <summary>
@@ -289,7 +304,7 @@ namespace ZendaRex.Helper.Folder
         /// <returns></returns>
         public SharedDirectoryInfo[] GetDirectories(string searchPattern, SearchOption searchOption)
         {
-            return _Dir.GetDirectories(searchPattern, searchOption);
+            return WrapAll(_Dir.GetDirectories(searchPattern, searchOption));
         }
 
         /// <summary>
@@ -306,7 +321,7 @@ namespace ZendaRex.Helper.Folder
             var outDirs = new SharedDirectoryInfo[dirs.Length];
             for (var i = 0; i < dirs.Length; i++)
             {
-                outDirs[i] = new SharedDirectoryInfo(dirs[i]);
+                outDirs[i] = Wrap(dirs[i]);
             }
             return outDirs;
         }
@@ -324,7 +339,7 @@ namespace ZendaRex.Helper.Folder
             var outDirs = new SharedDirectoryInfo[dirs.Length];
             for (var i = 0; i < dirs.Length; i++)
             {
-                outDirs[i] = new SharedDirectoryInfo(dirs[i]);
+                outDirs[i] = Wrap(dirs[i]);
             }
             return outDirs;
         }
@@ -343,7 +358,7 @@ namespace ZendaRex.Helper.Folder
             var outDirs = new SharedDirectoryInfo[dirs.Length];
             for (var i = 0; i < dirs.Length; i++)
             {
-                outDirs[i] = new SharedDirectoryInfo(dirs[i]);
+                outDirs[i] = Wrap(dirs[i]);
             }
             return outDirs;
         }
