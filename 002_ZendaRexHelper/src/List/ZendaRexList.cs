@@ -78,7 +78,7 @@ namespace ZendaRex.Helper.List
 
                 foreach (var prop in properties)
                 {
-                    var column = new DataColumn(prop.Name, prop.PropertyType);
+                    var column = new DataColumn(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                     dt.Columns.Add(column);
                 }
 
@@ -87,9 +87,9 @@ namespace ZendaRex.Helper.List
                     var row = dt.NewRow();
                     for (var j = 0; j < dt.Columns.Count; j++)
                     {
-                        // Nullable property types would be rejected as DataColumn types at the
-                        // step above, before any row is filled.
-                        row[j] = properties[j].GetValue(this[i], null);
+                        // Nullable property types use their underlying type as the column type,
+                        // and null values are stored as DBNull.
+                        row[j] = properties[j].GetValue(this[i], null) ?? DBNull.Value;
                     }
                     dt.Rows.Add(row);
                 }
