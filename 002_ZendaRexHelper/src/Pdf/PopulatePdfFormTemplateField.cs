@@ -36,7 +36,10 @@ namespace ZendaRex.Helper.Pdf
             // Set form field ReadOnly state...
             foreach (var field in form.Fields.Values)
             {
-                field.Value = "test";
+                if (field.FullName == _fieldName)
+                {
+                    field.Value = _value;
+                }
                 field.ReadOnly =  true;
             }
 
