@@ -18,7 +18,7 @@ namespace ZendaRex.Helper.Registry
             }
       catch (Exception)
       {
-
+          throw;
       }
    }
 
@@ -57,7 +57,7 @@ namespace ZendaRex.Helper.Registry
         }
         catch (Exception)
         {
-
+            throw;
         }
 
 
