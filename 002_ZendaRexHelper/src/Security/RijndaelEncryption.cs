@@ -61,7 +61,10 @@ namespace ZendaRex.Helper.Security
             // and place them in a byte array.
             fromEncrypt = new byte[encrypted.Length];
                 
-            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+            int total = 0, read;
+            while ((read = csDecrypt.Read(fromEncrypt, total, fromEncrypt.Length - total)) > 0)
+                total += read;
+            Array.Resize(ref fromEncrypt, total);
             
             return fromEncrypt;
         }
