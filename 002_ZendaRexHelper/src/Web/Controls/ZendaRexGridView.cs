@@ -13,6 +13,7 @@ namespace ZendaRex.Helper.Web.Controls
     {
         protected override void OnInit(EventArgs e)
         {
+            base.OnInit(e);
             PageIndexChanging += WebCustomControl1_PageIndexChanging;
             Sorting += WebCustomControl1_Sorting;
             Load += ZendaRexGridView_Load;
@@ -84,10 +85,21 @@ namespace ZendaRex.Helper.Web.Controls
             Page.Session["SelectedPageIndex" + ClientID] = e.NewPageIndex;
             PageIndex = e.NewPageIndex;
             var sourceDataSource = Page.Session["GridViewDataSource" + ClientID] as DataTable;
-            // Rebinds the unsorted session table, so changing page returns to the original row
-            // order.
-            DataSource = sourceDataSource;
+            // Rebinds the session table with the stored sort, so changing page keeps the row order.
+            DataSource = GetSortedView(sourceDataSource);
             DataBind();
+        }
+
+        private DataView GetSortedView(DataTable table)
+        {
+            if (table == null) return null;
+            var dataView = new DataView(table);
+            var sortExpression = Page.Session["GridViewSortExpression"] as string;
+            if (sortExpression != null && table.Columns.Contains(sortExpression.Split(' ')[0]))
+            {
+                dataView.Sort = sortExpression;
+            }
+            return dataView;
         }
 
         private string ConvertSortDirectionToSql(SortDirection sortDirection)
@@ -112,7 +124,7 @@ namespace ZendaRex.Helper.Web.Controls
         public void FillGridView(DataTable dataSource)
         {
             Page.Session["GridViewDataSource" + ClientID] = dataSource;
-            DataSource = dataSource;
+            DataSource = GetSortedView(dataSource);
             DataBind();
         }
 
@@ -139,11 +151,16 @@ namespace ZendaRex.Helper.Web.Controls
 
         public List<int> GetVisibleRowIdList()
         {
-            // Unlike GetVisibleRowValueListByColumnId, this is not clamped to the row count, so
-            // the last page can list indexes past the end.
+            // Like GetVisibleRowValueListByColumnId, this is clamped to the row count when a
+            // source table is stored.
             var pageIndex = GetSelectedPageIndex();
             var startRowIndex = pageIndex*PageSize;
             var endRowIndex = startRowIndex + PageSize;
+            var datasource = Page.Session["GridViewDataSource" + ClientID] as DataTable;
+            if (datasource != null)
+            {
+                endRowIndex = Math.Min(endRowIndex, datasource.Rows.Count);
+            }
             var rowIdList = new List<int>();
             for (var rowIndex = startRowIndex; rowIndex < endRowIndex; rowIndex++)
             {
@@ -158,7 +175,7 @@ namespace ZendaRex.Helper.Web.Controls
             // lookup.
             if (rowIndex < 0) return null;
             var datasource = Page.Session["GridViewDataSource" + ClientID] as DataTable;
-            var dataRow = datasource.Rows[rowIndex];
+            var dataRow = GetSortedView(datasource)[rowIndex].Row;
             var val = dataRow[colIndex].ToString();
             return val;
         }
