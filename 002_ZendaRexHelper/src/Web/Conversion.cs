@@ -12,6 +12,11 @@ namespace ZendaRex.Helper.Web
 
         public static string GetLocalPathFromWebAddress(string url)
         {
+            // Full web addresses are reduced to their path so MapPath can resolve them.
+            if (url.StartsWith("http"))
+            {
+                url = System.Uri.UnescapeDataString(new System.Uri(url).AbsolutePath);
+            }
             // Relative paths get a leading '/' so MapPath resolves them from the site root, not
             // the current request's folder.
             if (!url.StartsWith("http") && !url.StartsWith("/"))
