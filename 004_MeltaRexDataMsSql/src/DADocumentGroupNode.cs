@@ -39,14 +39,14 @@ namespace MeltaRex.Data.MsSql {
     internal SqlInt32 X_Node_Order { get { return _Node_Order; } set { _Node_Order = value; } }
 
     /// <summary>
-    /// Reading .Value throws SqlNullValueException while the flag is NULL, so this accessor is only
-    /// usable once the column has been set; none of the IsValid checks look at it.
+    /// The flag is returned as stored, so a flag that was never set reads as SQL NULL; none of the
+    /// IsValid checks look at it.
     /// </summary>
-    internal SqlBoolean X_Has_Children { get { return (SqlBoolean)_Has_Children.Value; } set { _Has_Children = value; } }
+    internal SqlBoolean X_Has_Children { get { return _Has_Children; } set { _Has_Children = value; } }
 
-    internal SqlBoolean X_Node_Static { get { return (SqlBoolean)_Node_Static.Value; } set { _Node_Static = value; } }
+    internal SqlBoolean X_Node_Static { get { return _Node_Static; } set { _Node_Static = value; } }
 
-    internal SqlBoolean X_Node_Active { get { return (SqlBoolean)_Node_Active.Value; } set { _Node_Active = value; } }
+    internal SqlBoolean X_Node_Active { get { return _Node_Active; } set { _Node_Active = value; } }
 
     internal SqlInt16 X_User_ID_Creator { get { return _User_ID_Creator; } set { _User_ID_Creator = value; } }
 
