@@ -46,9 +46,9 @@ namespace MeltaRex.Data.MsSql
         public List<IDADocumentGroupNode> Select_Folder_List(int userID, int treeID, long? parentNodeID, long bitValue, bool isAsynch)
         {
             SqlCommand sqlCommand = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Folder_List);
-            // The check bit is a long but is bound as Int, whereas the security methods bind
-            // @CheckBit as BigInt. A value above int range fails when the command runs.
-            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.Int).Value = bitValue;
+            // The check bit is a long and is bound as BigInt, as the security methods bind
+            // @CheckBit.
+            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = bitValue;
             sqlCommand.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
             sqlCommand.Parameters.Add("@TreeID", SqlDbType.TinyInt).Value = treeID;
             // A null parent is sent as DBNull so the command can tell a request for top-level
