@@ -65,7 +65,7 @@ namespace MeltaRex.Data.MsSql
             command.Parameters.Add("@Recursive", SqlDbType.Bit).Value = recursive;
             command.Parameters.Add("@ObjectTypeFilter", SqlDbType.SmallInt).Value = objectTypeFilter;
             command.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            command.Parameters.Add("@CheckBit", SqlDbType.Int).Value = checkBit; 
+            command.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = checkBit; 
             DA_Data_Engine engine = null;
             if (_transManager.GetTransaction() != null) engine = new DA_Data_Engine(_transManager.GetTransaction()); else engine = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
             engine.AddDataEngineToRunningList(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Copy_Security_Access_ToObjects_WithParentNodeID);
