@@ -199,9 +199,8 @@ namespace MeltaRex.Data.MsSql
             SqlCommand com_object = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Document_Info_IDs_List_ByNodeID);
             com_object.Parameters.Add("@NodeID", SqlDbType.Int).Value = nodeID;
             com_object.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            // CheckBit is sent as a 32-bit Int although the argument is long, so bits above the
-            // low 32 cannot be carried by this call.
-            com_object.Parameters.Add("@CheckBit", SqlDbType.Int).Value = bitValue;
+            // CheckBit is sent as a 64-bit BigInt to match the long argument.
+            com_object.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = bitValue;
             // A missing tree ID is sent as DBNull so the stored command sees SQL NULL rather than
             // a zero tree.
             if (!treeID.HasValue)
