@@ -66,8 +66,7 @@ namespace MeltaRex.Data.MsSql
 		}
 		
 		/// <summary>
-		/// isChangePassword is not read here, so the password parameter is always sent on update
-		/// whatever the caller passes.
+		/// The object's password is written on update only when isChangePassword is true.
 		/// </summary>
 		public bool Update_User_Info(IDAUserInfo arg, bool isChangePassword)
 		{
@@ -81,7 +80,9 @@ namespace MeltaRex.Data.MsSql
 			
 			cmd.Parameters.Add("@UserID", System.Data.SqlDbType.SmallInt).Value = data_obj.X_User_ID;
 			cmd.Parameters.Add("@UserLoginName", System.Data.SqlDbType.NVarChar, 255).Value = data_obj.X_User_Login_Name;
-			cmd.Parameters.Add("@UserPassword", System.Data.SqlDbType.NVarChar, 600).Value = data_obj.X_User_Password;
+			// The command always sets the password, so without a change the stored one is sent back.
+			DAUserInfo stored = isChangePassword ? null : (DAUserInfo)Select_User_Info_ByID(data_obj.X_User_ID.Value);
+			cmd.Parameters.Add("@UserPassword", System.Data.SqlDbType.NVarChar, 600).Value = stored == null ? data_obj.X_User_Password : stored.X_User_Password;
 			cmd.Parameters.Add("@FirstName", System.Data.SqlDbType.NVarChar, 255).Value = data_obj.X_First_Name;
 			cmd.Parameters.Add("@MiddleName", System.Data.SqlDbType.NVarChar, 255).Value = data_obj.X_Middle_Name;
 			cmd.Parameters.Add("@LastName", System.Data.SqlDbType.NVarChar, 255).Value = data_obj.X_Last_Name;
