@@ -536,7 +536,8 @@ namespace MeltaRex.Data.MsSql
                     return null;
 
                 // Only the first row is consumed. Any further rows with the same name are ignored.
-                dr.Read();
+                if (!dr.Read())
+                    return null;
 
                 long nodeID = (int)DA_Utility.GetSqlInt32FromDataReader(dr, "Node_ID", SqlInt32.Null);
                 SqlBytes nodeData = DA_Utility.GetSqlBytesFromDataReader(dr, "Node_Icon_Data", SqlBytes.Null);
