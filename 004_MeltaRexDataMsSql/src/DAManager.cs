@@ -191,10 +191,11 @@ namespace MeltaRex.Data.MsSql
                 foreach (var subPropValue in subPropValues)
                 {
                     // Find returns the first value whose type id matches. When no value of the
-                    // parent type was read, parentValue is null and the Add on the next line
-                    // throws.
+                    // parent type was read, parentValue is null and the sub value is not
+                    // attached.
                     var parentValue = docInfo.PropValueAndTypeFromDataLayer.Find(val => val.Property_Type_ID == subPropValue.ParentTypeIdForDetailTypes.Value);
-                    parentValue.SubPropValues.Add(subPropValue);
+                    if (parentValue != null)
+                        parentValue.SubPropValues.Add(subPropValue);
                 }
 
                 return docInfo;
@@ -284,8 +285,10 @@ namespace MeltaRex.Data.MsSql
 
             using (SqlDataReader reader = engine.Read_Record_Item_Asynch(sqlCommand))
             {
-                // Here the reader is not checked for null before it is used, unlike in the other
-                // list readers.
+                // As in the other list readers, a null reader gives a null result.
+                if (reader == null)
+                    return null;
+
                 var list = ReadDocInfosWithPropValues(engine, reader);
 
                 reader.Close();
@@ -420,6 +423,9 @@ namespace MeltaRex.Data.MsSql
 
             using (SqlDataReader reader = engine.Read_Record_Item_Asynch(sqlCommand))
             {
+                if (reader == null)
+                    return null;
+
                 var list = ReadDocInfosWithPropValues(engine, reader);
 
                 reader.Close();
