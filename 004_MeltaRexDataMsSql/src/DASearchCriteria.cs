@@ -124,12 +124,12 @@ namespace MeltaRex.Data.MsSql
         }
         
         /// <summary>
-        /// Auto-property with its own storage: X_LineId and _LineId are not read or written by this
-        /// property.
+        /// Reads and writes the same storage as X_LineId.
         /// </summary>
         public int LineId
         {
-            get; set;
+            get { return (int)this._LineId; }
+            set { this._LineId = (int)value; }
         }
 
         public int JoinOperation
