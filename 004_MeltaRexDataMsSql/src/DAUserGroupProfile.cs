@@ -103,13 +103,12 @@ namespace MeltaRex.Data.MsSql
         }
 
         /// <summary>
-        /// Calling IsNull directly throws NullReferenceException if the field was never assigned
-        /// and IsValid_Save has not yet run.
+        /// A field never assigned reads as null, as SQL NULL does.
         /// </summary>
         public byte[] Group_UI_Config_File
         {
             get {
-                if (_Group_UI_Config_File.IsNull)
+                if (_Group_UI_Config_File == null || _Group_UI_Config_File.IsNull)
                     return null;
 
                 return _Group_UI_Config_File.Value; }
@@ -127,7 +126,7 @@ namespace MeltaRex.Data.MsSql
         public Stream Group_UI_Config_File_Stream
         {
             get {
-                if (_Group_UI_Config_File.IsNull)
+                if (_Group_UI_Config_File == null || _Group_UI_Config_File.IsNull)
                     return null;
 
                 return _Group_UI_Config_File.Stream; }
