@@ -488,7 +488,7 @@ namespace MeltaRex.Data.MsSql.Helpers
             if (op == "=" || op == "DATE=")
             {
                 fullQuery.AppendLine(builderAllIndexesQuery.ToString());
-                fullQuery.AppendLine(@" CONTAINS(Property_Value_Display_Name,'" + "\"" + value + "\"')");
+                fullQuery.AppendLine(@" CONTAINS(Property_Value_Display_Name,'" + "\"" + value.Replace("\"", "\"\"") + "\"')");
             }
             else if (op == "FORMS OF")
             {
@@ -522,7 +522,7 @@ namespace MeltaRex.Data.MsSql.Helpers
             if (op == "=" || op == "DATE=")
             {
                 fullQuery.AppendLine(builderContentsQuery.ToString());
-                fullQuery.AppendLine(@" CONTAINS(Document_Data,'" + "\"" + value + "\"')");
+                fullQuery.AppendLine(@" CONTAINS(Document_Data,'" + "\"" + value.Replace("\"", "\"\"") + "\"')");
             }
             else if (op == "FORMS OF")
             {
@@ -644,7 +644,7 @@ namespace MeltaRex.Data.MsSql.Helpers
             }
 
             bool useMyAccessHeaderTable = false;
-            if (securityBit == 1 && !isShowAlllVersions)
+            if (securityBit == 1 && !isShowAlllVersions && useSecurity)
                 useMyAccessHeaderTable = true;
 
             //select starts
@@ -843,6 +843,18 @@ namespace MeltaRex.Data.MsSql.Helpers
                     {
                         fullQuery.AppendLine(@" ON InnerSearch.[Document_ID] = SecurityResults.[Document_ID]");
                     }
+                }
+            }
+            else
+            {
+                if (listCriteria.Count > 0)
+                {
+                    fullQuery.AppendLine(" INNER JOIN");
+                }
+                fullQuery.AppendLine(@" [Document].[Document_Info] SecurityResults");
+                if (listCriteria.Count > 0)
+                {
+                    fullQuery.AppendLine(@" ON InnerSearch.[Document_ID] = SecurityResults.[Document_ID]");
                 }
             }
 
