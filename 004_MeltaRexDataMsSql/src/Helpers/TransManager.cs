@@ -44,7 +44,14 @@ namespace MeltaRex.Data.MsSql.Helpers
             {
                 // A failed commit is rolled back, which also closes the connection, and the
                 // original exception is rethrown.
-                RollbackTransaction();
+                try
+                {
+                    RollbackTransaction();
+                }
+                catch (Exception)
+                {
+                    // A rollback error is discarded so the original exception propagates.
+                }
                 throw;
             }
             finally
