@@ -40,8 +40,11 @@ namespace MeltaRex.Data.MsSql.Managers.Search
         {
 
 
+            // A null criteriaList counts as an empty one, as the doc comment allows null.
+            if (criteriaList == null) criteriaList = new List<IDASearchCriteria>();
+
             // The line ids are set before filtering, so each criterion keeps its position from the
-            // full list. A null criteriaList throws here, even though the doc comment allows null.
+            // full list.
             criteriaList.ForEach(val => val.LineId = criteriaList.IndexOf(val)); //calculate line id of each search criteria
             SearchHelper.FilterCriteria(criteriaList); //filter out any criteria that won't be used
 
