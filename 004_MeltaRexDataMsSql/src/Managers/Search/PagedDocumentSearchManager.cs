@@ -205,7 +205,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             var scriptSecuritySortTemp = new StringBuilder();
 
             scriptSecuritySortTemp.AppendLine("SELECT");
-            scriptSecuritySortTemp.AppendLine("ROW_NUMBER() OVER (ORDER BY ordering." + orderVal + " " + orderDir + ") AS RowNumber");
+            scriptSecuritySortTemp.AppendLine("ROW_NUMBER() OVER (ORDER BY ordering." + orderVal + " " + orderDir + ", TempTable.Document_ID " + orderDir + ") AS RowNumber");
             scriptSecuritySortTemp.AppendLine(",TempTable.Document_ID");
             scriptSecuritySortTemp.AppendLine("FROM");
             scriptSecuritySortTemp.AppendLine("#CriteriaTempTable TempTable");
