@@ -255,7 +255,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 index++;
                 // Each word becomes a quoted prefix term joined with AND. The input "a b" gives
                 // '"*a*" AND "*b*"'.
-                fullTextSearchValue = fullTextSearchValue + '"' + '*' + Escape_SQL_Literal(s) + '*' + '"';
+                fullTextSearchValue = fullTextSearchValue + '"' + '*' + Escape_SQL_Literal(s.Replace("\"", "\"\"")) + '*' + '"';
                 // The split is run again on each pass only to tell whether this word is the last
                 // one.
                 if (index != searchValue.Split().Length) { fullTextSearchValue += " AND "; }
@@ -266,8 +266,10 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
         internal static void OrganiseCriteria(List<MeltaRex.DataInterface.Objects.IDASearchCriteria> criteriaList)
         {
-            // The sorted sequence is never stored or enumerated, so criteriaList keeps its order.
-            var sorted = criteriaList.OrderByDescending(val => val.JoinOperation);
+            // The sorted sequence is copied back, so criteriaList is reordered in place.
+            var sorted = criteriaList.OrderByDescending(val => val.JoinOperation).ToList();
+            criteriaList.Clear();
+            criteriaList.AddRange(sorted);
         }
     }
 }
