@@ -332,6 +332,10 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 query.AppendLine("INNER JOIN ");
                 query.AppendLine("[Document].[Document_Property_Value] DPV");
                 query.AppendLine("ON DPV.Property_Value_ID = DPR.Property_Value_ID");
+                if (criteriaList.Exists(val => val.JoinOperation == 0 || val.JoinOperation == 1 || val.JoinOperation == 2))
+                {
+                    query.AppendLine("INTERSECT");
+                }
             }
 
             //Get the critieria list that uses the intersect operator
@@ -405,6 +409,10 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 query.AppendLine("INNER JOIN ");
                 query.AppendLine("[Document].[Document_Property_Value] DPV");
                 query.AppendLine("ON DPV.Property_Value_ID = DPR.Property_Value_ID");
+                if (criterias.Exists(val => val.JoinOperation == 0 || val.JoinOperation == 1 || val.JoinOperation == 2))
+                {
+                    query.AppendLine("INTERSECT");
+                }
             }
 
             //Get the critieria list that uses the intersect operator
@@ -985,9 +993,11 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             tempBuilder.AppendLine("(DB_ID('" + databaseName + "'), OBJECT_ID('Document.Document_Data')) data");
             tempBuilder.AppendLine("INNER JOIN ");
 
-            tempBuilder.AppendLine("[Document].[Document_Property_Value] DPV ON DPV.Property_Value_ID = data.document_id");
+            tempBuilder.AppendLine("[Document].[Document_Data] DA ON DA.Document_ID = data.document_id");
             tempBuilder.AppendLine(" INNER JOIN ");
-            tempBuilder.AppendLine("[Document].[Document_Property_Record] DPR ON DPV.Property_Value_ID = DPR.Property_Value_ID");
+            tempBuilder.AppendLine("[Document].[Document_Property_Record] DPR ON DPR.Document_ID = DA.Document_ID");
+            tempBuilder.AppendLine(" INNER JOIN ");
+            tempBuilder.AppendLine("[Document].[Document_Property_Value] DPV ON DPV.Property_Value_ID = DPR.Property_Value_ID");
             if (isIncludeAllIndexType)
             {
                 tempBuilder.AppendLine("CROSS JOIN Document.Document_Property_Type DPT");
