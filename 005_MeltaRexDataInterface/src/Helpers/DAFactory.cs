@@ -501,12 +501,12 @@ namespace MeltaRex.DataInterface.Helpers
                 // Malformed XML throws XmlException straight to the caller; nothing here catches
                 // it.
                 xmlDocument.LoadXml(x);
-                // Reads attributes of the first child node only, so an XML declaration placed
-                // before the root element hides the root's attributes.
-                if (xmlDocument.ChildNodes != null && xmlDocument.ChildNodes.Count > 0
-                    && xmlDocument.ChildNodes[0].Attributes != null)
+                // Reads attributes of the root element only, so an XML declaration placed
+                // before the root element is skipped.
+                if (xmlDocument.DocumentElement != null
+                    && xmlDocument.DocumentElement.Attributes != null)
                 {
-                    XmlAttributeCollection attributes = xmlDocument.ChildNodes[0].Attributes;
+                    XmlAttributeCollection attributes = xmlDocument.DocumentElement.Attributes;
                     for (int i = 0; i < attributes.Count; ++i)
                     {
                         var attribute = attributes[i];
