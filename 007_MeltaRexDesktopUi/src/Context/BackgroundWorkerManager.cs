@@ -32,9 +32,9 @@ namespace MeltaRex.Desktop.Ui.Context
         /// </summary>
         public static bool CheckOtherTasksAreStillRunning() { lock (BackgroundWorkerLock) { if (RunningBackgroundWorkers.Count == 0) return false;}
             string workersStillRunning = string.Empty;
-            // The name list is built after the lock is released, so a worker finishing at this
-            // moment can change the list while it is being read.
-            RunningBackgroundWorkers.ForEach(val =>{ workersStillRunning = workersStillRunning + val.Name + " ";});
+            // The name list is built under the lock, so a worker finishing at this
+            // moment waits until the list has been read.
+            lock (BackgroundWorkerLock) { RunningBackgroundWorkers.ForEach(val =>{ workersStillRunning = workersStillRunning + val.Name + " ";}); }
             if (MessageManager.Show_Question_YesNo("MeltaRex is currently processing tasks. Workers running are:  " + workersStillRunning + ". Do you wish to exit anyway?.") == DialogResult.No) return true;return false;
         }
     }
