@@ -106,8 +106,11 @@ namespace MeltaRex.Desktop.Ui.Context
                 // The old session saves its profile and drops its watchers before the swap. The
                 // provider is switched before LoadNewUi, so the new UI reads from the new
                 // database.
-                _currentSession.SaveUserProfile();
-                _currentSession.TakeUpManager.StopAndDeleteAllFileWatchers();
+                if (_currentSession != null)
+                {
+                    _currentSession.SaveUserProfile();
+                    _currentSession.TakeUpManager.StopAndDeleteAllFileWatchers();
+                }
                 _currentSession = newSession;
                 _currentSession.DbConnSettings.SwitchNetTiersProvider();
 
