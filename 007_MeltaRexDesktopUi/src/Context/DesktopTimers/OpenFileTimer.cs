@@ -37,6 +37,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
         public List<OpenFile> OpenedFiles = new ZendaRexList<OpenFile>();
         private System.Timers.Timer _openedFileTimer = new System.Timers.Timer();
         private System.Timers.Timer _fileUpdateTimer = new System.Timers.Timer();
+        private readonly object _openedFilesLock = new object();
 
         internal OpenFileTimer(SessionBase session)
         {
@@ -74,7 +75,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
         internal void RunOpenFileUpdater(object sender, ElapsedEventArgs e)
         {
             // The timer is stopped for the whole pass so a slow save or an open dialog cannot
-            // start an overlapping pass; it restarts only if the pass ends without an exception.
+            // start an overlapping pass; it restarts when the pass ends.
             _fileUpdateTimer.Enabled = false;
             _fileUpdateTimer.Stop();
             bool isReadOnlyUnlessCheckedOut = Convert.ToBoolean(_session.User_Profile.UserProfileSettings.Open_Files_Are_ReadOnly_Unless_CheckOut.ToString());
@@ -104,16 +105,18 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
                 }
                 foreach (var openFile in openFilesToClose)
                 {
-                    if (OpenedFiles.Contains(openFile)) OpenedFiles.Remove(openFile);
+                    lock (_openedFilesLock) if (OpenedFiles.Contains(openFile)) OpenedFiles.Remove(openFile);
                 }
 
             }
             catch (Exception exc)
             {
                 // The file that failed is dropped from watching so the same error does not repeat
-                // every tick; the exception is then rethrown and the timer stays stopped.
-                OpenedFiles.Remove(openFileInn);
+                // every tick; the timer is restarted and the exception is then rethrown.
+                lock (_openedFilesLock) OpenedFiles.Remove(openFileInn);
                 MessageManager.Process_Exception(exc);
+                _fileUpdateTimer.Enabled = true;
+                _fileUpdateTimer.Start();
                 throw;
             }
             _fileUpdateTimer.Enabled = true;
@@ -150,6 +153,7 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
             OpenFile openFileInn=null;
             try
             {
+                lock (_openedFilesLock)
                 for (int openFileIndex = 0; openFileIndex < OpenedFiles.Count; openFileIndex++)
                 {
                     // get current version
@@ -173,8 +177,10 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers
             }
             catch (Exception exc)
             {
-                OpenedFiles.Remove(openFileInn);
+                lock (_openedFilesLock) OpenedFiles.Remove(openFileInn);
                 MessageManager.Process_Exception(exc);
+                OpenedFileTimer.Enabled = true;
+                OpenedFileTimer.Start();
                 throw;
             }
             
