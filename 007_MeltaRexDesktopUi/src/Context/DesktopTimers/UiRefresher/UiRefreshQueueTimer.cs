@@ -39,9 +39,17 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.UiRefresher
         {
             // Jobs run first in, first out, and each is removed only after it has run. An unknown
             // type throws and leaves its job at the head of the queue.
-            while (UiRefreshJobQueue.Any())
+            while (true)
             {
-                switch (UiRefreshJobQueue[0].type)
+                RefreshJob current;
+                lock (UiRefreshJobQueue)
+                {
+                    if (!UiRefreshJobQueue.Any())
+                        break;
+                    current = UiRefreshJobQueue[0];
+                }
+
+                switch (current.type)
                 {
                     case RefreshTypeEnum.DocUpdated:
                         DocUpdated();
@@ -53,7 +61,10 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.UiRefresher
                         throw new ArgumentOutOfRangeException();
                 }
 
-                UiRefreshJobQueue.Remove(UiRefreshJobQueue.First());
+                lock (UiRefreshJobQueue)
+                {
+                    UiRefreshJobQueue.RemoveAt(0);
+                }
             }
         }
 
@@ -70,13 +81,19 @@ namespace MeltaRex.Desktop.Ui.Context.DesktopTimers.UiRefresher
         internal static void ShowNewDocSaved_OnMainThread()
         {
             var job = new RefreshJob() { type = RefreshTypeEnum.DocUpdated};
-            UiRefreshJobQueue.Add(job);
+            lock (UiRefreshJobQueue)
+            {
+                UiRefreshJobQueue.Add(job);
+            }
         }
 
         internal static void ShowNewNotificationReceived_OnMainThread()
         {
             var job = new RefreshJob() { type = RefreshTypeEnum.NotificationRecieved };
-            UiRefreshJobQueue.Add(job);
+            lock (UiRefreshJobQueue)
+            {
+                UiRefreshJobQueue.Add(job);
+            }
         }
 
         internal static void DocUpdated()
