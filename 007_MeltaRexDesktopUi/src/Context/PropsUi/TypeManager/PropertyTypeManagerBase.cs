@@ -42,9 +42,9 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
         /// </summary>
         internal List<Doc> _docs;
         /// <summary>
-        /// Shared by every instance because it is static. The save methods below point it at the
-        /// first selected document's user-defined list, so it holds that same list object, not a
-        /// snapshot, and later edits to that document show up here. BtnReuseClick copies its
+        /// Shared by every instance because it is static. The save methods below set it to a copy
+        /// of the first selected document's user-defined list, so later changes to that document's
+        /// list do not show up here. BtnReuseClick copies its
         /// non-static entries onto each selected document.
         /// </summary>
         internal static List<PropValueAndType> _reusePropertyList = new List<PropValueAndType>();
@@ -272,8 +272,8 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 
         /// <summary>
         /// Sets the document buttons and the check-in/out button for the current selection. The
-        /// readOnly flag disables check-in/out first, but the lock check further down may enable it
-        /// again.
+        /// readOnly flag disables check-in/out first, and the lock check further down keeps it
+        /// disabled.
         /// </summary>
         public virtual void SetbuttonEnabledState(bool isEnabled, bool readOnly)
         {
@@ -309,8 +309,8 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                 else
                     ButtonClickHandler.ChangeButtonToUnLocked();
                 // With no locked document, disabled keeps its initial true and the button is
-                // enabled.
-                if (disabled)
+                // enabled unless readOnly is set.
+                if (disabled && !readOnly)
                 {
                     ButtonClickHandler.EnableButton("CheckInOut");
                 }
@@ -848,8 +848,8 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
 
         /// <summary>
         /// The page is added only when the first document has document-category values, and removed
-        /// otherwise. The value-changed handler is attached on every call, including when the page
-        /// already existed.
+        /// otherwise. The value-changed handler is attached once, also when the page already
+        /// existed.
         /// </summary>
         private void CreateDocumentInfoTab(List<Doc> listDocInfo, string documentInfoHeader)
         {
@@ -867,6 +867,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                 // Read back by key so that an existing page and a new page are handled the same
                 // way.
                 upc = (UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[documentInfoHeader].Controls[0];
+                upc.propertyGridEx.PropertyValueChanged -= propertyGridEx_PropertyValueChanged;
                 upc.propertyGridEx.PropertyValueChanged += propertyGridEx_PropertyValueChanged;
             }
             else
@@ -1088,12 +1089,12 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             }
 
             //========Set fo reuse
-            if (_docs != null && _docs.Count > 0) _reusePropertyList = _docs[0].PropValueAndTypeUserDefined;
+            if (_docs != null && _docs.Count > 0) _reusePropertyList = CopyForReuse(_docs[0].PropValueAndTypeUserDefined);
             return true;
         }
         /// <summary>
         /// Writes the Summary and Title grid values back to the documents. The header is read from
-        /// list position 1 and must name an existing page.
+        /// list position 1; with no such page nothing is written.
         /// </summary>
         internal bool SaveDocUnSavedIndexes()
         {
@@ -1102,15 +1103,15 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             if (_docPropsPresenter == null) return true;
 
             string header = DesktopContextBase.CurrentSession.Document_Property_Type_Category_List[1].Value;
-            if (_docPropsPresenter.tabControl1.TabPages[header].Controls.Count == 0) return true;
+            if (_docPropsPresenter.tabControl1.TabPages.IndexOfKey(header) < 0 || _docPropsPresenter.tabControl1.TabPages[header].Controls.Count == 0) return true;
             foreach (CustomProperty prp in ((UserControlPropertyCategoryTabPage)_docPropsPresenter.tabControl1.TabPages[header].Controls[0]).propertyGridEx.Item)
             {
                 switch (prp.Name)
                 {
                     case "Document Summary":
                         // In multi-selection, only an edited field asks to apply the value to all
-                        // documents. The flag is reset whether the answer is yes or no. In every
-                        // other case the value goes to the first document only.
+                        // documents. The flag is reset whether the answer is yes or no. In a
+                        // single selection the value goes to the first document only.
                         if (_multiSelection ? _isDocumentSummaryChanged : false)
                         {
                             string summary = prp.Value.ToString();
@@ -1123,7 +1124,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                             }
                             _isDocumentSummaryChanged = false;
                         }
-                        else
+                        else if (!_multiSelection)
                         {
                             _docs[0].Document_Summary = prp.Value.ToString();
                         }
@@ -1141,7 +1142,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                             }
                             _isDocumentTitleChanged = false;
                         }
-                        else
+                        else if (!_multiSelection)
                         {
                             _docs[0].Document_Title = prp.Value.ToString();
                         }
@@ -1150,7 +1151,7 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
                 }
             }
             //========Set fo reuse
-            if (_docs != null && _docs.Count > 0) _reusePropertyList = _docs[0].PropValueAndTypeUserDefined;
+            if (_docs != null && _docs.Count > 0) _reusePropertyList = CopyForReuse(_docs[0].PropValueAndTypeUserDefined);
 
             return true;
         }
@@ -1178,8 +1179,12 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager
             }
 
             //========Set fo reuse
-            if (_docs != null && _docs.Count > 0) _reusePropertyList = _docs[0].PropValueAndTypeUserDefined;
+            if (_docs != null && _docs.Count > 0) _reusePropertyList = CopyForReuse(_docs[0].PropValueAndTypeUserDefined);
             return true;
+        }
+        private static List<PropValueAndType> CopyForReuse(List<PropValueAndType> values)
+        {
+            return values == null ? null : new List<PropValueAndType>(values);
         }
         public MeltaRexAbstractPresenter GetPresenter()
         {
