@@ -196,14 +196,19 @@ namespace MeltaRex.Desktop.Ui.Context.PropsUi.TypeManager {
             if (MessageManager.Show_Question_YesNo("Do you wish to check out/in all " + this._docCount + " documents?") == DialogResult.No)
                 return;
 
+            var _blDocManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
+            var selectedDocs = new List<Doc>();
+            foreach (var docId in _presenter?.GetSeletedDocIds())
+                selectedDocs.Add(_blDocManager.Read_Document_Info_ByID(docId));
+
             if (ButtonClickHandler.GetCheckedInOutButtonStatus() == CheckedInOutStatusEnum.UnLocked) {
-                // Locks or unlocks base._docs, which here holds only the template document and not
-                // the selected documents.
-                DocsLocker _locker = new DocsLocker(DesktopContextBase.CurrentSession, base._docs);
+                // Locks or unlocks the selected documents read back by id, not the template
+                // document held in base._docs.
+                DocsLocker _locker = new DocsLocker(DesktopContextBase.CurrentSession, selectedDocs);
                 _locker.Execute();
             }
             else if (ButtonClickHandler.GetCheckedInOutButtonStatus() == CheckedInOutStatusEnum.Locked) {
-                DocsUnlocker _unlocker = new DocsUnlocker(DesktopContextBase.CurrentSession, base._docs);
+                DocsUnlocker _unlocker = new DocsUnlocker(DesktopContextBase.CurrentSession, selectedDocs);
                 _unlocker.Execute();
             }
 
