@@ -120,6 +120,8 @@ namespace MeltaRex.Desktop.Ui.Controls.CommonIndexes
                 UserProfile.GetFromXml<List<CommonIndexesSettings>>(
                     DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.CommonIndexes);
 
+            if (listCommonIndexesSettings == null)
+                return;
             foreach(var setting in listCommonIndexesSettings)
                 setting.IsDefault = false;
             string xmlize = UserProfile.SerializeToXml(listCommonIndexesSettings);
