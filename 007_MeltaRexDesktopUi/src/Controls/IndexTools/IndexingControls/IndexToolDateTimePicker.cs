@@ -282,7 +282,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
             var items = GetItems();
 
             if (items != null && items.Count > 0)
-                return items.Find(val => val.DateTimeValue == Value);
+                return items.Find(val => val != null && val.DateTimeValue == Value);
             else
                 return null;
         }
