@@ -1159,7 +1159,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
         internal bool Add_Combo_Item(string enteredValue, bool allowWorkflowTriggers)
         {
             #region checks
-            if (ParentTool?.GetPresenter().Docs == null)
+            if (ParentTool?.GetPresenter().Docs == null || ParentTool.GetPresenter().Docs.Count == 0)
                 return false;
 
             // trim() here is the IKVM Java-style extension, which strips characters up to and
@@ -1570,7 +1570,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools
 
         internal PropValueState.RowMode GetRowMode()
         {
-            return _rowMode;
+            return RowMode;
         }
 
         internal void SetAddSelectedItem(IoItemIndexValue item)
