@@ -36,6 +36,7 @@ namespace MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base
             this.AddDefinedAndNotDefined = addDefinedAndNotDefined;
             this.IsFilterCaseSensitive = isFilterCaseSensitive;
             this.IsPropTypeRelational = isPropTypeRelational;
+            this.IsAutoRelational = isAutoRelational;
             RelationalInputData = relationalInputData;
             GetUserChangesInfiniteLookUpData = getUserChangesInfiniteLookUpData;
             IsStartsWith = isFilteredByTextStartsWith;
