@@ -135,11 +135,13 @@ namespace MeltaRex.Desktop.Ui.Controls.InfiniteLookUp.Base.InfiniteSuggestions
         void _zendaRexListView_DrawSubItem1(object sender, DrawListViewSubItemEventArgs e)
         {
 
-             // Assumes every row's Tag is a PropValueAndType. A row built by
-             // GetListViewItem(PropValue), as ReloadCacheRow does, would make this cast throw.
-             var cni = (PropValueAndType)e.Item.Tag;
+             // A row built by GetListViewItem(PropValue), as ReloadCacheRow does, has a plain
+             // PropValue Tag and keeps the row's own back colour.
+             var cni = e.Item.Tag as PropValueAndType;
 
-             Color rowColour = CommonFunction.GetStylingColourForListViewItem(cni.SubPropValues);
+             Color rowColour = cni != null
+                 ? CommonFunction.GetStylingColourForListViewItem(cni.SubPropValues)
+                 : e.Item.BackColor;
 
             _view._zendaRexListView.DrawSubListViewItem(e, rowColour, Color.White);
    
