@@ -103,10 +103,10 @@ namespace MeltaRex.Desktop.Ui.Controls
 						int temp = thisProp.Type_Ordering;
 						int selTempo = selectedProp.Type_Ordering;
 
-						// Equal orderings such as 5 and 5 become 4 for the neighbour and 5 for the
+						// Equal orderings such as 5 and 5 become 5 for the neighbour and 4 for the
 						// selected item.
 						if (temp == selTempo)
-							temp = selTempo - 1;
+							selTempo = temp - 1;
 
 						selectedProp.Type_Ordering = temp;
 						thisProp.Type_Ordering = selTempo;
@@ -157,10 +157,10 @@ namespace MeltaRex.Desktop.Ui.Controls
 					int temp = thisProp.Type_Ordering;
 					int selTempo = selectedProp.Type_Ordering;
 
-					// Equal orderings such as 5 and 5 become 5 for the selected item and 6 for the
+					// Equal orderings such as 5 and 5 become 6 for the selected item and 5 for the
 					// one below.
 					if (temp == selTempo)
-						selTempo = temp + 1;
+						temp = selTempo + 1;
 
 					selectedProp.Type_Ordering = temp;
 					thisProp.Type_Ordering = selTempo;
