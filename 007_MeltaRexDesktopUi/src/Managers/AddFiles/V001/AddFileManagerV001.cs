@@ -200,11 +200,11 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                     newVersionDocValues.Special_Group_Owner = documentInfoValues.Special_Group_Owner;
 
                     newVersionDocValues.PropValueAndTypes.AddRange(documentInfoValues.PropValueAndTypeUserDefined);
-                    // The approval flag is set on the existing document, not on
-                    // newVersionDocValues.
+                    // The approval flag is set on newVersionDocValues, the document passed to the
+                    // updater.
                     if (documentInfoValues is EFormMasterDoc)
                         if (MessageManager.Show_Question_YesNoWithExclamation("Are you sure you want to update a master template? This will change the format of all existing forms which use the master template.") == DialogResult.Yes)
-                            documentInfoValues.IsMasterTemplateApprovedForOverwrite = true;
+                            newVersionDocValues.IsMasterTemplateApprovedForOverwrite = true;
                         else
                             return false;
 
@@ -376,7 +376,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             string path = String.Empty;
             SettingsManager.GetTempPreviewFileFolder(out path);
 
-            string newOutlookAttachmentFile = FolderUtility.Attach_ShortGuid_ToPath(path + "\\" + Path.GetFileName(message.Subject + ".msg"));
+            string newOutlookAttachmentFile = FolderUtility.Attach_ShortGuid_ToPath(path + "\\" + Path.GetFileName(FolderUtility.GetSafeFilename(message.Subject) + ".msg"));
 
             message.Save(newOutlookAttachmentFile);
 
@@ -560,11 +560,17 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
         {
             bool isUseTransaction = false;
 
-            var result = (LoadComFilesBackgroundWorker)e.Result;
+            var result = (LoadComFilesBackgroundWorker)sender;
 
             bool sendToSelectedNode = true;
 
             FormManager.RemoveUserControlStatusFromFormDockControlStatus(result.UserControlStatus);
+
+            if (e.Error != null)
+            {
+                MessageManager.Process_Exception(e.Error);
+                return;
+            }
 
             // This setting is read from the system-information cache every time it is accessed. If
             // the value is missing, it defaults to false, which means a synchronous save.
@@ -624,8 +630,10 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
             const bool sendToSelectedNodeIndexQueue = false;
 
             Log.Debug("");
-            var result = (AddFilePathsToNodeBackgroundWorker)e.Result;
+            var result = (AddFilePathsToNodeBackgroundWorker)sender;
             FormManager.RemoveUserControlStatusFromFormDockControlStatus(result.UserControlStatus);
+            if (e.Error != null)
+                MessageManager.Process_Exception(e.Error);
 
             InsertDocsToNode_WithAsync(result.ListOut, result.NodeId,
                 sendToSelectedNodeIndexQueue,
