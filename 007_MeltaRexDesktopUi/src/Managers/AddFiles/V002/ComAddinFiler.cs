@@ -354,7 +354,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             loadComFileBackGroundWorker.DoWork += loadComFileBackGroundWorker_DoWork;
             loadComFileBackGroundWorker.RunWorkerCompleted += loadComFileBackGroundWorker_RunWorkerCompleted_1;
             // The worker passes itself as the argument, so DoWork and the completion handler can
-            // read its fields through e.Argument and e.Result.
+            // read its fields through e.Argument and sender.
             loadComFileBackGroundWorker.RunWorkerAsync(loadComFileBackGroundWorker);
         }
 
@@ -419,9 +419,15 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             // starts.
             bool isUseTransaction = false;
 
-            var loadComFileEventArgs = (LoadComFilesBackgroundWorker)e.Result;
+            var loadComFileEventArgs = (LoadComFilesBackgroundWorker)sender;
 
             FormManager.RemoveUserControlStatusFromFormDockControlStatus(loadComFileEventArgs.UserControlStatus);
+
+            if (e.Error != null)
+            {
+                MessageManager.Process_Exception(e.Error);
+                return;
+            }
 
             _interactor.DocInsertable.InsertDocsToNode(loadComFileEventArgs.DocumentsAdded,
                                                        loadComFileEventArgs.NodeId,
