@@ -78,9 +78,11 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
       {
          var doRefreshAllForms = false;
 
-         // If DoWork threw, reading Result rethrows that exception here.
-         AddFilePathsToNodeBackgroundWorker bgw = (AddFilePathsToNodeBackgroundWorker)e.Result;
+         // Taken from sender, since reading Result would rethrow here if DoWork threw.
+         AddFilePathsToNodeBackgroundWorker bgw = (AddFilePathsToNodeBackgroundWorker)sender;
          FormManager.RemoveUserControlStatusFromFormDockControlStatus( bgw.UserControlStatus );
+         if (e.Error != null)
+            MessageManager.Process_Exception( e.Error );
 
          // after adding ALL the files, then add them to the actual node
          _interactor._docInsertable.InsertDocsToNode_WithAsync( bgw.ListOut, bgw.NodeId, false,
