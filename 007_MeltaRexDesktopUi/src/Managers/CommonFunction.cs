@@ -1117,12 +1117,12 @@ namespace MeltaRex.Desktop.Ui.Managers
                         try
                         {
                             // Files are deleted when their last write time is earlier than today
-                            // plus the configured number of days. With 0 that means anything
+                            // minus the configured number of days. With 0 that means anything
                             // written before midnight today. A setting that does not parse throws
                             // and stops the cleanup.
                             int deleteTempFileAfterXDays = int.Parse(DesktopContextBase.CurrentSession.UserProfileSettings.Delete_Temp_Files_After_Days.ToString());
 
-                            if (File.GetLastWriteTime(fileName) < DateTime.Today.AddDays(deleteTempFileAfterXDays))
+                            if (File.GetLastWriteTime(fileName) < DateTime.Today.AddDays(-deleteTempFileAfterXDays))
                                 File.Delete(fileName);
                         }
                         catch (Exception)
@@ -1290,7 +1290,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
             if (bUseDisplayFileName)
                 if (FolderUtility.GetSafeFilename(document.FileDescription) != string.Empty)
-                    tempFileName = document.FileDescription + document.File_Extension;
+                    tempFileName = FolderUtility.GetSafeFilename(document.FileDescription) + document.File_Extension;
                 else
                     tempFileName = Path.GetFileName(document.Output_File_Name);
             else
