@@ -245,10 +245,10 @@ namespace MeltaRex.Desktop.Ui.Managers
                         selDoc, myNodeID, replaceSecurity, copyAllVersions, true, DesktopContextBase.CurrentSession.Current_User_ID, DesktopContextBase.CurrentSession.File_Description_PropTypes);
                     copier.Execute();
                 }
-                //Sort the list so that parents are added first
-                docNodeList.Sort((first, second) => first.Parent_Node_ID.Value.CompareTo(second.Parent_Node_ID.Value));
                 //Remove the source node itself as it has already been copied, to avoid duplications
                 docNodeList.Remove(docNodeList.Find(item => item.Node_ID == fromNodeCacheObject.Id));
+                //Order the list so that parents are added first
+                docNodeList = OrderParentsFirst(docNodeList, fromNodeCacheObject.Id);
 
                 Dictionary<int, int> newParentIDDict = new Dictionary<int, int>();
                 newParentIDDict.Add(fromNodeCacheObject.Id, myNodeID);
@@ -278,6 +278,27 @@ namespace MeltaRex.Desktop.Ui.Managers
             {
                 uiPB.Close();
             }
+        }
+
+        private static List<DocNode> OrderParentsFirst(List<DocNode> nodes, int rootId)
+        {
+            var ordered = new List<DocNode>();
+            var added = new HashSet<int> { rootId };
+            var remaining = new List<DocNode>(nodes);
+            while (remaining.Count > 0)
+            {
+                var ready = remaining.FindAll(n => n.Parent_Node_ID.HasValue && added.Contains(n.Parent_Node_ID.Value));
+                if (ready.Count == 0)
+                    break;
+                foreach (var n in ready)
+                {
+                    ordered.Add(n);
+                    added.Add(n.Node_ID);
+                    remaining.Remove(n);
+                }
+            }
+            ordered.AddRange(remaining);
+            return ordered;
         }
     }
 }
