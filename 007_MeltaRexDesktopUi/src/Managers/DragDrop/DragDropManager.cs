@@ -108,6 +108,9 @@ namespace MeltaRex.Desktop.Ui.Managers.DragDrop
                 // The name from the descriptor is passed through GetSafePath before it is joined
                 // to a disk path.
                 string fullPath = FolderUtility.GetSafePath(tempOpenFolder + "\\" + filename);
+                string basePath = fullPath;
+                for (int copy = 1; paths.Exists(p => string.Equals(p, fullPath, System.StringComparison.OrdinalIgnoreCase)); copy++)
+                    fullPath = Path.Combine(Path.GetDirectoryName(basePath), Path.GetFileNameWithoutExtension(basePath) + " (" + copy + ")" + Path.GetExtension(basePath));
 
                 paths.Add(fullPath);
                 // An existing file with the same path is overwritten.
