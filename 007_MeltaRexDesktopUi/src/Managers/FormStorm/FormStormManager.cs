@@ -56,9 +56,9 @@ namespace MeltaRex.Desktop.Ui.Managers.FormStorm
             // later.
             docInfo.Special_FormStormXML = xmlDoc.InnerXml;
 
-            // Expects the job element to be the second top-level node, right after the XML
-            // declaration. With no declaration this picks the wrong node.
-            XmlNode jobNode = xmlDoc.FirstChild.NextSibling;
+            // The job element is the document's root element, whether or not an XML declaration
+            // comes before it.
+            XmlNode jobNode = xmlDoc.DocumentElement;
 
             formStormJob.AttributeList = new Dictionary<string, string>();
 
