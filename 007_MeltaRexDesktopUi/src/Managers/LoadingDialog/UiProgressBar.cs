@@ -17,7 +17,7 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
         public event OnCancelledEvent OnCancelled;
         private FormLoadingDialog _progressDialog;
         /// <summary>
-        /// Set on the dialog thread and cleared in Close; guards against opening a second dialog.
+        /// Set when a dialog is requested and cleared in Close; guards against opening a second dialog.
         /// </summary>
         private bool isProcessRunning = false;
 
@@ -61,6 +61,7 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
                 MessageBox.Show("A process is already running.");
                 return;
             }
+            isProcessRunning = true;
             _progressDialog = new FormLoadingDialog();
             // The handler is attached before the thread starts, so a click is never missed.
             _progressDialog.BtnCancel().Click += new EventHandler(Cancel_Click);
@@ -124,8 +125,9 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
                 Application.DoEvents();
             // The dialog belongs to its own thread, so calls from other threads are marshalled
             // with BeginInvoke.
-            if (_progressDialog.InvokeRequired)
-                _progressDialog.BeginInvoke(new Action(() => _progressDialog.CloseDialog()));
+            var dialog = _progressDialog;
+            if (dialog.InvokeRequired)
+                dialog.BeginInvoke(new Action(() => dialog.CloseDialog()));
             else
                 _progressDialog.CloseDialog();
             // Cleared right after the close request, without waiting for the dialog to finish
@@ -155,8 +157,9 @@ namespace MeltaRex.Desktop.Ui.Managers.LoadingDialog
             { }
 
             // BeginInvoke does not block, so the step is applied on the dialog thread later.
-            if (_progressDialog.InvokeRequired)
-                _progressDialog.BeginInvoke(new Action(() => _progressDialog.StepProgress(objectBeingProcessed)));
+            var dialog = _progressDialog;
+            if (dialog.InvokeRequired)
+                dialog.BeginInvoke(new Action(() => dialog.StepProgress(objectBeingProcessed)));
             else
                 _progressDialog.StepProgress(objectBeingProcessed);
         }
