@@ -86,8 +86,8 @@ namespace MeltaRex.Desktop.Ui.Managers
             }
             else
             {
-                if (view.InvokeRequired)
-                    view.BeginInvoke(new Action(() => view.ShowDialog()));
+                if (MainView.CurrentInstance.InvokeRequired)
+                    MainView.CurrentInstance.BeginInvoke(new Action(() => view.ShowDialog(FormManagement.FormManager.GetDialogParentForm())));
                 else
                 view.ShowDialog(FormManagement.FormManager.GetDialogParentForm());
             }
