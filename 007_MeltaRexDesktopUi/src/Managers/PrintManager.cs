@@ -56,7 +56,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         internal void PrintPath(string path, bool showPrintDialog)
         {
             var webBrowserForPrinting = new WebBrowser();
-            webBrowserForPrinting.Navigated += webBrowserForPrinting_Navigated;
+            webBrowserForPrinting.DocumentCompleted += PrintDocument;
             webBrowserForPrinting.Navigate(path);
         }
 
