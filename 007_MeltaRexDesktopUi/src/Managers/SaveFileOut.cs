@@ -70,9 +70,10 @@ namespace MeltaRex.Desktop.Ui.Managers
             {
                 FormManager.OpenFormVersSeriesIdentifier();
 
-                // If the folder prompt is cancelled, this is an empty string and the export still
-                // runs with that value.
+                // If the folder prompt is cancelled, this is an empty string and the export stops.
                 backupFolder = GetFolderFromPrompt();
+                if (string.IsNullOrEmpty(backupFolder))
+                    return;
 
                 var security = new BLSecurityManager(DesktopContextBase.CurrentSession);
                 Doc doc = null;
@@ -208,6 +209,8 @@ namespace MeltaRex.Desktop.Ui.Managers
                 if (objs.Count > 0)
                 {
                     outFolderPath = GetFolderFromPrompt();
+                    if (string.IsNullOrEmpty(outFolderPath))
+                        return;
                 }
                 else
                 {
@@ -315,8 +318,7 @@ namespace MeltaRex.Desktop.Ui.Managers
 
 
         /// <summary>
-        /// Returns an empty string on cancel instead of throwing, so callers continue with no
-        /// folder.
+        /// Returns an empty string on cancel instead of throwing, so callers can stop the export.
         /// </summary>
         private static string GetFolderFromPrompt()
         {
