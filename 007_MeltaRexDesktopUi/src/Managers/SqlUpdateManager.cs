@@ -125,7 +125,7 @@ namespace MeltaRex.Desktop.Ui.Managers
         /// </returns>
         public static bool IsNextAMajorUpdate(string current, string next)
         {
-            if (SqlUpdate.GetNumberParts(current)[0].ToString().Length != 3)
+            if (SqlUpdate.GetNumberParts(current) == null || SqlUpdate.GetNumberParts(current)[0].ToString().Length != 3)
                 return false;
 
             return SqlUpdate.GetNumberParts(current)[0] != SqlUpdate.GetNumberParts(next)[0] ? true : false;
