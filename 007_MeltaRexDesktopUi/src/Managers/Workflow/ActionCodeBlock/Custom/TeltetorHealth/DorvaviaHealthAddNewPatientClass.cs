@@ -44,8 +44,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             if (!File.Exists(path))
             {
                 // Creating the writer makes an empty file so the form has a real path to load; the
-                // writer is never closed here, so the file handle stays open until finalization.
+                // writer is closed right away so the file handle is released.
                 var newfile = new StreamWriter(path, false);
+                newfile.Dispose();
             }
 
             // One temp document, silent sending, state New, pointing at the file made above.
