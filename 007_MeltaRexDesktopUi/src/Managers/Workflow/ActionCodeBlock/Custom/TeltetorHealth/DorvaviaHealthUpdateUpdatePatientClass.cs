@@ -81,14 +81,14 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 var documentNew = Domain.Docs.Entities.Doc.CreateDoc(DesktopContextBase.CurrentSession, filePath, filePath, nodePath, DesktopContextBase.CurrentSession.Current_User_ID, null, null, null, null,
                     userLoginName: DesktopContextBase.CurrentSession.Current_User_Login_Name);
 
-                // Both Find calls below return null when the index is absent, and the next line
-                // reads Value_Display_Name without a check; MRN is already known to exist from the
-                // search step, but PATIENT NAME is not.
+                // Both Find calls below return null when the index is absent; MRN is already known
+                // to exist from the search step, but PATIENT NAME is not, so it is added only when present.
                 var mrnPropValue = documentInfoAdded.PropValueAndTypeUserDefined.Find(val => val.Property_Type_System_Name == "MRN");
                 TeltetorHelper.AddNewIndex(documentNew, "MRN", mrnPropValue.Value_Display_Name, propTypeSystemNames);
 
                 var patientNamePropValue = documentInfoAdded.PropValueAndTypeUserDefined.Find(val => val.Property_Type_System_Name == "PATIENT NAME");
-                TeltetorHelper.AddNewIndex(documentNew, "PATIENT NAME", patientNamePropValue.Value_Display_Name, propTypeSystemNames);
+                if (patientNamePropValue != null)
+                    TeltetorHelper.AddNewIndex(documentNew, "PATIENT NAME", patientNamePropValue.Value_Display_Name, propTypeSystemNames);
 
                 TeltetorHelper.AddNewIndex(documentNew, "COMPARTMENTS", "6. PATIENT LETTERS", propTypeSystemNames);
 
