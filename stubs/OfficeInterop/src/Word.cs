@@ -116,6 +116,8 @@ namespace Microsoft.Office.Interop.Word
         Range Range { get; }
 
         Shapes Shapes { get; }
+
+        bool LinkToPrevious { get; }
     }
 
     [ComImport, Guid("C5C1B4A0-2E0A-4C51-9D1B-3A6E1C0F0A0A")]

@@ -171,21 +171,22 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                     Missing.Value, Missing.Value);
 
                 // The primary, first-page and even-page footers of every section are all filled,
-                // so the block appears whichever footer a page uses.
+                // so the block appears whichever footer a page uses. A footer linked to the
+                // previous section's is that same footer, so it is filled only once.
                 foreach (Word.Section wordSection in newDoc.Sections)
                 {
                     //Working copy of section
                     Word.Range footerRange1 = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
 
-                    AddCustomFooter(newDoc, footerRange1, htmlTemplatePath);
+                    if (!wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].LinkToPrevious) AddCustomFooter(newDoc, footerRange1, htmlTemplatePath);
 
                     Word.Range footerRange2 = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
 
-                    AddCustomFooter(newDoc, footerRange2, htmlTemplatePath);
+                    if (!wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].LinkToPrevious) AddCustomFooter(newDoc, footerRange2, htmlTemplatePath);
 
                     Word.Range footerRange3 = wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
 
-                    AddCustomFooter(newDoc, footerRange3, htmlTemplatePath);
+                    if (!wordSection.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterEvenPages].LinkToPrevious) AddCustomFooter(newDoc, footerRange3, htmlTemplatePath);
                 }
                 newDoc.SaveAs(path, oMissing, oMissing,
                                            oMissing, oMissing, oMissing, oMissing,
