@@ -173,6 +173,11 @@ namespace Microsoft.Office.Interop.Word
         wdFormatHTML = 8
     }
 
+    public enum WdSaveOptions
+    {
+        wdSaveChanges = -1
+    }
+
     public enum WdHeaderFooterIndex
     {
         wdHeaderFooterPrimary = 1,

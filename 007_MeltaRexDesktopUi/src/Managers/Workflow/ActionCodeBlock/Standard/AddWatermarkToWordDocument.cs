@@ -148,7 +148,6 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             {
                 Debug.WriteLine("start watermark");
                 application = new Microsoft.Office.Interop.Word.Application();
-                document = new Microsoft.Office.Interop.Word.Document();
                 application.Visible = false;
                 var documents = application.Documents;
                 object fileName ;
@@ -231,7 +230,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 // Word process is left running even after an error.
                 if (document != null)
                 {
-                    object saveChanges = Missing.Value;
+                    object saveChanges = WdSaveOptions.wdSaveChanges;
                     object originalFormat = Missing.Value;
                     object routeDocument = Missing.Value;
                     document.Close(ref saveChanges, ref originalFormat, ref routeDocument);
