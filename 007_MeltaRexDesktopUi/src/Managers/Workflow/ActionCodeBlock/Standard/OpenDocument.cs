@@ -71,11 +71,11 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 	        {
 	            List<int> docIDs = ((CustomButtonTrigger) trigger).DocumentIds;
 
-	            // Fields are added only when exactly one document is selected, but their values
-	            // come from the configured document, not the selected one.
+	            // Fields are added only when exactly one document is selected, and their values
+	            // come from the selected document.
 	            if (docIDs.Count == 1)
 	            {
-	                Document documentInfo = _blDocumentManager.Read_Document_Info_ByID(System.Convert.ToInt32(docInfoId.Value));
+	                Document documentInfo = _blDocumentManager.Read_Document_Info_ByID(docIDs[0]);
 
 	                // [USER DEFINED] TAGS
 	                foreach (MeltaRex.Domain.PropValues.Entities.PropValueAndType property in documentInfo.PropValueAndTypeUserDefined)
