@@ -466,8 +466,12 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             {
                 return null;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("Action PopulateIndexesFromExternalDatasource failed", ex);
+                trigger._session.UiController.Log(
+                    $"Action PopulateIndexesFromExternalDatasource failed: {ex.Message}",
+                    ConsoleTypeEnum.Error);
             }
 
             return null;
