@@ -195,18 +195,19 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         }
 
         /// <summary>
-        /// Only documents[0] is read and changed, so with several documents the others get no
-        /// relational values. An empty list throws.
+        /// Each document is read and changed in turn, so every document gets its own relational
+        /// values.
         /// </summary>
         private static void PopulateRelationalProperties(List<PropValueAndType> changes, List<Doc> documents)
         {
+            foreach (Doc doc in documents)
             foreach (PropValueAndType propVal in changes)
             {
                 // The document's current user-defined values are the query input for each change,
                 // so matches cannot depend on values added earlier in this loop.
                 List<RelationalInputLine> eventSourceValues = new List<RelationalInputLine>();
 
-                foreach (PropValueAndType a in documents[0].PropValueAndTypeUserDefined)
+                foreach (PropValueAndType a in doc.PropValueAndTypeUserDefined)
                 {
                     RelationalInputLine r = new RelationalInputLine(DesktopContextBase.CurrentSession
                         , PropValueState.RowMode.View
@@ -226,7 +227,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 {
                 }
                 else
-                    documents[0].PropValueAndTypes.AddRange(
+                    doc.PropValueAndTypes.AddRange(
                                 IoItemIndexValue.ConvertToDocumentPropertyValueAndTypeList(DesktopContextBase.CurrentSession
                                                                                                 , resolver.Result.FirstMatchedValues
                                                                                                 )
