@@ -154,6 +154,11 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
 				propertyName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyFromCategoryName.ToString(), null );
 				typeName = ZendaRex.Helper.Xml.Utility.GetStringOption( settings, Domain.Workflow.SelectValueForms.PropertyRule.FormCopyPropertyToPropertyOptionEnum.CopyFromTypeSystemName.ToString(), null );
 				PropType typeFrom = DesktopContextBase.CurrentSession.DbConnSettings.SqlDataCache.GetPropTypeBySystemNameAndCategory( propertyName, typeName );
+				if ( typeFrom == null )
+				{
+					Log.Info( "typeName: " + typeName + " does not exist" );
+					return new List<PropValueAndType>();
+				}
 				// FindAll returns the document's own entries, not copies, so the prefix step below
 				// also changes those source values.
 				docValuesToCopy = docInfo.PropValueAndTypes.FindAll( val => val.Property_Type_ID == typeFrom.Type_ID );
