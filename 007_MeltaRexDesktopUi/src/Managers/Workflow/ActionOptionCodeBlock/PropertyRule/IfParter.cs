@@ -31,7 +31,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock.PropertyRu
             // Everything up to the last ']' is the type part. If there is no ']', LastIndexOf
             // gives -1, so the type part is empty.
             ifTypePart = replacedValue.Substring(0, replacedValue.LastIndexOf("]") + 1);            
-            var afterTypePart = replacedValue.Replace(ifTypePart, "");
+            var afterTypePart = ifTypePart.Length == 0 ? replacedValue : replacedValue.Replace(ifTypePart, "");
 
             var afterTypeBreakup = afterTypePart.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
