@@ -386,8 +386,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
 
         /// <summary>
         /// Stores only the datasource name on the selected profile, in its own transaction. Other
-        /// edits in the panel are not written, and the combo is not reselected. A later Save writes
-        /// ExternalDatasourceName from the combo selection, which replaces the name set here.
+        /// edits in the panel are not written. The combo is reloaded and the new name selected, so a
+        /// later Save, which writes ExternalDatasourceName from the combo selection, keeps it.
         /// </summary>
         private void btnSetExternalDatasource_Click(object sender, EventArgs e)
         {
@@ -408,6 +408,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
 
                     _transactionManager.Commit();
                 }
+
+                LoadEmailProfileDropdown();
+                SelectExternaldatasourceInDropDown(profile.ExternalDatasourceName);
             }
         }
 
@@ -597,6 +600,20 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
             // A name that matches no combo item leaves no datasource selected, and saving then
             // stores null for ExternalDatasourceName.
             SelectExternaldatasourceInDropDown(profile.ExternalDatasourceName);
+
+            // Enabled states follow the loaded values, including the Gmail lock.
+            txtHostAddress.Enabled = !chkUseGmail.Checked;
+            txtPort.Enabled = !chkUseGmail.Checked;
+            chkUseSsl.Enabled = !chkUseGmail.Checked;
+            radCredentialsWindowsAuth.Enabled = !chkUseGmail.Checked;
+            radSenderUseEmail.Enabled = !chkUseGmail.Checked;
+            txtSendersEmail.Enabled = !chkUseGmail.Checked;
+
+            UpdateSendCcEmailControls();
+            UpdateSenderEmailControls();
+            UpdateCcControls();
+            UpdateRecipientControls();
+            UpdateCredentialControls();
         }
 
         /// <summary>
