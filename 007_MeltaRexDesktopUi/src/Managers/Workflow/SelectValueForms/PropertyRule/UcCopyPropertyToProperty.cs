@@ -288,7 +288,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
             // The change reaches only the radio and the source type selector. RefreshComponent
             // does not run, and the empty CheckedChanged handler does nothing.
             radCopyFileContents.Checked = p;
-            ucFromType.Enabled = p;
+            ucFromType.Enabled = !p;
 
         }
 
