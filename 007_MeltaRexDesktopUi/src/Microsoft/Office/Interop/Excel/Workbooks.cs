@@ -13,6 +13,8 @@ namespace Microsoft.Office.Interop.Excel
     [ComImport, Guid("000208DB-0000-0000-C000-000000000046"), DefaultMember("_Default"), TypeIdentifier]
     public interface Workbooks : IEnumerable
     {
+        void _VtblGap1_3();
+
         /// <summary>
         /// LCIDConversion(1) inserts the locale id after Template. Template is optional and may be
         /// left missing.
