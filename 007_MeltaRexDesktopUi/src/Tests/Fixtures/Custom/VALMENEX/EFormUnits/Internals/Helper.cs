@@ -47,6 +47,11 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.VALMENEX.EFormUnits.Internal
             var subPropType = QuickTests.GetSubPropType("Resource E-Mail");
 
             var resourcePropType = QuickTests.GetUserDefinedPropType("Resource");
+            foreach (var user in QuickTests.GetUsers())
+            {
+                QuickTests.InsertPropValue(resourcePropType, user.Display_Name);
+            }
+            QuickTests.WaitForCache();
             var resourcePropValues = QuickTests.GetPropValues(resourcePropType);
             // The lookup walks every user, so every user needs a matching Resource value. If none
             // matches, Find returns null and reading Value_ID throws.
