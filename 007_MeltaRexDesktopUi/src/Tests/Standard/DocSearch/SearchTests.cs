@@ -175,7 +175,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             const bool noResults = false;
             const bool includeFiles = false;
             const EnumSqlInstalled sqlFullTextInstalled = EnumSqlInstalled.Installed;
-            // Unlike the text date tests, this search runs right after the save with no wait.
+            // As in the text date tests, the save is awaited before the search runs.
+            Thread.Sleep(_fullTextUpdateWaitTime);
             var results = blDocumentManager.SelectDocumentInfoIdListBySearchCriteria(searchCriteriaList, isSubTypeSearch, docTypeIdListLength, searchIterations, noResults, includeFiles, true);
             // Exactly one document must match: only the test PDF was given the "testing" value and
             // "ing" is a substring of it, so a second hit means values from another test leaked
