@@ -307,8 +307,8 @@ namespace MeltaRex.Desktop.Ui.Theme
             }
             else if (forceUpdate)
             {
-                // Replacing an entry looks it up by key in each list, so the entry must already be
-                // there as an image.
+                // Replacing an entry looks it up by key in each list; an entry not yet there as an
+                // image is added instead.
                 if (groupNode.NodeIcon.Node_Icon_Data != null)
                 {
                     int imageIndex;
@@ -320,7 +320,10 @@ namespace MeltaRex.Desktop.Ui.Theme
                     foreach (var imageList in imageListArray)
                     {
                         imageIndex = ((ImageList)imageList).Images.IndexOfKey("NodeID:" + groupNode.Node_ID);
-                        ((ImageList)imageList).Images[imageIndex] = groupNode.NodeIcon.Node_Icon_Data;
+                        if (imageIndex >= 0)
+                            ((ImageList)imageList).Images[imageIndex] = groupNode.NodeIcon.Node_Icon_Data;
+                        else
+                            imageList.Images.Add("NodeID:" + groupNode.Node_ID, groupNode.NodeIcon.Node_Icon_Data);
                     }
                 }
                 else
@@ -366,7 +369,10 @@ namespace MeltaRex.Desktop.Ui.Theme
                     foreach (var imageList in imageListArray)
                     {
                         imageIndex = ((ImageList)imageList).Images.IndexOfKey("ValueID:" + propertyValue.Value_ID);
-                        ((ImageList)imageList).Images[imageIndex] = byteArrayToImage(propertyValue.IconData);
+                        if (imageIndex >= 0)
+                            ((ImageList)imageList).Images[imageIndex] = byteArrayToImage(propertyValue.IconData);
+                        else
+                            imageList.Images.Add("ValueID:" + propertyValue.Value_ID, byteArrayToImage(propertyValue.IconData));
                     }
                 }
                 else
