@@ -543,9 +543,12 @@ namespace MeltaRex.Desktop.Ui.Views.AddDoc
             // if removing the status or a workflow trigger throws.
             try
             {
-                LoadDocumentsBackgroundWorker loadDocumentBackgroundWorker = (LoadDocumentsBackgroundWorker)e.Result;
+                LoadDocumentsBackgroundWorker loadDocumentBackgroundWorker = (LoadDocumentsBackgroundWorker)sender;
 
                 FormManager.RemoveUserControlStatusFromFormDockControlStatus(loadDocumentBackgroundWorker.UserControlStatus);
+
+                if (e.Error != null)
+                    MessageManager.Show_Warning(e.Error.Message);
 
                 // The count shown is every item in the queue, not only the files loaded by this
                 // run.
