@@ -144,10 +144,11 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                     }
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // Any exception ends the handler without a message. The finally block still
+                    // Any exception is reported and ends the handler. The finally block still
                     // restores the cursor, and the source type is not deleted.
+                    MessageManager.Show_Warning("The merge could not be completed: " + ex.Message);
                     return;
                 }
                 finally
@@ -264,8 +265,9 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageManager.Show_Warning("The merge could not be completed: " + ex.Message);
                     return;
                 }
                 finally
@@ -706,7 +708,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
             cmbIndexTypeDeleteValue.DataSource = testList;
 
             if (testList.Count > 0 && selectedIndex > -1)
-                cmbIndexTypeDeleteValue.SelectedIndex = selectedIndex;
+                cmbIndexTypeDeleteValue.SelectedIndex = Math.Min(selectedIndex, testList.Count - 1);
         }
         /// <summary>
         /// The merge dialog is re-filled with property types anytime it is reloaded or the type is changed
