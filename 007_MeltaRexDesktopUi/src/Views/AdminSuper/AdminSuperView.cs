@@ -88,6 +88,13 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                         continue;
                     }
 
+                    ProcessedName splitName = new ProcessedName();
+                    splitName.IndexId = val.Value_ID;
+                    splitName.OriginalName = val.Value_Display_Name;
+                    splitName.FatherName = names[0] + " " + names[1];
+                    splitName.MotherName = names[0] + " " + names[3];
+                    proccessedItemsList.Add(splitName);
+
                     PropValuesSplitter.SplitIndexes(DesktopContextBase.CurrentSession, val, val.Property_Type_ID, names[0] + " " + names[1], names[0] + " " + names[3], chkNameSplitOnlyOuputToTextfile.Checked);
                 }
             }
