@@ -92,7 +92,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
             defaultIndexTypes.RemoveAll(val => val.Type_Data_Type == PropType.PropertyDataTypeEnum.FILE);
             cmbIndexType.DisplayMember = "Type_Display_Name";
             cmbIndexType.DataSource = defaultIndexTypes;
-            if(selectedIndex>-1)
+            if(selectedIndex>-1 && selectedIndex<cmbIndexType.Items.Count)
                 cmbIndexType.SelectedIndex = selectedIndex;
             RefreshRelationalListView();
         }
@@ -229,7 +229,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.Relational
         private void btnAutopoulateEmptyIndexes_Click(object sender, EventArgs e)
         {
             // Does nothing unless relational index types are enabled for the session.
-            if (!DesktopContextBase.CurrentSession.IsRelationalPropTypesEnabled)
+            if (!DesktopContextBase.CurrentSession.IsRelationalPropTypesEnabled || cmbIndexType.SelectedItem == null)
                 return;
             BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
             TList<DocumentInfo> list = new TList<DocumentInfo>();
