@@ -234,7 +234,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             // dtpEndDate
             // 
             this.dtpEndDate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.dtpEndDate.CustomFormat = "dd/MM/yyyy hh:mm:ss";
+            this.dtpEndDate.CustomFormat = "dd/MM/yyyy HH:mm:ss";
             this.dtpEndDate.Enabled = false;
             this.dtpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEndDate.Location = new System.Drawing.Point(121, 147);
@@ -246,7 +246,7 @@ namespace MeltaRex.Desktop.Ui.Views.AuditHistory
             // dtpStartDate
             // 
             this.dtpStartDate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.dtpStartDate.CustomFormat = "dd/MM/yyyy hh:mm:ss";
+            this.dtpStartDate.CustomFormat = "dd/MM/yyyy HH:mm:ss";
             this.dtpStartDate.Enabled = false;
             this.dtpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpStartDate.Location = new System.Drawing.Point(121, 121);
