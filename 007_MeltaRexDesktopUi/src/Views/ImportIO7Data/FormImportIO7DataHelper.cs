@@ -167,7 +167,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                 // Custom folders are matched in order: each row is compared only with the next
                 // unmatched custom folder, and the position advances only on a match. Both lists
                 // therefore have to be in the same order for a resume to pair them up.
-                if (rowFolder["Category_Name"].ToString() == listCustomFolders[cnt].Node_Display_Name)
+                if (cnt < listCustomFolders.Count && rowFolder["Category_Name"].ToString() == listCustomFolders[cnt].Node_Display_Name)
                 {
                     rowFolder["New_ID"] = listCustomFolders[cnt].Node_ID;
                     cnt++;
@@ -193,10 +193,10 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             foreach (DataRow rowFolder in tblFolders.Rows)
             {
                 int userId = -1;
-                // A null User_Rec_ID would make this conversion throw before TryParse is reached.
-                int oldUserId = Convert.ToInt32(rowFolder["User_Rec_ID"]);
+                // The old id is read only after TryParse accepts it, so a null User_Rec_ID falls back to the office user.
                 if (Int32.TryParse(rowFolder["User_Rec_ID"].ToString(), out userId))
                 {
+                    int oldUserId = Convert.ToInt32(rowFolder["User_Rec_ID"]);
                     //Find the matching user record
                     tblUsers.PrimaryKey = new DataColumn[] { tblUsers.Columns["Rec_ID"] };
                     DataRow rowUser = tblUsers.Rows.Find(oldUserId);
@@ -371,9 +371,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
         }
 
         /// <summary>
-        /// Returns null when no file has this id. The stored value is parsed back from its string
-        /// form, which depends on the current culture, and a null Period_Start will fail that
-        /// parse.
+        /// Returns null when no file has this id or its Period_Start is null. The stored value is
+        /// parsed back from its string form, which depends on the current culture.
         /// </summary>
         internal static DateTime? GetPeriodStartFromIo7Id(int recId, SqlConnection connFrom)
         {
@@ -382,6 +381,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             SqlDataAdapter dbAdapter = new SqlDataAdapter("SELECT Period_Start FROM Ws_File Where rec_id = " + recId, connFrom);
             dbAdapter.Fill(tblPeriodStart);
             if (tblPeriodStart.Rows.Count == 0)
+                return null;
+            else if (tblPeriodStart.Rows[0]["Period_Start"] == System.DBNull.Value)
                 return null;
             else
                 return Convert.ToDateTime(tblPeriodStart.Rows[0]["Period_Start"].toString());
@@ -397,6 +398,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
             SqlDataAdapter dbAdapter = new SqlDataAdapter("SELECT Period_End FROM Ws_File Where rec_id = " + recId, connFrom);
             dbAdapter.Fill(tblPeriodEnd);
             if (tblPeriodEnd.Rows.Count == 0)
+                return null;
+            else if (tblPeriodEnd.Rows[0]["Period_End"] == System.DBNull.Value)
                 return null;
             else
                 return Convert.ToDateTime(tblPeriodEnd.Rows[0]["Period_End"].toString());
