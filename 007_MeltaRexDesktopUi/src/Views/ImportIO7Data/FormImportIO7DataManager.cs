@@ -1169,6 +1169,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 						// are added. The load error has already been logged.
 						foreach (XmlNode node in xmlDocument.ChildNodes)
 						{
+							if (node.Attributes == null)
+								continue;
 							foreach (XmlAttribute attribute in node.Attributes)
 							{
 								emailAttributes.Add(new KeyValuePair<string, string>(attribute.Name, attribute.Value));
