@@ -764,12 +764,25 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
                 {
                     // The box must hold a whole number in Int32 range. The button is enabled for
                     // any non-empty text.
-                    int lastRecId = Convert.ToInt32(txtLastRecID.Text);
+                    int lastRecId;
+                    if (!int.TryParse(txtLastRecID.Text, out lastRecId))
+                    {
+                        MessageManager.Show_Warning("Last IO7 Rec ID Imported must be a whole number.");
+                        return;
+                    }
 
                     // An empty index box passes null, meaning no index record to resume from.
                     int? lastIndexRecId = null;
+                    int lastIndexRecIdValue;
                     if (!string.IsNullOrEmpty(txtLastIndexRecID.Text))
-                        lastIndexRecId = Convert.ToInt32(txtLastIndexRecID.Text);
+                    {
+                        if (!int.TryParse(txtLastIndexRecID.Text, out lastIndexRecIdValue))
+                        {
+                            MessageManager.Show_Warning("Last IO7 Index Rec ID Imported must be a whole number.");
+                            return;
+                        }
+                        lastIndexRecId = lastIndexRecIdValue;
+                    }
 
                     FormManager.CloseFormDockControlPreview();
 
