@@ -466,7 +466,8 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                 // "RightClicked" marker that GetCheckedButton looks for.
                 UnTagAllButtons();
                 var button = (RibbonButton) sender;
-                button.Tag = "RightClicked";
+                if (button.Tag == null)
+                    button.Tag = "RightClicked";
             }
         }
 
