@@ -152,7 +152,7 @@ namespace MeltaRex.Desktop.Ui.Views.Main
             RibbonItem btnCheckInOut = GetRibbonButton("CheckInOut");
             CheckedInOutStatusEnum result = CheckedInOutStatusEnum.UnLocked;
             // A button whose Tag was never set counts as UnLocked.
-            if (btnCheckInOut.Tag != null)
+            if (btnCheckInOut != null && btnCheckInOut.Tag != null)
                 result = (CheckedInOutStatusEnum)btnCheckInOut.Tag;
 
             return result;
