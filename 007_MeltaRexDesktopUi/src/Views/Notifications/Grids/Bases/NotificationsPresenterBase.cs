@@ -53,19 +53,21 @@ namespace MeltaRex.Desktop.Ui.Views.Notifications.Grids.Bases
 
         /// <summary>
         /// Each column is looked up by its enum value, removed, and then inserted again at the
-        /// front position.
+        /// next position in the requested order.
         /// </summary>
         public void ArrangeColumnOrder(List<NotificationColumns> columns)
         {
             MeltaRex.Desktop.Ui.Base.MyDataGridView dataGrid = ((UcNotificationsGridBase)this.View).grid;
             int added = 0;
+            // The columns are looked up in their created order, which moving them would change.
+            var createdColumns = new DataGridViewColumn[dataGrid.Columns.Count];
+            dataGrid.Columns.CopyTo(createdColumns, 0);
             for (int i = 0; i < columns.Count; ++i)
             {
-                // This indexes the grid's current column collection, so it assumes the grid still
-                // has at least as many columns as the enum has members.
-                DataGridViewColumn col = dataGrid.Columns[(int)columns[added]];
+                // This assumes the grid has at least as many columns as the enum has members.
+                DataGridViewColumn col = createdColumns[(int)columns[added]];
                 dataGrid.Columns.Remove(col);
-                dataGrid.Columns.Insert(added, col);
+                dataGrid.Columns.Insert(added++, col);
             }
         }
 
