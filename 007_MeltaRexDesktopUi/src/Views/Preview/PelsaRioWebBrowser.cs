@@ -38,6 +38,8 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
 		
 		protected override void Dispose (bool disposing)
 		{
+			if (disposing)
+				_timer.Tick -= new EventHandler(Timer_Tick);
 			base.Dispose (disposing);
 		}
 		
@@ -53,6 +55,7 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
 		// For eForms reload Desktop form to refresh MRU rather than setting IsEdited
 		internal void StartEFormReloadTimer()
 		{
+			_timer.Tick -= new EventHandler(Timer_Tick);
 			_timer.Tick += new EventHandler(Timer_Tick);
 			_timer.Interval = 1000;
 			_timer.Start();
