@@ -258,10 +258,9 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
 					}
 					else if (handler.ExternalComInstance is IInitializeWithStream)
 					{
-						// FileMode.Open without access or share arguments opens read/write with no
-						// sharing. The file stays locked until UnloadPreviewHandler closes the
-						// stream.
-						handler.HandlerStream = File.Open(filename, FileMode.Open);
+						// The file is opened read-only and shared with other readers and writers.
+						// The stream stays open until UnloadPreviewHandler closes it.
+						handler.HandlerStream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 						StreamWrapper wrapper = new StreamWrapper(handler.HandlerStream);
 						((IInitializeWithStream)handler.ExternalComInstance).Initialize(wrapper, 0);
 					}
