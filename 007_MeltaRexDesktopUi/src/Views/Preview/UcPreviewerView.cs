@@ -394,8 +394,14 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
                 var docInfo = worker.Document;
                 if (docInfo == null)
                     return;
-                if (!this.DictionaryTempPreviewFile.ContainsKey(docInfo))
+                if (!ReferenceEquals(docInfo, this._docBeingPreviewed))
                     return;
+                string tempPreviewPath;
+                lock (this.DictionaryTempPreviewFile)
+                {
+                    if (!this.DictionaryTempPreviewFile.TryGetValue(docInfo, out tempPreviewPath))
+                        return;
+                }
 
                 this._previewHandlerHost.Visible = false;
                 this._imagePreviewer.Visible = false;
@@ -406,20 +412,20 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
                 if (docInfo.File_Extension.ToUpper() == ".DATA")
                 {
                     this._ucMeltaRexErrorLogReader.Visible = true;
-                    if (DictionaryTempPreviewFile.ContainsKey(docInfo) && File.Exists(DictionaryTempPreviewFile[docInfo]))
-                        this._ucMeltaRexErrorLogReader.LoadErrorLog(DictionaryTempPreviewFile[docInfo]);
+                    if (File.Exists(tempPreviewPath))
+                        this._ucMeltaRexErrorLogReader.LoadErrorLog(tempPreviewPath);
                 }
                 else if (this._internetExplorerDisplayExtensionList.Contains(docInfo.File_Extension_Without_Dot.ToUpper()))
                 {
                     this._pelsaRioWebBrowser.Visible = true;
-                    if (DictionaryTempPreviewFile.ContainsKey(docInfo) && File.Exists(DictionaryTempPreviewFile[docInfo]))
-                        this._pelsaRioWebBrowser.Navigate(DictionaryTempPreviewFile[docInfo]);
+                    if (File.Exists(tempPreviewPath))
+                        this._pelsaRioWebBrowser.Navigate(tempPreviewPath);
                 }
                 else if (this._imageList.Contains(docInfo.File_Extension_Without_Dot.ToUpper()))
                 {
                     this._imagePreviewer.Visible = true;
-                    if (DictionaryTempPreviewFile.ContainsKey(docInfo) && File.Exists(DictionaryTempPreviewFile[docInfo]))
-                        this._imagePreviewer.Open(DictionaryTempPreviewFile[docInfo]);
+                    if (File.Exists(tempPreviewPath))
+                        this._imagePreviewer.Open(tempPreviewPath);
                 }
                 else
                 {
@@ -427,7 +433,7 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
                     // The preview handler reports failure through the out message. The host is
                     // then hidden and the message is painted on panel1.
                     var errorMessage = this._errorMessage;
-                    this._previewHandlerHost.Open(DictionaryTempPreviewFile[docInfo], out errorMessage);
+                    this._previewHandlerHost.Open(tempPreviewPath, out errorMessage);
                     this._errorMessage = errorMessage;
                     if (!string.IsNullOrWhiteSpace(errorMessage))
                     {
@@ -490,9 +496,13 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
                 // InsertFromPath is set by the copy below, so later previews test that copy.
                 if (docInfo.InsertFromPath != null &&
                     File.GetLastWriteTime(docInfo.InsertFromPath) != File.GetCreationTime(docInfo.InsertFromPath))
-                    DictionaryTempPreviewFile.Remove(docInfo);
+                    lock (this.DictionaryTempPreviewFile)
+                        DictionaryTempPreviewFile.Remove(docInfo);
 
-                if (!this.DictionaryTempPreviewFile.ContainsKey(docInfo))
+                bool isCached;
+                lock (this.DictionaryTempPreviewFile)
+                    isCached = this.DictionaryTempPreviewFile.ContainsKey(docInfo);
+                if (!isCached)
                 {
                     if (docInfo.Document_ID == AddDocPreviewDocId)
                     {
@@ -526,10 +536,13 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
 
                         // The indexer is used when the key is already present, because
                         // Dictionary.Add throws on a duplicate key.
-                        if (this.DictionaryTempPreviewFile.ContainsKey(docInfo))
-                            this.DictionaryTempPreviewFile[docInfo] = tempFilePath;
-                        else
-                            this.DictionaryTempPreviewFile.Add(docInfo, tempFilePath);
+                        lock (this.DictionaryTempPreviewFile)
+                        {
+                            if (this.DictionaryTempPreviewFile.ContainsKey(docInfo))
+                                this.DictionaryTempPreviewFile[docInfo] = tempFilePath;
+                            else
+                                this.DictionaryTempPreviewFile.Add(docInfo, tempFilePath);
+                        }
                     }
                 }
                 e.Result = docInfo;
