@@ -654,9 +654,16 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         /// </summary>
         private void SearchCriteriaBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            SearchCriteriaBackgroundWorker backgroundWorker = (SearchCriteriaBackgroundWorker) e.Result;
+            SearchCriteriaBackgroundWorker backgroundWorker = e.Error != null ? (SearchCriteriaBackgroundWorker) sender : (SearchCriteriaBackgroundWorker) e.Result;
             try
             {
+                if (e.Error != null)
+                {
+                    GetSearchView().ucDocListView.UpdateStatusStripInfo_NoDocsFound();
+                    MessageManager.Show_Information(e.Error.Message);
+                    return;
+                }
+
                 // With zero documents, only the status strip is updated and the list is not
                 // reloaded. The finally block still removes the status entry.
                 if (backgroundWorker.TotalNoOfDocuments == 0)
