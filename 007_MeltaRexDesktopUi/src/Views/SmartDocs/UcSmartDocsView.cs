@@ -434,12 +434,18 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 
         private void loadNodeDocumentsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var bgWorker = ((GetDocumentsBySearchCriteriaBackgroundWorker)e.Result);
+            var bgWorker = ((GetDocumentsBySearchCriteriaBackgroundWorker)sender);
 
             // The status entry is removed in finally, so a failure while filling the list still
             // clears "Loading Documents".
             try
             {
+                if (e.Error != null)
+                {
+                    MessageManager.Show_Error(e.Error.ToString());
+                    return;
+                }
+
                 ucDocListView.LoadViewObjects(_criterias, bgWorker.IsResetCache, null, bgWorker.Documents, bgWorker.TotalNoOfDocuments, bgWorker.RowNumberStart, bgWorker.RowNumberEnd, true);
 
                 if (bgWorker.SelectAllAfterLoad)
@@ -525,7 +531,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartDocs
 
         private void loadDocumentViewByNodeBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var _bgWorker = (GetDocumentsByNodeBackgroundWorker)e.Result;
+            var _bgWorker = (GetDocumentsByNodeBackgroundWorker)sender;
 
             try
             {
