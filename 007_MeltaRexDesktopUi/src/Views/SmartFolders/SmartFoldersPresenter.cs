@@ -121,7 +121,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             var presenter = (SmartFoldersPresenter)DesktopContext.DesktopUiController.GetPresenter(
                 DesktopViewsEnum.SmartFoldersView);
 
-            if (presenter != null)
+            if (presenter != null && presenter.GetSelectedTreeNode != null)
             {
                 // A PropValue tag (index view) takes its own edit form and returns early; only a
                 // DocNode tag is passed on, any other tag gives a null node.
@@ -149,7 +149,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             DocNode docNode = null;
 
             var presenter = (SmartFoldersPresenter)DesktopContext.DesktopUiController.GetPresenter(DesktopViewsEnum.SmartFoldersView);
-            if (presenter != null)
+            if (presenter != null && presenter.GetSelectedTreeNode != null)
                 if (presenter.GetSelectedTreeNode.Tag is DocNode) docNode = (DocNode)presenter.GetSelectedTreeNode.Tag;
 
 
