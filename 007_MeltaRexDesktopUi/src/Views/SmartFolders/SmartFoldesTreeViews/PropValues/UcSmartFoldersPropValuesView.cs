@@ -543,7 +543,10 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
                 if (propertyType.Type_Data_Type == MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME)
                 {
                     if (mPropValue.Value_DateTime.HasValue)
+                    {
                         str = mPropValue.Value_DateTime.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
+                        item.TextDateSearchEndValue = mPropValue.Value_DateTime.Value.AddSeconds(1.0).ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601);
+                    }
                     else
                         str = string.Empty;
                 }
