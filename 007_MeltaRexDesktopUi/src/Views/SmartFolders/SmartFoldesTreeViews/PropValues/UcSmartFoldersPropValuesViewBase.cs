@@ -110,12 +110,11 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
         }
 
         /// <summary>
-        /// The event arguments passed in are ignored; a fresh ReloadCacheRowEventArgs is built and
-        /// its ids are forwarded.
+        /// The ids of the ReloadCacheRowEventArgs passed in are forwarded.
         /// </summary>
         private void UserControlCustomTreeView_ReloadCacheRow(object sender, System.EventArgs e)
         {
-            var reCachEventTagItem = new ReloadCacheRowEventArgs();
+            var reCachEventTagItem = (ReloadCacheRowEventArgs)e;
             DoReloadCacheRow(reCachEventTagItem.CacheId, reCachEventTagItem.ItemIndex);
         }
 
