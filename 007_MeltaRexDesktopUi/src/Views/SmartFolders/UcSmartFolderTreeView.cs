@@ -1222,10 +1222,10 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                 {
                     var items = (ListView.SelectedListViewItemCollection)e.Data.GetData(typeof(ListView.SelectedListViewItemCollection));
 
-                    var selectedDocNode = (DocNode)selectedNode.Tag;
+                    var selectedDocNode = selectedNode.Tag as DocNode;
                     foreach (ListViewItem lvItem in items)
                     {
-                        if (!(lvItem.Tag is DocNode)) continue;
+                        if (selectedDocNode == null || !(lvItem.Tag is DocNode)) continue;
 
                         var node = (DocNode)lvItem.Tag;
 
