@@ -128,6 +128,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             BLDocumentManager blDocumentManager =
                 new BLDocumentManager(DesktopContextBase.CurrentSession);
             DocNode docNode = blDocumentManager.Read_Document_Group_Node_ByID(nodeID);
+            if (docNode == null)
+                return null;
             DocGroupNodeApiCall docGroupNodeApiCall = new DocGroupNodeApiCall(DesktopContextBase.CurrentSession);
             // The parent and the child list are loaded onto the node before it is selected, so the
             // tree can place and expand it. Children are read in the user's profile sort mode.
