@@ -274,6 +274,8 @@ using MeltaRex.NetTiers;
 
                 foreach (var subPropType in indexDetailControl.TypeList)
                 {
+                    if (subPropType.ParentTypeIdForDetailTypes != indexDetailControl.ParentPropertyType.Type_ID)
+                        continue;
 
                     object lineValue = string.Empty;
                     var detailRecord = list2.Find(val => 
