@@ -137,7 +137,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
                         // Today's date is stored only when the user agrees to reindex. Answering
                         // No keeps the old date, so the prompt comes back next time.
                         var bLSysInfo = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
-                        reindexDateSysInfo.Information_Value = DateTime.Now.ToString("yyyy/MM/dd");
+                        reindexDateSysInfo.Information_Value = DateTime.Now.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         bLSysInfo.Save_System_Information(reindexDateSysInfo);
                     }
                 }
@@ -482,7 +482,7 @@ namespace MeltaRex.Desktop.Ui.Views.UserManagement
                 return;
             }
             
-            if (table == null || table.Rows.Count == 0 || table.Columns.Count < 2)
+            if (table == null || table.Rows.Count == 0 || table.Columns.Count < 6)
                 return;
 
             var blUserManage = new BLUserManager(DesktopContextBase.CurrentSession);
