@@ -833,7 +833,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 						
 			// If the copy throws, the loop below is not reached and every entity stays in the
 			// Added state, so the same list can be submitted again.
-			bulkcopy.WriteToServer(dt);
+			try
+			{
+				bulkcopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 			
 			// The same Added filter is applied again, so only the rows that were just written are
 			// marked as unchanged.
