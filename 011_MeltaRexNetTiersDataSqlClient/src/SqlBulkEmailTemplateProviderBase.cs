@@ -772,7 +772,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			// write the dataTable to the destination table
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// commit our changes
 			foreach (BulkEmailTemplate entity in entities)
