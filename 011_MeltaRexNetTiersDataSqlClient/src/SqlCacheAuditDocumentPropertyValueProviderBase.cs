@@ -680,7 +680,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// All added rows go in one copy. If it throws, no entity is marked accepted and all
 			// stay Added.
-			copy.WriteToServer(dt);
+			try
+			{
+				copy.WriteToServer(dt);
+			}
+			finally
+			{
+				copy.Close();
+			}
 
 			// States are accepted only after the copy succeeds. Any Id assigned by the server is
 			// not read back into the entities.
