@@ -616,7 +616,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			#endregion
 			
 			#region Send To Server
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			#endregion
 			
 			#region AcceptChanges
