@@ -723,7 +723,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// The whole table is sent in one call; if it throws, the loop below is not reached and
 			// no entity has its changes accepted.
-			sbc.WriteToServer(schemaTable);
+			try
+			{
+				sbc.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 			
 			// We made it this far without errors, so accept the changes in the TList
 			foreach (DocumentGroupNodeDocumentRecord entity in entities)
