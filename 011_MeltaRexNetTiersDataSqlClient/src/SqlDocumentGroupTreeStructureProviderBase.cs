@@ -647,7 +647,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// The write happens only after every row has been staged. If it throws, the loop below
 			// never runs, so no entity has AcceptChanges called on it.
-			bulkCopy.WriteToServer(bulkData);
+			try
+			{
+				bulkCopy.WriteToServer(bulkData);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Nothing left to do here, exceptions will be thrown from the BulkCopy if unsuccessful
 			foreach (DocumentGroupTreeStructure entity in entities)
