@@ -1101,7 +1101,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// All rows go to the server in one call; if it throws, no entity below is marked as
 			// accepted.
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// Entities are accepted only after the write succeeds, so a failed load leaves them in
 			// the Added state for a retry.
