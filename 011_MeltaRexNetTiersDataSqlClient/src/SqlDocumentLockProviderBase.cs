@@ -740,7 +740,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			// send the data
-			sqlBulkCopy.WriteToServer(dataTable);
+			try
+			{
+				sqlBulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				sqlBulkCopy.Close();
+			}
 
 			// update entity state
 			foreach(MeltaRex.NetTiers.Entities.DocumentLock entity in entities)
