@@ -171,6 +171,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		public override MeltaRex.NetTiers.Entities.TList<DocumentPropertyType> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 		{
 			count = 	-1;
+			if (whereClause == null)
+				return GetAll(transactionManager, start, pageLength, out count);
 			// A where clause containing a semicolon is rejected before any command is built, and
 			// the result is an empty list with count left at -1.
 			if (whereClause.IndexOf(";") > -1)
@@ -878,7 +880,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// CheckConstraints makes the server check table constraints during the copy. Keys are
 			// copied from the entities as given, and no generated identity values are read back.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			//Now Set all entities State to Unchanged (as they are in the database) as bulk copy does not run any of our code
 			foreach (DocumentPropertyType entity in entities)
