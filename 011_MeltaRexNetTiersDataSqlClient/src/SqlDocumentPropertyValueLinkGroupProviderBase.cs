@@ -701,7 +701,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// All qualifying rows go in one call. An empty table still makes a round trip and
 			// writes nothing.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Reset flags on entities
 			foreach (DocumentPropertyValueLinkGroup entity in entities)
