@@ -1323,9 +1323,16 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			// The whole table is sent in one call, and the bulk copy object is never disposed or
-			// closed in this method. If the write throws, no entity is marked as saved.
-			bulkCopy.WriteToServer(dataTable);
+			// The whole table is sent in one call, and the bulk copy object is closed afterwards,
+			// which releases its own connection when it opened one. If the write throws, no entity is marked as saved.
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Entities are accepted only after the write succeeds. The Added filter is repeated so
 			// the same set of rows written is the set marked unchanged.
