@@ -629,7 +629,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(newRow);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// Changes are accepted only after WriteToServer returns, so a failed copy leaves every
 			// entity still marked Added and a retry includes them again.
 			foreach (LicenseXuser entity in entities)
