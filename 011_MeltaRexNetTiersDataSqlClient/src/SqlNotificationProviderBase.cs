@@ -823,7 +823,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// If the copy throws, AcceptChanges is never reached, and the entities stay in the
 			// Added state.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// States are accepted only after the whole copy succeeds, and only for the entities
 			// that were sent.
