@@ -709,7 +709,14 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 			
 			// The rows are written in one call. If it throws, AcceptChanges below is never reached
 			// and the entities stay Added.
-			bulkCopy.WriteToServer(data);		
+			try
+			{
+				bulkCopy.WriteToServer(data);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// accept Changes after inserting into database
 			foreach (DocumentNote entity in entities)
