@@ -722,7 +722,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// If the copy throws, the loop below never runs and the entities stay marked Added, so
 			// a retry sends them again.
-			copy.WriteToServer(dt);				
+			try
+			{
+				copy.WriteToServer(dt);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			// set the AcceptChanges state of these entities
 			foreach (ExternalDataSource entity in entities)
