@@ -796,7 +796,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// All rows go to the server in one call; if it throws, no entity has its changes
 			// accepted.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// AcceptChanges runs only after the write succeeds, so entities stay Added and can be
 			// retried after a failure.
