@@ -745,7 +745,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// AcceptChanges runs only after WriteToServer succeeds, so on failure every added
 			// entity keeps its Added state and can be retried.
