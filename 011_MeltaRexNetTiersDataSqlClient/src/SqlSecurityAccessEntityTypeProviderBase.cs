@@ -618,7 +618,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// All rows go in one call; if it throws, no entity has AcceptChanges applied and the
 			// list keeps its Added state.
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (SecurityAccessEntityType entity in entities)
 			{
