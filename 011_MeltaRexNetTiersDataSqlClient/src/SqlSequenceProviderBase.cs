@@ -541,7 +541,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			#endregion
 			
-			bulkData.WriteToServer(dataTable);
+			try
+			{
+				bulkData.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkData.Close();
+			}
 			
 			#region AcceptChanges
 			foreach (Sequence entity in entities)
