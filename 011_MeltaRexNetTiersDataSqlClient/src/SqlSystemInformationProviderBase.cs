@@ -519,7 +519,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// If this throws, no entity has had AcceptChanges called, so all of them stay Added
 			// and can be sent again.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			#region Post processing
 			foreach (SystemInformation entity in entities)
