@@ -618,7 +618,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			
 			// write the data in the "dataTable"
-			bc.WriteToServer(dataTable);
+			try
+			{
+				bc.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bc.Close();
+			}
 			
 			//For performance, rows are not scanned for changes
 			foreach(TextCasingEnum entity in entities)
