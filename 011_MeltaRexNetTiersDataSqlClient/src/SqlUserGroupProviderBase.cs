@@ -744,7 +744,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// All rows go in one WriteToServer call. If it throws, AcceptChanges below is never
 			// reached and the entities keep their Added state.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
             // Entities are marked unchanged only after the write succeeds. This uses the same
             // Added filter as the load, so the two sets match.
             foreach (UserGroup entity in entities)
