@@ -1114,7 +1114,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// All rows are sent in one call; the state reset below runs only after this returns
 			// without error, so a failed copy leaves the entities still marked Added.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// The new entities are no longer new.
 			foreach (UserInfo entity in entities)
