@@ -641,7 +641,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// If the write throws, the acceptance loop below never runs, so the entities stay
 			// Added and can be sent again.
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Changes are accepted only after the server write returns, and only for the same
 			// Added entities that were copied.
