@@ -769,7 +769,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Changes are accepted only after WriteToServer returns; if the copy throws, the
 			// entities stay in the Added state and can be written again.
