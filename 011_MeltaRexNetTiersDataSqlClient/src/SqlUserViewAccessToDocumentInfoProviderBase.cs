@@ -707,7 +707,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
             }
 
             // Commit that batch to the destination 
-            sqlBulkCopy.WriteToServer(dataTable);
+            try
+            {
+                sqlBulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                sqlBulkCopy.Close();
+            }
 
             // Commit all the changes to the entity
             foreach (UserViewAccessToDocumentInfo entity in entities)
