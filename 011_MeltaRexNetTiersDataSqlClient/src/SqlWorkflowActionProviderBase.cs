@@ -686,7 +686,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			// All rows go in a single call; if it throws, no entity below is reset and their
 			// states stay Added.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 
 			// Resets the inserted entities.
