@@ -579,7 +579,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			//send it to the server
-			bulkcopy.WriteToServer(dataTable);
+			try
+			{
+				bulkcopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 
 			// Changes are accepted only after WriteToServer succeeds, so a failed copy leaves the
 			// entities still marked as added.
