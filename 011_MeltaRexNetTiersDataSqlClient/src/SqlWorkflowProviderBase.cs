@@ -695,7 +695,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 		
 			// Write from the source to the destination.
-			bulkCopy.WriteToServer(workflowDataTable);
+			try
+			{
+				bulkCopy.WriteToServer(workflowDataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 		
 			// call acceptchanges
 			foreach (Workflow entity in entities)
