@@ -612,7 +612,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					dtWrkflwTrggrEnmXTrggrOptnEnm.Rows.Add(dr);
 				}
 			}
-			bulkCopy.WriteToServer(dtWrkflwTrggrEnmXTrggrOptnEnm);
+			try
+			{
+				bulkCopy.WriteToServer(dtWrkflwTrggrEnmXTrggrOptnEnm);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach(WorkflowTriggerEnumXtriggerOptionEnum entity in entities)
 			{
 				if(entity.EntityState == EntityState.Added)
