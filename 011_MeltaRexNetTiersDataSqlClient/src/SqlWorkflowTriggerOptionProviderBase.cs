@@ -478,7 +478,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				data.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(data);
+			try
+			{
+				bulkCopy.WriteToServer(data);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (WorkflowTriggerOption entity in entities)
 			{
