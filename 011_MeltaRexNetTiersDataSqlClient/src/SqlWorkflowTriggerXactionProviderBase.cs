@@ -715,7 +715,14 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				dataTable.Rows.Add(dr);
 			}
 			// An empty table still makes a call to the server and copies nothing.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// This second pass runs only if WriteToServer did not throw. Checking Added again
 			// picks the same entities that were copied, because the first loop changes no state.
