@@ -400,20 +400,27 @@ namespace MeltaRex.DataInterface.Helpers
                     else
                     {
                         integratedSecurity = string.Empty;
-                        // Values are inserted raw; a ';' inside the user name or password changes
-                        // the meaning of the rest of the connection string.
-                        usernameSecurity = string.Format("User ID={0}; Password={1}; persist security info=True;", userName, password);
+                        usernameSecurity = string.Format("User ID={0}; Password={1}; persist security info=True;", Quote_ConnectionString_Value(userName), Quote_ConnectionString_Value(password));
                     }
                     message = string.Empty;
                     // Example: server "s", database "d", Windows mode gives "server=s; database=d;
                     // Integrated Security=SSPI;". No "Asynchronous Processing": BeginExecute* needs it
                     // no more since .NET 4.5, and Mono's SqlClient refuses the keyword.
                     return string.Format("server={0}; database={1}; {2}{3}"
-                        , serverName, databaseName, integratedSecurity, usernameSecurity);
+                        , Quote_ConnectionString_Value(serverName), Quote_ConnectionString_Value(databaseName), integratedSecurity, usernameSecurity);
                 default:
                     message = "Not Implemented";
                     return string.Empty;
             }
+        }
+
+        private static string Quote_ConnectionString_Value(string value)
+        {
+            if (string.IsNullOrEmpty(value) || (value.IndexOf(';') < 0 && value[0] != '"' && value[0] != '\''))
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         public static string Get_Connection_String_From_File(EnumDatabaseType type, string path, out EnumDatabaseType dbTypeInFile, out string message)
