@@ -221,7 +221,7 @@ namespace MeltaRex.Data.MsSql
             sqlCommand.Parameters.Add("@NodeID", SqlDbType.Int).Value = nodeID;
             // UserID is declared SmallInt, so valid ids fall within -32768 to 32767.
             sqlCommand.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.Int).Value = checkBit;
+            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = checkBit;
 
             // A missing tree id is sent as DBNull. The TinyInt parameter type means a supplied
             // value must fall within 0 to 255.
@@ -264,7 +264,7 @@ namespace MeltaRex.Data.MsSql
             SqlCommand sqlCommand = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Document_Info_List_ByNodeID_WithIndexes);
             sqlCommand.Parameters.Add("@NodeID", SqlDbType.Int).Value = nodeID;
             sqlCommand.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.Int).Value = checkBit;
+            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = checkBit;
 
             if (!treeID.HasValue)
             {
@@ -440,7 +440,7 @@ namespace MeltaRex.Data.MsSql
             SqlCommand sqlCommand = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Document_Info_List_ByNodeID_Recursively);
             sqlCommand.Parameters.Add("@NodeID", SqlDbType.Int).Value = nodeID;
             sqlCommand.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.Int).Value = checkBit;
+            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = checkBit;
             sqlCommand.Parameters.Add("@IsActive", SqlDbType.Bit).Value = isActive;
 
             DA_Data_Engine engine = null;
@@ -505,7 +505,7 @@ namespace MeltaRex.Data.MsSql
             SqlCommand sqlCommand = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Document_Group_Node_List_ByNodeID_Recursively);
             sqlCommand.Parameters.Add("@NodeID", SqlDbType.Int).Value = nodeID;
             sqlCommand.Parameters.Add("@UserID", SqlDbType.SmallInt).Value = userID;
-            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.Int).Value = checkBit;
+            sqlCommand.Parameters.Add("@CheckBit", SqlDbType.BigInt).Value = checkBit;
             sqlCommand.Parameters.Add("@IsActive", SqlDbType.Bit).Value = isActive;
 
             DA_Data_Engine engine = null;
