@@ -394,7 +394,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
             //Select all results for the index type from the securitytemptable
             query.AppendLine("SELECT");
-            query.AppendLine("ROW_NUMBER() OVER (ORDER BY " + valueSortTable + "." + valueColumnToSortBy + " " + valueFilterSorting + ") AS RowNumber");
+            query.AppendLine("ROW_NUMBER() OVER (ORDER BY " + valueSortTable + "." + valueColumnToSortBy + " " + valueFilterSorting + ", DPV.Property_Value_ID " + valueFilterSorting + ") AS RowNumber");
             query.AppendLine(",DPV.Property_Value_ID");
             query.AppendLine("FROM");
             query.AppendLine("[Document].[Document_Property_Value] DPV");
@@ -576,7 +576,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
             //Select all results for the index type from the securitytemptable
             query.AppendLine("SELECT DISTINCT");
-            query.AppendLine("ROW_NUMBER() OVER (ORDER BY " + valueSortTable + "." + valueColumnToSortBy + " " + valueFilterSorting + ") AS RowNumber");
+            query.AppendLine("ROW_NUMBER() OVER (ORDER BY " + valueSortTable + "." + valueColumnToSortBy + " " + valueFilterSorting + ", DPV.Property_Value_ID " + valueFilterSorting + ") AS RowNumber");
             query.AppendLine(",TempTable.Property_Value_ID");
             query.AppendLine("FROM");
             query.AppendLine("(SELECT DISTINCT Property_Value_ID FROM SecurityTempTable) TempTable");
