@@ -1176,6 +1176,7 @@ namespace MeltaRex.Data.MsSql.Helpers
         private static string GetFullTextValue(string searchValue, bool searchAnywhereSearchesAllWordsSeperately)
         {
             string returnValue = string.Empty;
+            searchValue = searchValue.Replace("\"", "\"\"");
 
             if (searchAnywhereSearchesAllWordsSeperately)
             {
