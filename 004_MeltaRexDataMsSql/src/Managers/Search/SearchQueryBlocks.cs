@@ -158,7 +158,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             if (op == "=" || op == "DATE=")
             {
                 query.AppendLine(builderContentsQuery.ToString());
-                query.AppendLine("CONTAINS(Document_Data,'\"" + value + "\"')");
+                query.AppendLine("CONTAINS(Document_Data,'\"" + value.Replace("\"", "\"\"") + "\"')");
             }
             else if (op == "FORMS OF")
             {
