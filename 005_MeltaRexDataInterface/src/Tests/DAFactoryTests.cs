@@ -80,6 +80,17 @@ namespace MeltaRex.DataInterface.Tests
         }
 
         [Test]
+        public void Get_Connection_String_From_File_ReadsAnXmlFileThatStartsWithADeclaration()
+        {
+            string path = WriteFile("conn.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Connection Provider=\"SQLOLEDB\" ServerName=\"SRV\" DatabaseName=\"Docs\" AuthenticationMode=\"SQL\" UserName=\"sa\" PWD=\"pwd\" />", Encoding.UTF8);
+            EnumDatabaseType typeInFile;
+            string message;
+
+            Assert.AreEqual("server=SRV; database=Docs; User ID=sa; Password=pwd; persist security info=True;",
+                DAFactory.Get_Connection_String_From_File(EnumDatabaseType.MSSQL, path, out typeInFile, out message));
+        }
+
+        [Test]
         public void Match_Database_Type_From_Provider_Name_MatchesTheStartOfTheName()
         {
             Assert.AreEqual(EnumDatabaseType.MSSQL, DAFactory.Match_Database_Type_From_Provider_Name("sqlncli11"));
