@@ -25,5 +25,14 @@ namespace ZendaRex.Helper.Tests
         {
             Assert.AreEqual(@"/tmp/MeltaRex\OpenFile\note1.txt", FolderUtility.GetSafePath("note1.txt", "/tmp/MeltaRex/OpenFile"));
         }
+
+        /// <summary>
+        /// The temp folder may be a share on another machine.
+        /// </summary>
+        [Test]
+        public void SafePathKeepsANetworkFolder()
+        {
+            Assert.AreEqual(@"\\server\share\Temp\note1.txt", FolderUtility.GetSafePath("note1.txt", @"\\server\share\Temp"));
+        }
     }
 }
