@@ -146,6 +146,27 @@ namespace MeltaRex.Domain.Tests
             Assert.IsFalse(Regex.IsMatch("a~$doc1.docx", office));
         }
 
+        [Test]
+        public void ErrorLog_KeepsEveryErrorWritten()
+        {
+            string errorFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "error.data");
+            try
+            {
+                Managers.BLErrorManager.Write_Error(errorFile, "first", "Open", "Read", "ann", 100);
+                Managers.BLErrorManager.Write_Error(errorFile, "second", "Open", "Read", "ann", 100);
+
+                string text = Managers.BLSecurityManager.RijndaelDecryptionToString(File.ReadAllBytes(errorFile));
+                Assert.AreEqual("</Errors>", text.Substring(text.Length - "</Errors>".Length));
+                var log = new System.Xml.XmlDocument();
+                log.LoadXml(text);
+                Assert.AreEqual(2, log.DocumentElement.ChildNodes.Count);
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(errorFile), true);
+            }
+        }
+
         /// <summary>
         /// The first login in a new profile installs the take-up shortcuts, Windows .lnk files that the
         /// Windows Script Host writes; off Windows it writes none and the login goes on.
