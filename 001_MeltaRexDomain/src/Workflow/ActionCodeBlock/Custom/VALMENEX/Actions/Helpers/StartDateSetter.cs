@@ -39,9 +39,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.VALMENEX.Actions.Helpe
                 if(completedOnValue!=null)
                 {
                     PropType startDatePropType = session.DbConnSettings.SqlDataCache.GetPropTypeBySystemNameAndCategory(PropType.EnumPropertyCategory.UserDefined, "Start Date");
-                    // Uses UiController without a null check, so a UI controller must be attached
-                    // when a date is written.
-                    session.UiController.Log("Updating start date to " +completedOnValue.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601), ConsoleTypeEnum.Workflow);
+                    session.UiController?.Log("Updating start date to " +completedOnValue.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601), ConsoleTypeEnum.Workflow);
                     // Stored as an ISO 8601 string, the same format used for the log entry above.
                     doc.AddPropValue(session, completedOnValue.Value.ToString(ZendaRex.Helper.DateAndTime.DateTimeHelper.Universal_DateTime_Format_ISO8601), (int)startDatePropType.Type_ID, true, false);
                     doc.SavePropValues(PropType.EnumPropertyCategory.UserDefined);
