@@ -6,11 +6,15 @@ using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain.Connection;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CustomUrlProtocol;
+using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.Shortcuts;
 using MeltaRex.Domain.Sql;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.TakeUp.Utilities;
+using MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule;
+using MeltaRex.Domain.Workflow.SelectValueForms.UcGetPartOfValue;
+using MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
 using NUnit.Framework;
 
 namespace MeltaRex.Domain.Tests
@@ -178,6 +182,37 @@ namespace MeltaRex.Domain.Tests
 
             Assert.AreEqual(Environment.OSVersion.Platform == PlatformID.Win32NT,
                 File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "MeltaRex TakeUp.lnk")));
+        }
+
+        private static PropValueAndType NewValue(string text)
+        {
+            var factory = SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory);
+            return new PropValueAndType(factory.Create_Instance_IDA_Document_Property_Value_And_Type()) { Value_Display_Name = text };
+        }
+
+        [Test]
+        public void WorkflowValueCondition_CaseSensitiveContains_SkipsAValueWithoutText()
+        {
+            var values = new List<PropValueAndType> { NewValue(null), NewValue("Order-A1") };
+
+            Assert.IsTrue(ucWorkflowValueCondition.FilterByValueAndType(null, values, null,
+                ((int)SelectSearchTextTypeEnum.Contains).ToString(), true, "A1", null, 0));
+        }
+
+        [Test]
+        public void GetPartOfValue_WordAfterText_GivesNoWordWhenNoValueHoldsTheText()
+        {
+            var values = new List<PropValueAndType> { NewValue("Invoice 123") };
+            var options = new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsGetPartOfCopyFromValueWordAfterText.ToString(), "True"),
+                new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.GetPartOfCopyFromValueWordAfterText.ToString(), "Ref:"),
+                new KeyValuePair<string, string>(FormCopyPropertyToPropertyOptionEnum.IsCopyFromGetNumbersOnly.ToString(), "False")
+            };
+
+            ucGetPartOfValue.GetPartOfValue(null, options, values, null, null);
+
+            Assert.IsEmpty(values);
         }
     }
 }
