@@ -131,7 +131,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
 
                     if (docInfo is EFormMasterDoc)
                         if (MessageManager.Show_Question_YesNoWithExclamation("Are you sure you want to update a master template? This will change the format of all existing forms which use the master template.") == DialogResult.Yes)
-                            docInfo.IsMasterTemplateApprovedForOverwrite = true;
+                            newDocInfo.IsMasterTemplateApprovedForOverwrite = true;
                         else return false;
 
                     string[] ignoreList = CommonFunction.Get_File_Index_Type_Ignore_List();
