@@ -21,7 +21,8 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
 
         internal void ClearDictionaryTempPreviewFile()
         {
-            GetView().DictionaryTempPreviewFile.Clear();
+            lock (GetView().DictionaryTempPreviewFile)
+                GetView().DictionaryTempPreviewFile.Clear();
         }
 
         /// <summary>
