@@ -224,9 +224,10 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
                 {
                     // The primary and first-page headers are both filled so the text also shows on
                     // a section with a different first page. InsertFile adds to the existing
-                    // header text and does not replace it.
-                    section.Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.InsertFile(htmlTemplatePath);
-                    section.Headers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.InsertFile(htmlTemplatePath);
+                    // header text and does not replace it. A header linked to the previous
+                    // section's is that same header, so it is filled only once.
+                    if (!section.Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].LinkToPrevious) section.Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.InsertFile(htmlTemplatePath);
+                    if (!section.Headers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].LinkToPrevious) section.Headers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.InsertFile(htmlTemplatePath);
                 }
                 // Saves over the same temp path so the caller can read the changed file back.
                 WordDoc.SaveAs(path
