@@ -315,15 +315,7 @@ namespace ZendaRex.Helper.Folder
         {
             // Wraps each child so that it has its own totals, which is what the recursive size and
             // list methods rely on.
-            var dirs = _Dir.GetDirectories();
-            if (dirs == null)
-                return null;
-            var outDirs = new SharedDirectoryInfo[dirs.Length];
-            for (var i = 0; i < dirs.Length; i++)
-            {
-                outDirs[i] = Wrap(dirs[i]);
-            }
-            return outDirs;
+            return WrapAll(_Dir.GetDirectories());
         }
 
         /// <summary>
@@ -333,15 +325,7 @@ namespace ZendaRex.Helper.Folder
         /// <returns></returns>
         public SharedDirectoryInfo[] GetInternalDirectories(string searchPattern)
         {
-            var dirs = _Dir.GetDirectories(searchPattern);
-            if (dirs == null)
-                return null;
-            var outDirs = new SharedDirectoryInfo[dirs.Length];
-            for (var i = 0; i < dirs.Length; i++)
-            {
-                outDirs[i] = Wrap(dirs[i]);
-            }
-            return outDirs;
+            return WrapAll(_Dir.GetDirectories(searchPattern));
         }
 
         /// <summary>
@@ -352,15 +336,7 @@ namespace ZendaRex.Helper.Folder
         /// <returns></returns>
         public SharedDirectoryInfo[] GetInternalDirectories(string searchPattern, SearchOption searchOption)
         {
-            var dirs = _Dir.GetDirectories(searchPattern, searchOption);
-            if (dirs == null)
-                return null;
-            var outDirs = new SharedDirectoryInfo[dirs.Length];
-            for (var i = 0; i < dirs.Length; i++)
-            {
-                outDirs[i] = Wrap(dirs[i]);
-            }
-            return outDirs;
+            return WrapAll(_Dir.GetDirectories(searchPattern, searchOption));
         }
 
         public FileInfo[] GetFiles()
