@@ -63,7 +63,10 @@ namespace ZendaRex.Helper.Database
       return connectionString;
     }
 
-    private static string QuoteValue(string value)
+    /// <summary>
+    /// Quotes a connection string value that holds ';' or starts with a quote, doubling its quotes.
+    /// </summary>
+    public static string QuoteValue(string value)
     {
       if (string.IsNullOrEmpty(value) || (value.IndexOf(';') < 0 && value[0] != '"' && value[0] != '\''))
       {

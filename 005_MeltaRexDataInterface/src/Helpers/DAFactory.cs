@@ -5,6 +5,7 @@ using System.Reflection;
 using System.IO;
 using System.Xml;
 using MeltaRex.DataInterface.Managers;
+using ZendaRex.Helper.Database;
 
 namespace MeltaRex.DataInterface.Helpers
 {
@@ -400,27 +401,18 @@ namespace MeltaRex.DataInterface.Helpers
                     else
                     {
                         integratedSecurity = string.Empty;
-                        usernameSecurity = string.Format("User ID={0}; Password={1}; persist security info=True;", Quote_ConnectionString_Value(userName), Quote_ConnectionString_Value(password));
+                        usernameSecurity = string.Format("User ID={0}; Password={1}; persist security info=True;", ConnectionStringHelper.QuoteValue(userName), ConnectionStringHelper.QuoteValue(password));
                     }
                     message = string.Empty;
                     // Example: server "s", database "d", Windows mode gives "server=s; database=d;
                     // Integrated Security=SSPI;". No "Asynchronous Processing": BeginExecute* needs it
                     // no more since .NET 4.5, and Mono's SqlClient refuses the keyword.
                     return string.Format("server={0}; database={1}; {2}{3}"
-                        , Quote_ConnectionString_Value(serverName), Quote_ConnectionString_Value(databaseName), integratedSecurity, usernameSecurity);
+                        , ConnectionStringHelper.QuoteValue(serverName), ConnectionStringHelper.QuoteValue(databaseName), integratedSecurity, usernameSecurity);
                 default:
                     message = "Not Implemented";
                     return string.Empty;
             }
-        }
-
-        private static string Quote_ConnectionString_Value(string value)
-        {
-            if (string.IsNullOrEmpty(value) || (value.IndexOf(';') < 0 && value[0] != '"' && value[0] != '\''))
-            {
-                return value;
-            }
-            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         public static string Get_Connection_String_From_File(EnumDatabaseType type, string path, out EnumDatabaseType dbTypeInFile, out string message)
