@@ -231,11 +231,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
         }
      
         /// <summary>
-        /// Handled on Click rather than CheckedChanged, so setting Checked while loading a profile
-        /// does not overwrite its stored host, port or username. When Click fires, Checked already
-        /// holds the new state.
+        /// Gmail locks the host, port, SSL, Windows credentials and sender's email.
         /// </summary>
-        private void chkUseGmail_Click(object sender, EventArgs e)
+        private void UpdateGmailLockedControls()
         {
             txtHostAddress.Enabled = !chkUseGmail.Checked;
             txtPort.Enabled = !chkUseGmail.Checked;
@@ -245,6 +243,16 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
 
             radSenderUseEmail.Enabled = !chkUseGmail.Checked;
             txtSendersEmail.Enabled = !chkUseGmail.Checked;
+        }
+
+        /// <summary>
+        /// Handled on Click rather than CheckedChanged, so setting Checked while loading a profile
+        /// does not overwrite its stored host, port or username. When Click fires, Checked already
+        /// holds the new state.
+        /// </summary>
+        private void chkUseGmail_Click(object sender, EventArgs e)
+        {
+            UpdateGmailLockedControls();
 
             // Gmail forces SSL, custom credentials and the logged-in user as sender, and locks
             // those controls.
@@ -602,13 +610,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.Management
             SelectExternaldatasourceInDropDown(profile.ExternalDatasourceName);
 
             // Enabled states follow the loaded values, including the Gmail lock.
-            txtHostAddress.Enabled = !chkUseGmail.Checked;
-            txtPort.Enabled = !chkUseGmail.Checked;
-            chkUseSsl.Enabled = !chkUseGmail.Checked;
-            radCredentialsWindowsAuth.Enabled = !chkUseGmail.Checked;
-            radSenderUseEmail.Enabled = !chkUseGmail.Checked;
-            txtSendersEmail.Enabled = !chkUseGmail.Checked;
-
+            UpdateGmailLockedControls();
             UpdateSendCcEmailControls();
             UpdateSenderEmailControls();
             UpdateCcControls();
