@@ -678,6 +678,9 @@ namespace MeltaRex.NetTiers.Entities
 			/// </summary>
 			public bool IsPropertyChanged(DocumentPropertyValueColumn column)
 			{
+				// With no state saved by AcceptChanges every value is new, so it counts as changed.
+				if (this._originalData == null)
+					return true;
 				switch (column)
 				{
 					case DocumentPropertyValueColumn.PropertyValueId: 
@@ -714,6 +717,9 @@ namespace MeltaRex.NetTiers.Entities
 			public bool HasDataChanged()
 			{
 				bool hasChanged = false;
+				// With no state saved by AcceptChanges the data counts as changed.
+				if (this._originalData == null)
+					return true;
 				
 				// The checks stop at the first column found to differ.
 				hasChanged = hasChanged || !(this.entityData.PropertyValueId == this._originalData.PropertyValueId);
