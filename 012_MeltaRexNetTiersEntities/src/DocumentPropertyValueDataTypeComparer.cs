@@ -29,7 +29,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// Construct default GenericComparer
 		/// </summary>
 		/// <remarks>The default comparison column is set to the domain entity's ID column</remarks>
-		public DocumentPropertyValueDataTypeComparer() {}
+		public DocumentPropertyValueDataTypeComparer() {this.whichComparison = DocumentPropertyValueDataTypeColumn.PropertyValueId;}
 		
 		/// <summary>
 		///  Construct a specific GenericComparer
