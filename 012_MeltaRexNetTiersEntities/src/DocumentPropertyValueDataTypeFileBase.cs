@@ -551,6 +551,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentPropertyValueDataTypeFileColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyValueDataTypeFileColumn.PropValueId:
@@ -584,6 +586,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			// Stops checking at the first changed column.
 			result = result || !(entityData.PropValueId == _originalData.PropValueId);
