@@ -451,6 +451,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the specified column was changed; otherwise false.</returns>
 		public bool IsPropertyChanged(DocumentPropertyValueLinkGroupColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyValueLinkGroupColumn.Id:
@@ -476,7 +478,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if this instance has been changed; otherwise False.</returns>
 		public bool HasDataChanged()
 		{
-			bool retVal = false;
+			bool retVal = _originalData == null;
 			
 			retVal = retVal || !(entityData.Id == _originalData.Id);
 			retVal = retVal || !(entityData.Name == _originalData.Name);
