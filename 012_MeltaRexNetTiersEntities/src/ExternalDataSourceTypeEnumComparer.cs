@@ -62,7 +62,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Constructor of the ExternalDataSourceTypeEnumComparer helper class.
 		/// </summary>
-		public ExternalDataSourceTypeEnumComparer() {}
+		public ExternalDataSourceTypeEnumComparer()
+		{
+			this.whichComparison = ExternalDataSourceTypeEnumColumn.Id;
+		}
 		
 		/// <summary>
 		/// Constructor takes a single parameter indicating with column to sort on.
