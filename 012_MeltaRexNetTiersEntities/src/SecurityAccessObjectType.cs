@@ -11,7 +11,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// An object representation of the 'Security_Access_Object_Type' table. [No description found]<br/>
 	///</summary>
 	[Serializable, CLSCompliant(true)]
-	public class SecurityAccessObjectType : SecurityAccessObjectTypeBase
+	public partial class SecurityAccessObjectType : SecurityAccessObjectTypeBase
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SecurityAccessObjectType"/> class.
