@@ -830,6 +830,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// The copy map is passed on only to objects that accept it; a plain ICloneable is
 			// copied without it, so shared references below it are not preserved.
 			if( x is ICloneableEx ) return ((ICloneableEx)x).Clone(existingCopies);
