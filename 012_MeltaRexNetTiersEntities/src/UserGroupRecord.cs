@@ -10,7 +10,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// </summary>
 	[Serializable]
 	[CLSCompliant(true)]
-	public class UserGroupRecord : UserGroupRecordBase
+	public partial class UserGroupRecord : UserGroupRecordBase
 	{		
 		#region Constructors
 
