@@ -18,7 +18,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// </remarks>
 	/// <seealso cref="UserLogDetailsXmlBase" />
 	[Serializable, DataObject, CLSCompliant(true)]
-	public class UserLogDetailsXml : UserLogDetailsXmlBase
+	public partial class UserLogDetailsXml : UserLogDetailsXmlBase
 	{	
 		/// <summary>
 		/// Creates an empty row whose entity data starts in the Added state with LogId 0 and a null
