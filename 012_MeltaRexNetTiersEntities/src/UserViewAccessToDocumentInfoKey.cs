@@ -158,7 +158,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class UserViewAccessToDocumentInfoComparer : System.Collections.Generic.IComparer<UserViewAccessToDocumentInfo>
 	{
 		/// <summary>
-		/// Without a column, this holds the enum's default value and comparisons use that column.
+		/// Without a column, this holds DocumentId and comparisons use that column.
 		/// </summary>
 		UserViewAccessToDocumentInfoColumn whichComparison;
 		
@@ -167,6 +167,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public UserViewAccessToDocumentInfoComparer()
 		{
+			this.whichComparison = UserViewAccessToDocumentInfoColumn.DocumentId;
 		}
 		
 		/// <summary>
