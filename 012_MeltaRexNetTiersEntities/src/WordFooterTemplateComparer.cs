@@ -11,15 +11,18 @@ namespace MeltaRex.NetTiers.Entities
 	public class WordFooterTemplateComparer : System.Collections.Generic.IComparer<WordFooterTemplate> 
 	{
 		/// <summary>
-		/// With the default constructor this holds the enum default, so sorting uses the column
-		/// that value names.
+		/// With the default constructor this holds the first defined column, so sorting uses
+		/// that column.
 		/// </summary>
 		WordFooterTemplateColumn whichComparison;
 		
 		/// <summary>
 		/// Comparer default constructor
 		/// </summary>
-		public WordFooterTemplateComparer() {}
+		public WordFooterTemplateComparer()
+		{
+			this.whichComparison = WordFooterTemplateColumn.Id;
+		}
 		
 		/// <summary>
 		/// Comparer constructor
