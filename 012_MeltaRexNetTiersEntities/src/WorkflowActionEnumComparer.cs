@@ -22,7 +22,9 @@ namespace MeltaRex.NetTiers.Entities
 		#region Constructors
 	
 			public WorkflowActionEnumComparer()
-		{}
+		{
+			whichComparison = WorkflowActionEnumColumn.ActionEnumId;
+		}
 
 		/// <summary>
 		/// Creates a comparer that is specific for sorts
