@@ -17,7 +17,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// </remarks>
 	[Serializable]
 	[CLSCompliant(true)]
-	public class WorkflowActionOptionEnum : WorkflowActionOptionEnumBase
+	public partial class WorkflowActionOptionEnum : WorkflowActionOptionEnumBase
 	{
 	}
 }
