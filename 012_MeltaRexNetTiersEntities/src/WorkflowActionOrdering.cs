@@ -14,7 +14,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// </summary>
 	/// <seealso cref="WorkflowActionOrderingBase"/>
 	[Serializable, CLSCompliant(true)]
-	public class WorkflowActionOrdering : WorkflowActionOrderingBase
+	public partial class WorkflowActionOrdering : WorkflowActionOrderingBase
 	{
 		#region Constructors
 
