@@ -27,7 +27,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		///  Initializes an instance of the <see cref="WorkflowActionTypeEnumComparer"/> class.
 		/// </summary>
-		public WorkflowActionTypeEnumComparer() {}
+		public WorkflowActionTypeEnumComparer()
+		{
+			whichComparison = WorkflowActionTypeEnumColumn.ActionTypeEnumId;
+		}
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="WorkflowActionTypeEnumComparer"/> with the specified comparison column.
