@@ -13,7 +13,7 @@ namespace MeltaRex.NetTiers.Entities
 	/// </summary>
 	[Serializable]
 	[System.CLSCompliant(true)]
-	public class WorkflowTriggerEnum : WorkflowTriggerEnumBase
+	public partial class WorkflowTriggerEnum : WorkflowTriggerEnumBase
 	{
 		#region Constructors
 
