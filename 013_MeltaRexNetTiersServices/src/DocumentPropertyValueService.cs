@@ -63,7 +63,13 @@ namespace MeltaRex.NetTiers.Services
             }
 
             // For example, "Pg_1001" with prefix "Pg_" comes back as "1001" and returns 1001.
-            return int.Parse(queryResult.ToString());
+            int highestValue;
+            if (!int.TryParse(queryResult.ToString(), out highestValue))
+            {
+                errorMessage = "The highest property value is not a whole number.";
+                return defaultValue;
+            }
+            return highestValue;
         }
     }
 }
