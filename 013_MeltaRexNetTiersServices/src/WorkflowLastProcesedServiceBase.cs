@@ -1097,9 +1097,8 @@ namespace MeltaRex.NetTiers.Services
 		/// <returns> A <c>System.Data.DataSet</c> instance.</returns>
 		public virtual DataSet GetLastProcessedAndUpdateToNewProcessedDateTime(System.Nullable<System.Int16> workflowId, System.Nullable<System.DateTime> newProcessedTime)
 		{
-			// This call both reads the last processed time and writes the new one, yet the method
-			// has no commit. A transaction created here is left open for the ConnectionScope to
-			// handle, and whether the write is kept depends on that handling.
+			// This call both reads the last processed time and writes the new one, and commits
+			// only when it created the transaction itself.
 			SecurityContext.IsAuthorized("GetLastProcessedAndUpdateToNewProcessedDateTime");
 			bool __connectionScopeOwnsTransaction = false;
 			System.Data.DataSet result = null;
@@ -1107,13 +1106,18 @@ namespace MeltaRex.NetTiers.Services
 			NetTiersProvider _provider = null;
 			try
 			{
-				// Recorded, but this method never uses it to decide on a commit.
+				// Read before the transaction may be created.
 				__connectionScopeOwnsTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				_provider = ConnectionScope.Current.DataProvider;
 				// Null arguments are passed through to the stored procedure as given; this layer
 				// does not check them.
 				result = _provider.WorkflowLastProcesedProvider.GetLastProcessedAndUpdateToNewProcessedDateTime(transactionManager, workflowId, newProcessedTime);
+				// Commits only when this call created the transaction.
+				if (!__connectionScopeOwnsTransaction && transactionManager != null && transactionManager.IsOpen)
+				{
+					transactionManager.Commit();
+				}
 			}
 			catch(Exception _e)
 			{
@@ -1144,7 +1148,7 @@ namespace MeltaRex.NetTiers.Services
 		public virtual DataSet GetLastProcessedAndUpdateToNewProcessedDateTime(System.Nullable<System.Int16> workflowId, System.Nullable<System.DateTime> newProcessedTime, int start, int pageLength)
 		{
 			// Same read-and-update stored procedure as the overload without paging, with start and
-			// pageLength added. Like that overload, this method has no commit.
+			// pageLength added. Like that overload, it commits only when it created the transaction.
 			SecurityContext.IsAuthorized("GetLastProcessedAndUpdateToNewProcessedDateTime");
 			bool __connectionScopeOwnsTransaction = false;
 			System.Data.DataSet result = null;
@@ -1152,13 +1156,18 @@ namespace MeltaRex.NetTiers.Services
 			NetTiersProvider _provider = null;
 			try
 			{
-				// Recorded, but this method never uses it to decide on a commit.
+				// Read before the transaction may be created.
 				__connectionScopeOwnsTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				_provider = ConnectionScope.Current.DataProvider;
 				// The provider takes start and pageLength before the procedure arguments, which is
 				// the reverse of this method's parameter order.
 				result = _provider.WorkflowLastProcesedProvider.GetLastProcessedAndUpdateToNewProcessedDateTime(transactionManager, start, pageLength, workflowId, newProcessedTime);
+				// Commits only when this call created the transaction.
+				if (!__connectionScopeOwnsTransaction && transactionManager != null && transactionManager.IsOpen)
+				{
+					transactionManager.Commit();
+				}
 			}
 			catch(Exception _e)
 			{
