@@ -23,7 +23,10 @@ namespace MeltaRex.NetTiers.Services
                 transactionManager.BeginTransaction();
 
                 if(!DataRepository.Provider.WorkflowProvider.Insert(transactionManager, workflow))
+                {
                     transactionManager.Rollback();
+                    return null;
+                }
 
                 transactionManager.Commit();
             }
