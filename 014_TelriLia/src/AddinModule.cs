@@ -670,6 +670,7 @@ namespace TelriLia
             this.adxRibbonButton2.ImageList = this.imageList16x16;
             this.adxRibbonButton2.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxRibbonButton2.Ribbons = ((AddinExpress.MSO.ADXRibbons)(30070637555L));
+            this.adxRibbonButton2.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxRibbonButton9_OnClick);
             // 
             // adxRibbonMenuSeparator3
             // 
@@ -685,6 +686,7 @@ namespace TelriLia
             this.adxRibbonButton6.ImageList = this.imageList16x16;
             this.adxRibbonButton6.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxRibbonButton6.Ribbons = ((AddinExpress.MSO.ADXRibbons)(30070637555L));
+            this.adxRibbonButton6.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxRibbonButton1_OnClick_1);
             // 
             // adxCommandBarPopup2
             // 
