@@ -327,6 +327,9 @@ namespace TelriLia
             // File.Copy throws if the target exists.
             var newPath = FolderUtility.Attach_ShortGuid_ToPath(path);
 
+            if (!doc.Saved)
+                doc.Save();
+
             File.Copy(doc.FullName, newPath);
 
             // A move copies the file and then closes the document in Word; the source file stays

@@ -59,6 +59,9 @@ namespace Microsoft.Office.Interop.Word
 
         string FullName { get; }
 
+        /// <summary>Whether the file holds every change made to the document.</summary>
+        bool Saved { get; }
+
         Sections Sections { get; }
 
         Window ActiveWindow { get; }
@@ -69,6 +72,8 @@ namespace Microsoft.Office.Interop.Word
             [Optional] ref object SaveFormsData, [Optional] ref object SaveAsAOCELetter, [Optional] ref object Encoding,
             [Optional] ref object InsertLineBreaks, [Optional] ref object AllowSubstitutions, [Optional] ref object LineEnding,
             [Optional] ref object AddBiDiMarks);
+
+        void Save();
 
         void Close([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
 

@@ -93,6 +93,19 @@ namespace Microsoft.Office.Interop.Word
             _word = word;
         }
 
+        /// <summary>
+        /// The content held in memory doesn't change, so once written to a file the file holds it.
+        /// </summary>
+        public bool Saved
+        {
+            get { return Path.Length > 0; }
+        }
+
+        public void Save()
+        {
+            SaveTo(FullName);
+        }
+
         public Sections Sections
         {
             get { throw new NotSupportedException("The Word held in memory keeps no sections."); }
