@@ -258,7 +258,10 @@ namespace TelriLia.OutlookAddin
 
 							// Tagging the item with the error category stops later ticks from
 							// retrying it, because of the category check above.
-							OutlookMeltaRexUtility.AddCategoryErrorsToMeltaRexToExplorerItem(stringishItem);
+							if (stringishItem != null)
+								OutlookMeltaRexUtility.AddCategoryErrorsToMeltaRexToExplorerItem(stringishItem);
+							else
+								OutlookMeltaRexUtility.AddCategoryToObject(mailItem, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
 						}
 					}
 				}
