@@ -88,7 +88,7 @@ namespace TelriLia.OutlookAddin
 
                 objFolders = OutlookAddinModule._app.Session.Folders;
               
-                folder = OutlookAddinModule._app.Session.Folders.GetFirst();
+                folder = objFolders.GetFirst();
                 string entryId = null;
               
                
