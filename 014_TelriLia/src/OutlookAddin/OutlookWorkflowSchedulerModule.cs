@@ -33,9 +33,9 @@ namespace TelriLia.OutlookAddin
             foreach (var workflowTimer in timers)
             {
                 // A workflow is matched to its timer by WorkflowId stored in the Tag, so the first
-                // workflow that already has a timer ends setup for this and all later entries.
+                // workflow that already has a timer is skipped and setup goes on with later entries.
                 if (_scheduleTimers.Exists(val => ((Workflow) val.Tag).WorkflowId == workflowTimer.workflow.WorkflowId)) 
-                    return;
+                    continue;
 
                 var timer = new ScheduleTimer();
                 timer.Tag = workflowTimer.workflow;
