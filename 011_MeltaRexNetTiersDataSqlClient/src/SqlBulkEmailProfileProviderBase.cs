@@ -718,7 +718,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// The timeout is given in seconds, so this is 360 seconds, or 6 minutes, for the whole
 			// copy.
 			bulkcopy.BulkCopyTimeout = 360;
-			bulkcopy.DestinationTableName = "BulkEmailProfile";
+			bulkcopy.DestinationTableName = "[Operation].[BulkEmailProfile]";
 			// Column names and types in this table must line up with the mappings below and with
 			// the destination table. Id is the only column that rejects nulls.
 			DataTable dt = new DataTable();

@@ -720,7 +720,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}			
 			// Timeout in seconds, six minutes.
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "BulkEmailTemplate";
+			bulkCopy.DestinationTableName = "[Operation].[BulkEmailTemplate]";
 
 			DataTable dataTable;
 

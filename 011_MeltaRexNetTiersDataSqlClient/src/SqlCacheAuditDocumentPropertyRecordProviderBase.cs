@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Cache_Audit_Document_Property_Record";
+			bulkCopy.DestinationTableName = "[Operation].[Cache_Audit_Document_Property_Record]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

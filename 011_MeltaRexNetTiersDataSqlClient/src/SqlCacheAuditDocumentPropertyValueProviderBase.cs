@@ -637,7 +637,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// The timeout is in seconds, so 360 allows six minutes for the whole copy.
 			copy.BulkCopyTimeout = 360;
 			
-			copy.DestinationTableName = "Cache_Audit_Document_Property_Value";
+			copy.DestinationTableName = "[Operation].[Cache_Audit_Document_Property_Value]";
 				
 			DataTable dt = new DataTable();
 			DataColumn dc;

@@ -405,7 +405,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "CacheUpdate";
+			bulkCopy.DestinationTableName = "[Operation].[CacheUpdate]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

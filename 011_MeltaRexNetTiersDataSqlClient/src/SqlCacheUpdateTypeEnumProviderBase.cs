@@ -410,7 +410,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "CacheUpdateTypeEnum";
+			bulkCopy.DestinationTableName = "[Operation].[CacheUpdateTypeEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

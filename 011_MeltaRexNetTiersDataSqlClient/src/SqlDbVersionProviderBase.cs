@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "DB_Version";
+			bulkCopy.DestinationTableName = "[Operation].[DB_Version]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

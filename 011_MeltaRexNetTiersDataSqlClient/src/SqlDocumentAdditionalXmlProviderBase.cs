@@ -405,7 +405,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_AdditionalXML";
+			bulkCopy.DestinationTableName = "[Document].[Document_AdditionalXML]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

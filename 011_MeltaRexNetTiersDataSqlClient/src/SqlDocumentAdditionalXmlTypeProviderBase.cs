@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_AdditionalXML_Type";
+			bulkCopy.DestinationTableName = "[Document].[Document_AdditionalXML_Type]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -562,7 +562,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// set the destination table name
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Data";
+			bulkCopy.DestinationTableName = "[Document].[Document_Data]";
 			
 			
 			#endregion

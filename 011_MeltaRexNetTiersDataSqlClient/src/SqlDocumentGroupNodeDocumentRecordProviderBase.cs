@@ -694,7 +694,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// The timeout is in seconds, here six minutes for the whole copy.
 			sbc.BulkCopyTimeout = 360;
-			sbc.DestinationTableName = "Document_Group_Node_Document_Record";
+			sbc.DestinationTableName = "[Operation].[Document_Group_Node_Document_Record]";
 			DataTable schemaTable = new DataTable();
 			DataColumn idColumn;
 			

@@ -588,7 +588,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Group_Node";
+			bulkCopy.DestinationTableName = "[Operation].[Document_Group_Node]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Group_Tree";
+			bulkCopy.DestinationTableName = "[Operation].[Document_Group_Tree]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

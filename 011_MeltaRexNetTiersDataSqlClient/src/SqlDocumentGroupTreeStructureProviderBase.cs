@@ -611,9 +611,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 								
 			// The timeout is 360 seconds, which is six minutes.
 			bulkCopy.BulkCopyTimeout = 360;			
-			// The table name here has no schema, while the procedures used elsewhere name the
-			// Operation schema.
-			bulkCopy.DestinationTableName = "Document_Group_Tree_Structure";
+			// The table name here has the Operation schema, as the procedures used elsewhere do.
+			bulkCopy.DestinationTableName = "[Operation].[Document_Group_Tree_Structure]";
 			
 			DataTable bulkData = new DataTable();
 			// The DataTable column names must match the mapping source names below. Both columns

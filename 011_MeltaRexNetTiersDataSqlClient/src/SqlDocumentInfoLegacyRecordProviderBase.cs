@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Info_Legacy_Record";
+			bulkCopy.DestinationTableName = "[Document].[Document_Info_Legacy_Record]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -1000,9 +1000,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// The timeout is in seconds, so a load may run up to six minutes before failing.
 			bulkCopy.BulkCopyTimeout = 360;			
-			// The destination is named without the Document schema that the procedures use, so it
-			// resolves through the connection's default schema.
-			bulkCopy.DestinationTableName = "Document_Info";
+			// The destination is named with the Document schema that the procedures use.
+			bulkCopy.DestinationTableName = "[Document].[Document_Info]";
 
 			DataTable table = new DataTable();
 			DataColumn c;

@@ -696,7 +696,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			// Timeout in seconds, six minutes; 0 would mean no limit.
 			sqlBulkCopy.BulkCopyTimeout = 360;
-			sqlBulkCopy.DestinationTableName = "Document_Lock";
+			sqlBulkCopy.DestinationTableName = "[Operation].[Document_Lock]";
 
 			DataTable dataTable = new DataTable();
 			DataColumn colDocumentId = dataTable.Columns.Add("Document_ID", typeof(System.Int32));

@@ -457,7 +457,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Log";
+			bulkCopy.DestinationTableName = "[Document].[Document_Log]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -642,9 +642,8 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 
 			// The timeout is 360 seconds for the whole copy.
 			bulkCopy.BulkCopyTimeout = 360;
-			// The table name has no schema, unlike the "Document." procedure names, so it resolves
-			// against the connection's default schema.
-			bulkCopy.DestinationTableName = "Document_Note";
+			// The table name has the Document schema, like the "Document." procedure names.
+			bulkCopy.DestinationTableName = "[Document].[Document_Note]";
 			
 			DataTable data = new DataTable();
 			DataColumn column;

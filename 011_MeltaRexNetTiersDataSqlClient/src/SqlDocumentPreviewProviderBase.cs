@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Preview";
+			bulkCopy.DestinationTableName = "[Document].[Document_Preview]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -383,7 +383,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Type_AutoId";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Type_AutoId]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

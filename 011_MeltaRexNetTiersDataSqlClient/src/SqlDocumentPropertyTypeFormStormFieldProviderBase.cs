@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Type_FormStormField";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Type_FormStormField]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

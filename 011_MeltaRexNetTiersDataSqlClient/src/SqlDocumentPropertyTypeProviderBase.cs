@@ -805,7 +805,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			bulkCopy.BulkCopyTimeout = 360;
 			
 			// make sure to set the Destination Table Name
-			bulkCopy.DestinationTableName = "Document_Property_Type";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Type]";
 			
 			// These column types and null rules mirror the entity. A null is rejected when a row
 			// is added to this table, before anything is sent to the server.

@@ -405,7 +405,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Type_Relationship";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Type_Relationship]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -532,7 +532,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Type_RelationshipXDocument_Property_Value";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Type_RelationshipXDocument_Property_Value]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

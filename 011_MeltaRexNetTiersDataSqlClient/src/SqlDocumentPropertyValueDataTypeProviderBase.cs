@@ -517,7 +517,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			
 			sqlBulkCopy.BulkCopyTimeout = 360;
-			sqlBulkCopy.DestinationTableName = "Document_Property_Value_Data_Type";
+			sqlBulkCopy.DestinationTableName = "[Document].[Document_Property_Value_Data_Type]";
 			
 			DataTable dataTable = new DataTable();
 			

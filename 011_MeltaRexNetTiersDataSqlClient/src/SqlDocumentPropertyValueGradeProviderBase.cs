@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Value_Grade";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Value_Grade]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Value_Icon";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Value_Icon]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -667,9 +667,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// The timeout is in seconds, so 360 allows six minutes for one WriteToServer call.
 			bulkCopy.BulkCopyTimeout = 360;
-			// The destination table name carries no schema, so it resolves against the connection
-			// user's default schema, unlike the procedures, which are named "Document.".
-			bulkCopy.DestinationTableName = "Document_Property_Value_Link_Group";
+			// The destination table name carries the Document schema, like the procedures.
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Value_Link_Group]";
 			DataTable dataTable = new DataTable();
 
             // Id is copied from the entity, so rows keep their existing Id values rather than

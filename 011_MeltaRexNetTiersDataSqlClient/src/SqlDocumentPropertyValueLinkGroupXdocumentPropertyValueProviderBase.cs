@@ -439,7 +439,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_Value_Link_GroupXDocument_Property_Value";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Value_Link_GroupXDocument_Property_Value]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

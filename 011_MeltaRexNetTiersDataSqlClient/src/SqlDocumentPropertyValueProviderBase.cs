@@ -1281,9 +1281,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// The timeout is in seconds: 360 gives six minutes, against the library default of 30.
 			bulkCopy.BulkCopyTimeout = 360;		
-			// The destination table name has no schema prefix, so it resolves through the
-			// connection's default schema, unlike the Document-schema procedures used elsewhere.
-			bulkCopy.DestinationTableName = "Document_Property_Value";
+			// The destination table name has the Document schema, like the procedures used elsewhere.
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_Value]";
 			
 			DataTable dataTable = new DataTable();
 			

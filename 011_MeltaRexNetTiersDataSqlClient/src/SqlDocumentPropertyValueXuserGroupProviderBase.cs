@@ -439,7 +439,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Property_ValueXUser_Group";
+			bulkCopy.DestinationTableName = "[Document].[Document_Property_ValueXUser_Group]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -492,7 +492,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Document_Version_Relationship";
+			bulkCopy.DestinationTableName = "[Document].[Document_Version_Relationship]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

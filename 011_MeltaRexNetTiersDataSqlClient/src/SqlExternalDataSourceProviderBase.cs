@@ -653,9 +653,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// Timeout is in seconds, so a copy may run up to 6 minutes.
 			copy.BulkCopyTimeout = 360;
-			// The table name has no schema, so it resolves through the login's default schema,
-			// unlike the procedures under Operation.
-			copy.DestinationTableName = "ExternalDataSource";
+			// The table name has the Operation schema, like the procedures.
+			copy.DestinationTableName = "[Operation].[ExternalDataSource]";
 			
 			// create a datatable that maps to the table schema
 			DataTable dt = new DataTable();

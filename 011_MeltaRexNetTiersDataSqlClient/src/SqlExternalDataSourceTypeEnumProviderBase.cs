@@ -404,7 +404,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "ExternalDataSourceTypeEnum";
+			bulkCopy.DestinationTableName = "[Operation].[ExternalDataSourceTypeEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

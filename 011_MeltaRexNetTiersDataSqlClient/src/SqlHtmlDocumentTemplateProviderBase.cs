@@ -409,7 +409,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "HtmlDocumentTemplate";
+			bulkCopy.DestinationTableName = "[Operation].[HtmlDocumentTemplate]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

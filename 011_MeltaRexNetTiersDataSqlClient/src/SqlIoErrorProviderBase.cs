@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "IO_Error";
+			bulkCopy.DestinationTableName = "[Operation].[IO_Error]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -405,7 +405,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "LicenseSlot";
+			bulkCopy.DestinationTableName = "[Operation].[LicenseSlot]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -578,7 +578,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// Timeout is in seconds: 360 gives the copy six minutes before it is aborted.
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "LicenseXUser";
+			bulkCopy.DestinationTableName = "[Operation].[LicenseXUser]";
 			DataTable dataTable = new DataTable();
 			
 			// Add temp columns

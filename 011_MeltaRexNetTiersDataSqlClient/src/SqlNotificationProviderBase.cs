@@ -760,9 +760,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// The timeout is in seconds, so the copy is allowed six minutes.
 			bulkCopy.BulkCopyTimeout = 360;
-			// The destination is the unqualified table name. Unlike the procedures, it is not
-			// schema-prefixed.
-			bulkCopy.DestinationTableName = "Notification";
+			// The destination is the schema-qualified table name, like the procedures.
+			bulkCopy.DestinationTableName = "[Operation].[Notification]";
 			
 			DataTable dt = new DataTable();
 			

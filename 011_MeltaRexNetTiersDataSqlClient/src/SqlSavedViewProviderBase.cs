@@ -713,9 +713,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 	        // Timeout is in seconds, so a single WriteToServer call may run for up to 6 minutes.
 	        bulkCopy.BulkCopyTimeout = 360;
-	        // The bare table name has no schema, unlike the Operation-qualified procedures, so it
-	        // resolves through the connection user's default schema.
-	        bulkCopy.DestinationTableName = "SavedView";
+	        // The table name has the Operation schema, like the Operation-qualified procedures.
+	        bulkCopy.DestinationTableName = "[Operation].[SavedView]";
 		    
 		    DataTable dataTable = new DataTable();
                         

@@ -635,7 +635,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			// The timeout is in seconds, giving 6 minutes per write.
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Search";
+			bulkCopy.DestinationTableName = "[Operation].[Search]";
 			
 			// create a DataTable with the added rows
 			DataTable dataTable = new DataTable();

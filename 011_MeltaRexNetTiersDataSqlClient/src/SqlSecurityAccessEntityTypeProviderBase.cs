@@ -577,7 +577,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// set the destination table name
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Security_Access_Entity_Type";
+			bulkCopy.DestinationTableName = "[Operation].[Security_Access_Entity_Type]";
 
 			// Create The Schema using an in-memory DataTable
 			DataTable table = new DataTable();

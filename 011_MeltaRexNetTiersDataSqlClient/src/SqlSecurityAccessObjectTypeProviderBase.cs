@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Security_Access_Object_Type";
+			bulkCopy.DestinationTableName = "[Operation].[Security_Access_Object_Type]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

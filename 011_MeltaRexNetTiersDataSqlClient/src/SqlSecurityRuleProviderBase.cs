@@ -388,7 +388,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "Security_Rule";
+			bulkCopy.DestinationTableName = "[Operation].[Security_Rule]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

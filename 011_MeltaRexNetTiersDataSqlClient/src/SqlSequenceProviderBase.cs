@@ -508,7 +508,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			
 	   	    bulkData.BulkCopyTimeout = 360;
-			bulkData.DestinationTableName = "Sequence";
+			bulkData.DestinationTableName = "[Operation].[Sequence]";
 			DataTable dataTable = new System.Data.DataTable();
 			
 			#region Build DataTable

@@ -486,9 +486,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// Seconds; six minutes before the copy times out.
 			bulkCopy.BulkCopyTimeout = 360;
 
-			// This is the bare table name, while the other commands use names in the Operation
-			// schema. The default schema of the login decides which table is written.
-			bulkCopy.DestinationTableName = "System_Information";
+			// The table name is in the Operation schema, like the names the other commands use.
+			bulkCopy.DestinationTableName = "[Operation].[System_Information]";
 			System.Data.DataRow row;
 			
 			//setup column mapping

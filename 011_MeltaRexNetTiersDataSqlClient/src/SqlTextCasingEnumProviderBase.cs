@@ -580,10 +580,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// 6 minutes time out
 			bc.BulkCopyTimeout = 360;
 
-			// The destination name has no schema, so the server resolves it against the
-			// connection's default schema. The stored procedures, by contrast, name the Operation
-			// schema.
-			bc.DestinationTableName = "TextCasingEnum";
+			// The destination name has the Operation schema, as the stored procedures do.
+			bc.DestinationTableName = "[Operation].[TextCasingEnum]";
 			
 			// create and set the column mappings
 			DataTable dataTable = new DataTable();

@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "User_Group_Profile";
+			bulkCopy.DestinationTableName = "[Operation].[User_Group_Profile]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -698,7 +698,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
             // The timeout is in seconds (360 = 6 minutes) and covers the whole load, not each
             // batch.
             bulkCopy.BulkCopyTimeout = 360;
-            bulkCopy.DestinationTableName = "User_Group";
+            bulkCopy.DestinationTableName = "[Operation].[User_Group]";
             
             DataTable dataTable = new DataTable();
             DataColumn column = null;

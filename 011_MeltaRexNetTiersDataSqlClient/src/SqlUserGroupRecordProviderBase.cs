@@ -449,7 +449,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "User_Group_Record";
+			bulkCopy.DestinationTableName = "[Operation].[User_Group_Record]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

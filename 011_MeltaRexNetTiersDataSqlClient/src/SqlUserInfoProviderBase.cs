@@ -931,9 +931,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			bulkCopy.BulkCopyTimeout = 360;
 			
 			
-			// The table name is fixed and given without a schema, while the procedures above use
-			// the Operation schema.
-			bulkCopy.DestinationTableName = "User_Info";
+			// The table name is fixed and given with the Operation schema, as the procedures above use.
+			bulkCopy.DestinationTableName = "[Operation].[User_Info]";
 			DataTable dataTable = new DataTable();
 			DataColumn dataColumn;
 			

@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "User_Log_Details";
+			bulkCopy.DestinationTableName = "[Operation].[User_Log_Details]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

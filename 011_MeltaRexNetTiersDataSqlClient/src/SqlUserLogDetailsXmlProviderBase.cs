@@ -601,7 +601,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// The timeout is in seconds, so 360 means six minutes for the whole write.
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "User_Log_Details_XML";
+			bulkCopy.DestinationTableName = "[Operation].[User_Log_Details_XML]";
 
 			DataTable table = new DataTable();
 

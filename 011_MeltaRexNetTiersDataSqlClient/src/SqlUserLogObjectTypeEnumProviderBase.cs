@@ -446,7 +446,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "UserLogObjectTypeEnum";
+			bulkCopy.DestinationTableName = "[Operation].[UserLogObjectTypeEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -444,7 +444,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "UserLogObjectTypeEnumXOperationTypeEnum";
+			bulkCopy.DestinationTableName = "[Operation].[UserLogObjectTypeEnumXOperationTypeEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -446,7 +446,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "UserLogOperationTypeEnum";
+			bulkCopy.DestinationTableName = "[Operation].[UserLogOperationTypeEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

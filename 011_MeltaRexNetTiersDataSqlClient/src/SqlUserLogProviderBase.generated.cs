@@ -704,9 +704,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// The timeout is in seconds, so 360 allows six minutes for the whole copy.
 			bulkCopy.BulkCopyTimeout = 360;
-			// The table name has no schema, so the server resolves it against the login's default
-			// schema.
-			bulkCopy.DestinationTableName = "User_Log";
+			bulkCopy.DestinationTableName = "[Operation].[User_Log]";
 			
 			DataTable dataTable = new DataTable();
 			

@@ -675,7 +675,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
             // Modify the default time by setting the value of connection timeout
             sqlBulkCopy.BulkCopyTimeout = 360;
 
-            sqlBulkCopy.DestinationTableName = "User_View_Access_To_Document_Info";
+            sqlBulkCopy.DestinationTableName = "[Operation].[User_View_Access_To_Document_Info]";
             DataTable dataTable = new DataTable();
             DataColumn dataColumn;
 

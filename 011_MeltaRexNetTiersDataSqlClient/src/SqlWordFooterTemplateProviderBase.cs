@@ -368,7 +368,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WordFooterTemplate";
+			bulkCopy.DestinationTableName = "[Operation].[WordFooterTemplate]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

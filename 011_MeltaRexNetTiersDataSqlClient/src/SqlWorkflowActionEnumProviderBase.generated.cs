@@ -830,7 +830,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}	
 		
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionEnum]";
 			
 			//el primero siempre es el id
 			DataTable dataTable =  new DataTable();  

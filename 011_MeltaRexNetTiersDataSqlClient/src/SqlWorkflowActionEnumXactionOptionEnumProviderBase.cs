@@ -444,7 +444,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionEnumXActionOptionEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionEnumXActionOptionEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -441,7 +441,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionOptionEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionOptionEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionOptionOrdering";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionOptionOrdering]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

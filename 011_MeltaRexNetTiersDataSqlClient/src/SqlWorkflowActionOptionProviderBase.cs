@@ -447,7 +447,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionOption";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionOption]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

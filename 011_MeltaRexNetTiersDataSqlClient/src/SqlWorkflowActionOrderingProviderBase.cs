@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowActionOrdering";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowActionOrdering]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -647,7 +647,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			// The timeout is in seconds, so a copy may run for six minutes.
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowAction";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowAction]";
 			DataTable dt = new DataTable();
 			DataColumn column;
 			

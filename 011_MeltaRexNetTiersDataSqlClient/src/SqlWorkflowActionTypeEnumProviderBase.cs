@@ -538,8 +538,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			// Timeout is in seconds, so 360 allows six minutes for the copy.
 			bulkcopy.BulkCopyTimeout = 360;
-			// The destination is given without the Operation schema, unlike the procedure names.
-			bulkcopy.DestinationTableName = "WorkflowActionTypeEnum";
+			// The destination is given with the Operation schema, like the procedure names.
+			bulkcopy.DestinationTableName = "[Operation].[WorkflowActionTypeEnum]";
 			
 			//setup the structure of the datatable mapping
 			//the table we are going to insert to.

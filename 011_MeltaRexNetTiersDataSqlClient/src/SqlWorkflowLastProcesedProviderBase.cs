@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowLastProcesed";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowLastProcesed]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

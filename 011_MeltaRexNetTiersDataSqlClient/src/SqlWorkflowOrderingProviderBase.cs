@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowOrdering";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowOrdering]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -639,9 +639,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 			// Wait up to 360 seconds before timing out.
 			bulkCopy.BulkCopyTimeout = 360;
-			// The target is the bare table name, resolved against the connection's default schema.
-			// The stored procedures, by contrast, live in the Operation schema.
-			bulkCopy.DestinationTableName = "Workflow";
+			// The target table is in the Operation schema, where the stored procedures live too.
+			bulkCopy.DestinationTableName = "[Operation].[Workflow]";
 			
 			// Create a new datatable.
 			DataTable workflowDataTable = new DataTable();

@@ -483,7 +483,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowTriggerEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -583,7 +583,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// Increase time it takes to wait for entire batch to finish from 30 seconds to 6 minutes
 			bulkCopy.BulkCopyTimeout = 360;
 			// Specify table name
-			bulkCopy.DestinationTableName = "WorkflowTriggerEnumXTriggerOptionEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerEnumXTriggerOptionEnum]";
 			
 			System.Data.DataTable dtWrkflwTrggrEnmXTrggrOptnEnm = new System.Data.DataTable();
 			

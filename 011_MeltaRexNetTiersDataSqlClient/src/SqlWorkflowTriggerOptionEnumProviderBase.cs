@@ -451,7 +451,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowTriggerOptionEnum";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerOptionEnum]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -447,7 +447,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			}
 
 			bulkCopy.BulkCopyTimeout = 360;
-			bulkCopy.DestinationTableName = "WorkflowTriggerOption";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerOption]";
 
 			DataTable data = new DataTable();
 			DataColumn column;

@@ -684,7 +684,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// The timeout is in seconds, so 360 means six minutes. The default would stop large
 			// copies much sooner.
 			bulkCopy.BulkCopyTimeout  = 360;
-			bulkCopy.DestinationTableName = "WorkflowTriggerXAction";
+			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerXAction]";
 			
 			dataTable = new DataTable();
 			
