@@ -1303,6 +1303,10 @@ public BulkEmailProfileBase()
 		{
 			return null;
 		}
+		else if (existingCopies != null && existingCopies.Contains(x))
+		{
+			return existingCopies[x];
+		}
 		else if (x is ICloneableEx)
 		{
 			return ((ICloneableEx) x).Clone(existingCopies);

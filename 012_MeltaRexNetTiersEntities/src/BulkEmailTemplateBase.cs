@@ -532,6 +532,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is ICloneableEx)
 			{
 				// ICloneableEx is preferred because it passes the map of copies along, keeping

@@ -402,6 +402,7 @@ namespace MeltaRex.NetTiers.Entities
             // objects are cloned without it. Null gives null, and anything else throws
             // NotSupportedException.
             if (x == null) { return null;}
+            else if (existingCopies != null && existingCopies.Contains(x)) { return existingCopies[x];}
                 else if (x is ICloneableEx) {return ((ICloneableEx)x).Clone(existingCopies);}
                 else if (x is ICloneable) {return ((ICloneable)x).Clone();}
             else   throw new NotSupportedException("Object Does Not Implement the ICloneable or IClonableEx Interface.");

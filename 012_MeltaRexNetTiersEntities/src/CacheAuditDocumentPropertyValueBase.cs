@@ -619,6 +619,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if( x == null )
 				return null;
+			if( existingCopies != null && existingCopies.Contains(x) )
+				return existingCopies[x];
 
 			// ICloneableEx is tried first so the shared copies dictionary is passed on; plain
 			// ICloneable loses it and may duplicate objects reached twice.

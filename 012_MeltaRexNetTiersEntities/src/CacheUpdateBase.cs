@@ -644,6 +644,8 @@ namespace MeltaRex.NetTiers.Entities
         {
             if (x == null) 
 				return null;
+            if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 
             // The dictionary-aware clone is preferred so shared references stay shared in the
             // copy.

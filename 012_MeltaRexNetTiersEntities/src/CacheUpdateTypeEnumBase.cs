@@ -710,6 +710,8 @@ public delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 		{
 			if(x == null) 
 				return null;
+			if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			
 			// ICloneableEx is preferred so that shared references and cycles go through the same
 			// dictionary of copies.

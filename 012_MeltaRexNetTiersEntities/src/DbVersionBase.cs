@@ -620,6 +620,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if(x == null)return null;
+			if(existingCopies != null && existingCopies.Contains(x))return existingCopies[x];
 			
 			// The ICloneableEx path is preferred so that the shared dictionary is passed along.
 			// Plain ICloneable loses it.

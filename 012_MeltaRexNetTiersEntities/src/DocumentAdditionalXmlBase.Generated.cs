@@ -589,6 +589,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			if ((x is ICloneableEx))
 			{
 				// Passing existingCopies along keeps shared objects shared in the copy and stops

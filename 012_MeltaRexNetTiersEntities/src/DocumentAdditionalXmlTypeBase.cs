@@ -456,6 +456,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>a copy of the object</returns>
 		public static object MakeCopyOf(object x, IDictionary existingCopies) {
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// Prefer ICloneableEx so the shared existingCopies map is carried into nested copies;
 			// plain ICloneable loses it.
 			if (x is ICloneableEx) 

@@ -1586,6 +1586,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx is tried first so the dictionary carries through nested copies. Plain
 			// ICloneable objects are copied without it, so cycles through them are not detected.
 			if (x is ICloneableEx) 

@@ -444,6 +444,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, System.Collections.IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			if (x is ICloneableEx)
 			{
 				return (( ICloneableEx) x).Clone(existingCopies);

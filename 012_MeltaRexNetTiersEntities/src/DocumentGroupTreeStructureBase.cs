@@ -488,6 +488,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx comes first so the existing-copies map is passed on; plain ICloneable
 			// is the fallback.
 			if (x is ICloneableEx) return ((ICloneableEx)x).Clone(existingCopies);

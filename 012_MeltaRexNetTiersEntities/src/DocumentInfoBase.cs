@@ -1422,6 +1422,8 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies) {
 			if(x == null)
 				return null;
+			else if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is ICloneableEx)
 			{
 				// ICloneableEx is preferred, so the copy dictionary is passed down and shared

@@ -511,6 +511,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			else if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			else if (x is ICloneableEx)
 			{
 				// The dictionary-aware clone is preferred so shared references stay shared.

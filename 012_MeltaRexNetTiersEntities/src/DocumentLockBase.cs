@@ -625,6 +625,8 @@ namespace MeltaRex.NetTiers.Entities
 		{	
 			if ( x == null )
 				return null;
+			if ( existingCopies != null && existingCopies.Contains(x) )
+				return existingCopies[x];
 
 			// ICloneableEx is preferred so the same existingCopies dictionary is shared across the
 			// whole graph.

@@ -808,6 +808,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
             if (x == null)
 		        return null;
+            if (existingCopies != null && existingCopies.Contains(x))
+		        return existingCopies[x];
 
 		    // ICloneableEx is preferred so the copies dictionary is passed down. A plain
 		    // ICloneable object is cloned without it, so cycles through that object are not

@@ -478,6 +478,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 
 			// The dictionary-aware clone is tried first so shared references stay shared across
 			// the copy graph.

@@ -626,6 +626,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			
 			// ICloneableEx is preferred so the dictionary of existing copies is passed along.
 			// Plain ICloneable copies lose that sharing.

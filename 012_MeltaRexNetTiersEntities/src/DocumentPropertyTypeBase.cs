@@ -929,6 +929,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if ( x == null ) return null;
+			if ( existingCopies != null && existingCopies.Contains(x) ) return existingCopies[x];
 
 			// ICloneableEx is tried first because it shares the map of existing copies; the plain
 			// ICloneable fallback starts a new copy and can duplicate shared objects.

@@ -481,6 +481,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if (x is ICloneableEx)
 			{
 				return (x as ICloneableEx).Clone(existingCopies);			

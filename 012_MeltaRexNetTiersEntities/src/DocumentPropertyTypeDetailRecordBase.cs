@@ -535,6 +535,7 @@ namespace MeltaRex.NetTiers.Entities
         public static object MakeCopyOf(object x, IDictionary existingCopies)
         {
             if(x == null) return null;
+            if(existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
             
             // ICloneableEx is tried first so the shared dictionary of copies is passed down and
             // reused.

@@ -455,6 +455,7 @@ using System.ComponentModel.DataAnnotations;
 		public static object MakeCopyOf(object x, System.Collections.IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 
 			// ICloneableEx is tried first so the recursion-tracking dictionary is passed along. A
 			// plain Clone cannot reuse copies already made.

@@ -526,6 +526,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 				
 			// ICloneableEx is tried first so that the cycle-tracking dictionary is passed on.
 			// Plain ICloneable loses that tracking.

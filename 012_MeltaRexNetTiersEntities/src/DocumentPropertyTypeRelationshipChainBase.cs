@@ -643,6 +643,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;			
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			// ICloneableEx is tried first so the shared dictionary of existing copies is passed
 			// on; plain ICloneable loses it.
 			if (x is ICloneableEx)

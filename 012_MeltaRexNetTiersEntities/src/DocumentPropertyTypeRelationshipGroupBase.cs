@@ -407,6 +407,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if(x == null) return null;
+			if(existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx is tried first so the shared copy map is passed down; plain ICloneable
 			// copies without that map.
 			if(x is ICloneableEx)

@@ -639,6 +639,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if( x == null)
 				return null;
+			if( existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 				
 			// ICloneableEx is tried first so the copy map is passed on; a plain ICloneable copy
 			// cannot reuse copies that already exist.

@@ -610,6 +610,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			
 			// The map of existing copies is passed on only to objects that take it; a plain Clone
 			// starts without it, so a cycle through such an object is not detected.

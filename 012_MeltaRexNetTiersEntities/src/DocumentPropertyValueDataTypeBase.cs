@@ -602,6 +602,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 				
 			// ICloneableEx is preferred because it passes on the map of existing copies. Plain
 			// Clone starts a new graph and can duplicate shared objects.

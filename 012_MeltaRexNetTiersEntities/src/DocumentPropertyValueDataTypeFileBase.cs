@@ -482,6 +482,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 
 			// ICloneableEx is tried first so the copy dictionary is passed on; plain ICloneable
 			// drops it.

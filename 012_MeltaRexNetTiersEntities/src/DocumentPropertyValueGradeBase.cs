@@ -427,6 +427,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 
 			// The dictionary-aware clone is preferred so shared references are preserved. Plain
 			// ICloneable objects are copied without the map.

@@ -456,6 +456,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, System.Collections.IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			
 			// ICloneableEx is preferred because it passes the copy map along. Plain ICloneable
 			// starts a fresh graph.

@@ -394,6 +394,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			if (x is ICloneableEx) return ((ICloneableEx)x).Clone(existingCopies);
 			if (x is ICloneable) return ((ICloneable)x).Clone();
 			throw new NotSupportedException("Object Does Not Implement the ICloneable or IClonableEx Interface.");

@@ -463,6 +463,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if(x == null) 
 				return null;
+			if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 		
 			// ICloneableEx is tried before ICloneable. The shared dictionary then passes down
 			// through the graph, and copied objects are reused instead of copied again.

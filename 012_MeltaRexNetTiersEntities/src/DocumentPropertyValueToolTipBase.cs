@@ -542,6 +542,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if( x == null ) return null;
+			if( existingCopies != null && existingCopies.Contains(x) ) return existingCopies[x];
 
 			// ICloneableEx comes first so the shared existingCopies table is passed along; plain
 			// ICloneable loses it.

@@ -471,6 +471,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			// The dictionary-aware clone is tried before plain ICloneable so that graph cycles
 			// stay resolved.
 			if (x is ICloneableEx)

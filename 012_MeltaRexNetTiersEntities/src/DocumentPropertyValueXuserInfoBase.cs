@@ -471,6 +471,7 @@ namespace MeltaRex.NetTiers.Entities
 
 			// A null source copies as null, so Copy needs no separate null branch.
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 
 			// ICloneableEx takes priority so the existingCopies map passes down through nested
 			// objects. A plain ICloneable loses that map.

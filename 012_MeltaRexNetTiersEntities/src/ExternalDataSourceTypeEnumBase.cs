@@ -600,6 +600,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;					
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if (x is ICloneableEx)    //* Dictionary of existing copies that might have two
 			{								// links pointing to a common object.
 				return ((ICloneableEx)x).Clone(existingCopies);

@@ -462,6 +462,8 @@ namespace MeltaRex.NetTiers.Entities
 			// passed along.
 			if(x == null)
 				return null;
+			else if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is ICloneableEx)
 			{
 				return ((ICloneableEx)x).Clone(existingCopies);

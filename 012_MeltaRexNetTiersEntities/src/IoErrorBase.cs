@@ -522,6 +522,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(System.Object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx is checked first, so types that track existing copies share them
 			// through the dictionary; plain ICloneable types are cloned on their own.
 			if (x is ICloneableEx)

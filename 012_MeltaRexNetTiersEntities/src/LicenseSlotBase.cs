@@ -441,6 +441,7 @@ public virtual UserInfo UserIdSource
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			if (x is ICloneableEx)
 				return (x as ICloneableEx).Clone(existingCopies);
 				

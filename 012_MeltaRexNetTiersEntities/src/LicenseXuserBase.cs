@@ -514,6 +514,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x==null) return null;
+			if (existingCopies!=null && existingCopies.Contains(x)) return existingCopies[x];
 			
 			// ICloneableEx is preferred so the map of existing copies is passed down. A plain
 			// ICloneable gets a copy that ignores the map.

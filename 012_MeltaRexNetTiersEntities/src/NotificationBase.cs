@@ -679,6 +679,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx is tried first so the dictionary of copies is passed through. A plain
 			// ICloneable object is copied without it, which breaks shared-reference reuse below
 			// that point.

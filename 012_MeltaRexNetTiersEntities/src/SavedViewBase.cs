@@ -742,6 +742,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 				
 			// ICloneableEx is tried first so the dictionary of existing copies flows on through
 			// the graph; a plain ICloneable clone does not receive it.

@@ -822,6 +822,8 @@ namespace MeltaRex.NetTiers.Entities
 			// plain ICloneable copy cannot share copies across the graph.
 			if (x == null) 
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is ICloneableEx)
 			{
 				return ((ICloneableEx)x).Clone(existingCopies);

@@ -390,6 +390,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if ( x == null ) return null;
+			if ( existingCopies != null && existingCopies.Contains(x) ) return existingCopies[x];
 			// ICloneableEx is tried first, so the shared copy map reaches objects that support it.
 			if ( x is ICloneableEx )
 			{

@@ -408,6 +408,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if(x == null)
 				return null;
+			if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 		
 			// ICloneableEx is tried before ICloneable so the shared dictionary of copies is passed
 			// along when the object supports it.

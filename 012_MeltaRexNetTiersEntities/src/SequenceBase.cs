@@ -436,6 +436,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			// ICloneableEx is tried first so the shared copy map is passed on; plain ICloneable
 			// loses the map, and cycles through that object are then not detected.
 			if (x is ICloneableEx)

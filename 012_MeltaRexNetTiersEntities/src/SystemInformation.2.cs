@@ -458,6 +458,8 @@ namespace MeltaRex.NetTiers.Entities
 		{	
 			if(null == x)
 				return null;
+			else if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 				
 			else if(x is ICloneableEx)
 			{

@@ -1841,6 +1841,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if ( x == null )
 				return null;
+			if ( existingCopies != null && existingCopies.Contains(x) )
+				return existingCopies[x];
 			// ICloneableEx is checked before ICloneable so that the shared existingCopies map
 			// travels down the graph. An object reached twice then yields one copy, and cycles
 			// terminate.
@@ -1851,7 +1853,7 @@ namespace MeltaRex.NetTiers.Entities
 			else if ( x is ICloneable )
 			{
 				// objects that only implement ICloneable are copied without
-				//	checking the existing copies
+				//	passing on the existing copies
 				return (x as ICloneable).Clone();
 			}
 			

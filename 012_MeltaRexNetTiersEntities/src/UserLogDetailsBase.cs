@@ -417,6 +417,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if (x is ICloneableEx)
 			{
 				// ICloneableEx is tried first so the shared map of copies is passed on; plain

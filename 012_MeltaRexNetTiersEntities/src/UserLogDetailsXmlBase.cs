@@ -614,6 +614,7 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			
 			if(x == null) return null;
+			if(existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// The dictionary-aware clone is preferred so that shared references in a graph are
 			// copied once.
 			if (x is ICloneableEx)

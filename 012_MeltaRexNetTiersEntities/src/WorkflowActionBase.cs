@@ -740,6 +740,10 @@ namespace MeltaRex.NetTiers.Entities
 			{
 				return null;
 			}
+			if (existingCopies != null && existingCopies.Contains(x))
+			{
+				return existingCopies[x];
+			}
 
 			// ICloneableEx is tried first so the shared map is passed on and shared or circular
 			// references are kept as one copy.

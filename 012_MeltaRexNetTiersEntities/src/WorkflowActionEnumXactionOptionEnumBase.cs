@@ -711,6 +711,8 @@ namespace MeltaRex.NetTiers.Entities
 		{		
 			if(x == null)
 				return null;
+			if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			
 			// ICloneableEx is tried first so the copy dictionary is passed on; a plain ICloneable
 			// falls back to a copy that ignores it.

@@ -550,6 +550,7 @@ namespace MeltaRex.NetTiers.Entities {
 		public static object MakeCopyOf(object x, System.Collections.IDictionary existingCopies)
 		{
 			if (x == null) return null;			
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// The dictionary-aware clone is preferred so shared references map to one copy.
 			if (x is ICloneableEx) return ((ICloneableEx)x).Clone(existingCopies);			
 			if (x is ICloneable) return ((ICloneable)x).Clone();

@@ -411,6 +411,8 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 		{		
 			if (x == null)
 				return null;
+			if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 		
 			// ICloneableEx is preferred, so the shared existingCopies dictionary flows through the
 			// whole graph and shared or cyclic references are copied once.

@@ -423,6 +423,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is MeltaRex.NetTiers.Entities.ICloneableEx)
 			{
 				return ((MeltaRex.NetTiers.Entities.ICloneableEx)x).Clone(existingCopies);

@@ -422,6 +422,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if(x == null)
 				return null;
+			else if(existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if(x is ICloneableEx)
 			{
 				// The cycle-aware clone is preferred, so shared references stay shared within one

@@ -478,6 +478,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, System.Collections.IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 			// ICloneableEx is preferred so the copy map travels on and cycles are kept; plain
 			// ICloneable loses that map.
 			if(x is ICloneableEx)

@@ -496,6 +496,8 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if (x is ICloneableEx)
 			{
 				return ((ICloneableEx) x).Clone(existingCopies);

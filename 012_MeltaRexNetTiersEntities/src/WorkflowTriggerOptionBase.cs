@@ -583,6 +583,8 @@ namespace MeltaRex.NetTiers.Entities
 			// ICloneable copy does not share that map.
 			if (x == null)
 				return null;
+			else if (existingCopies != null && existingCopies.Contains(x))
+				return existingCopies[x];
 			else if (x is ICloneableEx)
 			{
 				return ((ICloneableEx)x).Clone(existingCopies);

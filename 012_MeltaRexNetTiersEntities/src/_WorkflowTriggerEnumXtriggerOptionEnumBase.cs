@@ -629,6 +629,7 @@ namespace MeltaRex.NetTiers.Entities
 		public static object MakeCopyOf(object x, IDictionary existingCopies)
 		{
 			if (x == null) return null;
+			if (existingCopies != null && existingCopies.Contains(x)) return existingCopies[x];
 
 			// ICloneableEx is tried before ICloneable so the shared copy map goes down the graph.
 			// A plain ICloneable gets a Clone without that map, so cycles through it are not
