@@ -1389,11 +1389,11 @@ public BulkEmailProfileBase()
         /// <returns>true if dirty</returns>
 		public bool IsPropertyChanged(BulkEmailProfileColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case BulkEmailProfileColumn.Id:
-					// _originalData is null until AcceptChanges or CancelChanges sets it, so
-					// before that every case here throws NullReferenceException.
 					return !this.entityData.Id.Equals(_originalData.Id);
 					
 				case BulkEmailProfileColumn.Name:
@@ -1483,10 +1483,10 @@ public BulkEmailProfileBase()
         /// <returns>true if different</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasChanged = false;
-				// HasDataChanged has the same precondition: _originalData must be set by
-				// AcceptChanges first. The collection of templates is not compared, so child edits
-				// do not count here.
+				// The collection of templates is not compared, so child edits do not count here.
 				hasChanged = hasChanged || !this.entityData.Id.Equals(this._originalData.Id);
 				hasChanged = hasChanged || this.entityData.Name != this._originalData.Name;
 				hasChanged = hasChanged || this.entityData.UseGmail != this._originalData.UseGmail;

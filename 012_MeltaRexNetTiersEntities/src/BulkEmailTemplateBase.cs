@@ -604,11 +604,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if the property has been modified; otherwise <c>false</c>.</returns>
 		public bool IsPropertyChanged(BulkEmailTemplateColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case BulkEmailTemplateColumn.Id:
-					// These comparisons read _originalData directly, so they need AcceptChanges to
-					// have run at least once; before that _originalData is null.
 					return (this.entityData.Id != this._originalData.Id);
 				case BulkEmailTemplateColumn.Name:
 					return (this.entityData.Name != this._originalData.Name);
@@ -643,6 +643,8 @@ namespace MeltaRex.NetTiers.Entities
 
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool boolResult = false;
 			// Every column is compared even after one differs; the result is true if any column
 			// differs from the accepted snapshot.

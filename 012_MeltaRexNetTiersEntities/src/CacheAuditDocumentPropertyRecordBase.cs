@@ -480,8 +480,9 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns><c>true</c> if the specified property is dirty; otherwise, <c>false</c>.</returns>
         public bool IsPropertyChanged(CacheAuditDocumentPropertyRecordColumn column)
         {
-            // This needs _originalData, which is set only by AcceptChanges. Before that first
-            // call, the comparisons here dereference null.
+            // With no snapshot from AcceptChanges, every column counts as changed.
+            if (_originalData == null)
+                return true;
             switch(column)
             {			
                 case CacheAuditDocumentPropertyRecordColumn.Id:
@@ -511,8 +512,9 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns><c>true</c> if any property has been changed; otherwise, <c>false</c>.</returns>
         public bool HasDataChanged()
         {
-			// Like IsPropertyChanged, this requires AcceptChanges to have been called at least
-			// once.
+			// With no snapshot from AcceptChanges, the data counts as changed.
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = result || entityData.Id != _originalData.Id;
 			result = result || entityData.PropertyTypeId != _originalData.PropertyTypeId;

@@ -704,11 +704,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the column value was changed, false otherwise.</returns>
 		public bool IsPropertyChanged(CacheAuditDocumentPropertyValueColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{ 
 				case CacheAuditDocumentPropertyValueColumn.Id:
-					// _originalData is only set by AcceptChanges; before that this method and
-					// HasDataChanged dereference null.
 					return this.entityData.Id != _originalData.Id;
 				case CacheAuditDocumentPropertyValueColumn.PropertyTypeId:
 					return this.entityData.PropertyTypeId != _originalData.PropertyTypeId;
@@ -740,6 +740,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if this entity has changed columns, false otherwise.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged =  false;
 			// The checks short-circuit; once one column differs the rest are not compared.
 			hasDataChanged = hasDataChanged || (this.entityData.Id != _originalData.Id);

@@ -712,11 +712,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">Column to check.</param>
 		public bool IsPropertyChanged(CacheUpdateColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch ( column )
 			{
 				case CacheUpdateColumn.Id:
-					// These compare against _originalData, which is null until AcceptChanges has
-					// run, so calling earlier throws.
 					return !(this.entityData.Id == this._originalData.Id);
 				case CacheUpdateColumn.CacheUpdateTypeEnumId:
 					return !(this.entityData.CacheUpdateTypeEnumId == this._originalData.CacheUpdateTypeEnumId);
@@ -743,6 +743,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			
 			bool _dataChanged = false;
 			_dataChanged = _dataChanged || !(this.entityData.Id == this._originalData.Id);

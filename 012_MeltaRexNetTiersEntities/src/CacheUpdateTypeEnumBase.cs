@@ -347,11 +347,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if changed, <c>false</c> otherwise.</returns>
 		public bool IsPropertyChanged(CacheUpdateTypeEnumColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case CacheUpdateTypeEnumColumn.Id:
-					// _originalData is only set by AcceptChanges, so calling this before
-					// AcceptChanges throws NullReferenceException.
 					return !(entityData.Id == _originalData.Id);
 				case CacheUpdateTypeEnumColumn.Table:
 					return entityData.Table != _originalData.Table;
@@ -380,9 +380,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns></returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
-			// This has the same precondition as IsPropertyChanged: AcceptChanges must have run, or
-			// _originalData is null.
 			retVal = retVal || !(entityData.Id == _originalData.Id);
 			retVal = retVal || entityData.Table != _originalData.Table;
 			retVal = retVal || entityData.Change != _originalData.Change;

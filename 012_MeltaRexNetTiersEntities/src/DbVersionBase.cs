@@ -29,8 +29,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private DbVersionEntityData entityData = null;
 		/// <summary>
-		/// This is the snapshot taken at the last AcceptChanges and is null until then.
-		/// IsPropertyChanged and HasDataChanged read it without a null check.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DbVersionEntityData _originalData;
 		/// <summary>
@@ -698,10 +698,11 @@ namespace MeltaRex.NetTiers.Entities
 		///<returns>'true' if property value has been changed; otherwise 'false'.</returns>
 		public bool IsPropertyChanged(DbVersionColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{ 
 				case DbVersionColumn.VersionId:
-					// This throws NullReferenceException if AcceptChanges has never been called.
 					return !(this.entityData.VersionId == _originalData.VersionId);	
 				case DbVersionColumn.VersionName:
 					return this.entityData.VersionName != _originalData.VersionName;	
@@ -727,8 +728,9 @@ namespace MeltaRex.NetTiers.Entities
 		///<returns>'true' for changes found; otherwise 'false'.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// This needs _originalData, which is set by AcceptChanges, and fails before it.
 			result = result || !(this.entityData.VersionId == _originalData.VersionId);
 			result = result || this.entityData.VersionName != _originalData.VersionName;
 			return result;

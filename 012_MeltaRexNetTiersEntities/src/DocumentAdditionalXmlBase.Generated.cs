@@ -658,8 +658,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column"><see cref="DocumentAdditionalXmlColumn"/>Column to evaluate for modification.</param>
 		public bool IsPropertyChanged(DocumentAdditionalXmlColumn column)
 		{
-			// This assumes AcceptChanges has run, since _originalData is read without a null
-			// check.
+			// With no snapshot from AcceptChanges, every column counts as changed.
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentAdditionalXmlColumn.DocumentId:
@@ -689,7 +690,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
-			// Needs _originalData set by AcceptChanges; it is not checked for null here.
+			// With no snapshot from AcceptChanges, the data counts as changed.
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 					hasDataChanged = hasDataChanged || (!(entityData.DocumentId == _originalData.DocumentId));
 					hasDataChanged = hasDataChanged || (!(entityData.TypeId == _originalData.TypeId));

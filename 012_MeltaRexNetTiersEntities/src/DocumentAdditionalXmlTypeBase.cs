@@ -33,8 +33,8 @@ namespace MeltaRex.NetTiers.Entities
 		private DocumentAdditionalXmlTypeBase.DocumentAdditionalXmlTypeEntityData entityData;
 
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; stays null until then, and IsPropertyChanged and
-		/// HasDataChanged dereference it without a check.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentAdditionalXmlTypeBase.DocumentAdditionalXmlTypeEntityData _originalData;
 
@@ -527,11 +527,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentAdditionalXmlTypeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentAdditionalXmlTypeColumn.TypeId:
-					// Throws NullReferenceException if AcceptChanges has never run, because
-					// _originalData is null.
 					return !(entityData.TypeId == _originalData.TypeId);
 				case DocumentAdditionalXmlTypeColumn.Name:
 					return !(entityData.Name == _originalData.Name);
@@ -559,6 +559,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if this instance has unsaved data changes; otherwise, <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;	
 			// Only TypeId and Name are compared; changes to the related collection are not
 			// counted.

@@ -617,11 +617,11 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns>True if the column value has changed; otherwise, false.</returns>
 		public bool IsPropertyChanged(DocumentDataColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch ( column )
 			{
 				case DocumentDataColumn.DocumentId:
-					// _originalData is null until AcceptChanges has run, so calling this earlier
-					// throws a NullReferenceException.
 					return this.entityData.DocumentId != this._originalData.DocumentId;
 				case DocumentDataColumn.DocumentData:
 					return this.entityData.DocumentData != this._originalData.DocumentData;
@@ -656,8 +656,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if this instance has changed; otherwise, false.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool _isDataChanged = false;
-			// As in IsPropertyChanged, this needs AcceptChanges to have run first.
 			_isDataChanged |= this.entityData.DocumentId != this._originalData.DocumentId;
 			_isDataChanged |= this.entityData.DocumentData != this._originalData.DocumentData;
 			_isDataChanged |= this.entityData.DocumentType != this._originalData.DocumentType;

@@ -1667,6 +1667,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true/false for IsModified</returns>
 		public bool IsPropertyChanged(DocumentGroupNodeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			// The current values are compared with the snapshot taken by AcceptChanges. A value
 			// that was changed and then set back compares as unchanged here.
 			switch(column)
@@ -1710,6 +1712,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns></returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool _dataChanged = false;
 			
 			// This checks only the ten column values. Navigation references and collections are

@@ -29,8 +29,8 @@ namespace MeltaRex.NetTiers.Entities
 		private DocumentGroupTreeEntityData entityData;
 		
 		/// <summary>
-		/// Snapshot taken by AcceptChanges. IsPropertyChanged and HasDataChanged read it without a
-		/// null check, so those methods throw until AcceptChanges has run at least once.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentGroupTreeEntityData _originalData;
 		
@@ -511,11 +511,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentGroupTreeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentGroupTreeColumn.TreeId :
-					// Throws NullReferenceException if AcceptChanges has never been called,
-					// because _originalData is null.
 					return !(this.entityData.TreeId == _originalData.TreeId);
 				case DocumentGroupTreeColumn.TreeSystemName :
 					return this.entityData.TreeSystemName != _originalData.TreeSystemName;
@@ -547,6 +547,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = result || !(this.entityData.TreeId == _originalData.TreeId);
 			result = result || this.entityData.TreeSystemName != _originalData.TreeSystemName;

@@ -561,11 +561,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(DocumentGroupTreeStructureColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentGroupTreeStructureColumn.TreeStructure:
-					 // Reads the snapshot without a null check, so it needs an earlier
-					 // AcceptChanges call.
 					 return (this.entityData.TreeStructure != this._originalData.TreeStructure);
 
 				case DocumentGroupTreeStructureColumn.TreeStructureId:
@@ -599,10 +599,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <value><c>true</c> if this instance has data changed otherwise, <c>false</c>.</value>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 			
-			// Also reads the snapshot directly, so AcceptChanges must have run before this is
-			// called.
 			result = result || (this.entityData.TreeStructure != this._originalData.TreeStructure); 
 			result = result || (this.entityData.TreeStructureId != this._originalData.TreeStructureId); 
 			return result;

@@ -1509,6 +1509,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">The column to check.</param>
 		public bool IsPropertyChanged(DocumentInfoColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch( column )
 			{
 				case DocumentInfoColumn.DocumentId:
@@ -1567,6 +1569,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			// Related records and lists are not compared, only the fourteen column values.
 			bool retVal = false;
 			retVal = retVal || !(this.entityData.DocumentId == _originalData.DocumentId);

@@ -40,8 +40,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private DocumentInfoLegacyRecordEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; it stays null until AcceptChanges first runs, so
-		/// IsPropertyChanged and HasDataChanged throw before then.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentInfoLegacyRecordEntityData _originalData;
 		/// <summary>
@@ -623,10 +623,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(DocumentInfoLegacyRecordColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentInfoLegacyRecordColumn.DocumentId:
-					// Throws NullReferenceException if AcceptChanges has never run.
 					return !(this.entityData.DocumentId == this._originalData.DocumentId);
 				case DocumentInfoLegacyRecordColumn.LegacyId:
 					return !(this.entityData.LegacyId == this._originalData.LegacyId);
@@ -654,6 +655,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>return true is the entity is considered dirty.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasChanged = false;
 			hasChanged = hasChanged || !(this.entityData.DocumentId == this._originalData.DocumentId);
 			hasChanged = hasChanged || !(this.entityData.LegacyId == this._originalData.LegacyId);

@@ -708,11 +708,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentLockColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentLockColumn.DocumentId:
-				    // These comparisons read _originalData, so AcceptChanges must have run on this
-				    // instance first.
 				    return entityData.DocumentId != _originalData.DocumentId;
 				case DocumentLockColumn.LockType:
 				    return entityData.LockType != _originalData.LockType;
@@ -753,6 +753,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged() 
 		{
+			if (_originalData == null)
+				return true;
 			bool changed = false;
 			changed = changed || entityData.DocumentId != _originalData.DocumentId;
 			changed = changed || entityData.LockType != _originalData.LockType;

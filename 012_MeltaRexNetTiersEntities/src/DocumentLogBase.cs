@@ -893,6 +893,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>Returns true if the specified property has been modified; otherwise, it returns false.</returns>
 		public bool IsPropertyChanged(DocumentLogColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentLogColumn.DocumentId:
@@ -932,6 +934,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>Returns true if the any major column of the entity data has been modified; otherwise, it returns false.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 
 			hasDataChanged = hasDataChanged || !(entityData.DocumentId == _originalData.DocumentId);

@@ -24,7 +24,7 @@ namespace MeltaRex.NetTiers.Entities
 		DocumentNoteEntityData entityData;
 		/// <summary>
 		/// Snapshot taken by AcceptChanges; CancelChanges restores from it, and IsPropertyChanged
-		/// and HasDataChanged compare against it, so those two throw a null reference until
+		/// and HasDataChanged compare against it, counting every column as changed until
 		/// AcceptChanges has run once.
 		/// </summary>
 		DocumentNoteEntityData _originalData;
@@ -730,6 +730,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentNoteColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
 			switch (column)
 			{
@@ -781,6 +783,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
 			
 			retVal = retVal || entityData.NoteId != _originalData.NoteId;

@@ -31,8 +31,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private DocumentPreviewEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; it stays null until AcceptChanges runs, and
-		/// IsPropertyChanged and HasDataChanged dereference it.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentPreviewEntityData _originalData;
 		/// <summary>
@@ -548,10 +548,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(DocumentPreviewColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPreviewColumn.DocumentId:
-					// Throws NullReferenceException if AcceptChanges has never been called.
 					return !entityData.DocumentId.Equals(_originalData.DocumentId);
 				case DocumentPreviewColumn.DocumentPreviewData:
 					// Object.Equals on arrays is reference equality, so equal bytes in a new array
@@ -580,9 +581,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			
-			// Also throws when _originalData is null, that is before any AcceptChanges.
 			hasDataChanged = hasDataChanged || !entityData.DocumentId.Equals(_originalData.DocumentId);
 			
 			hasDataChanged = hasDataChanged || !Object.Equals(entityData.DocumentPreviewData, _originalData.DocumentPreviewData);

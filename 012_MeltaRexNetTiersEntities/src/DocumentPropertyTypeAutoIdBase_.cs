@@ -702,8 +702,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the column value has changed.</returns>
 		public bool IsPropertyChanged(DocumentPropertyTypeAutoIdColumn column)
 		{
-			// This needs a snapshot from AcceptChanges, because _originalData stays null until
-			// then. A column not listed here reports false.
+			if (this._originalData == null)
+				return true;
+			// A column not listed here reports false.
 			switch(column)
 			{
 				case DocumentPropertyTypeAutoIdColumn.PropTypeId:
@@ -742,8 +743,9 @@ namespace MeltaRex.NetTiers.Entities
 		///<returns>true if the entity data has changed.</returns>
 		public bool HasDataChanged()
 		{
-			// This has the same precondition as IsPropertyChanged: AcceptChanges must have run
-			// first. Once one field differs, the remaining checks short-circuit.
+			if (this._originalData == null)
+				return true;
+			// Once one field differs, the remaining checks short-circuit.
 			bool hasDataChanged = false;
 			hasDataChanged = hasDataChanged || (this.entityData.PropTypeId != this._originalData.PropTypeId);
 			hasDataChanged = hasDataChanged || (this.entityData.NextAutoId != this._originalData.NextAutoId);

@@ -1001,8 +1001,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns></returns>
 		public bool IsPropertyChanged(DocumentPropertyTypeColumn column)
 		{
-			// This reads _originalData directly, so it throws a NullReferenceException if
-			// AcceptChanges has never been called. Columns not listed here report false.
+			if (this._originalData == null)
+				return true;
+			// Columns not listed here report false.
 			switch (column)
 			{
 				case DocumentPropertyTypeColumn.PropertyTypeId:
@@ -1054,8 +1055,9 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns>true if at least one property value is changed</returns>
 		public bool HasDataChanged()
 		{
-            // Like IsPropertyChanged, this needs a snapshot from AcceptChanges; with none, reading
-            // _originalData throws.
+            // With no snapshot from AcceptChanges, the data counts as changed.
+            if (this._originalData == null)
+                return true;
             bool result = false;
 			result = result || ( this.entityData.PropertyTypeId != this._originalData.PropertyTypeId );
 			result = result || ( this.entityData.PropertyTypeSystemName != this._originalData.PropertyTypeSystemName );

@@ -556,11 +556,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the property has changed, otherwise false.</returns>
 		public bool IsPropertyChanged(DocumentPropertyTypeCategoryColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyTypeCategoryColumn.PropertyTypeCategoryId:
-					// Comparison is against the snapshot taken by AcceptChanges, so this relies on
-					// _originalData having been set.
 					return (this.entityData.PropertyTypeCategoryId != this._originalData.PropertyTypeCategoryId);
 				case DocumentPropertyTypeCategoryColumn.PropertyTypeCategoryName:
 					return (this.entityData.PropertyTypeCategoryName != this._originalData.PropertyTypeCategoryName);
@@ -587,6 +587,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if this instance has been modified, otherwise <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+		    if (this._originalData == null)
+		        return true;
 		    bool retStatement = false;
 			// Only the id and the name take part. Changes to the child collection and to
 			// EntityState are not counted.

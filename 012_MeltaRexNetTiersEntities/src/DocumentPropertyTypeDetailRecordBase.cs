@@ -34,8 +34,8 @@ namespace MeltaRex.NetTiers.Entities
         /// </summary>
         private DocumentPropertyTypeDetailRecordEntityData entityData;
         /// <summary>
-        /// Snapshot taken by AcceptChanges. IsPropertyChanged and HasDataChanged read it without a
-        /// null check, so they need AcceptChanges to have run first.
+        /// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+        /// and HasDataChanged count every column as changed.
         /// </summary>
         private DocumentPropertyTypeDetailRecordEntityData _originalData;
         /// <summary>
@@ -608,11 +608,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentPropertyTypeDetailRecordColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyTypeDetailRecordColumn.ParentPropertyValueId:
-                    	// Throws NullReferenceException if AcceptChanges has never run, because
-                    	// _originalData is then null.
                     	return entityData.ParentPropertyValueId != _originalData.ParentPropertyValueId;
                 case DocumentPropertyTypeDetailRecordColumn.PropertyValueId:
                     	return entityData.PropertyValueId != _originalData.PropertyValueId;
@@ -636,8 +636,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// Throws NullReferenceException if AcceptChanges has never run.
 			result = result || entityData.ParentPropertyValueId != _originalData.ParentPropertyValueId;
 			result = result || entityData.PropertyValueId != _originalData.PropertyValueId;
 			return result;

@@ -533,11 +533,12 @@ using System.ComponentModel.DataAnnotations;
 		/// </summary>
 		public bool IsPropertyChanged(DocumentPropertyTypeFormStormFieldColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyTypeFormStormFieldColumn.TypeId:
-					// Requires a prior AcceptChanges. Until then _originalData is null and this
-					// dereference throws. Columns not listed here report false.
+					// Columns not listed here report false.
 					return entityData.TypeId != _originalData.TypeId;
 				case DocumentPropertyTypeFormStormFieldColumn.FormStormField:
 					return entityData.FormStormField != _originalData.FormStormField;
@@ -559,9 +560,9 @@ using System.ComponentModel.DataAnnotations;
 		/// <value><c>true</c> if the data has changed; otherwise, <c>false</c>.</value>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
-			// Same precondition as IsPropertyChanged: _originalData must have been set by
-			// AcceptChanges.
 			hasDataChanged = hasDataChanged || entityData.TypeId != _originalData.TypeId;
 			hasDataChanged = hasDataChanged || entityData.FormStormField != _originalData.FormStormField;
 			return hasDataChanged;

@@ -35,8 +35,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private DocumentPropertyTypeRelationshipBase.DocumentPropertyTypeRelationshipEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges. It stays null until AcceptChanges runs, so
-		/// IsPropertyChanged and HasDataChanged dereference null before that first call.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentPropertyTypeRelationshipBase.DocumentPropertyTypeRelationshipEntityData _originalData;
 		/// <summary>
@@ -609,11 +609,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>A boolean indicating if the original value has changed.</returns>		
 		public bool IsPropertyChanged(DocumentPropertyTypeRelationshipColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyTypeRelationshipColumn.Id:
-					// Throws NullReferenceException if AcceptChanges has never run, because
-					// _originalData is null.
 					return (this.entityData.Id != this._originalData.Id);
 				case DocumentPropertyTypeRelationshipColumn.ChainId:
 					return (this.entityData.ChainId != this._originalData.ChainId);
@@ -652,8 +652,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>		
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool boolretValue = false;
-			// Like IsPropertyChanged, this needs _originalData to be set by AcceptChanges first.
 			boolretValue = boolretValue || !(this.entityData.Id == _originalData.Id);
 			boolretValue = boolretValue || !(this.entityData.ChainId == _originalData.ChainId);
 			boolretValue = boolretValue || !(this.entityData.TypeId == _originalData.TypeId);

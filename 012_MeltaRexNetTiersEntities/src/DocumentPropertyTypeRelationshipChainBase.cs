@@ -528,11 +528,11 @@ namespace MeltaRex.NetTiers.Entities
 
 		public bool IsPropertyChanged(DocumentPropertyTypeRelationshipChainColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyTypeRelationshipChainColumn.Id:
-					// _originalData is set only by AcceptChanges; before that call these
-					// comparisons dereference null.
 					return ((this.entityData.Id != _originalData.Id));
 				case DocumentPropertyTypeRelationshipChainColumn.Name:
 					return (this.entityData.Name != _originalData.Name);
@@ -550,6 +550,8 @@ namespace MeltaRex.NetTiers.Entities
 
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = result || (this.entityData.Id != _originalData.Id);
 			result = result || (this.entityData.Name != _originalData.Name);

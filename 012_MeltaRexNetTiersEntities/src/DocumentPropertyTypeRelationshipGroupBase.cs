@@ -482,6 +482,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns> true if the property value was modified </returns>
 		public bool IsPropertyChanged(DocumentPropertyTypeRelationshipGroupColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyTypeRelationshipGroupColumn.Id:
@@ -512,6 +514,8 @@ public override bool IsPropertyChanged(string columnName)
 		/// </summary>
 		public bool HasDataChanged()
 		{		
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
 			
 			// This is true when either Id or Name differs from the snapshot. Ordinal string

@@ -706,11 +706,11 @@ namespace MeltaRex.NetTiers.Entities
 		//<remarks>This simply compares a local variable with one stored locally.<br/> To determine if a change has been made in the backend this object must be re-queried.</remarks>
 		public bool IsPropertyChanged(DocumentPropertyTypeRelationshipXdocumentPropertyValueColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 						case DocumentPropertyTypeRelationshipXdocumentPropertyValueColumn.Id:
-				// _originalData is null until AcceptChanges has run, and these comparisons read it
-				// without a null check.
 				return (this.entityData.Id != this._originalData.Id);
 				
 						case DocumentPropertyTypeRelationshipXdocumentPropertyValueColumn.PropertyTypeRelationshipId:
@@ -740,6 +740,8 @@ namespace MeltaRex.NetTiers.Entities
 
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasDataChanged = false;
 							// The first change found stops the later comparisons.
 							hasDataChanged = hasDataChanged || (this.entityData.Id != this._originalData.Id);

@@ -674,11 +674,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentPropertyValueDataTypeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyValueDataTypeColumn.PropertyValueId:
-					// This dereferences the originals without a check. Until AcceptChanges has
-					// run, _originalData is null.
 					return entityData.PropertyValueId != _originalData.PropertyValueId;
 				case DocumentPropertyValueDataTypeColumn.PropertyValueBit:
 					return entityData.PropertyValueBit != _originalData.PropertyValueBit;
@@ -718,9 +718,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// The test stops at the first column that differs. Like IsPropertyChanged, it needs
-			// AcceptChanges to have run first.
+			// The test stops at the first column that differs.
 			result = result || entityData.PropertyValueId != _originalData.PropertyValueId;
 			result = result || entityData.PropertyValueBit != _originalData.PropertyValueBit;
 			result = result || entityData.PropertyValueInt != _originalData.PropertyValueInt;

@@ -32,8 +32,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private DocumentPropertyValueGradeEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges. It stays null until AcceptChanges runs, so
-		/// IsPropertyChanged and HasDataChanged throw before then.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentPropertyValueGradeEntityData _originalData;
 		/// <summary>
@@ -493,11 +493,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">The <see cref="DocumentPropertyValueGradeColumn"/> as enumeration.</param>
 		public bool IsPropertyChanged(DocumentPropertyValueGradeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case DocumentPropertyValueGradeColumn.PropertyValueId:
-					// Throws NullReferenceException if AcceptChanges has never run, because
-					// _originalData is null.
 					return (entityData.PropertyValueId != _originalData.PropertyValueId);
 				case DocumentPropertyValueGradeColumn.Grade:
 					return (entityData.Grade != _originalData.Grade);
@@ -520,6 +520,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = (entityData.PropertyValueId != _originalData.PropertyValueId);
 			result = result || (entityData.Grade != _originalData.Grade);

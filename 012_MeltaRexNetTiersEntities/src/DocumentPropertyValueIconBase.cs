@@ -527,6 +527,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(DocumentPropertyValueIconColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyValueIconColumn.PropertyValueId:
@@ -554,6 +556,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the entity is dirty, false otherwise.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool ret = false;
 			ret |= !(this.entityData.PropertyValueId == _originalData.PropertyValueId);
 			ret |= !(this.entityData.PropertyValueIconData == _originalData.PropertyValueIconData);

@@ -545,11 +545,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column"></param>
 		public bool IsPropertyChanged(DocumentPropertyValueLinkGroupXdocumentPropertyValueColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyValueLinkGroupXdocumentPropertyValueColumn.DocumentPropertyValueLinkGroupId:
-					// This reads _originalData without a null check, so it needs AcceptChanges to
-					// have run at least once on this instance.
 					return entityData.DocumentPropertyValueLinkGroupId != this._originalData.DocumentPropertyValueLinkGroupId;
 				case DocumentPropertyValueLinkGroupXdocumentPropertyValueColumn.DocumentPropertyValueId:
 					return entityData.DocumentPropertyValueId != this._originalData.DocumentPropertyValueId;
@@ -574,9 +574,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasDataChanged = false;
-			// This compares only the two ids with the AcceptChanges snapshot, and it also needs
-			// that snapshot to exist. The related source objects are not compared.
+			// This compares only the two ids with the AcceptChanges snapshot. The related source
+			// objects are not compared.
 			hasDataChanged = hasDataChanged || !(entityData.DocumentPropertyValueLinkGroupId == this._originalData.DocumentPropertyValueLinkGroupId);
 			hasDataChanged = hasDataChanged || !(entityData.DocumentPropertyValueId == this._originalData.DocumentPropertyValueId);
 			return hasDataChanged;

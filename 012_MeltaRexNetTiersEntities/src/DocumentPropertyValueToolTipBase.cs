@@ -43,8 +43,8 @@ namespace MeltaRex.NetTiers.Entities
 		private DocumentPropertyValueToolTipEntityData entityData;
 		
 		/// <summary>
-		/// Snapshot taken at the last AcceptChanges; stays null until then, so IsPropertyChanged
-		/// and HasDataChanged dereference it and fail on an entity that was never accepted.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private DocumentPropertyValueToolTipEntityData _originalData;		
 		/// <summary>
@@ -624,7 +624,9 @@ IEditableObject iEditableObject = (IEditableObject) this;
 		/// <param name="column" type="DocumentPropertyValueToolTipColumn"><para>A <see cref="DocumentPropertyValueToolTipColumn"/> instance that indicates the column to check for changes.</para></param>
 		public bool IsPropertyChanged(DocumentPropertyValueToolTipColumn column)
 		{
-			// Needs _originalData; columns without a case report no change.
+			if (_originalData == null)
+				return true;
+			// Columns without a case report no change.
 			switch(column )
 			{
 				case DocumentPropertyValueToolTipColumn.PropertyValueId:
@@ -653,8 +655,10 @@ IEditableObject iEditableObject = (IEditableObject) this;
 		/// <returns><c>true</c> if the current data has changed; otherwise, <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool _hasDataChanged = false;
-			// Short-circuits at the first difference; needs _originalData to be set.
+			// Short-circuits at the first difference.
 			_hasDataChanged = _hasDataChanged || (entityData.PropertyValueId != _originalData.PropertyValueId);
 			_hasDataChanged = _hasDataChanged || (entityData.Tooltip != _originalData.Tooltip);
 			// return result

@@ -548,12 +548,12 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the column's value has been changed since it was last loaded; otherwise, False.</returns>
 	    public bool IsPropertyChanged(DocumentPropertyValueXuserGroupColumn column)
 	    {
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentPropertyValueXuserGroupColumn.ValueId:
-					// Compares with the AcceptChanges snapshot, not with OriginalValueId; this
-					// needs AcceptChanges to have been called, otherwise _originalData is null and
-					// this throws.
+					// Compares with the AcceptChanges snapshot, not with OriginalValueId.
 					return (this.entityData.ValueId != this._originalData.ValueId);
 				case DocumentPropertyValueXuserGroupColumn.GroupId:
 					return (this.entityData.GroupId != this._originalData.GroupId);
@@ -578,9 +578,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+            if (_originalData == null)
+                return true;
             bool result = false;
-			// Needs the snapshot from AcceptChanges in the same way; the ids are the only columns
-			// compared.
+			// The ids are the only columns compared.
 			result = result || (entityData.ValueId != _originalData.ValueId);
 			result = result || (entityData.GroupId != _originalData.GroupId);
             return result;

@@ -546,6 +546,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if any property (column) got changed, otherwise <c>false</c>.</returns>
 		public bool IsPropertyChanged(DocumentPropertyValueXuserInfoColumn column)
 		{
+		  if (_originalData == null)
+		      return true;
 		  switch(column)
 		  {
 			case DocumentPropertyValueXuserInfoColumn.ValueId:
@@ -576,6 +578,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		/// <returns><c>true</c> if any data got changed, otherwise <c>false</c>.</returns>
 		public bool HasDataChanged() {
+		  if (_originalData == null)
+		      return true;
 		  bool hasChanges = false;
 		  
 		  // True if either key field differs from the accepted snapshot.

@@ -692,10 +692,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged( ExternalDataSourceColumn column )
 		{
+			if (this._originalData == null)
+				return true;
 			switch ( column )
 			{
-				// _originalData is set only by AcceptChanges, so calling this before the first
-				// AcceptChanges throws NullReferenceException on any listed column.
 				case ExternalDataSourceColumn.Id: return this.entityData.Id != this._originalData.Id;
 				case ExternalDataSourceColumn.Name: return this.entityData.Name != this._originalData.Name;
 				case ExternalDataSourceColumn.UdlConnectionString: return this.entityData.UdlConnectionString != this._originalData.UdlConnectionString;
@@ -727,9 +727,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasDataChanged = false;
-			// Like IsPropertyChanged, this needs AcceptChanges to have run at least once; with
-			// _originalData null the first comparison throws.
 			hasDataChanged = hasDataChanged || this.entityData.Id != this._originalData.Id;
 			hasDataChanged = hasDataChanged || this.entityData.Name != this._originalData.Name;
 			hasDataChanged = hasDataChanged || this.entityData.UdlConnectionString != this._originalData.UdlConnectionString;

@@ -673,11 +673,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if this instance has been changed; otherwise, false</returns>
 		public bool IsPropertyChanged(ExternalDataSourceTypeEnumColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case ExternalDataSourceTypeEnumColumn.Id :
-					// This needs an accepted baseline; before the first accept the original data
-					// is null and this check throws.
 					return !(this.entityData.Id == this._originalData.Id);
 				case ExternalDataSourceTypeEnumColumn.Name :
 					return this.entityData.Name != this._originalData.Name;
@@ -705,10 +705,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool retVal = false;
 			
-			// Like the property check, this throws if changes have never been accepted, because
-			// the original data is still null.
 			retVal = retVal || !(this.entityData.Id == this._originalData.Id);			
 			retVal = retVal || this.entityData.Name != this._originalData.Name;
 			

@@ -534,6 +534,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the given property has changed; otherwise, False</returns>
 		public bool IsPropertyChanged(HtmlDocumentTemplateColumn column)
 		{
+		    if (_originalData == null)
+		        return true;
 		    switch(column)
 		    {
 			    case HtmlDocumentTemplateColumn.Id:
@@ -570,6 +572,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool changed = false;
 			// Every column is compared with no short-circuit, so the result is true if any one of
 			// them differs.

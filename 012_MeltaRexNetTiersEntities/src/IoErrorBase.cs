@@ -607,8 +607,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public bool IsPropertyChanged(IoErrorColumn column)
 		{
-			// These comparisons read _originalData, which is set only by AcceptChanges; before the
-			// first AcceptChanges it is null and reading it fails.
+			// With no snapshot from AcceptChanges, every column counts as changed.
+			if (_originalData == null)
+				return true;
 			switch(column)
     		{
 				case IoErrorColumn.ErrorTime:					return this.entityData.ErrorTime != _originalData.ErrorTime;
@@ -648,6 +649,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
 			// Each term short-circuits once a difference is found; the result is true if any of
 			// the three fields differs from the snapshot.

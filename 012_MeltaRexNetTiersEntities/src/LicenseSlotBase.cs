@@ -43,8 +43,8 @@ namespace MeltaRex.NetTiers.Entities
 		private bool inTxn = false;
 		private LicenseSlotBase.LicenseSlotEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; it stays null until AcceptChanges runs, so
-		/// IsPropertyChanged and HasDataChanged throw on a null dereference before that.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private LicenseSlotBase.LicenseSlotEntityData _originalData;
 		/// <summary>
@@ -507,11 +507,11 @@ public virtual UserInfo UserIdSource
 		/// </returns>
 		public bool IsPropertyChanged(LicenseSlotColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
                 case LicenseSlotColumn.Id:
-					// Throws when _originalData is null, i.e. before AcceptChanges has been
-					// called.
 					return this.entityData.Id != _originalData.Id;
 				case LicenseSlotColumn.UserId:
 					return this.entityData.UserId != _originalData.UserId;
@@ -542,6 +542,8 @@ public virtual UserInfo UserIdSource
 		/// <returns><c>true</c> if this instance has been modified; otherwise <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			
 			result = result || this.entityData.Id != _originalData.Id;

@@ -588,6 +588,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if property has been changed</returns>
 		public bool IsPropertyChanged(LicenseXuserColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 			
@@ -620,6 +622,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if data for the current object has changed, false otherwise.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			
             	// The columns are combined with OR, so a single differing column is enough to

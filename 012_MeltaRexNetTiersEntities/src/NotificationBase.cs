@@ -761,8 +761,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <remarks>This uses an <see cref="NotificationColumn">enumeration</see> to specify the column.</remarks>
 		public bool IsPropertyChanged(NotificationColumn column)
 		{
-			// Every branch reads _originalData, so this needs AcceptChanges to have run first.
-			// Otherwise _originalData is null and the comparison throws.
+			// With no snapshot from AcceptChanges, every column counts as changed.
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case NotificationColumn.Id:
@@ -812,10 +813,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <value>any properties are different</value> 
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			
-			// Same rules as IsPropertyChanged, applied to all columns. It needs AcceptChanges to
-			// have run, because a null _originalData throws.
+			// Same rules as IsPropertyChanged, applied to all columns.
 			hasDataChanged = hasDataChanged || entityData.Id != _originalData.Id;
 			hasDataChanged = hasDataChanged || entityData.Message != _originalData.Message;
 			hasDataChanged = hasDataChanged || entityData.IsRead != _originalData.IsRead;

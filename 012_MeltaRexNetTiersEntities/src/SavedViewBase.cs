@@ -36,8 +36,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private SavedViewEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; stays null until then, and IsPropertyChanged and
-		/// HasDataChanged read it without a null check.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private SavedViewEntityData _originalData;
 		/// <summary>
@@ -833,9 +833,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the specified column/property has been modified else False.</returns>
 		public override bool IsPropertyChanged(string columnName)
 		{
+			if (_originalData == null)
+				return true;
 			// Any name that is not a known column returns false from the default case, as long as
-			// GetEnumValue returns a value for it. Every known column reads _originalData, which
-			// is null until AcceptChanges has run.
+			// GetEnumValue returns a value for it.
 			switch (EntityHelper.GetEnumValue<SavedViewColumn>(columnName))
 			{
 				case SavedViewColumn.Id:
@@ -883,9 +884,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the object has been modified or false if the object data is same as the original data.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// Each check reads _originalData directly, so this throws before the first
-			// AcceptChanges. The || chain stops comparing at the first difference.
+			// The || chain stops comparing at the first difference.
 			result = result || (entityData.Id != _originalData.Id);
 			result = result || !System.Nullable.Equals(entityData.UserIdCreator, _originalData.UserIdCreator);
 			result = result || (entityData.DisplayName != _originalData.DisplayName);

@@ -1058,11 +1058,12 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public bool IsPropertyChanged(SearchColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case SearchColumn.SearchId:
-					// Each comparison is against the snapshot from the last AcceptChanges, so that
-					// snapshot must exist before this method is called.
+					// Each comparison is against the snapshot from the last AcceptChanges.
 					return (this.entityData.SearchId != this._originalData.SearchId) ? true : false;
 				case SearchColumn.UserIdCreator:
 					return (this.entityData.UserIdCreator != this._originalData.UserIdCreator) ? true : false;
@@ -1115,6 +1116,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool retVal = false;
 			// Once one field differs, the rest are not evaluated. The result is true if any of the
 			// 13 columns differs from the accepted snapshot.

@@ -456,11 +456,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column"></param>
 		public bool IsPropertyChanged(SecurityAccessEntityTypeColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch ( column )
 			{
 				case SecurityAccessEntityTypeColumn.EntityTypeId:
-					// Needs _originalData, which is set only by AcceptChanges; before that this
-					// throws a NullReferenceException.
 					return entityData.EntityTypeId != _originalData.EntityTypeId;
 				case SecurityAccessEntityTypeColumn.EntityTypeDisplayName:
 					return entityData.EntityTypeDisplayName != _originalData.EntityTypeDisplayName;
@@ -491,8 +491,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool dataHasChanged = false;
-			// Like IsPropertyChanged, this throws until AcceptChanges has run once.
 			dataHasChanged = dataHasChanged || entityData.EntityTypeId != _originalData.EntityTypeId;
 			dataHasChanged = dataHasChanged || entityData.EntityTypeDisplayName != _originalData.EntityTypeDisplayName;
 			dataHasChanged = dataHasChanged || entityData.EntityTypeSystemName != _originalData.EntityTypeSystemName;

@@ -473,11 +473,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if column member is not equal; otherwise false.</returns>
 		public bool IsPropertyChanged(SecurityAccessObjectTypeColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case SecurityAccessObjectTypeColumn.ObjectTypeId:
-					// This comparison reads _originalData directly, so it needs AcceptChanges to
-					// have run at least once; the same holds for HasDataChanged below.
 					return ((entityData.ObjectTypeId == this._originalData.ObjectTypeId)? false:true);  
 				case SecurityAccessObjectTypeColumn.ObjectTypeDisplayName:
 					return (entityData.ObjectTypeDisplayName != this._originalData.ObjectTypeDisplayName);  
@@ -501,6 +501,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			 hasDataChanged = hasDataChanged || ((this.entityData.ObjectTypeId == this._originalData.ObjectTypeId)? false:true); 
 			 hasDataChanged = hasDataChanged || (this.entityData.ObjectTypeDisplayName != this._originalData.ObjectTypeDisplayName); 

@@ -672,6 +672,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(SecurityRuleColumn column)
 		{
+		    if (_originalData == null)
+		        return true;
 		    switch (column)
 		    {
 				case SecurityRuleColumn.Id:
@@ -707,6 +709,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+		    if (_originalData == null)
+		        return true;
 		    bool hasDataChanged = false;
 		    
 		    hasDataChanged = hasDataChanged || (entityData.Id != _originalData.Id);

@@ -530,11 +530,11 @@ namespace MeltaRex.NetTiers.Entities
 		///	<returns><c>True</c> if the Entity property has been modified; <c>False</c> otherwise.</returns>
 		public bool IsPropertyChanged(SequenceColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case SequenceColumn.Id:
-					// _originalData is set only by AcceptChanges; calling this before then
-					// dereferences null.
 					return ( entityData.Id != _originalData.Id );
 				case SequenceColumn.Sequence:
 					// The XOR catches a change between null and non-null; the Equals test then
@@ -563,6 +563,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>True</c> if the Entity has been modified; <c>False</c> otherwise.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasChanged = false;
 			// All columns are checked with no early return; for example, an Id of 5 changed to 6
 			// gives true even when the Sequence text is unchanged.

@@ -532,14 +532,14 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the property value has changed from data stored in the database; otherwise false.</returns>
 		public bool IsPropertyChanged(SystemInformationColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			bool result;
 			
 			
 			switch (column)
 			{
 				case SystemInformationColumn.InformationKey:
-					// Needs a prior AcceptChanges; before it _originalData is null and this line
-					// throws.
 					result = entityData.InformationKey != _originalData.InformationKey;
 					break;
 				case SystemInformationColumn.InformationValue:
@@ -571,9 +571,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the any property value has changed from data stored in the database; otherwise false.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// Same rule as IsPropertyChanged: _originalData must have been set by AcceptChanges
-			// first.
 			result = result || entityData.InformationKey != _originalData.InformationKey;
 			result = result || entityData.InformationValue != _originalData.InformationValue;
 			return result;

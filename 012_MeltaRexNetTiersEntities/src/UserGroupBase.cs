@@ -900,6 +900,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(UserGroupColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case UserGroupColumn.GroupId:
@@ -937,6 +939,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 			// Each column is compared only while no earlier column has shown a change.
 			result = result || !(this.entityData.GroupId.Equals(this._originalData.GroupId));

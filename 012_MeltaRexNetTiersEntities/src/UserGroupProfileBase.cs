@@ -458,9 +458,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>		
 		public bool IsPropertyChanged(UserGroupProfileColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
-			// Requires a prior AcceptChanges, because _originalData is dereferenced without a null
-			// check. The byte array case compares references, not contents.
+			// The byte array case compares references, not contents.
 			switch(column)
 			{
 				case UserGroupProfileColumn.GroupId:
@@ -489,9 +490,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool retVal = false;
-			// Each comparison is ORed in, so any single differing field makes the result true. It
-			// has the same precondition on _originalData as IsPropertyChanged.
+			// Each comparison is ORed in, so any single differing field makes the result true.
 			retVal |= ( this.entityData.GroupId != this._originalData.GroupId );
 			retVal |= ( this.entityData.GroupProfileXmlText != this._originalData.GroupProfileXmlText );
 			retVal |= ( this.entityData.GroupUiConfigFile != this._originalData.GroupUiConfigFile );

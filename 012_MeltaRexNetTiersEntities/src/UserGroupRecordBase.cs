@@ -26,9 +26,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private UserGroupRecordEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges and used as the baseline for IsPropertyChanged and
-		/// HasDataChanged; it stays null until AcceptChanges runs, so those two methods need it set
-		/// first.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private UserGroupRecordEntityData _originalData;
 		/// <summary>
@@ -575,11 +574,11 @@ namespace MeltaRex.NetTiers.Entities
 
 		public bool IsPropertyChanged(UserGroupRecordColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case UserGroupRecordColumn.UserId:
-					// Throws NullReferenceException if AcceptChanges has never been called,
-					// because _originalData is still null.
 					return !(entityData.UserId == _originalData.UserId);
 				case UserGroupRecordColumn.GroupId:
 					return !(entityData.GroupId == _originalData.GroupId);
@@ -610,9 +609,10 @@ namespace MeltaRex.NetTiers.Entities
 		///	<returns>Returns true if this instance is dirty; otherwise false.</returns>
 	 	public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// Compares against the last accepted snapshot and needs _originalData set, as
-			// IsPropertyChanged does.
+			// Compares against the last accepted snapshot, as IsPropertyChanged does.
 			result = result || !(entityData.UserId == _originalData.UserId);
 			result = result || !(entityData.GroupId == _originalData.GroupId);
 			result = result || entityData.DateStart != _originalData.DateStart;

@@ -1916,6 +1916,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(UserInfoColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			// The comparison is against the snapshot from the last AcceptChanges, not the previous
 			// value. A field changed and then set back reports false.
 			switch (column)
@@ -1977,6 +1979,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			// Each field is ORed onto the result. Once one difference is found, the remaining
 			// comparisons are short-circuited.
 			bool hasChanged = false;   

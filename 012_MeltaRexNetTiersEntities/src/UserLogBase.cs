@@ -835,12 +835,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(UserLogColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case UserLogColumn.UserId:
-					// This reads _originalData without a null check. It therefore requires that
-					// AcceptChanges has been called at least once, otherwise it throws
-					// NullReferenceException. The same requirement applies to HasDataChanged.
 					return !(this.entityData.UserId == this._originalData.UserId);
 				case UserLogColumn.LogDateTime:
 					return !(this.entityData.LogDateTime == this._originalData.LogDateTime);
@@ -889,6 +888,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 		
 			result = result || this.entityData.UserId != this._originalData.UserId;

@@ -600,12 +600,12 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns>true if this property has been changed since the last load or save operation; otherwise, false.</returns>
 		public bool IsPropertyChanged(UserLogDetailsColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			#region switch statement
 			 switch (column)
 			{
 				case UserLogDetailsColumn.LogId:
-					// Needs _originalData, which exists only after AcceptChanges, so calling this
-					// earlier throws NullReferenceException.
 					return (entityData.LogId != _originalData.LogId);
 				case UserLogDetailsColumn.Details:
 					return (entityData.Details != _originalData.Details);
@@ -633,8 +633,9 @@ namespace MeltaRex.NetTiers.Entities
         ///<returns>true if property values of the current object have been changed; otherwise, false.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
-			// Like IsPropertyChanged, this needs _originalData to be set first.
 			hasDataChanged = hasDataChanged || (entityData.LogId != _originalData.LogId);
 			hasDataChanged = hasDataChanged || (entityData.Details != _originalData.Details);
 			return hasDataChanged;

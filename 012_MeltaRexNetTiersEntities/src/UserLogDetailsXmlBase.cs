@@ -680,10 +680,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the any property of this entity has been changed.</returns>
         public bool IsPropertyChanged(UserLogDetailsXmlColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case UserLogDetailsXmlColumn.LogId:
-					// Needs AcceptChanges to have run first; _originalData is null until then.
 					return !(entityData.LogId == _originalData.LogId);
 				case UserLogDetailsXmlColumn.Xml:
 					return (entityData.Xml != _originalData.Xml)
@@ -710,8 +711,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the entity's data has changed.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			var result = false;
-			// Uses the same comparisons as IsPropertyChanged and likewise needs _originalData.
+			// Uses the same comparisons as IsPropertyChanged.
 			result = result || (entityData.LogId != _originalData.LogId);
 			result = result || (entityData.Xml != _originalData.Xml);
 			return result;

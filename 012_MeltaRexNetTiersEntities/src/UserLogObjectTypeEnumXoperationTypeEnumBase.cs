@@ -822,8 +822,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public bool IsPropertyChanged(UserLogObjectTypeEnumXoperationTypeEnumColumn column)
 		{
-			// Needs a prior AcceptChanges: _originalData is null until then and the comparisons
-			// would throw NullReferenceException.
+			// With no snapshot from AcceptChanges, every column counts as changed.
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				
@@ -862,8 +863,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the data has changed, false if it has not.</returns>
 		public bool HasDataChanged()
 		{
-			// Like IsPropertyChanged, this reads _originalData, which is null until AcceptChanges
-			// has run.
+			// With no snapshot from AcceptChanges, the data counts as changed.
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			hasDataChanged = hasDataChanged || (this.entityData.ObjectTypeEnumId != _originalData.ObjectTypeEnumId);
 			hasDataChanged = hasDataChanged || (this.entityData.OperationTypeEnumId != _originalData.OperationTypeEnumId);

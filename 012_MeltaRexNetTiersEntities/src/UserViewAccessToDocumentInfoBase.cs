@@ -542,8 +542,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(UserViewAccessToDocumentInfoColumn column)
 		{
-			// This needs _originalData to be set, which AcceptChanges does. Before that, reading
-			// _originalData here throws a NullReferenceException.
+			// With no snapshot from AcceptChanges, every column counts as changed.
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case UserViewAccessToDocumentInfoColumn.DocumentId:
@@ -577,9 +578,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
-			// Like IsPropertyChanged, this needs _originalData to be set, which happens through
-			// AcceptChanges.
 			result = result || this.entityData.DocumentId != this._originalData.DocumentId;
 			result = result || this.entityData.UserId != this._originalData.UserId;
 			return result;

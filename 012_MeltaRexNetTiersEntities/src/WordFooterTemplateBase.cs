@@ -25,8 +25,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private WordFooterTemplateEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; stays null until then, and IsPropertyChanged and
-		/// HasDataChanged read it without a null check.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private WordFooterTemplateEntityData _originalData;
 		
@@ -422,6 +422,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(WordFooterTemplateColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 			
@@ -445,8 +447,9 @@ namespace MeltaRex.NetTiers.Entities
 		
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasChanged = false;
-			// Throws when AcceptChanges has never run, since the snapshot is still null.
 			hasChanged = hasChanged || this.Id != _originalData.Id;
 			hasChanged = hasChanged || this.Name != _originalData.Name;
 			hasChanged = hasChanged || this.HtmlDocumentTemplateId != _originalData.HtmlDocumentTemplateId;

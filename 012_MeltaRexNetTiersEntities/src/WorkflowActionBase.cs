@@ -816,11 +816,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if the specified Column value has changed; otherwise, <c>false</c>.</returns>
 		public bool IsPropertyChanged(WorkflowActionColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 					case WorkflowActionColumn.ActionId:
-						// Throws when no changes were ever accepted, because the original snapshot
-						// is only set by AcceptChanges.
 						return entityData.ActionId != _originalData.ActionId;
 					case WorkflowActionColumn.WorkflowId:
 						return entityData.WorkflowId != _originalData.WorkflowId;
@@ -850,9 +850,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			var Result = false;
-			// Also needs AcceptChanges to have run first; the short-circuit stops at the first
-			// differing column.
+			// The short-circuit stops at the first differing column.
 			Result = Result || entityData.ActionId != _originalData.ActionId;
 			Result = Result || entityData.WorkflowId != _originalData.WorkflowId;
 			Result = Result || entityData.ActionEnumId != _originalData.ActionEnumId;

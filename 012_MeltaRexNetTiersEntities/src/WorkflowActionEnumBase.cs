@@ -645,11 +645,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if the specific property was changed; otherwise, <c>false</c>.</returns>
 		public bool IsPropertyChanged(WorkflowActionEnumColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowActionEnumColumn.ActionEnumId:
-					// _originalData is only set by AcceptChanges, so these comparisons need
-					// AcceptChanges to have run at least once.
 					return this.entityData.ActionEnumId != this._originalData.ActionEnumId;
 				case WorkflowActionEnumColumn.Name:
 					return this.entityData.Name != this._originalData.Name;
@@ -681,6 +681,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if this instance has been changed; otherwise, <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			// Each check is skipped once a change is found, so the result is true if any of the
 			// four columns differs from the baseline.
 			bool hasDataChanged = false;

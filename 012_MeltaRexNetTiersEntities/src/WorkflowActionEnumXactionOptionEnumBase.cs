@@ -777,11 +777,11 @@ namespace MeltaRex.NetTiers.Entities
 #region Changed Column Zone
 		public bool IsPropertyChanged(WorkflowActionEnumXactionOptionEnumColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowActionEnumXactionOptionEnumColumn.ActionEnumId:
-					// _originalData is set only by AcceptChanges; calling this before that throws
-					// a NullReferenceException.
 					return !(this.entityData.ActionEnumId == _originalData.ActionEnumId);
 				case WorkflowActionEnumXactionOptionEnumColumn.ActionOptionEnumId:
 					return !(this.entityData.ActionOptionEnumId == _originalData.ActionOptionEnumId);
@@ -804,7 +804,9 @@ namespace MeltaRex.NetTiers.Entities
 		///</summary>
 		public bool HasDataChanged()
 		{
-		    // Like IsPropertyChanged, this needs AcceptChanges to have been called once.
+		    // With no snapshot from AcceptChanges, the data counts as changed.
+		    if (_originalData == null)
+		        return true;
 		    bool result = false;
 			result = result || !(this.entityData.ActionEnumId == _originalData.ActionEnumId);
 			result = result || !(this.entityData.ActionOptionEnumId == _originalData.ActionOptionEnumId);

@@ -609,11 +609,11 @@ namespace MeltaRex.NetTiers.Entities {
 		/// <returns>Returns a value indicating whether the value for the requested column is changed or not.</returns>
 		public bool IsPropertyChanged(WorkflowActionOptionColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowActionOptionColumn.ActionOptionEnumId:
-					// This needs AcceptChanges to have run at least once, because _originalData is
-					// only set there.
 					return entityData.ActionOptionEnumId != _originalData.ActionOptionEnumId;
 				case WorkflowActionOptionColumn.Value:
 					return entityData.Value != _originalData.Value;
@@ -643,12 +643,13 @@ namespace MeltaRex.NetTiers.Entities {
 		/// <returns>Returns a value indicating whether at least one property of the entity has been changed</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			// This DataChanged detector is written against the principle that most properties aren't modified
 			// Early breakout avoids unnecessary checking of every property
 			bool dataChanged = false;
 
-			// Each check is skipped once a change has been found; like IsPropertyChanged, it needs
-			// AcceptChanges to have run first.
+			// Each check is skipped once a change has been found.
 			dataChanged = dataChanged || (entityData.ActionOptionEnumId != _originalData.ActionOptionEnumId);
 			dataChanged = dataChanged || entityData.Value != _originalData.Value;
 			dataChanged = dataChanged || (entityData.ActionId != _originalData.ActionId);

@@ -470,11 +470,11 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 
 		public bool IsPropertyChanged(WorkflowActionOptionEnumColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case WorkflowActionOptionEnumColumn.ActionOptionEnumId:
-					// Assumes AcceptChanges has run. Before that, _originalData is null and this
-					// line throws NullReferenceException.
 					return this.entityData.ActionOptionEnumId != this._originalData.ActionOptionEnumId;
 				case WorkflowActionOptionEnumColumn.Name:
 					return this.entityData.Name != this._originalData.Name;
@@ -501,8 +501,9 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 		/// <returns>A boolean indicating if the object has any changes.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool hasDataChanged = false;
-			// Like IsPropertyChanged, this needs _originalData to be set by AcceptChanges first.
 			// The related collections are not compared.
 			hasDataChanged = hasDataChanged || this.entityData.ActionOptionEnumId != this._originalData.ActionOptionEnumId;
 			hasDataChanged = hasDataChanged || this.entityData.Name != this._originalData.Name;

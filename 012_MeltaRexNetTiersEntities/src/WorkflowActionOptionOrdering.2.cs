@@ -1001,6 +1001,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <seealso cref="MeltaRex.NetTiers.Entities.BusinessRulesBase.HasErrors"/>
 		public bool IsPropertyChanged(WorkflowActionOptionOrderingColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch ( column )
 			{
 				case MeltaRex.NetTiers.Entities.WorkflowActionOptionOrderingColumn.WorkflowActionOptionId:
@@ -1021,6 +1023,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <seealso cref="MeltaRex.NetTiers.Entities.BusinessRulesBase.HasErrors"/>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = default(bool);
 			// Each field is compared with the snapshot, so setting a value back to its accepted
 			// value counts as unchanged, even though EntityState may still say Changed.

@@ -31,8 +31,8 @@ namespace MeltaRex.NetTiers.Entities
 		private WorkflowActionOrderingBase.WorkflowActionOrderingEntityData entityData;
 		
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; null until then, and IsPropertyChanged and
-		/// HasDataChanged dereference it without a null check.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private WorkflowActionOrderingBase.WorkflowActionOrderingEntityData _originalData;
 		/// <summary>
@@ -493,11 +493,11 @@ namespace MeltaRex.NetTiers.Entities
 		///<returns>Returns true if the column has changed value, else false.</returns>
 		public bool IsPropertyChanged(WorkflowActionOrderingColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowActionOrderingColumn.WorkflowActionId:
-					// Throws NullReferenceException if AcceptChanges has never run, because
-					// _originalData is still null.
 					return !(this.entityData.WorkflowActionId == _originalData.WorkflowActionId);
 				case WorkflowActionOrderingColumn.Ordering:
 					return !(this.entityData.Ordering == _originalData.Ordering);
@@ -524,9 +524,11 @@ namespace MeltaRex.NetTiers.Entities
 		///<returns>Returns true if any column has changed value, else false.</returns>
 		public bool HasDataChanged()
 		{
+		    if (_originalData == null)
+		        return true;
 		    bool retVal = false;
 			
-				// Both columns are compared against the snapshot, which has to exist first.
+				// Both columns are compared against the snapshot.
 				retVal = retVal || !(this.entityData.WorkflowActionId == _originalData.WorkflowActionId);
 				retVal = retVal || !(this.entityData.Ordering == _originalData.Ordering);
 		    return retVal;

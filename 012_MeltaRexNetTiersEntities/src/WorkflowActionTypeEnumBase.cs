@@ -33,8 +33,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private WorkflowActionTypeEnumEntityData entityData = new WorkflowActionTypeEnumEntityData();
 		/// <summary>
-		/// Snapshot taken by AcceptChanges. It stays null until the first AcceptChanges, so
-		/// IsPropertyChanged and HasDataChanged throw before then.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private WorkflowActionTypeEnumEntityData _originalData;
 		/// <summary>
@@ -510,11 +510,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the value has changed; otherwise, false.</returns>
 		public bool IsPropertyChanged(WorkflowActionTypeEnumColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case WorkflowActionTypeEnumColumn.ActionTypeEnumId:
-					// Dereferences _originalData without a check, so this needs AcceptChanges to
-					// have been called at least once.
 					return entityData.ActionTypeEnumId != _originalData.ActionTypeEnumId;
 				case WorkflowActionTypeEnumColumn.Name:
 					return entityData.Name != _originalData.Name;
@@ -539,6 +539,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if any value has changed; otherwise, false.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			// Short-circuits: once one column differs, the later columns are not compared.
 			result = result || entityData.ActionTypeEnumId != _originalData.ActionTypeEnumId;

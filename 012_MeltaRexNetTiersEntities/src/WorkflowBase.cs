@@ -639,11 +639,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">The column.</param>
 		public bool IsPropertyChanged(WorkflowColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 					case WorkflowColumn.WorkflowId:
-					// This reads _originalData without a null check, so AcceptChanges must have
-					// run at least once before calling it.
 					return entityData.WorkflowId != _originalData.WorkflowId;
 					case WorkflowColumn.TriggerEnumId:
 					return entityData.TriggerEnumId != _originalData.TriggerEnumId;
@@ -675,9 +675,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
-			// Every column is compared against the last accepted snapshot; like IsPropertyChanged,
-			// this needs AcceptChanges to have run first.
+			// Every column is compared against the last accepted snapshot.
 			result = result || entityData.WorkflowId != _originalData.WorkflowId;
 			result = result || entityData.TriggerEnumId != _originalData.TriggerEnumId;
 			result = result || entityData.UserId != _originalData.UserId;

@@ -559,11 +559,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if this instance is property changed; otherwise, <c>false</c>.</returns>
 		public bool IsPropertyChanged(WorkflowLastProcesedColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column) 
 			{
 				case WorkflowLastProcesedColumn.WorkflowId:
-					// _originalData is only set by AcceptChanges; before that call this comparison
-					// dereferences null.
 					return !(this.entityData.WorkflowId == _originalData.WorkflowId);
 				case WorkflowLastProcesedColumn.LastProcessed:
 					return !(this.entityData.LastProcessed == _originalData.LastProcessed);
@@ -590,6 +590,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns><c>true</c> if this instance has changes; otherwise, <c>false</c>.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasDataChanged = false;
 			// Only the two column values count; OriginalWorkflowId, the source object and
 			// EntityState are not compared.

@@ -634,11 +634,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the entity has changes.</returns>
 		public bool IsPropertyChanged(WorkflowOrderingColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowOrderingColumn.WorkflowId:
-					// _originalData is set only by AcceptChanges. Before that, the column cases
-					// here dereference null and throw.
 					return ( entityData.WorkflowId != _originalData.WorkflowId );
 				case WorkflowOrderingColumn.Ordering:
 					return ( entityData.Ordering != _originalData.Ordering );
@@ -664,9 +664,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the entity has changes.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retValue = false;
-			// This is short-circuit OR, so Ordering is not compared once WorkflowId differs. Like
-			// IsPropertyChanged, it needs AcceptChanges to have run first.
+			// This is short-circuit OR, so Ordering is not compared once WorkflowId differs.
 			retValue = retValue || ( entityData.WorkflowId != _originalData.WorkflowId );
 			retValue = retValue || ( entityData.Ordering != _originalData.Ordering );
 			return retValue;

@@ -570,6 +570,8 @@ namespace MeltaRex.NetTiers.Entities
         /// <param name="column">The column.</param>
         public bool IsPropertyChanged(WorkflowTriggerEnumColumn column)
         {
+            if (_originalData == null)
+                return true;
             // This compares only against the snapshot taken by AcceptChanges. Collections are not
             // covered, and unknown columns return false.
             switch( column )
@@ -607,6 +609,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retVal = false;
 			// The comparison is by value on the three columns only. Changes inside child
 			// collections are not reported.

@@ -32,8 +32,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private WorkflowTriggerOptionEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged read it directly,
-		/// so they need AcceptChanges to have run at least once.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private WorkflowTriggerOptionEntityData _originalData;
 		/// <summary>
@@ -651,11 +651,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if the provided <see cref="WorkflowTriggerOptionColumn"/> has changed; otherwise, <c>false</c></returns>
 		public bool IsPropertyChanged(WorkflowTriggerOptionColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowTriggerOptionColumn.WorkflowId:
-					// _originalData is read without a null check; call AcceptChanges before asking
-					// which columns changed.
 					return entityData.WorkflowId != this._originalData.WorkflowId;
 				case WorkflowTriggerOptionColumn.TriggerOptionEnumId:
 					return entityData.TriggerOptionEnumId != this._originalData.TriggerOptionEnumId;
@@ -686,8 +686,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>true if any data of the object has changed; otherwise, <c>false</c></returns>
 		public bool HasDataChanged()
 		{
-			// Every field is compared with no short-circuit; here, too, _originalData must not be
-			// null.
+			if (this._originalData == null)
+				return true;
+			// Every field is compared with no short-circuit.
 			bool hasChanged = false;
 			
 			hasChanged |= entityData.WorkflowId != this._originalData.WorkflowId;

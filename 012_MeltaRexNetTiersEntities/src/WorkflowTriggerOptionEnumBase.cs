@@ -35,8 +35,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		private WorkflowTriggerOptionEnumEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; until that runs it is null, and IsPropertyChanged and
-		/// HasDataChanged would throw.
+		/// Snapshot taken by AcceptChanges, null until then; while it is null, IsPropertyChanged
+		/// and HasDataChanged count every column as changed.
 		/// </summary>
 		private WorkflowTriggerOptionEnumEntityData _originalData = null;
 		/// <summary>
@@ -593,10 +593,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public bool IsPropertyChanged(WorkflowTriggerOptionEnumColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case WorkflowTriggerOptionEnumColumn.TriggerOptionEnumId:
-					// Throws NullReferenceException if AcceptChanges has never run.
 					return entityData.TriggerOptionEnumId != _originalData.TriggerOptionEnumId;
 				case WorkflowTriggerOptionEnumColumn.Name:
 					return entityData.Name != _originalData.Name;
@@ -632,10 +633,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool retval = false;
 			
-			// Checks every column without stopping early, and needs the snapshot from
-			// AcceptChanges.
+			// Checks every column without stopping early.
 			if (entityData.TriggerOptionEnumId != _originalData.TriggerOptionEnumId) retval = true;
 			if (entityData.Name != _originalData.Name) retval = true;
 			if (entityData.TriggerEnumId != _originalData.TriggerEnumId) retval = true;

@@ -571,11 +571,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if the <see cref="WorkflowTriggerXactionColumn"/> has been updated in the underlying data store; otherwise false.</returns>
 		public bool IsPropertyChanged(WorkflowTriggerXactionColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case WorkflowTriggerXactionColumn.TriggerEnumId:
-					// Reads _originalData without a null check, so this requires AcceptChanges to
-					// have run first.
 					return this.entityData.TriggerEnumId != this._originalData.TriggerEnumId;
 				case WorkflowTriggerXactionColumn.ActionEnumId:
 					return this.entityData.ActionEnumId != this._originalData.ActionEnumId;
@@ -600,10 +600,10 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if data has been updated since last load or save; otherwise false.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 
-			// Same requirement as IsPropertyChanged: _originalData must have been set by
-			// AcceptChanges.
 			result = result || (this.entityData.TriggerEnumId != this._originalData.TriggerEnumId);
 			result = result || (this.entityData.ActionEnumId != this._originalData.ActionEnumId);
 			

@@ -615,11 +615,11 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool IsPropertyChanged(DocumentVersionRelationshipColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case DocumentVersionRelationshipColumn.DocumentId:
-					// Needs _originalData, which is only set by AcceptChanges; called before that,
-					// this throws a NullReferenceException.
 					return (entityData.DocumentId != _originalData.DocumentId);
 				case DocumentVersionRelationshipColumn.DocumentVersion:
 					return (entityData.DocumentVersion != _originalData.DocumentVersion);
@@ -655,8 +655,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{
-			// Every field is checked, with no early exit; like IsPropertyChanged, it needs
-			// AcceptChanges to have run first.
+			if (_originalData == null)
+				return true;
+			// Every field is checked, with no early exit.
 			bool hasChanged = false;
 			hasChanged |= (entityData.DocumentId != _originalData.DocumentId);
 			hasChanged |= (entityData.DocumentVersion != _originalData.DocumentVersion);

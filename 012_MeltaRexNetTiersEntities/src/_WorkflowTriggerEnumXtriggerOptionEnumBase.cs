@@ -712,6 +712,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if specified column value has been modified; otherwise false.</returns>
 		public bool IsPropertyChanged(WorkflowTriggerEnumXtriggerOptionEnumColumn column)
 		{
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 			case WorkflowTriggerEnumXtriggerOptionEnumColumn.TriggerEnumId:
@@ -748,6 +750,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>True if any columns have been modified; otherwise false.</returns>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			// The result is true as soon as any of the four columns differs from the snapshot.
 			bool hasDataChanged = false;
 
