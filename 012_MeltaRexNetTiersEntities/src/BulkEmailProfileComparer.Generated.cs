@@ -17,7 +17,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class BulkEmailProfileComparer : System.Collections.Generic.IComparer<BulkEmailProfile>
 	{ 
 		/// <summary>
-		/// Defaults to the enum's zero member when the parameterless constructor is used, so
+		/// Defaults to the first column, Id, when the parameterless constructor is used, so
 		/// sorting goes by that column until WhichComparison is set.
 		/// </summary>
 		private BulkEmailProfileColumn whichComparison;
@@ -27,6 +27,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public BulkEmailProfileComparer()
 		{
+			this.whichComparison = BulkEmailProfileColumn.Id;
 		}
 		
 		/// <summary>

@@ -9,7 +9,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class BulkEmailTemplateComparer : IComparer<BulkEmailTemplate>
 	{
 		/// <summary>
-		/// Left at the enum's default member when the parameterless constructor is used, so
+		/// Set to the first column, Id, when the parameterless constructor is used, so
 		/// comparison then uses that column.
 		/// </summary>
 		private BulkEmailTemplateColumn whichComparison;
@@ -18,6 +18,7 @@ namespace MeltaRex.NetTiers.Entities
 		//Constuctor for generic comparison
 		public BulkEmailTemplateComparer ()
 		{
+			whichComparison = BulkEmailTemplateColumn.Id;
 		}
 
 

@@ -938,12 +938,13 @@ namespace MeltaRex.NetTiers.Entities
 	public class CacheAuditDocumentPropertyRecordComparer : System.Collections.Generic.IComparer<CacheAuditDocumentPropertyRecord>
 	{
 		/// <summary>
-		/// The parameterless constructor leaves this at the enum's default member.
+		/// The parameterless constructor sets this to the first column, Id.
 		/// </summary>
 		private CacheAuditDocumentPropertyRecordColumn whichComparison;
 		
 		public CacheAuditDocumentPropertyRecordComparer()
         {
+            whichComparison = CacheAuditDocumentPropertyRecordColumn.Id;
         }
             
         public CacheAuditDocumentPropertyRecordComparer(CacheAuditDocumentPropertyRecordColumn column)

@@ -1252,7 +1252,7 @@ namespace MeltaRex.NetTiers.Entities
 		#region Private member variables
 
 		/// <summary>
-		/// Left at the enum's default value when the parameterless constructor is used.
+		/// Set to the first column, Id, when the parameterless constructor is used.
 		/// </summary>
 		private CacheAuditDocumentPropertyValueColumn whichComparison;
 		#endregion Private member variables
@@ -1260,7 +1260,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="CacheAuditDocumentPropertyValueComparer"/> class.
 		/// </summary>
-		public CacheAuditDocumentPropertyValueComparer() {} // end constructor
+		public CacheAuditDocumentPropertyValueComparer() { whichComparison = CacheAuditDocumentPropertyValueColumn.Id; } // end constructor
 		
 
 		/// <summary>

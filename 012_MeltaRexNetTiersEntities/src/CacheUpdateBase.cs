@@ -66,7 +66,7 @@ namespace MeltaRex.NetTiers.Entities
 
 		public CacheUpdateComparer()
 		{
-			
+			this.whichComparison = CacheUpdateColumn.Id;
 		}
 
 		public CacheUpdateComparer(CacheUpdateColumn column)

@@ -11,7 +11,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class CacheUpdateTypeEnumComparer : IComparer<CacheUpdateTypeEnum>
 	{
 		/// <summary>
-		/// With the parameterless constructor this keeps the enum's default member as the sort
+		/// With the parameterless constructor this uses the first column, Id, as the sort
 		/// column.
 		/// </summary>
 		private CacheUpdateTypeEnumColumn whichComparison;
@@ -21,6 +21,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public CacheUpdateTypeEnumComparer()
 		{
+			this.whichComparison = CacheUpdateTypeEnumColumn.Id;
 		}
 		
 		/// <summary>

@@ -14,14 +14,14 @@ namespace MeltaRex.NetTiers.Entities
 	public class DbVersionComparer : IComparer<DbVersion>
 	{
 		/// <summary>
-		/// This is the column used for sorting. The parameterless constructor leaves it at the
-		/// enum's default until WhichComparison is set.
+		/// This is the column used for sorting. The parameterless constructor sets it to the
+		/// first column, VersionId, until WhichComparison is set.
 		/// </summary>
 		private DbVersionColumn whichComparison;
 		///<summary>
 		/// Creates an instance of <see cref="DbVersionComparer"/> class.
 		///</summary>
-		public DbVersionComparer() {}
+		public DbVersionComparer() { whichComparison = DbVersionColumn.VersionId; }
 		
 		///<summary>
 		/// A <see cref="DbVersionColumn"/> instance

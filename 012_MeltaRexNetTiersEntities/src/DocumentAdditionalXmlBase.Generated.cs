@@ -1175,6 +1175,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentAdditionalXmlComparer()
 		{
+			this.whichComparison = DocumentAdditionalXmlColumn.DocumentId;
 		}
 		
 		/// <summary>

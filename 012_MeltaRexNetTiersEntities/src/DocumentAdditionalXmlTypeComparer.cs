@@ -28,7 +28,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// Initializes a new instance of the <see cref="DocumentAdditionalXmlTypeComparer"/> class.
 		/// </summary>
 		public DocumentAdditionalXmlTypeComparer()
-		{}
+		{
+			this.whichComparison = DocumentAdditionalXmlTypeColumn.TypeId;
+		}
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentAdditionalXmlTypeComparer"/> class.

@@ -23,6 +23,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentDataComparer()
 		{
+			this.whichComparison = DocumentDataColumn.DocumentId;
 		}
 		
 		/// <summary>
@@ -33,7 +34,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </param>
 		public DocumentDataComparer(DocumentDataColumn column)
 		{
-			// The parameterless constructor leaves the column at the enum's default value.
+			// The parameterless constructor sets the column to the first one, DocumentId.
 			this.whichComparison = column;
 		}
 

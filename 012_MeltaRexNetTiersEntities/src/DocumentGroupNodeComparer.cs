@@ -12,7 +12,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class DocumentGroupNodeComparer : IComparer<DocumentGroupNode>
 	{
 		/// <summary>
-		/// Left unset this holds the enum's default member, and that member's name is the property
+		/// Left unset this holds the first column, NodeId, and that member's name is the property
 		/// the comparer compares by.
 		/// </summary>
 		private DocumentGroupNodeColumn whichComparison;
@@ -28,6 +28,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public DocumentGroupNodeComparer()
 		{
+			this.whichComparison = DocumentGroupNodeColumn.NodeId;
 		}
 		
 		/// <summary>

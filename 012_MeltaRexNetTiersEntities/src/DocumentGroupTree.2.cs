@@ -1083,6 +1083,7 @@ namespace MeltaRex.NetTiers.Entities
 		#region Constructors
 		public DocumentGroupTreeComparer()
 		{
+			this.whichComparison = DocumentGroupTreeColumn.TreeId;
 		}
 		
 		public DocumentGroupTreeComparer(DocumentGroupTreeColumn column)
@@ -1104,7 +1105,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(DocumentGroupTree a, DocumentGroupTree b)
 		{
 			// A new reflection-based comparer per call, comparing by property name. The default
-			// column is the enum's zero value.
+			// column is the first one, TreeId.
 			EntityPropertyComparer c = new EntityPropertyComparer(whichComparison.ToString());
 			return c.Compare(a, b);
 		}

@@ -1025,8 +1025,7 @@ namespace MeltaRex.NetTiers.Entities
 		#region Variables
 
 		/// <summary>
-		/// Defaults to the enum's first member, TreeStructure, not the id column, when the
-		/// parameterless constructor is used.
+		/// Defaults to the id column, TreeStructureId, when the parameterless constructor is used.
 		/// </summary>
 		private DocumentGroupTreeStructureColumn whichComparison;
 
@@ -1036,7 +1035,7 @@ namespace MeltaRex.NetTiers.Entities
 		///  Construct default GenericComparer
 		/// </summary>
 		/// <remarks>The default comparison column is set to the domain entity's ID column</remarks>
-		public DocumentGroupTreeStructureComparer(){}
+		public DocumentGroupTreeStructureComparer(){this.whichComparison = DocumentGroupTreeStructureColumn.TreeStructureId;}
 		
 		/// <summary>
 		///  Construct a specific GenericComparer

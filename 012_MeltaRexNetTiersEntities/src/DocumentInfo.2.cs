@@ -75,6 +75,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentInfoComparer()
 		{
+			this.whichComparison = DocumentInfoColumn.DocumentId;
 		}
 		/// <summary>
 		/// Initializes a new instance of the <c>DocumentInfoComparer</c> class.

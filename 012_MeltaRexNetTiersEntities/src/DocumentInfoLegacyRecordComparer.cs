@@ -26,6 +26,7 @@ namespace MeltaRex.NetTiers.Entities
 		#region Constructors
 		public DocumentInfoLegacyRecordComparer()
 		{
+			whichComparison = DocumentInfoLegacyRecordColumn.DocumentId;
 		}
 		
 		public DocumentInfoLegacyRecordComparer(DocumentInfoLegacyRecordColumn column)

@@ -21,7 +21,9 @@ namespace MeltaRex.NetTiers.Entities
 		#region Constructors
 	
 			public DocumentLockComparer()
-		{}
+		{
+			whichComparison = DocumentLockColumn.DocumentId;
+		}
 
 		/// <summary>
 		/// Creates a comparer that is specific for sorts

@@ -1356,7 +1356,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>  
 		public DocumentLogComparer()
 		{
-			
+			whichComparison = DocumentLogColumn.DocumentId;
 		}
 		
 		/// <summary>
@@ -1397,8 +1397,8 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(DocumentLog a, DocumentLog b)
 		{
 			// The column name is resolved through the enum's ToString, so the property compared
-			// must carry the same name as the enum member. The parameterless constructor leaves
-			// the comparison on the enum's default value.
+			// must carry the same name as the enum member. The parameterless constructor sets
+			// the comparison on the first column, DocumentId.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}

@@ -18,7 +18,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class DocumentNoteComparer : IComparer<DocumentNote>
 		{
 		/// <summary>
-		/// With the parameterless constructor this is the enum default value.
+		/// With the parameterless constructor this is the first column, NoteId.
 		/// </summary>
 		private DocumentNoteColumn whichComparison;
 		
@@ -27,6 +27,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentNoteComparer()
 		{
+			this.whichComparison = DocumentNoteColumn.NoteId;
 		}
 		
 		/// <summary>

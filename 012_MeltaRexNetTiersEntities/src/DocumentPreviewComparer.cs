@@ -17,7 +17,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPreviewComparer"/> class.
 		/// </summary>
-		public DocumentPreviewComparer() {}
+		public DocumentPreviewComparer() { this.whichComparison = DocumentPreviewColumn.DocumentId; }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPreviewComparer"/> class.

@@ -1276,6 +1276,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyTypeAutoIdComparer()
 		{
+			this.whichComparison = DocumentPropertyTypeAutoIdColumn.PropTypeId;
 		}
 		
 		/// <summary>
@@ -1314,7 +1315,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(DocumentPropertyTypeAutoId a, DocumentPropertyTypeAutoId b)
 		{
 			// The comparison goes by the property named after the chosen column. A comparer built
-			// without a column uses the enum's default value.
+			// without a column uses the first column, PropTypeId.
 			EntityPropertyComparer propertyComparer = 
 				new EntityPropertyComparer(whichComparison.ToString());
 			return propertyComparer.Compare(a, b);

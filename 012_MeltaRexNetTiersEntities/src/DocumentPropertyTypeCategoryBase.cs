@@ -1130,7 +1130,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyTypeCategoryComparer"/> class.
 		/// </summary>
-		public DocumentPropertyTypeCategoryComparer() {}
+		public DocumentPropertyTypeCategoryComparer() { this.whichComparison = DocumentPropertyTypeCategoryColumn.PropertyTypeCategoryId; }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyTypeCategoryComparer"/> class.
@@ -1176,7 +1176,7 @@ namespace MeltaRex.NetTiers.Entities
 		{
 			// The column enum name is used as the property name, so every enum member has to match
 			// a property on the entity. A comparer made with the default constructor uses the
-			// enum's default value.
+			// first column, PropertyTypeCategoryId.
 			EntityPropertyComparer propertyComparer =
 				new EntityPropertyComparer(this.whichComparison.ToString());
 			return propertyComparer.Compare(a, b);

@@ -27,6 +27,7 @@ namespace MeltaRex.NetTiers.Entities
 		#region Constructors
 		public DocumentPropertyTypeComparer()
 		{
+			whichComparison = DocumentPropertyTypeColumn.PropertyTypeId;
 		}
 		
 		public DocumentPropertyTypeComparer(DocumentPropertyTypeColumn column)

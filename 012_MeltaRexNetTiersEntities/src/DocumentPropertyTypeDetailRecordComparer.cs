@@ -20,6 +20,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyTypeDetailRecordComparer()
 		{
+			whichComparison = DocumentPropertyTypeDetailRecordColumn.ParentPropertyValueId;
 		}
 		
 		/// <summary>

@@ -1038,6 +1038,7 @@ using System.ComponentModel.DataAnnotations;
         /// </summary>
         public DocumentPropertyTypeFormStormFieldComparer()
 		{
+			whichComparison = DocumentPropertyTypeFormStormFieldColumn.TypeId;
 		} // end constructor
 
 		/// <summary>
@@ -1082,7 +1083,7 @@ using System.ComponentModel.DataAnnotations;
 		public int Compare(DocumentPropertyTypeFormStormField a, DocumentPropertyTypeFormStormField b)
 		{
 			// The enum member's name is used as the property name to compare. With the
-			// parameterless constructor, whichComparison holds the enum's default value.
+			// parameterless constructor, whichComparison holds the first column, TypeId.
 			EntityPropertyComparer propertyComparer = new EntityPropertyComparer(whichComparison.ToString());
 			return propertyComparer.Compare(a, b);
 		} // end Compare

@@ -90,6 +90,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
         public DocumentPropertyTypeRelationshipChainComparer()
         {
+            whichComparison = DocumentPropertyTypeRelationshipChainColumn.Id;
         }
 
 		/// <summary>
@@ -134,7 +135,7 @@ namespace MeltaRex.NetTiers.Entities
 		{
             // The column name selects which property EntityPropertyComparer reads by reflection,
             // so each enum member must match a property name. With the parameterless constructor
-            // the default enum value is used until WhichComparison is set.
+            // the first column, Id, is used until WhichComparison is set.
             EntityPropertyComparer epc = new EntityPropertyComparer(this.whichComparison.ToString());
             return epc.Compare(a, b);
 		}

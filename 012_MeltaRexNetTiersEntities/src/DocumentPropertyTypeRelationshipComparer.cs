@@ -46,7 +46,7 @@ namespace MeltaRex.NetTiers.Entities
 	{
 		#region private fields
 		/// <summary>
-		/// With the parameterless constructor this stays at the enum's default member.
+		/// With the parameterless constructor this is the first column, Id.
 		/// </summary>
 		private DocumentPropertyTypeRelationshipColumn whichComparison;
 		#endregion
@@ -56,6 +56,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyTypeRelationshipComparer()
 		{
+			whichComparison = DocumentPropertyTypeRelationshipColumn.Id;
 		}
 
 		/// <summary>

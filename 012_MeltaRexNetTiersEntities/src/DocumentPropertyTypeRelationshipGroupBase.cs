@@ -977,6 +977,7 @@ public override bool IsPropertyChanged(string columnName)
         /// </summary>
         public DocumentPropertyTypeRelationshipGroupComparer()
         {
+            whichComparison = DocumentPropertyTypeRelationshipGroupColumn.Id;
         }
         
         /// <summary>
@@ -1018,7 +1019,7 @@ public override bool IsPropertyChanged(string columnName)
 		public int Compare(DocumentPropertyTypeRelationshipGroup a, DocumentPropertyTypeRelationshipGroup b)
 		{
             // Entities are compared through the property whose name matches the chosen column. A
-            // comparer made with the parameterless constructor uses the enum's default value.
+            // comparer made with the parameterless constructor uses the first column, Id.
             EntityPropertyComparer epc = new EntityPropertyComparer( whichComparison.ToString() );
             return epc.Compare(a,b);
 		}

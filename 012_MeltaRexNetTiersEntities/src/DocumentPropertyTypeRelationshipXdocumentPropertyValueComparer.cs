@@ -18,7 +18,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyTypeRelationshipXdocumentPropertyValueComparer"/> class.
 		/// </summary>
-		public DocumentPropertyTypeRelationshipXdocumentPropertyValueComparer() {}
+		public DocumentPropertyTypeRelationshipXdocumentPropertyValueComparer() { this.whichComparison = DocumentPropertyTypeRelationshipXdocumentPropertyValueColumn.Id; }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyTypeRelationshipXdocumentPropertyValueComparer"/> class.

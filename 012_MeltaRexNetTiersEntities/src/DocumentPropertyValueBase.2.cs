@@ -55,7 +55,7 @@ namespace MeltaRex.NetTiers.Entities
 
 		public DocumentPropertyValueComparer()
 		{
-			
+			this.whichComparison = DocumentPropertyValueColumn.PropertyValueId;
 		}
 
 		public DocumentPropertyValueComparer(DocumentPropertyValueColumn column)

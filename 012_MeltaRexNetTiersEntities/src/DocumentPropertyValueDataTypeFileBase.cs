@@ -1020,7 +1020,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyValueDataTypeFileComparer"/> class.
 		/// </summary>
-		public DocumentPropertyValueDataTypeFileComparer() {}
+		public DocumentPropertyValueDataTypeFileComparer() { this.whichComparison = DocumentPropertyValueDataTypeFileColumn.PropValueId; }
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentPropertyValueDataTypeFileComparer"/> class.

@@ -22,7 +22,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueGradeComparer()
 		{
-			// This constructor intentionally empty for serialization purposes.
+			whichComparison = DocumentPropertyValueGradeColumn.PropertyValueId;
 		}
 		
 		/// <summary>

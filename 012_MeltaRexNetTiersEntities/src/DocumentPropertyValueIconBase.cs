@@ -1011,6 +1011,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueIconComparer()
 		{
+			this.whichComparison = DocumentPropertyValueIconColumn.PropertyValueId;
 		}
 		#endregion
 		

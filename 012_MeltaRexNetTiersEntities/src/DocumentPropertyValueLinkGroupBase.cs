@@ -978,7 +978,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class DocumentPropertyValueLinkGroupComparer : System.Collections.Generic.IComparer<DocumentPropertyValueLinkGroup>
 	{
 		/// <summary>
-		/// Without a column argument, this holds the default value of the column enumeration.
+		/// Without a column argument, this holds the first column, Id.
 		/// </summary>
 		DocumentPropertyValueLinkGroupColumn whichComparison;
 		
@@ -987,6 +987,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueLinkGroupComparer()
 		{
+			this.whichComparison = DocumentPropertyValueLinkGroupColumn.Id;
 		}
 		
 		/// <summary>

@@ -1089,7 +1089,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the DocumentPropertyValueLinkGroupXdocumentPropertyValueComparer class.
 		/// </summary>
-		public DocumentPropertyValueLinkGroupXdocumentPropertyValueComparer() {}
+		public DocumentPropertyValueLinkGroupXdocumentPropertyValueComparer() { this.whichComparison = DocumentPropertyValueLinkGroupXdocumentPropertyValueColumn.DocumentPropertyValueLinkGroupId; }
 		
 		/// <summary>
         /// Initializes a new instance of the DocumentPropertyValueLinkGroupXdocumentPropertyValueComparer class.
@@ -1135,7 +1135,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(DocumentPropertyValueLinkGroupXdocumentPropertyValue a, DocumentPropertyValueLinkGroupXdocumentPropertyValue b)
 		{
 			// The comparison is made by property name, using the enum member's name. With the
-			// parameterless constructor, whichComparison is the enum's default value until
+			// parameterless constructor, whichComparison is the first column until
 			// WhichComparison is set.
 			Entities.EntityPropertyComparer c = new Entities.EntityPropertyComparer(this.whichComparison.ToString());
 			return c.Compare(a, b);

@@ -16,7 +16,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class DocumentPropertyValueToolTipComparer : IComparer<DocumentPropertyValueToolTip>
 	{
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used.
+		/// Defaults to the first column, PropertyValueId, when the parameterless constructor is used.
 		/// </summary>
 		private DocumentPropertyValueToolTipColumn whichComparison;
 		
@@ -25,6 +25,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueToolTipComparer()
 		{
+			this.whichComparison = DocumentPropertyValueToolTipColumn.PropertyValueId;
 		}
 
 		/// <summary>

@@ -1114,6 +1114,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueXuserGroupComparer() 
 		{
+			this.whichComparison = DocumentPropertyValueXuserGroupColumn.ValueId;
 		}
 		
 		/// <summary>
@@ -1158,8 +1159,8 @@ namespace MeltaRex.NetTiers.Entities
         /// <returns>an integer that indicates the comparison.</returns>
 		public int Compare(DocumentPropertyValueXuserGroup a, DocumentPropertyValueXuserGroup b)
 		{
-		    // Compares by the property named after the chosen column; without a column the default
-		    // enum value is used.
+		    // Compares by the property named after the chosen column; without a column the first
+		    // column, ValueId, is used.
 		    EntityPropertyComparer value = new EntityPropertyComparer(this.whichComparison.ToString());
 		    return value.Compare(a, b);
 		}

@@ -1122,7 +1122,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueXuserInfoComparer() 
 		{
-			
+			this.whichComparison = DocumentPropertyValueXuserInfoColumn.ValueId;
 		}
 		
 		/// <summary>
@@ -1130,8 +1130,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public DocumentPropertyValueXuserInfoComparer(DocumentPropertyValueXuserInfoColumn column)
 		{
-			// With the parameterless constructor the comparison column is the enum's default
-			// value.
+			// With the parameterless constructor the comparison column is the first one,
+			// ValueId.
 			this.whichComparison = column;
 		}
 

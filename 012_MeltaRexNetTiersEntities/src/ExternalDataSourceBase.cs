@@ -1230,6 +1230,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public ExternalDataSourceComparer()
 		{
+			this.whichComparison = ExternalDataSourceColumn.Id;
 		}
 
 		/// <summary>
@@ -1274,7 +1275,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(ExternalDataSource a, ExternalDataSource b)
 		{
 			// A new property comparer is built per comparison from the column's name; with the
-			// default constructor the column is the enum's default value.
+			// default constructor the column is the first one, Id.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(this.whichComparison.ToString());
 			return comparer.Compare(a,b);
 		}

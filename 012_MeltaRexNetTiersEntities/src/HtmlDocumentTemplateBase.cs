@@ -1104,6 +1104,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public HtmlDocumentTemplateComparer()
 		{
+			this.whichComparison = HtmlDocumentTemplateColumn.Id;
 		}
 		/// <summary>
 		/// Initializes a new instance of the <see cref="HtmlDocumentTemplateComparer"/> class
@@ -1112,7 +1113,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">Specifies which column to compare.</param>
 		public HtmlDocumentTemplateComparer(HtmlDocumentTemplateColumn column)
 		{
-			// The parameterless constructor leaves this at the enum's default value.
+			// The parameterless constructor sets this to the first column, Id.
 			this.whichComparison = column;
 		}
 		

@@ -1058,6 +1058,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public IoErrorComparer()
 		{
+			whichComparison = IoErrorColumn.ErrorTime;
 		}
 		
 		/// <summary>
@@ -1108,7 +1109,7 @@ namespace MeltaRex.NetTiers.Entities
 		{
    			// The column enum name is passed as a property name, so sorting works only while each
    			// IoErrorColumn member is named exactly as its property. A comparer made with no
-   			// argument uses the enum's default value.
+   			// argument uses the first column, ErrorTime.
    			EntityPropertyComparer epc = new EntityPropertyComparer(whichComparison.ToString());
    			return epc.Compare(a, b);
 		}

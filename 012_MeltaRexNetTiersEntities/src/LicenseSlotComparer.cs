@@ -28,6 +28,7 @@ namespace MeltaRex.NetTiers.Entities
         /// </summary>
         public LicenseSlotComparer()
         {
+            this.whichComparison = LicenseSlotColumn.Id;
         }
         
 	    /// <summary>

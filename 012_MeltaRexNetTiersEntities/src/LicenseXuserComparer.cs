@@ -22,14 +22,14 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the LicenseXuserComparer class.
 		/// </summary>
-		public LicenseXuserComparer() {}
+		public LicenseXuserComparer() { whichComparison = LicenseXuserColumn.Id; }
 		
 		///<summary>
 		/// Initializes a new instance of the LicenseXuserComparer class.
 		/// </summary>
 		public LicenseXuserComparer(LicenseXuserColumn column)
 		{
-			// The default constructor leaves this field at the enum's default value.
+			// The default constructor sets this field to the first column, Id.
 			whichComparison = column;
 		}
 		#endregion

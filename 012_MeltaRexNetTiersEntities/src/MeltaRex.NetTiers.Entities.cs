@@ -37,6 +37,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public SecurityRuleComparer()
 		{
+			whichComparison = SecurityRuleColumn.Id;
 		}//End Constructor
 		
 		/// <summary>

@@ -37,6 +37,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public NotificationComparer() : base()
 		{		
+			whichComparison = NotificationColumn.Id;
 		}
 		
 		/// <summary>

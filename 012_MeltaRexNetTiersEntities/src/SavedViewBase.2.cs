@@ -61,6 +61,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
  		public SavedViewComparer()
 		{
+			whichComparison = SavedViewColumn.Id;
 		}
 
 		/// <summary>
@@ -68,8 +69,8 @@ namespace MeltaRex.NetTiers.Entities
 		///</summary>		
 		public SavedViewComparer(SavedViewColumn column)
 		{
-			// The comparer needs a column before Compare is called, because the default
-			// constructor leaves whichComparison at the enum's default value.
+			// The default constructor sets whichComparison to the first column, Id; this one
+			// sets the given column.
 			whichComparison = column;
 		}
 		

@@ -8,7 +8,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class SearchComparer : IComparer<Search>
 	{		
 		/// <summary>
-		/// With the parameterless constructor this holds the enum's default member until
+		/// With the parameterless constructor this holds the first column, SearchId, until
 		/// WhichComparison is set.
 		/// </summary>
 		private SearchColumn whichComparison;
@@ -16,7 +16,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// <see cref="SearchComparer"/> class.
 		/// </summary>
-		public SearchComparer() {}
+		public SearchComparer() { whichComparison = SearchColumn.SearchId; }
 		
 		/// <summary>
 		/// <see cref="SearchComparer"/> class.

@@ -868,6 +868,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public SecurityAccessEntityTypeComparer()
 		{
+			this.whichComparison = SecurityAccessEntityTypeColumn.EntityTypeId;
 		}
 		/// <summary>
 		/// Initializes a new instance of the <c>SecurityAccessEntityTypeComparer</c> class.

@@ -927,6 +927,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public SecurityAccessObjectTypeComparer()
 		{
+			this.whichComparison = SecurityAccessObjectTypeColumn.ObjectTypeId;
 		}
 		
 		/// <summary>
@@ -971,7 +972,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(SecurityAccessObjectType a, SecurityAccessObjectType b)
 		{
 			// Comparison is by the property whose name matches the chosen column; without a column
-			// argument the enum's default value is used.
+			// argument the first column, ObjectTypeId, is used.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}

@@ -1015,7 +1015,7 @@ public class SequenceEventArgs : System.EventArgs
 /// </summary>
 public class SequenceComparer : IComparer<Sequence>
 {
-	private SequenceColumn whichComparison = default(SequenceColumn);
+	private SequenceColumn whichComparison = SequenceColumn.Id;
 	
 	/// <summary>
 	/// 	Instance Constructor. Default comparer value is ColumnName based on the EntityComparer settings.

@@ -1009,7 +1009,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Default (primary key) constructor.
 		/// </summary>
-		public SystemInformationComparer() { }
+		public SystemInformationComparer() { this.whichComparison = SystemInformationColumn.InformationKey; }
 		
 		/// <summary>
 		/// Specific column constructor.
@@ -1047,8 +1047,8 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="b">Second object to compare.</param>
 		public int Compare(SystemInformation a, SystemInformation b)
 		{
-			// The column name goes to a property comparer by name; the default column, the enum's
-			// zero value, is used when none is given.
+			// The column name goes to a property comparer by name; the default column, the first
+			// one, InformationKey, is used when none is given.
 			EntityPropertyComparer epc = new EntityPropertyComparer(whichComparison.ToString());
 			return epc.Compare(a, b);
 		}

@@ -1299,7 +1299,7 @@ namespace MeltaRex.NetTiers.Entities
 		///<summary>
 		/// Create a UserGroupComparer instance.
 		///</summary>
-		public UserGroupComparer(){}
+		public UserGroupComparer(){ this.whichComparison = UserGroupColumn.GroupId; }
 		
 		///<summary>
 		/// Create a UserGroupComparer instance.
@@ -1339,7 +1339,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(UserGroup a, UserGroup b)
 		{
 			// Compares by the property whose name matches the column enum name; without a column
-			// set, the enum's default value is used.
+			// set, the first column, GroupId, is used.
 			EntityPropertyComparer entityPropertyComparer = new EntityPropertyComparer(this.whichComparison.ToString());
 			return entityPropertyComparer.Compare(a, b);
 		}

@@ -951,6 +951,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public UserGroupProfileComparer()
 		{
+			this.whichComparison = UserGroupProfileColumn.GroupId;
 		}
 		///<summary>
 		///  Initialize new instance.
@@ -985,7 +986,7 @@ namespace MeltaRex.NetTiers.Entities
 			// Use generic EntityPropertyComparer.
 			EntityPropertyComparer epc = new EntityPropertyComparer(this.whichComparison.ToString());			
 			// Sorting is by the property whose name matches the chosen column. The default column
-			// is the enum's zero value.
+			// is the first one, GroupId.
 			return epc.Compare(a, b);	
 		}
 		///<summary>

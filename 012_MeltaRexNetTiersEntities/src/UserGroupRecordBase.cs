@@ -1188,6 +1188,7 @@ namespace MeltaRex.NetTiers.Entities
 		///	</summary>
 		public UserGroupRecordComparer()
 		{
+			this.whichComparison = UserGroupRecordColumn.UserId;
 		}
 		
 		/// <summary>
@@ -1217,7 +1218,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(UserGroupRecord a, UserGroupRecord b)
 		{
 			// A new property comparer is built on every call from the column name; a comparer made
-			// with the default constructor compares on the enum's zero value.
+			// with the default constructor compares on the first column, UserId.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}

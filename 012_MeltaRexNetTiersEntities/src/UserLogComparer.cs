@@ -24,6 +24,7 @@ namespace MeltaRex.NetTiers.Entities
 		public UserLogComparer()
 		{
 			// default constructor
+			whichComparison = UserLogColumn.UserId;
 		}
 
 		/// <summary>
@@ -32,7 +33,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">The <see cref="UserLogColumn"/> to perform the comparisons on.</param>
 		public UserLogComparer(UserLogColumn column)
 		{
-			// Without this, the comparer keeps the enum's default member as its column.
+			// Without this, the comparer uses the first column, UserId.
 			whichComparison = column;
 		}
 		

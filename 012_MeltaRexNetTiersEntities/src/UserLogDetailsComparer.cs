@@ -24,6 +24,7 @@ namespace MeltaRex.NetTiers.Entities
 		public UserLogDetailsComparer()
 		{
 			// default constructor
+			whichComparison = UserLogDetailsColumn.LogId;
 		}
 
 		/// <summary>
@@ -32,7 +33,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <param name="column">The <see cref="UserLogDetailsColumn"/> to perform the comparisons on.</param>
 		public UserLogDetailsComparer(UserLogDetailsColumn column)
 		{
-			// Without this, the comparer keeps the enum's default member as its column.
+			// Without this, the comparer uses the first column, LogId.
 			whichComparison = column;
 		}
 		

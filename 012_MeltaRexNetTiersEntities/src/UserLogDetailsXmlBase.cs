@@ -75,7 +75,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		UserLogDetailsXmlColumn whichComparison;
 		
-		public UserLogDetailsXmlComparer() {}
+		public UserLogDetailsXmlComparer() { this.whichComparison = UserLogDetailsXmlColumn.LogId; }
 	
 		public UserLogDetailsXmlComparer(UserLogDetailsXmlColumn column)
 		{

@@ -14,7 +14,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class UserLogObjectTypeEnumXoperationTypeEnumComparer : IComparer<UserLogObjectTypeEnumXoperationTypeEnum>
 	{
 		/// <summary>
-		/// Without a column this holds the enum's default member.
+		/// Without a column this holds the first column, ObjectTypeEnumId.
 		/// </summary>
 		private UserLogObjectTypeEnumXoperationTypeEnumColumn whichComparison;
 
@@ -23,6 +23,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public UserLogObjectTypeEnumXoperationTypeEnumComparer() 
 		{
+			whichComparison = UserLogObjectTypeEnumXoperationTypeEnumColumn.ObjectTypeEnumId;
 		}
 
 		/// <summary>

@@ -17,6 +17,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowActionComparer()
 		{
+			this.whichComparison = WorkflowActionColumn.ActionId;
 		}
 		
 		/// <summary>

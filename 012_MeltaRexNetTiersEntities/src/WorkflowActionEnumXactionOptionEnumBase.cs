@@ -65,6 +65,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
  		public WorkflowActionEnumXactionOptionEnumComparer()
 		{
+			whichComparison = WorkflowActionEnumXactionOptionEnumColumn.ActionEnumId;
 		}
 
 		/// <summary>
@@ -72,8 +73,8 @@ namespace MeltaRex.NetTiers.Entities
 		///</summary>		
 		public WorkflowActionEnumXactionOptionEnumComparer(WorkflowActionEnumXactionOptionEnumColumn column)
 		{
-			// The comparer needs a column before Compare is called, because the default
-			// constructor leaves whichComparison at the enum's default value.
+			// The default constructor sets whichComparison to the first column, ActionEnumId;
+			// this one sets the given column.
 			whichComparison = column;
 		}
 		

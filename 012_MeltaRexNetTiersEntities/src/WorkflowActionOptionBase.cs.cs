@@ -1100,7 +1100,7 @@ namespace MeltaRex.NetTiers.Entities {
 		#region Private Members
 
 		/// <summary>
-		/// Without a column given, the comparer uses the enum's default value.
+		/// Without a column given, the comparer uses the first column, ActionOptionEnumId.
 		/// </summary>
 		private WorkflowActionOptionColumn whichComparison;
 
@@ -1113,6 +1113,7 @@ namespace MeltaRex.NetTiers.Entities {
 		/// </summary>
 		public WorkflowActionOptionComparer()
 		{
+			this.whichComparison = WorkflowActionOptionColumn.ActionOptionEnumId;
 		}
 		
 		/// <summary>

@@ -916,7 +916,7 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 	public class WorkflowActionOptionEnumComparer : System.Collections.Generic.IComparer<WorkflowActionOptionEnum>
 	{
 		private WorkflowActionOptionEnumColumn whichComparison;
-		public WorkflowActionOptionEnumComparer(){}
+		public WorkflowActionOptionEnumComparer(){ this.whichComparison = WorkflowActionOptionEnumColumn.ActionOptionEnumId; }
 		public WorkflowActionOptionEnumComparer(WorkflowActionOptionEnumColumn column)
 		{
 			this.whichComparison = column;
@@ -932,7 +932,7 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 		public int Compare(WorkflowActionOptionEnum a, WorkflowActionOptionEnum b)
 		{
 			// A new comparer is built for each comparison and compares by the property named like
-			// the enum member. The default constructor leaves the enum's zero value.
+			// the enum member. The default constructor sets the first column, ActionOptionEnumId.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}

@@ -1168,6 +1168,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowActionOptionOrderingComparer() : base()
 		{
+			whichComparison = WorkflowActionOptionOrderingColumn.WorkflowActionOptionId;
 		}
 
 		/// <summary>
@@ -1213,7 +1214,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(WorkflowActionOptionOrdering a, WorkflowActionOptionOrdering b)
 		{
 			// The column enum name is used as the property name to compare on. A comparer built
-			// with no column uses the enum's default member.
+			// with no column uses the first column, WorkflowActionOptionId.
 			EntityPropertyComparer _comparer = new EntityPropertyComparer(this.whichComparison.ToString());
 			return _comparer.Compare(a, b);
 		}

@@ -948,7 +948,7 @@ namespace MeltaRex.NetTiers.Entities
 		///<summary>
 		/// Initializes a new instance of the <see cref="WorkflowActionOrderingComparer"/> class.
 		///</summary> 
-		public WorkflowActionOrderingComparer() { }
+		public WorkflowActionOrderingComparer() {this.whichComparison = WorkflowActionOrderingColumn.WorkflowActionId;}
 		
 		///<summary>
 		/// Initializes a new instance of the <see cref="WorkflowActionOrderingComparer"/> class.

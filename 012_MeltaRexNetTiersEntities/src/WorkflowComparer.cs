@@ -14,14 +14,14 @@ namespace MeltaRex.NetTiers.Entities
 	public class WorkflowComparer : IComparer<Workflow>
 	{
 		/// <summary>
-		/// Sorts by this column. The parameterless constructor leaves it at the enum's default
-		/// value, so a comparer built that way sorts by that column until WhichComparison is set.
+		/// Sorts by this column. The parameterless constructor sets it to the first column,
+		/// WorkflowId, so a comparer built that way sorts by that column until WhichComparison is set.
 		/// </summary>
 		private WorkflowColumn whichComparison;
 		///<summary>
 		/// Creates an instance of <see cref="WorkflowComparer"/> class.
 		///</summary>
-		public WorkflowComparer() {}
+		public WorkflowComparer() { whichComparison = WorkflowColumn.WorkflowId; }
 		
 		///<summary>
 		/// A <see cref="WorkflowColumn"/> instance

@@ -15,7 +15,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class WorkflowLastProcesedComparer : IComparer<WorkflowLastProcesed>
 	{
 		/// <summary>
-		/// With the default constructor this holds the enum's default member, so comparisons use
+		/// With the default constructor this holds the first column, WorkflowId, so comparisons use
 		/// that column until WhichComparison is set.
 		/// </summary>
 		private WorkflowLastProcesedColumn whichComparison;
@@ -24,6 +24,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowLastProcesedComparer() 
 		{ 
+			this.whichComparison = WorkflowLastProcesedColumn.WorkflowId;
 		}
 
 		/// <summary>

@@ -12,7 +12,7 @@ namespace MeltaRex.NetTiers.Entities
 	public class WorkflowOrderingComparer : System.Collections.Generic.IComparer<WorkflowOrdering>
 	{
 		/// <summary>
-		/// The default is the enum's zero member when no column is given.
+		/// The default is the first column, WorkflowId, when no column is given.
 		/// </summary>
 		private WorkflowOrderingColumn whichComparison;
 		
@@ -21,6 +21,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowOrderingComparer()
 		{
+			whichComparison = WorkflowOrderingColumn.WorkflowId;
 		}
 		
 		/// <summary>

@@ -1206,6 +1206,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowTriggerEnumComparer()
 		{
+			this.whichComparison = WorkflowTriggerEnumColumn.TriggerEnumId;
 		}
 		
 		/// <summary>

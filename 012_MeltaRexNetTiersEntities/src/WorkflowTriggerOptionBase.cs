@@ -1214,7 +1214,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="WorkflowTriggerOptionComparer"/> class.
 		/// </summary>
-		public WorkflowTriggerOptionComparer(){}
+		public WorkflowTriggerOptionComparer(){ whichComparison = WorkflowTriggerOptionColumn.WorkflowId; }
 		
 		/// <summary>
   		/// Initializes a new instance of the <see cref="WorkflowTriggerOptionComparer"/> class.

@@ -36,6 +36,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowTriggerOptionEnumComparer() : base()
 		{		
+			whichComparison = WorkflowTriggerOptionEnumColumn.TriggerOptionEnumId;
 		}
 		
 		/// <summary>

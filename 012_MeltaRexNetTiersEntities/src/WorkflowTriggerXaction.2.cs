@@ -1161,6 +1161,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </summary>
 		public WorkflowTriggerXactionComparer()
 		{
+			this.whichComparison = WorkflowTriggerXactionColumn.TriggerEnumId;
 		}
 		
 		/// <summary>
@@ -1206,7 +1207,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(WorkflowTriggerXaction a, WorkflowTriggerXaction b)
 		{
 			// A comparer is built on each call from the chosen column's name. With the default
-			// constructor, this is the enum's default member.
+			// constructor, this is the first column, TriggerEnumId.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(this.whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}

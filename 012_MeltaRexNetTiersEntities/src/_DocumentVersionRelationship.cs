@@ -1152,7 +1152,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <summary>
 		/// 	Initializes a new instance of the <see cref="DocumentVersionRelationshipComparer"/> class.
 		/// </summary>
-		public DocumentVersionRelationshipComparer() {}//end constructor
+		public DocumentVersionRelationshipComparer() { whichComparison = DocumentVersionRelationshipColumn.DocumentId; }//end constructor
 		
 		/// <summary>
 		/// 	Initializes a new instance of the <see cref="DocumentVersionRelationshipComparer"/> class.
@@ -1198,7 +1198,7 @@ namespace MeltaRex.NetTiers.Entities
 		public int Compare(DocumentVersionRelationship a, DocumentVersionRelationship b)
 		{
 			// A comparer is built per call from the column's name, so the enum names must match
-			// the entity's property names. The default column is the enum's zero value.
+			// the entity's property names. The default column is the first one, DocumentId.
 			EntityPropertyComparer ec = new EntityPropertyComparer(whichComparison.ToString());
 			return ec.Compare(a, b);
 		}//end: Compare

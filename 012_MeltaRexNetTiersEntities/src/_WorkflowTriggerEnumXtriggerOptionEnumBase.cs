@@ -1131,7 +1131,9 @@ namespace MeltaRex.NetTiers.Entities
 		/// DefaultComparer
 		/// </summary>
 		public WorkflowTriggerEnumXtriggerOptionEnumComparer()
-		{}
+		{
+			this.whichComparison = WorkflowTriggerEnumXtriggerOptionEnumColumn.TriggerEnumId;
+		}
 		
 		/// <summary>
 		/// WorkflowTriggerEnumXtriggerOptionEnumComparer
@@ -1178,8 +1180,8 @@ namespace MeltaRex.NetTiers.Entities
 			{
 				default:
 				{ 		 
-					// Every column uses the property-name comparer. The default constructor leaves
-					// whichComparison at the enum's zero value.
+					// Every column uses the property-name comparer. The default constructor sets
+					// whichComparison to the first column, TriggerEnumId.
 					EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 					return	comparer.Compare(a,b);
 				}
