@@ -75,19 +75,13 @@ namespace MeltaRex.DataInterface.Tests
             Assert.AreEqual("server=SRV; database=Docs; User ID=sa; Password=pwd; persist security info=True;",
                 DAFactory.Get_Connection_String_From_File(EnumDatabaseType.MSSQL, path, out typeInFile, out message));
 
+            // A file that starts with an XML declaration is read the same way.
+            string declared = WriteFile("declared.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Connection Provider=\"SQLOLEDB\" ServerName=\"SRV\" DatabaseName=\"Docs\" AuthenticationMode=\"SQL\" UserName=\"sa\" PWD=\"pwd\" />", Encoding.UTF8);
+            Assert.AreEqual("server=SRV; database=Docs; User ID=sa; Password=pwd; persist security info=True;",
+                DAFactory.Get_Connection_String_From_File(EnumDatabaseType.MSSQL, declared, out typeInFile, out message));
+
             Assert.AreEqual(string.Empty, DAFactory.Get_Connection_String_From_File(EnumDatabaseType.MSSQL, Path.Combine(_folder, "none.udl"), out typeInFile, out message));
             Assert.AreEqual("Read connection file failed.", message);
-        }
-
-        [Test]
-        public void Get_Connection_String_From_File_ReadsAnXmlFileThatStartsWithADeclaration()
-        {
-            string path = WriteFile("conn.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Connection Provider=\"SQLOLEDB\" ServerName=\"SRV\" DatabaseName=\"Docs\" AuthenticationMode=\"SQL\" UserName=\"sa\" PWD=\"pwd\" />", Encoding.UTF8);
-            EnumDatabaseType typeInFile;
-            string message;
-
-            Assert.AreEqual("server=SRV; database=Docs; User ID=sa; Password=pwd; persist security info=True;",
-                DAFactory.Get_Connection_String_From_File(EnumDatabaseType.MSSQL, path, out typeInFile, out message));
         }
 
         [Test]
