@@ -10,7 +10,7 @@ stubs/SqlServer/start.sh
 
 # The assemblies of the parts that hold tests (their project files reference NUnit).
 assemblies=()
-for proj in $(grep -l 'Include="NUnit"' 0*/*.csproj); do
+for proj in $(grep -l 'Include="NUnit"' */*.csproj); do
   assemblies+=("bin/Debug/$(basename "$proj" .csproj).dll")
 done
 runner=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)

@@ -135,7 +135,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient.Tests
 		/// </summary>
 		private void RunScript(string name, string database)
 		{
-			string script = File.ReadAllText(Path.Combine(root, "006_MeltaRexDesktopResources", "src", "SqlCreateDatabase", name))
+			string script = File.ReadAllText(Path.Combine(root, "MeltaRex.Desktop.Resources", "src", "SqlCreateDatabase", name))
 				.Replace("-DATABASE_DIRECTORY-", Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar))
 				.Replace("-DATABASE_NAME-", databaseName)
 				.Replace("-TRIAL_LICENSE_KEY-", string.Empty);
