@@ -585,15 +585,15 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// Specify table name
 			bulkCopy.DestinationTableName = "[Operation].[WorkflowTriggerEnumXTriggerOptionEnum]";
 			
-			System.Data.DataTable dtWrkflwTrggrEnmXTrggrOptnEnm = new System.Data.DataTable();
+			System.Data.DataTable dataTable = new System.Data.DataTable();
 			
-			DataColumn dataColumnTriggerEnumId  = dtWrkflwTrggrEnmXTrggrOptnEnm.Columns.Add("TriggerEnumId", typeof(System.Int16));
+			DataColumn dataColumnTriggerEnumId  = dataTable.Columns.Add("TriggerEnumId", typeof(System.Int16));
 			dataColumnTriggerEnumId.AllowDBNull =  false;
-			DataColumn dataColumnTriggerOptionEnumId  = dtWrkflwTrggrEnmXTrggrOptnEnm.Columns.Add("TriggerOptionEnumId", typeof(System.Int16));
+			DataColumn dataColumnTriggerOptionEnumId  = dataTable.Columns.Add("TriggerOptionEnumId", typeof(System.Int16));
 			dataColumnTriggerOptionEnumId.AllowDBNull =  false;
-			DataColumn dataColumnRequired  = dtWrkflwTrggrEnmXTrggrOptnEnm.Columns.Add("Required", typeof(System.Boolean));
+			DataColumn dataColumnRequired  = dataTable.Columns.Add("Required", typeof(System.Boolean));
 			dataColumnRequired.AllowDBNull =  false;
-			DataColumn dataColumnIsAllowMultiple  = dtWrkflwTrggrEnmXTrggrOptnEnm.Columns.Add("IsAllowMultiple", typeof(System.Boolean));
+			DataColumn dataColumnIsAllowMultiple  = dataTable.Columns.Add("IsAllowMultiple", typeof(System.Boolean));
 			dataColumnIsAllowMultiple.AllowDBNull =  false;
 			// Create Column Mappings
 			bulkCopy.ColumnMappings.Add("TriggerEnumId", "TriggerEnumId");
@@ -604,17 +604,17 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			{
 				if(entity.EntityState == EntityState.Added)
 				{
-					DataRow dr = dtWrkflwTrggrEnmXTrggrOptnEnm.NewRow();
+					DataRow dr = dataTable.NewRow();
 					dr["TriggerEnumId"] = entity.TriggerEnumId;
 					dr["TriggerOptionEnumId"] = entity.TriggerOptionEnumId;
 					dr["Required"] = entity.Required;
 					dr["IsAllowMultiple"] = entity.IsAllowMultiple;
-					dtWrkflwTrggrEnmXTrggrOptnEnm.Rows.Add(dr);
+					dataTable.Rows.Add(dr);
 				}
 			}
 			try
 			{
-				bulkCopy.WriteToServer(dtWrkflwTrggrEnmXTrggrOptnEnm);
+				bulkCopy.WriteToServer(dataTable);
 			}
 			finally
 			{
