@@ -201,8 +201,8 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// Lower-casing applies to the values as well as the column names, so a clause such as
 			// "Name = 'ABC'" passes "abc" to @Name.
 			string[] items = whereClause.ToLower().Split('|');
-			char[] splitter1 = { '=' };
-			char[] splitter2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 			
 			foreach(string item in items)
 			{
@@ -215,117 +215,117 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					// For example "id = '5'" becomes " = '5'", then "= '5'", then "'5'", and
 					// finally 5. Each branch below uses its own name length; "customauthusername"
 					// is 18 characters.
-					database.SetParameterValue(commandWrapper, "@Id", item.Trim().Remove(0,2).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Id", item.Trim().Remove(0,2).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("name ")) || (item.Trim().StartsWith("name=")))
 				{
-					database.SetParameterValue(commandWrapper, "@Name", item.Trim().Remove(0,4).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Name", item.Trim().Remove(0,4).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("usegmail ")) || (item.Trim().StartsWith("usegmail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseGmail", item.Trim().Remove(0,8).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseGmail", item.Trim().Remove(0,8).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("host ")) || (item.Trim().StartsWith("host=")))
 				{
-					database.SetParameterValue(commandWrapper, "@Host", item.Trim().Remove(0,4).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Host", item.Trim().Remove(0,4).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("port ")) || (item.Trim().StartsWith("port=")))
 				{
-					database.SetParameterValue(commandWrapper, "@Port", item.Trim().Remove(0,4).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Port", item.Trim().Remove(0,4).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("usessl ")) || (item.Trim().StartsWith("usessl=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseSsl", item.Trim().Remove(0,6).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseSsl", item.Trim().Remove(0,6).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("usewindowsauth ")) || (item.Trim().StartsWith("usewindowsauth=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseWindowsAuth", item.Trim().Remove(0,14).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseWindowsAuth", item.Trim().Remove(0,14).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("usecustomauth ")) || (item.Trim().StartsWith("usecustomauth=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseCustomAuth", item.Trim().Remove(0,13).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseCustomAuth", item.Trim().Remove(0,13).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("customauthusername ")) || (item.Trim().StartsWith("customauthusername=")))
 				{
-					database.SetParameterValue(commandWrapper, "@CustomAuthUsername", item.Trim().Remove(0,18).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@CustomAuthUsername", item.Trim().Remove(0,18).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("customauthpassword ")) || (item.Trim().StartsWith("customauthpassword=")))
 				{
-					database.SetParameterValue(commandWrapper, "@CustomAuthPassword", item.Trim().Remove(0,18).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@CustomAuthPassword", item.Trim().Remove(0,18).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useloggedinuserassendersemail ")) || (item.Trim().StartsWith("useloggedinuserassendersemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseLoggedInUserAsSendersEmail", item.Trim().Remove(0,29).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseLoggedInUserAsSendersEmail", item.Trim().Remove(0,29).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useemailforsendersemail ")) || (item.Trim().StartsWith("useemailforsendersemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseEmailForSendersEmail", item.Trim().Remove(0,23).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseEmailForSendersEmail", item.Trim().Remove(0,23).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("sendersemail ")) || (item.Trim().StartsWith("sendersemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@SendersEmail", item.Trim().Remove(0,12).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@SendersEmail", item.Trim().Remove(0,12).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useemailforrecipientemail ")) || (item.Trim().StartsWith("useemailforrecipientemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseEmailForRecipientEmail", item.Trim().Remove(0,25).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseEmailForRecipientEmail", item.Trim().Remove(0,25).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("recipientemail ")) || (item.Trim().StartsWith("recipientemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@RecipientEmail", item.Trim().Remove(0,14).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@RecipientEmail", item.Trim().Remove(0,14).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("usepropertyforreciptentemail ")) || (item.Trim().StartsWith("usepropertyforreciptentemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UsePropertyForReciptentEmail", item.Trim().Remove(0,28).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UsePropertyForReciptentEmail", item.Trim().Remove(0,28).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("reciptentemailtypeid ")) || (item.Trim().StartsWith("reciptentemailtypeid=")))
 				{
-					database.SetParameterValue(commandWrapper, "@ReciptentEmailTypeId", item.Trim().Remove(0,20).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ReciptentEmailTypeId", item.Trim().Remove(0,20).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useexternaldatasourceforreciptentemail ")) || (item.Trim().StartsWith("useexternaldatasourceforreciptentemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseExternalDatasourceForReciptentEmail", item.Trim().Remove(0,38).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseExternalDatasourceForReciptentEmail", item.Trim().Remove(0,38).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("includecc ")) || (item.Trim().StartsWith("includecc=")))
 				{
-					database.SetParameterValue(commandWrapper, "@IncludeCc", item.Trim().Remove(0,9).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@IncludeCc", item.Trim().Remove(0,9).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useloggedinuserasccemail ")) || (item.Trim().StartsWith("useloggedinuserasccemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseLoggedInUserAsCcEmail", item.Trim().Remove(0,24).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseLoggedInUserAsCcEmail", item.Trim().Remove(0,24).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("useemailforccemail ")) || (item.Trim().StartsWith("useemailforccemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@UseEmailForCcEmail", item.Trim().Remove(0,18).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@UseEmailForCcEmail", item.Trim().Remove(0,18).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("ccemail ")) || (item.Trim().StartsWith("ccemail=")))
 				{
-					database.SetParameterValue(commandWrapper, "@CcEmail", item.Trim().Remove(0,7).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@CcEmail", item.Trim().Remove(0,7).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else if ((item.Trim().StartsWith("externaldatasourcename ")) || (item.Trim().StartsWith("externaldatasourcename=")))
 				{
-					database.SetParameterValue(commandWrapper, "@ExternalDatasourceName", item.Trim().Remove(0,22).Trim().TrimStart(splitter1).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ExternalDatasourceName", item.Trim().Remove(0,22).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				
 				else

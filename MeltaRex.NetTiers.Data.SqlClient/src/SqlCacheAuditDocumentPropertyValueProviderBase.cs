@@ -192,7 +192,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 		
 			string[] clauses = whereClause.ToLower().Split('|');
 			char[] removeText = new char[] {'='};
-			char[] removeText2 = new char[] {'\''};
+			char[] singleQuote = new char[] {'\''};
 			
 			foreach (string s in clauses)
 			{
@@ -202,24 +202,24 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				// prefix check keeps "id" from matching longer names such as "idx".
 				if ((s.Trim().StartsWith("id " )) || (s.Trim().StartsWith("id=" )))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", s.Trim().Remove(0, 2).Trim().TrimStart(removeText).Trim().Trim(removeText2));
+					database.SetParameterValue(commandWrapper, "@Id", s.Trim().Remove(0, 2).Trim().TrimStart(removeText).Trim().Trim(singleQuote));
 				}
 				else if ((s.Trim().StartsWith("propertytypeid " )) || (s.Trim().StartsWith("propertytypeid=" )))
 				{
 					// 14 is the length of "propertytypeid". The value string is converted to the
 					// Int16 parameter type only when the command runs.
-					database.SetParameterValue(commandWrapper, "@PropertyTypeId", s.Trim().Remove(0, 14).Trim().TrimStart(removeText).Trim().Trim(removeText2));
+					database.SetParameterValue(commandWrapper, "@PropertyTypeId", s.Trim().Remove(0, 14).Trim().TrimStart(removeText).Trim().Trim(singleQuote));
 				}
 				else if ((s.Trim().StartsWith("valueid " )) || (s.Trim().StartsWith("valueid=" )))
 				{
 					// 7 is the length of "valueid".
-					database.SetParameterValue(commandWrapper, "@ValueId", s.Trim().Remove(0, 7).Trim().TrimStart(removeText).Trim().Trim(removeText2));
+					database.SetParameterValue(commandWrapper, "@ValueId", s.Trim().Remove(0, 7).Trim().TrimStart(removeText).Trim().Trim(singleQuote));
 				}
 				else if ((s.Trim().StartsWith("operation " )) || (s.Trim().StartsWith("operation=" )))
 				{
 					// 9 is the length of "operation". The value has already been lower-cased, so
 					// the comparison uses lower-case text.
-					database.SetParameterValue(commandWrapper, "@Operation", s.Trim().Remove(0, 9).Trim().TrimStart(removeText).Trim().Trim(removeText2));
+					database.SetParameterValue(commandWrapper, "@Operation", s.Trim().Remove(0, 9).Trim().TrimStart(removeText).Trim().Trim(singleQuote));
 				}
 				else
 				{

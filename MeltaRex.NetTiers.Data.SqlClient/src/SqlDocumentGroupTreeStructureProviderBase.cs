@@ -198,7 +198,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 
 			string[] sqlParams = whereClause.ToLower().Split('|');
 			char[] trimChar = {'='};
-			char[] trimChar2 = {'\''};
+			char[] singleQuote = {'\''};
 			
 			foreach (string param in sqlParams)
 			{
@@ -210,7 +210,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					// lower-case too. Remove(0, 14) cuts the "tree_structure" prefix, then the '='
 					// and surrounding single quotes are trimmed. Example: "tree_structure = 'abc'"
 					// gives "abc".
-					database.SetParameterValue(dbCommandWrapper, "@TreeStructure", param.Trim().Remove(0, 14).Trim().TrimStart(trimChar).Trim().Trim(trimChar2));continue;
+					database.SetParameterValue(dbCommandWrapper, "@TreeStructure", param.Trim().Remove(0, 14).Trim().TrimStart(trimChar).Trim().Trim(singleQuote));continue;
 				}
 				if (param.Trim().StartsWith("tree_structure_id ") || param.Trim().StartsWith("tree_structure_id="))
 				{
@@ -218,7 +218,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					// after "tree_structure", and that test needs a space or '=' right after the
 					// name, so "tree_structure_id=5" does not match it and reaches this branch,
 					// which sends the text "5".
-					database.SetParameterValue(dbCommandWrapper, "@TreeStructureId", param.Trim().Remove(0, 17).Trim().TrimStart(trimChar).Trim().Trim(trimChar2));continue;
+					database.SetParameterValue(dbCommandWrapper, "@TreeStructureId", param.Trim().Remove(0, 17).Trim().TrimStart(trimChar).Trim().Trim(singleQuote));continue;
 				}
 				
 				// Any term that names neither supported column stops the search with an exception,

@@ -542,7 +542,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// lowercases the values, so a display name is searched in lowercase.
 			string[] stringCollection = whereClause.ToLower().Split('|');
 			char[] trimChars = new char[] { '=' };
-			char[] trimChars2 = new char[] { '\'' };
+			char[] singleQuote = new char[] { '\'' };
 			
 			foreach(var strValue in stringCollection) {
 				// The trailing space or "=" in the prefix test stops a longer column name that
@@ -551,20 +551,20 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					// The 17 removed characters are the length of "property_value_id". What
 					// remains is trimmed of spaces, one leading "=" run, and surrounding single
 					// quotes; for example " property_value_id = '42'" yields "42".
-					database.SetParameterValue(commandWrapper, "@PropertyValueId", strValue.Trim().Remove(0, 17).Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@PropertyValueId", strValue.Trim().Remove(0, 17).Trim().TrimStart(trimChars).Trim().Trim(singleQuote));
 					continue;
 				}
 	
 				if(strValue.Trim().StartsWith("property_value_display_name ") || strValue.Trim().StartsWith("property_value_display_name=")) {
 					// The 27 removed characters are the length of "property_value_display_name".
 					// Quotes are stripped only at the ends, so quotes inside the value are kept.
-					database.SetParameterValue(commandWrapper, "@PropertyValueDisplayName", strValue.Trim().Remove(0, 27).Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@PropertyValueDisplayName", strValue.Trim().Remove(0, 27).Trim().TrimStart(trimChars).Trim().Trim(singleQuote));
 					continue;
 				}
 	
 				if(strValue.Trim().StartsWith("property_type_id ") || strValue.Trim().StartsWith("property_type_id=")) {
 					// The 16 removed characters are the length of "property_type_id".
-					database.SetParameterValue(commandWrapper, "@PropertyTypeId", strValue.Trim().Remove(0, 16).Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@PropertyTypeId", strValue.Trim().Remove(0, 16).Trim().TrimStart(trimChars).Trim().Trim(singleQuote));
 					continue;
 				}
 

@@ -162,7 +162,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] sqlParams = whereClause.ToLower().Split('|');
 			
-			char[] quote = {'='};
+			char[] equalSign = {'='};
 			char[] singleQuote = {'\''};
 			
 			/// <summary>
@@ -172,11 +172,11 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			{
 				if(sitem.Trim().StartsWith("id ") || sitem.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", sitem.Trim().Remove(0, 2).Trim().TrimStart(quote).Trim().Trim(singleQuote));				
+					database.SetParameterValue(commandWrapper, "@Id", sitem.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));				
 				}
 				else if(sitem.Trim().StartsWith("sequence ") || sitem.Trim().StartsWith("sequence="))
 				{
-					database.SetParameterValue(commandWrapper, "@Sequence", sitem.Trim().Remove(0, 8).Trim().TrimStart(quote).Trim().Trim(singleQuote));				
+					database.SetParameterValue(commandWrapper, "@Sequence", sitem.Trim().Remove(0, 8).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));				
 				}
 				else 
                     throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + sitem);

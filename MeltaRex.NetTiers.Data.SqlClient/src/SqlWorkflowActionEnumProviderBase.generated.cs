@@ -288,25 +288,25 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			string[] operands = whereClause.ToLower().Split('|');
 			char[] splitter = {'='};
-			char[] splitter2 = {'\''};
+			char[] singleQuote = {'\''};
 			
 			foreach (string operandPair in operands)
 			{
 				if(operandPair.Trim().StartsWith("actionenumid ") || operandPair.Trim().StartsWith("actionenumid="))
 				{
-					database.SetParameterValue(commandWrapper, "@ActionEnumId", operandPair.Trim().Remove(0, 12).Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ActionEnumId", operandPair.Trim().Remove(0, 12).Trim().TrimStart(splitter).Trim().Trim(singleQuote));
 				}
 				else if(operandPair.Trim().StartsWith("name ") || operandPair.Trim().StartsWith("name="))
 				{
-					database.SetParameterValue(commandWrapper, "@Name", operandPair.Trim().Remove(0, 4).Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Name", operandPair.Trim().Remove(0, 4).Trim().TrimStart(splitter).Trim().Trim(singleQuote));
 				}
 				else if(operandPair.Trim().StartsWith("actiontypeenumid ") || operandPair.Trim().StartsWith("actiontypeenumid="))
 				{
-					database.SetParameterValue(commandWrapper, "@ActionTypeEnumId", operandPair.Trim().Remove(0, 16).Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ActionTypeEnumId", operandPair.Trim().Remove(0, 16).Trim().TrimStart(splitter).Trim().Trim(singleQuote));
 				}
 				else if(operandPair.Trim().StartsWith("hidden ") || operandPair.Trim().StartsWith("hidden="))
 				{
-					database.SetParameterValue(commandWrapper, "@Hidden", operandPair.Trim().Remove(0, 6).Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Hidden", operandPair.Trim().Remove(0, 6).Trim().TrimStart(splitter).Trim().Trim(singleQuote));
 				}
 				else
 				{
