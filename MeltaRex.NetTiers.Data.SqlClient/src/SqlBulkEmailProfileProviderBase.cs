@@ -355,7 +355,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				// get row count
 				if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
 
@@ -423,7 +423,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				
 				if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
 
@@ -475,7 +475,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				
 				if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmp));
 			}
@@ -540,7 +540,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				count = tmp.Count;
 				if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
 			}
@@ -596,7 +596,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
                 
                 if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", tmp));				
 			}
@@ -660,7 +660,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
                 
                 if (reader.NextResult())
 					if (reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByName", tmp));				
 			}

@@ -230,7 +230,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -293,7 +293,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
@@ -341,7 +341,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				count = -1;
 				if( reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", records));
 			}
@@ -399,7 +399,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -450,7 +450,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				count = -1;
 				if( reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDocumentId", records));
 			}
@@ -505,7 +505,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				count = -1;
 				if( reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDocumentDataGuid", records));
 			}

@@ -302,7 +302,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 	
 			for(int i = 0; i < sqlParams.Count; i++)
 			{
-				SqlFilterParameter param = (SqlFilterParameter)sqlParams[i];
+				SqlFilterParameter param = sqlParams[i];
 				_database.AddInParameter(commandWrapper, param.Name, param.DbType, param.GetValue());
 			}
 				
@@ -327,7 +327,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
@@ -372,7 +372,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
@@ -439,7 +439,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 					{
 						if (reader.Read())
 						{
-							count = (int) reader.GetInt32(0);
+							count = reader.GetInt32(0);
 						}
 					}
 					this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
@@ -496,7 +496,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDocumentId", rows));
@@ -543,7 +543,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByUserId", rows));
@@ -589,7 +589,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByNoteId", rows));
@@ -778,7 +778,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));	
 			
 			// Any nonzero affected-row count, including -1, converts to true. Only 0 gives false.
-			return (bool) Convert.ToBoolean(results);
+			return Convert.ToBoolean(results);
 		}
 		#endregion
 		
@@ -826,7 +826,7 @@ if(item.Trim().StartsWith("rawtext ") || item.Trim().StartsWith("rawtext="))
 			// tell the two cases apart.
 			entity.AcceptChanges();
 			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Update", entity));	
-			return (bool) Convert.ToBoolean(results);
+			return Convert.ToBoolean(results);
 
 		}
 		#endregion

@@ -236,7 +236,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			SqlFilterParameter wh;
 			for (int i = 0; i < whereParameter.Count; i++)
 			{
-				wh = (SqlFilterParameter)whereParameter[i];
+				wh = whereParameter[i];
 				database.AddInParameter(commandWrapper, wh.Name, wh.DbType, wh.GetValue());
 			}
 			TList<DocumentPropertyValueDataType> rows = new TList<DocumentPropertyValueDataType>();

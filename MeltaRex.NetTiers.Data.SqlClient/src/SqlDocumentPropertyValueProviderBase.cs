@@ -146,7 +146,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDocumentIdFromDocumentPropertyRecord", entityList));
 			}
@@ -202,7 +202,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyValueIdFromDocumentPropertyTypeDetailRecord", entityList));
 			}
@@ -256,7 +256,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByParentPropertyValueIdFromDocumentPropertyTypeDetailRecord", entityList));
 			}
@@ -310,7 +310,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDocumentPropertyValueLinkGroupIdFromDocumentPropertyValueLinkGroupXdocumentPropertyValue", entityList));
 			}
@@ -364,7 +364,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByGroupIdFromDocumentPropertyValueXuserGroup", entityList));
 			}
@@ -418,7 +418,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByUserIdFromDocumentPropertyValueXuserInfo", entityList));
 			}
@@ -592,7 +592,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", entityList));
 			}
@@ -675,7 +675,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", entityList));
 			}
@@ -731,7 +731,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", entityList));
 			}
@@ -805,7 +805,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", entityList));
 			}
@@ -872,7 +872,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyTypeIdPropertyValueDisplayName", entityList));
 			}
@@ -941,7 +941,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyValueDisplayNamePropertyTypeId", entityList));
 			}
@@ -997,7 +997,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyTypeIdPropertyValueId", entityList));
 			}
@@ -1051,7 +1051,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyTypeId", entityList));
 			}
@@ -1109,7 +1109,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyTypeIdPropertyValueDisplayNamePropertyValueId", entityList));
 			}
@@ -1167,7 +1167,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyTypeIdPropertyValueIdPropertyValueDisplayName", entityList));
 			}
@@ -1223,7 +1223,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPropertyValueId", entityList));
 			}

@@ -242,7 +242,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -312,7 +312,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -366,7 +366,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -432,7 +432,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 
@@ -488,7 +488,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -540,7 +540,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -599,7 +599,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

@@ -363,7 +363,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					if(reader.Read())
 					{
 						// count
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

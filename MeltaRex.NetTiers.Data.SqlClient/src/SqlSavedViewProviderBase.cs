@@ -354,7 +354,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			for(int i = 0; i < sqlFilterParameters.Count; i++)
 			{
-				SqlFilterParameter fp = (SqlFilterParameter)sqlFilterParameters[i];
+				SqlFilterParameter fp = sqlFilterParameters[i];
 				// Each filter becomes a named input parameter; the names must match the
 				// placeholders the command builder placed in the text.
 				database.AddInParameter(commandWrapper, fp.Name, fp.DbType, fp.GetValue());

@@ -244,7 +244,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					//found rowcount as output param
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 					
 				}
@@ -288,7 +288,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			for (int i = 0; i < sqlParams.Count; i++)
 			{
-				SqlFilterParameter parameter = ((SqlFilterParameter)(sqlParams[i]));
+				SqlFilterParameter parameter = sqlParams[i];
 				database.AddInParameter(commandWrapper, parameter.Name, parameter.DbType, parameter.GetValue());
 			}
 
@@ -316,7 +316,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					//found rowcount as output param
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 					
 					
@@ -372,7 +372,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					//found rowcount as output param
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 					
 				}
@@ -452,7 +452,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					//found rowcount as output param
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 					
 				}
@@ -515,7 +515,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					//found rowcount as output param
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 					
 				}

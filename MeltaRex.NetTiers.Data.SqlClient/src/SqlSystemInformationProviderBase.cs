@@ -224,7 +224,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			// Add parameters that are to be passed to the database operation.
 			for (int i = 0; i < sqlFilterParams.Count; i++)
 			{
-				SqlFilterParameter sqlParam = (SqlFilterParameter)sqlFilterParams[i];
+				SqlFilterParameter sqlParam = sqlFilterParams[i];
 				database.AddInParameter(commandWrapper, sqlParam.Name, sqlParam.DbType, sqlParam.GetValue());
 			}
 			

@@ -231,7 +231,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					Fill(reader, rows, start, pageLength);
 					// The total comes from a second result set. If the procedure returns none,
 					// count stays -1.
-					if (reader.NextResult()) if (reader.Read()) count = (int)reader.GetInt32(0);
+					if (reader.NextResult()) if (reader.Read()) count = reader.GetInt32(0);
 					OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows)); 
 
 				}
@@ -300,7 +300,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					 {
                       if (reader.Read())
                        {
-                        count = (int) reader.GetInt32(0);
+                        count = reader.GetInt32(0);
                        }
 					 }						
                 	OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows)); 
@@ -347,7 +347,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
                   	{
                       if (reader.Read())
                       {
-                        count = (int) reader.GetInt32(0);
+                        count = reader.GetInt32(0);
                       }
                   	}
 					OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows)); 
@@ -401,7 +401,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 					// Paging happens in the procedure, so Fill keeps every returned row.
 					Fill(reader, rows, 0, int.MaxValue);
 					count = rows.Count;
-					if (reader.NextResult()) if (reader.Read()) count = (int) reader.GetInt32(0);
+					if (reader.NextResult()) if (reader.Read()) count = reader.GetInt32(0);
 				}
 				catch(Exception) 
 				{
@@ -457,7 +457,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
                   	{
                       if (reader.Read())
                       {
-                        count = (int) reader.GetInt32(0);
+                        count = reader.GetInt32(0);
                       }
                   	}
 					OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows)); 
@@ -522,7 +522,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
                   	{
                       if (reader.Read())
                       {
-                        count = (int) reader.GetInt32(0);
+                        count = reader.GetInt32(0);
                       }
                   	}
 					OnDataRequested(new CommandEventArgs(commandWrapper, "GetByName", rows)); 

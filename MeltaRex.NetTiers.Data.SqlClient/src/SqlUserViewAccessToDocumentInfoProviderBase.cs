@@ -274,7 +274,7 @@ namespace MeltaRex.NetTiers.Data.SqlClient
 			
 			for(int i=0; i < whereParameters.Count; i++)
 			{
-				SqlFilterParameter param = (SqlFilterParameter)whereParameters[i];
+				SqlFilterParameter param = whereParameters[i];
 				
 				database.AddInParameter(dbCommand, param.Name, param.DbType, param.GetValue());
 			}
