@@ -792,15 +792,15 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentPropertyValueXuserInfo>|DocumentPropertyValueXuserInfoCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserId method
-				((UserInfo)entity).DocumentPropertyValueXuserInfoCollection = DataRepository.DocumentPropertyValueXuserInfoProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentPropertyValueXuserInfoCollection = DataRepository.DocumentPropertyValueXuserInfoProvider.GetByUserId(transactionManager, entity.UserId);
 
 				// Ordinary child collections are checked with Count, so the provider must return
 				// an empty list rather than null when nothing matches.
-				if (deep && ((UserInfo)entity).DocumentPropertyValueXuserInfoCollection.Count > 0)
+				if (deep && entity.DocumentPropertyValueXuserInfoCollection.Count > 0)
 				{
 					deepHandles.Add("DocumentPropertyValueXuserInfoCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentPropertyValueXuserInfo>) DataRepository.DocumentPropertyValueXuserInfoProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentPropertyValueXuserInfoCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentPropertyValueXuserInfoCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -810,13 +810,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<UserViewAccessToDocumentInfo>|UserViewAccessToDocumentInfoCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserId method
-				((UserInfo)entity).UserViewAccessToDocumentInfoCollection = DataRepository.UserViewAccessToDocumentInfoProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.UserViewAccessToDocumentInfoCollection = DataRepository.UserViewAccessToDocumentInfoProvider.GetByUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).UserViewAccessToDocumentInfoCollection.Count > 0)
+				if (deep && entity.UserViewAccessToDocumentInfoCollection.Count > 0)
 				{
 					deepHandles.Add("UserViewAccessToDocumentInfoCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<UserViewAccessToDocumentInfo>) DataRepository.UserViewAccessToDocumentInfoProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).UserViewAccessToDocumentInfoCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.UserViewAccessToDocumentInfoCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -826,13 +826,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentNote>|DocumentNoteCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserId method
-				((UserInfo)entity).DocumentNoteCollection = DataRepository.DocumentNoteProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentNoteCollection = DataRepository.DocumentNoteProvider.GetByUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentNoteCollection.Count > 0)
+				if (deep && entity.DocumentNoteCollection.Count > 0)
 				{
 					deepHandles.Add("DocumentNoteCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentNote>) DataRepository.DocumentNoteProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentNoteCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentNoteCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -842,13 +842,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<SavedView>|SavedViewCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserIdCreator method
-				((UserInfo)entity).SavedViewCollection = DataRepository.SavedViewProvider.GetByUserIdCreator(transactionManager, ((UserInfo)entity).UserId);
+				entity.SavedViewCollection = DataRepository.SavedViewProvider.GetByUserIdCreator(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).SavedViewCollection.Count > 0)
+				if (deep && entity.SavedViewCollection.Count > 0)
 				{
 					deepHandles.Add("SavedViewCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<SavedView>) DataRepository.SavedViewProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).SavedViewCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.SavedViewCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -857,15 +857,15 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region GroupIdUserGroupCollection_From_UserGroupRecord
 			if (CanDeepLoad(entity, "List<UserGroup>|GroupIdUserGroupCollection_From_UserGroupRecord", deepLoadType, innerList))
 			{
-				((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord = DataRepository.UserGroupProvider.GetByUserIdFromUserGroupRecord(transactionManager, ((UserInfo)entity).UserId);
+				entity.GroupIdUserGroupCollection_From_UserGroupRecord = DataRepository.UserGroupProvider.GetByUserIdFromUserGroupRecord(transactionManager, entity.UserId);
 
 				// The many-to-many collections are checked for null rather than Count. An empty
 				// list still queues a deep load, which then has nothing to do.
-				if (deep && ((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord != null)
+				if (deep && entity.GroupIdUserGroupCollection_From_UserGroupRecord != null)
 				{
 					deepHandles.Add("GroupIdUserGroupCollection_From_UserGroupRecord",
 					new KeyValuePair<Delegate, object>((DeepLoadHandle<UserGroup>) DataRepository.UserGroupProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.GroupIdUserGroupCollection_From_UserGroupRecord, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -875,13 +875,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<Notification>|NotificationCollectionGetBySentByUserId", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetBySentByUserId method
-				((UserInfo)entity).NotificationCollectionGetBySentByUserId = DataRepository.NotificationProvider.GetBySentByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.NotificationCollectionGetBySentByUserId = DataRepository.NotificationProvider.GetBySentByUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).NotificationCollectionGetBySentByUserId.Count > 0)
+				if (deep && entity.NotificationCollectionGetBySentByUserId.Count > 0)
 				{
 					deepHandles.Add("NotificationCollectionGetBySentByUserId",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<Notification>) DataRepository.NotificationProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).NotificationCollectionGetBySentByUserId, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.NotificationCollectionGetBySentByUserId, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -891,13 +891,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<Notification>|NotificationCollectionGetBySentToUserId", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetBySentToUserId method
-				((UserInfo)entity).NotificationCollectionGetBySentToUserId = DataRepository.NotificationProvider.GetBySentToUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.NotificationCollectionGetBySentToUserId = DataRepository.NotificationProvider.GetBySentToUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).NotificationCollectionGetBySentToUserId.Count > 0)
+				if (deep && entity.NotificationCollectionGetBySentToUserId.Count > 0)
 				{
 					deepHandles.Add("NotificationCollectionGetBySentToUserId",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<Notification>) DataRepository.NotificationProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).NotificationCollectionGetBySentToUserId, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.NotificationCollectionGetBySentToUserId, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -907,13 +907,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentLog>|DocumentLogCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByLogUserId method
-				((UserInfo)entity).DocumentLogCollection = DataRepository.DocumentLogProvider.GetByLogUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentLogCollection = DataRepository.DocumentLogProvider.GetByLogUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentLogCollection.Count > 0)
+				if (deep && entity.DocumentLogCollection.Count > 0)
 				{
 					deepHandles.Add("DocumentLogCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentLog>) DataRepository.DocumentLogProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentLogCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentLogCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -922,15 +922,15 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region LicenseXuser
 			if (CanDeepLoad(entity, "LicenseXuser|LicenseXuser", deepLoadType, innerList))
 			{
-				((UserInfo)entity).LicenseXuser = DataRepository.LicenseXuserProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.LicenseXuser = DataRepository.LicenseXuserProvider.GetByUserId(transactionManager, entity.UserId);
 
 				// The single licence row is null when none exists. In that case no deep load is
 				// queued for it.
-				if (deep && ((UserInfo)entity).LicenseXuser != null)
+				if (deep && entity.LicenseXuser != null)
 				{
 					deepHandles.Add("LicenseXuser",
 					new KeyValuePair<Delegate, object>((DeepLoadSingleHandle<LicenseXuser>) DataRepository.LicenseXuserProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).LicenseXuser, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.LicenseXuser, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -940,13 +940,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentLock>|DocumentLockCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByLockingUserId method
-				((UserInfo)entity).DocumentLockCollection = DataRepository.DocumentLockProvider.GetByLockingUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentLockCollection = DataRepository.DocumentLockProvider.GetByLockingUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentLockCollection.Count > 0)
+				if (deep && entity.DocumentLockCollection.Count > 0)
 				{
 					deepHandles.Add("DocumentLockCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentLock>) DataRepository.DocumentLockProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentLockCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentLockCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -955,13 +955,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo
 			if (CanDeepLoad(entity, "List<DocumentPropertyValue>|ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo", deepLoadType, innerList))
 			{
-				((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo = DataRepository.DocumentPropertyValueProvider.GetByUserIdFromDocumentPropertyValueXuserInfo(transactionManager, ((UserInfo)entity).UserId);
+				entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo = DataRepository.DocumentPropertyValueProvider.GetByUserIdFromDocumentPropertyValueXuserInfo(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo != null)
+				if (deep && entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo != null)
 				{
 					deepHandles.Add("ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo",
 					new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentPropertyValue>) DataRepository.DocumentPropertyValueProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -971,13 +971,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<LicenseSlot>|LicenseSlotCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserId method
-				((UserInfo)entity).LicenseSlotCollection = DataRepository.LicenseSlotProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.LicenseSlotCollection = DataRepository.LicenseSlotProvider.GetByUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).LicenseSlotCollection.Count > 0)
+				if (deep && entity.LicenseSlotCollection.Count > 0)
 				{
 					deepHandles.Add("LicenseSlotCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<LicenseSlot>) DataRepository.LicenseSlotProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).LicenseSlotCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.LicenseSlotCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -987,13 +987,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<UserGroupRecord>|UserGroupRecordCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserId method
-				((UserInfo)entity).UserGroupRecordCollection = DataRepository.UserGroupRecordProvider.GetByUserId(transactionManager, ((UserInfo)entity).UserId);
+				entity.UserGroupRecordCollection = DataRepository.UserGroupRecordProvider.GetByUserId(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).UserGroupRecordCollection.Count > 0)
+				if (deep && entity.UserGroupRecordCollection.Count > 0)
 				{
 					deepHandles.Add("UserGroupRecordCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<UserGroupRecord>) DataRepository.UserGroupRecordProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).UserGroupRecordCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.UserGroupRecordCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1003,13 +1003,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<Search>|SearchCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserIdCreator method
-				((UserInfo)entity).SearchCollection = DataRepository.SearchProvider.GetByUserIdCreator(transactionManager, ((UserInfo)entity).UserId);
+				entity.SearchCollection = DataRepository.SearchProvider.GetByUserIdCreator(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).SearchCollection.Count > 0)
+				if (deep && entity.SearchCollection.Count > 0)
 				{
 					deepHandles.Add("SearchCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<Search>) DataRepository.SearchProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).SearchCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.SearchCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1019,13 +1019,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdLastDownloaded", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserIdLastDownloaded method
-				((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded = DataRepository.DocumentInfoProvider.GetByUserIdLastDownloaded(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentInfoCollectionGetByUserIdLastDownloaded = DataRepository.DocumentInfoProvider.GetByUserIdLastDownloaded(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded.Count > 0)
+				if (deep && entity.DocumentInfoCollectionGetByUserIdLastDownloaded.Count > 0)
 				{
 					deepHandles.Add("DocumentInfoCollectionGetByUserIdLastDownloaded",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentInfo>) DataRepository.DocumentInfoProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentInfoCollectionGetByUserIdLastDownloaded, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1035,13 +1035,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentGroupNode>|DocumentGroupNodeCollection", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserIdCreator method
-				((UserInfo)entity).DocumentGroupNodeCollection = DataRepository.DocumentGroupNodeProvider.GetByUserIdCreator(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentGroupNodeCollection = DataRepository.DocumentGroupNodeProvider.GetByUserIdCreator(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentGroupNodeCollection.Count > 0)
+				if (deep && entity.DocumentGroupNodeCollection.Count > 0)
 				{
 					deepHandles.Add("DocumentGroupNodeCollection",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentGroupNode>) DataRepository.DocumentGroupNodeProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentGroupNodeCollection, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentGroupNodeCollection, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1051,13 +1051,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			if (CanDeepLoad(entity, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdCreator", deepLoadType, innerList))
 			{
 				// Deep load child collections  - Call GetByUserIdCreator method
-				((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator = DataRepository.DocumentInfoProvider.GetByUserIdCreator(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentInfoCollectionGetByUserIdCreator = DataRepository.DocumentInfoProvider.GetByUserIdCreator(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator.Count > 0)
+				if (deep && entity.DocumentInfoCollectionGetByUserIdCreator.Count > 0)
 				{
 					deepHandles.Add("DocumentInfoCollectionGetByUserIdCreator",
                     new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentInfo>) DataRepository.DocumentInfoProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentInfoCollectionGetByUserIdCreator, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1066,13 +1066,13 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo
 			if (CanDeepLoad(entity, "List<DocumentInfo>|DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo", deepLoadType, innerList))
 			{
-				((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo = DataRepository.DocumentInfoProvider.GetByUserIdFromUserViewAccessToDocumentInfo(transactionManager, ((UserInfo)entity).UserId);
+				entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo = DataRepository.DocumentInfoProvider.GetByUserIdFromUserViewAccessToDocumentInfo(transactionManager, entity.UserId);
 
-				if (deep && ((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo != null)
+				if (deep && entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo != null)
 				{
 					deepHandles.Add("DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo",
 					new KeyValuePair<Delegate, object>((DeepLoadHandle<DocumentInfo>) DataRepository.DocumentInfoProvider.DeepLoad,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, deep, deepLoadType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, deep, deepLoadType, childTypes, innerList }
 					));
 				}
 			}
@@ -1140,14 +1140,14 @@ namespace MeltaRex.NetTiers.Data.Bases
 
 			#region Composite Parent Properties
 			//Save Source
-			if (CanDeepSave(((UserInfo)entity).LicenseXuser, "LicenseXuser|LicenseXuser", deepSaveType, innerList))
+			if (CanDeepSave(entity.LicenseXuser, "LicenseXuser|LicenseXuser", deepSaveType, innerList))
 			{
-				if (((UserInfo)entity).LicenseXuser != null)
+				if (entity.LicenseXuser != null)
 				{
-					((UserInfo)entity).LicenseXuser.UserId = ((UserInfo)entity).UserId;
+					entity.LicenseXuser.UserId = entity.UserId;
 					deepHandles.Add("LicenseXuser",
 					new KeyValuePair<Delegate, object>((DeepSaveSingleHandle<LicenseXuser>)DataRepository.LicenseXuserProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).LicenseXuser, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.LicenseXuser, deepSaveType, childTypes, innerList }
 					));
 				}
 			}
@@ -1156,49 +1156,49 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region Properties That requires to be Saved 1st
 			
 			#region GroupIdUserGroupCollection_From_UserGroupRecord
-			if (CanDeepSave(((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord, "List<UserGroup>|GroupIdUserGroupCollection_From_UserGroupRecord", deepSaveType, innerList))
+			if (CanDeepSave(entity.GroupIdUserGroupCollection_From_UserGroupRecord, "List<UserGroup>|GroupIdUserGroupCollection_From_UserGroupRecord", deepSaveType, innerList))
 			{
 				// The collection is saved if it has live items or removed items. A list emptied by
 				// removals still has those deletions persisted.
-				if (((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord.Count > 0 || ((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord.DeletedItems.Count > 0)
+				if (entity.GroupIdUserGroupCollection_From_UserGroupRecord.Count > 0 || entity.GroupIdUserGroupCollection_From_UserGroupRecord.DeletedItems.Count > 0)
 				{
 					// Many-to-many targets are saved at once, before any handles run. Their keys
 					// then exist before the junction rows are deep-saved below.
-					DataRepository.UserGroupProvider.Save(transactionManager, ((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord);
+					DataRepository.UserGroupProvider.Save(transactionManager, entity.GroupIdUserGroupCollection_From_UserGroupRecord);
 				
 					deepHandles.Add("GroupIdUserGroupCollection_From_UserGroupRecord",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< UserGroup >)DataRepository.UserGroupProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).GroupIdUserGroupCollection_From_UserGroupRecord, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.GroupIdUserGroupCollection_From_UserGroupRecord, deepSaveType, childTypes, innerList }
 					));
 				}
 			}
 			#endregion 
 			
 			#region ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo
-			if (CanDeepSave(((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, "List<DocumentPropertyValue>|ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo", deepSaveType, innerList))
+			if (CanDeepSave(entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, "List<DocumentPropertyValue>|ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo", deepSaveType, innerList))
 			{
-				if (((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo.Count > 0 || ((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo.DeletedItems.Count > 0)
+				if (entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo.Count > 0 || entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo.DeletedItems.Count > 0)
 				{
-					DataRepository.DocumentPropertyValueProvider.Save(transactionManager, ((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo);
+					DataRepository.DocumentPropertyValueProvider.Save(transactionManager, entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo);
 				
 					deepHandles.Add("ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentPropertyValue >)DataRepository.DocumentPropertyValueProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.ValueIdDocumentPropertyValueCollection_From_DocumentPropertyValueXuserInfo, deepSaveType, childTypes, innerList }
 					));
 				}
 			}
 			#endregion 
 			
 			#region DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo
-			if (CanDeepSave(((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, "List<DocumentInfo>|DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, "List<DocumentInfo>|DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo", deepSaveType, innerList))
 			{
-				if (((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo.Count > 0 || ((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo.DeletedItems.Count > 0)
+				if (entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo.Count > 0 || entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo.DeletedItems.Count > 0)
 				{
-					DataRepository.DocumentInfoProvider.Save(transactionManager, ((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo);
+					DataRepository.DocumentInfoProvider.Save(transactionManager, entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo);
 				
 					deepHandles.Add("DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentInfo >)DataRepository.DocumentInfoProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentIdDocumentInfoCollection_From_UserViewAccessToDocumentInfo, deepSaveType, childTypes, innerList }
 					));
 				}
 			}
@@ -1209,10 +1209,10 @@ namespace MeltaRex.NetTiers.Data.Bases
 			#region Properties That are Saved After
 			
 			#region DocumentPropertyValueXuserInfoCollection
-			if (CanDeepSave(((UserInfo)entity).DocumentPropertyValueXuserInfoCollection, "List<DocumentPropertyValueXuserInfo>|DocumentPropertyValueXuserInfoCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentPropertyValueXuserInfoCollection, "List<DocumentPropertyValueXuserInfo>|DocumentPropertyValueXuserInfoCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentPropertyValueXuserInfo child in ((UserInfo)entity).DocumentPropertyValueXuserInfoCollection)
+				foreach (DocumentPropertyValueXuserInfo child in entity.DocumentPropertyValueXuserInfoCollection)
 				{
 					// Junction rows take each key from its source entity only when a source is
 					// attached. Otherwise they keep the key they already hold, because there is no
@@ -1231,21 +1231,21 @@ namespace MeltaRex.NetTiers.Data.Bases
 
 				// The deep save of junction rows is only queued here. It runs in the loop below,
 				// together with the other handles, after all foreign keys have been copied.
-				if (((UserInfo)entity).DocumentPropertyValueXuserInfoCollection.Count > 0 || ((UserInfo)entity).DocumentPropertyValueXuserInfoCollection.DeletedItems.Count > 0)
+				if (entity.DocumentPropertyValueXuserInfoCollection.Count > 0 || entity.DocumentPropertyValueXuserInfoCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentPropertyValueXuserInfoCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentPropertyValueXuserInfo >)DataRepository.DocumentPropertyValueXuserInfoProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentPropertyValueXuserInfoCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentPropertyValueXuserInfoCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region UserViewAccessToDocumentInfoCollection
-			if (CanDeepSave(((UserInfo)entity).UserViewAccessToDocumentInfoCollection, "List<UserViewAccessToDocumentInfo>|UserViewAccessToDocumentInfoCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.UserViewAccessToDocumentInfoCollection, "List<UserViewAccessToDocumentInfo>|UserViewAccessToDocumentInfoCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (UserViewAccessToDocumentInfo child in ((UserInfo)entity).UserViewAccessToDocumentInfoCollection)
+				foreach (UserViewAccessToDocumentInfo child in entity.UserViewAccessToDocumentInfoCollection)
 				{
 					if(child.UserIdSource != null)
 					{
@@ -1259,21 +1259,21 @@ namespace MeltaRex.NetTiers.Data.Bases
 				}
 				
 
-				if (((UserInfo)entity).UserViewAccessToDocumentInfoCollection.Count > 0 || ((UserInfo)entity).UserViewAccessToDocumentInfoCollection.DeletedItems.Count > 0)
+				if (entity.UserViewAccessToDocumentInfoCollection.Count > 0 || entity.UserViewAccessToDocumentInfoCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("UserViewAccessToDocumentInfoCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< UserViewAccessToDocumentInfo >)DataRepository.UserViewAccessToDocumentInfoProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).UserViewAccessToDocumentInfoCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.UserViewAccessToDocumentInfoCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentNoteCollection
-			if (CanDeepSave(((UserInfo)entity).DocumentNoteCollection, "List<DocumentNote>|DocumentNoteCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentNoteCollection, "List<DocumentNote>|DocumentNoteCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentNote child in ((UserInfo)entity).DocumentNoteCollection)
+				foreach (DocumentNote child in entity.DocumentNoteCollection)
 				{
 					// When the note has no attached user, it falls back to this user's id. Because
 					// Save ran above, this id is the stored value even after an insert.
@@ -1283,26 +1283,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserId = ((UserInfo)entity).UserId;
+						child.UserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentNoteCollection.Count > 0 || ((UserInfo)entity).DocumentNoteCollection.DeletedItems.Count > 0)
+				if (entity.DocumentNoteCollection.Count > 0 || entity.DocumentNoteCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentNoteCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentNote >)DataRepository.DocumentNoteProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentNoteCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentNoteCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region SavedViewCollection
-			if (CanDeepSave(((UserInfo)entity).SavedViewCollection, "List<SavedView>|SavedViewCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.SavedViewCollection, "List<SavedView>|SavedViewCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (SavedView child in ((UserInfo)entity).SavedViewCollection)
+				foreach (SavedView child in entity.SavedViewCollection)
 				{
 					if(child.UserIdCreatorSource != null)
 					{
@@ -1310,26 +1310,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserIdCreator = ((UserInfo)entity).UserId;
+						child.UserIdCreator = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).SavedViewCollection.Count > 0 || ((UserInfo)entity).SavedViewCollection.DeletedItems.Count > 0)
+				if (entity.SavedViewCollection.Count > 0 || entity.SavedViewCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("SavedViewCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< SavedView >)DataRepository.SavedViewProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).SavedViewCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.SavedViewCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region NotificationCollectionGetBySentByUserId
-			if (CanDeepSave(((UserInfo)entity).NotificationCollectionGetBySentByUserId, "List<Notification>|NotificationCollectionGetBySentByUserId", deepSaveType, innerList))
+			if (CanDeepSave(entity.NotificationCollectionGetBySentByUserId, "List<Notification>|NotificationCollectionGetBySentByUserId", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (Notification child in ((UserInfo)entity).NotificationCollectionGetBySentByUserId)
+				foreach (Notification child in entity.NotificationCollectionGetBySentByUserId)
 				{
 					if(child.SentByUserIdSource != null)
 					{
@@ -1337,26 +1337,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.SentByUserId = ((UserInfo)entity).UserId;
+						child.SentByUserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).NotificationCollectionGetBySentByUserId.Count > 0 || ((UserInfo)entity).NotificationCollectionGetBySentByUserId.DeletedItems.Count > 0)
+				if (entity.NotificationCollectionGetBySentByUserId.Count > 0 || entity.NotificationCollectionGetBySentByUserId.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("NotificationCollectionGetBySentByUserId",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< Notification >)DataRepository.NotificationProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).NotificationCollectionGetBySentByUserId, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.NotificationCollectionGetBySentByUserId, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region NotificationCollectionGetBySentToUserId
-			if (CanDeepSave(((UserInfo)entity).NotificationCollectionGetBySentToUserId, "List<Notification>|NotificationCollectionGetBySentToUserId", deepSaveType, innerList))
+			if (CanDeepSave(entity.NotificationCollectionGetBySentToUserId, "List<Notification>|NotificationCollectionGetBySentToUserId", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (Notification child in ((UserInfo)entity).NotificationCollectionGetBySentToUserId)
+				foreach (Notification child in entity.NotificationCollectionGetBySentToUserId)
 				{
 					if(child.SentToUserIdSource != null)
 					{
@@ -1364,26 +1364,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.SentToUserId = ((UserInfo)entity).UserId;
+						child.SentToUserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).NotificationCollectionGetBySentToUserId.Count > 0 || ((UserInfo)entity).NotificationCollectionGetBySentToUserId.DeletedItems.Count > 0)
+				if (entity.NotificationCollectionGetBySentToUserId.Count > 0 || entity.NotificationCollectionGetBySentToUserId.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("NotificationCollectionGetBySentToUserId",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< Notification >)DataRepository.NotificationProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).NotificationCollectionGetBySentToUserId, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.NotificationCollectionGetBySentToUserId, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentLogCollection
-			if (CanDeepSave(((UserInfo)entity).DocumentLogCollection, "List<DocumentLog>|DocumentLogCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentLogCollection, "List<DocumentLog>|DocumentLogCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentLog child in ((UserInfo)entity).DocumentLogCollection)
+				foreach (DocumentLog child in entity.DocumentLogCollection)
 				{
 					if(child.LogUserIdSource != null)
 					{
@@ -1391,26 +1391,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.LogUserId = ((UserInfo)entity).UserId;
+						child.LogUserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentLogCollection.Count > 0 || ((UserInfo)entity).DocumentLogCollection.DeletedItems.Count > 0)
+				if (entity.DocumentLogCollection.Count > 0 || entity.DocumentLogCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentLogCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentLog >)DataRepository.DocumentLogProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentLogCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentLogCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentLockCollection
-			if (CanDeepSave(((UserInfo)entity).DocumentLockCollection, "List<DocumentLock>|DocumentLockCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentLockCollection, "List<DocumentLock>|DocumentLockCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentLock child in ((UserInfo)entity).DocumentLockCollection)
+				foreach (DocumentLock child in entity.DocumentLockCollection)
 				{
 					if(child.LockingUserIdSource != null)
 					{
@@ -1418,26 +1418,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.LockingUserId = ((UserInfo)entity).UserId;
+						child.LockingUserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentLockCollection.Count > 0 || ((UserInfo)entity).DocumentLockCollection.DeletedItems.Count > 0)
+				if (entity.DocumentLockCollection.Count > 0 || entity.DocumentLockCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentLockCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentLock >)DataRepository.DocumentLockProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentLockCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentLockCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region LicenseSlotCollection
-			if (CanDeepSave(((UserInfo)entity).LicenseSlotCollection, "List<LicenseSlot>|LicenseSlotCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.LicenseSlotCollection, "List<LicenseSlot>|LicenseSlotCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (LicenseSlot child in ((UserInfo)entity).LicenseSlotCollection)
+				foreach (LicenseSlot child in entity.LicenseSlotCollection)
 				{
 					if(child.UserIdSource != null)
 					{
@@ -1445,26 +1445,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserId = ((UserInfo)entity).UserId;
+						child.UserId = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).LicenseSlotCollection.Count > 0 || ((UserInfo)entity).LicenseSlotCollection.DeletedItems.Count > 0)
+				if (entity.LicenseSlotCollection.Count > 0 || entity.LicenseSlotCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("LicenseSlotCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< LicenseSlot >)DataRepository.LicenseSlotProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).LicenseSlotCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.LicenseSlotCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region UserGroupRecordCollection
-			if (CanDeepSave(((UserInfo)entity).UserGroupRecordCollection, "List<UserGroupRecord>|UserGroupRecordCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.UserGroupRecordCollection, "List<UserGroupRecord>|UserGroupRecordCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (UserGroupRecord child in ((UserInfo)entity).UserGroupRecordCollection)
+				foreach (UserGroupRecord child in entity.UserGroupRecordCollection)
 				{
 					if(child.UserIdSource != null)
 					{
@@ -1478,21 +1478,21 @@ namespace MeltaRex.NetTiers.Data.Bases
 				}
 				
 
-				if (((UserInfo)entity).UserGroupRecordCollection.Count > 0 || ((UserInfo)entity).UserGroupRecordCollection.DeletedItems.Count > 0)
+				if (entity.UserGroupRecordCollection.Count > 0 || entity.UserGroupRecordCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("UserGroupRecordCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< UserGroupRecord >)DataRepository.UserGroupRecordProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).UserGroupRecordCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.UserGroupRecordCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region SearchCollection
-			if (CanDeepSave(((UserInfo)entity).SearchCollection, "List<Search>|SearchCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.SearchCollection, "List<Search>|SearchCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (Search child in ((UserInfo)entity).SearchCollection)
+				foreach (Search child in entity.SearchCollection)
 				{
 					if(child.UserIdCreatorSource != null)
 					{
@@ -1500,26 +1500,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserIdCreator = ((UserInfo)entity).UserId;
+						child.UserIdCreator = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).SearchCollection.Count > 0 || ((UserInfo)entity).SearchCollection.DeletedItems.Count > 0)
+				if (entity.SearchCollection.Count > 0 || entity.SearchCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("SearchCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< Search >)DataRepository.SearchProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).SearchCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.SearchCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentInfoCollectionGetByUserIdLastDownloaded
-			if (CanDeepSave(((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdLastDownloaded", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentInfoCollectionGetByUserIdLastDownloaded, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdLastDownloaded", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentInfo child in ((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded)
+				foreach (DocumentInfo child in entity.DocumentInfoCollectionGetByUserIdLastDownloaded)
 				{
 					if(child.UserIdLastDownloadedSource != null)
 					{
@@ -1527,26 +1527,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserIdLastDownloaded = ((UserInfo)entity).UserId;
+						child.UserIdLastDownloaded = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded.Count > 0 || ((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded.DeletedItems.Count > 0)
+				if (entity.DocumentInfoCollectionGetByUserIdLastDownloaded.Count > 0 || entity.DocumentInfoCollectionGetByUserIdLastDownloaded.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentInfoCollectionGetByUserIdLastDownloaded",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentInfo >)DataRepository.DocumentInfoProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentInfoCollectionGetByUserIdLastDownloaded, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentInfoCollectionGetByUserIdLastDownloaded, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentGroupNodeCollection
-			if (CanDeepSave(((UserInfo)entity).DocumentGroupNodeCollection, "List<DocumentGroupNode>|DocumentGroupNodeCollection", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentGroupNodeCollection, "List<DocumentGroupNode>|DocumentGroupNodeCollection", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentGroupNode child in ((UserInfo)entity).DocumentGroupNodeCollection)
+				foreach (DocumentGroupNode child in entity.DocumentGroupNodeCollection)
 				{
 					if(child.UserIdCreatorSource != null)
 					{
@@ -1554,26 +1554,26 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserIdCreator = ((UserInfo)entity).UserId;
+						child.UserIdCreator = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentGroupNodeCollection.Count > 0 || ((UserInfo)entity).DocumentGroupNodeCollection.DeletedItems.Count > 0)
+				if (entity.DocumentGroupNodeCollection.Count > 0 || entity.DocumentGroupNodeCollection.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentGroupNodeCollection",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentGroupNode >)DataRepository.DocumentGroupNodeProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentGroupNodeCollection, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentGroupNodeCollection, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
 			#endregion 
 			
 			#region DocumentInfoCollectionGetByUserIdCreator
-			if (CanDeepSave(((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdCreator", deepSaveType, innerList))
+			if (CanDeepSave(entity.DocumentInfoCollectionGetByUserIdCreator, "List<DocumentInfo>|DocumentInfoCollectionGetByUserIdCreator", deepSaveType, innerList))
 			{
 				// update each child parent id with the real parent id (mostly used on insert)
-				foreach (DocumentInfo child in ((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator)
+				foreach (DocumentInfo child in entity.DocumentInfoCollectionGetByUserIdCreator)
 				{
 					if(child.UserIdCreatorSource != null)
 					{
@@ -1581,16 +1581,16 @@ namespace MeltaRex.NetTiers.Data.Bases
 					}
 					else
 					{
-						child.UserIdCreator = ((UserInfo)entity).UserId;
+						child.UserIdCreator = entity.UserId;
 					}
 				}
 				
 
-				if (((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator.Count > 0 || ((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator.DeletedItems.Count > 0)
+				if (entity.DocumentInfoCollectionGetByUserIdCreator.Count > 0 || entity.DocumentInfoCollectionGetByUserIdCreator.DeletedItems.Count > 0)
 				{
 					deepHandles.Add("DocumentInfoCollectionGetByUserIdCreator",
 					new KeyValuePair<Delegate, object>((DeepSaveHandle< DocumentInfo >)DataRepository.DocumentInfoProvider.DeepSave,
-					new object[] { transactionManager, ((UserInfo)entity).DocumentInfoCollectionGetByUserIdCreator, deepSaveType, childTypes, innerList }
+					new object[] { transactionManager, entity.DocumentInfoCollectionGetByUserIdCreator, deepSaveType, childTypes, innerList }
 					));
 				}
 			}	
