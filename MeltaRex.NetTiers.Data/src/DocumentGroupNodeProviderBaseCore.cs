@@ -713,7 +713,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 			// Only the first row of the first table is used. An empty table makes this indexer
 			// throw rather than return. Columns are looked up by their database names here, not by
 			// position.
-			DataRow dataRow = (DataRow)dataSet.Tables[0].Rows[0];
+			DataRow dataRow = dataSet.Tables[0].Rows[0];
 			
 			entity.NodeId = (System.Int32)dataRow["Node_ID"];
 			entity.NodeSystemName = (System.String)dataRow["Node_System_Name"];

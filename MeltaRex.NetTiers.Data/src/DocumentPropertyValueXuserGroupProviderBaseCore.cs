@@ -487,7 +487,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 				
 				if(tmpEntity != null)
 				{
-					entity.ValueIdSource = (DocumentPropertyValue)tmpEntity;
+					entity.ValueIdSource = tmpEntity;
 				}
 				else
 				{
@@ -514,7 +514,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 				
 				if(tmpEntity != null)
 				{
-					entity.GroupIdSource = (UserGroup)tmpEntity;
+					entity.GroupIdSource = tmpEntity;
 				}
 				else
 				{

@@ -276,7 +276,7 @@ namespace MeltaRex.NetTiers.Data.Bases
 					.Append("|").Append((System.Int16)reader[(int)SearchColumn.SearchId - 1]).ToString();
 					// LocateOrCreate may return an already tracked instance instead of a new one.
 					// The EntityState test below relies on that to decide whether to overwrite it.
-					c = (Search)EntityManager.LocateOrCreate<Search>(
+					c = EntityManager.LocateOrCreate<Search>(
 					key.ToString(), // EntityTrackingKey
 					"Search",  //Creational Type
 					entityCreationFactoryType, // Factory used to create entity

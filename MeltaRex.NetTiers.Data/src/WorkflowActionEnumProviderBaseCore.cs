@@ -639,12 +639,12 @@ namespace MeltaRex.NetTiers.Data.Bases
 				&& entity.ActionTypeEnumIdSource == null)
 			{
 				object[] pkItems = new object[1];
-				pkItems[0] = ((WorkflowActionEnum)entity).ActionTypeEnumId;
+				pkItems[0] = entity.ActionTypeEnumId;
 				WorkflowActionTypeEnum tmpEntity = EntityManager.LocateEntity<WorkflowActionTypeEnum>(EntityLocator.ConstructKeyFromPkItems(typeof(WorkflowActionTypeEnum), pkItems), DataRepository.Provider.EnableEntityTracking);
 				if (tmpEntity != null)
 					entity.ActionTypeEnumIdSource = tmpEntity;
 				else
-					entity.ActionTypeEnumIdSource = DataRepository.WorkflowActionTypeEnumProvider.GetByActionTypeEnumId(transactionManager, ((WorkflowActionEnum)entity).ActionTypeEnumId);
+					entity.ActionTypeEnumIdSource = DataRepository.WorkflowActionTypeEnumProvider.GetByActionTypeEnumId(transactionManager, entity.ActionTypeEnumId);
 				
 				if (deep && entity.ActionTypeEnumIdSource != null)
 				{

@@ -139,7 +139,7 @@ namespace MeltaRex.NetTiers.Data
                         // An unknown DefaultProvider name yields null here, and that null is
                         // turned into the exception below.
                         ProvidersHelper.InstantiateProviders(NetTiersSection.Providers, _providers, typeof(NetTiersProvider));
-						_provider = (NetTiersProvider)_providers[NetTiersSection.DefaultProvider];
+						_provider = _providers[NetTiersSection.DefaultProvider];
                         
 						// This fails fast, so every static provider property can dereference
 						// _provider without checking it for null.
@@ -408,7 +408,7 @@ namespace MeltaRex.NetTiers.Data
 							// Unlike the static LoadProviders, nothing checks for null here. If
 							// DefaultProvider names no built provider, Provider returns null, and
 							// callers fail later when they use it.
-							_provider = (NetTiersProvider)(_providers[DataRepository.NetTiersSection.DefaultProvider]);
+							_provider = _providers[DataRepository.NetTiersSection.DefaultProvider];
 				        }
 				    }
 				}
