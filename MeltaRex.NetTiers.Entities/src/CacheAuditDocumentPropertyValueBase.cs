@@ -646,7 +646,7 @@ namespace MeltaRex.NetTiers.Entities
 			#region Deep Copy
 			// Unlike Copy, this goes through EntityHelper rather than the field-by-field copy in
 			// this class.
-			return EntityHelper.Clone(this as CacheAuditDocumentPropertyValue) as CacheAuditDocumentPropertyValue;
+			return EntityHelper.Clone(this as CacheAuditDocumentPropertyValue);
 			#endregion
 		}
 

@@ -852,7 +852,7 @@ public delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 					value.Entity = this;
 				}
 			
-				_entityId = (CacheUpdateTypeEnumKey)value;
+				_entityId = value;
 			}
 		}
 

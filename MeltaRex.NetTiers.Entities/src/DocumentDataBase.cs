@@ -568,7 +568,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>A deep copy of a collection of type <c>TList<DocumentData></c>.</returns>
 		public virtual DocumentData DeepCopy()
 		{
-			return EntityHelper.Clone(this as DocumentData) as DocumentData;
+			return EntityHelper.Clone(this as DocumentData);
 		}
 		
 		/// <summary>

@@ -893,7 +893,7 @@ namespace MeltaRex.NetTiers.Entities
 		public object  Clone()
 		{
 			// Despite the remark, this is the same copy Copy() makes, related objects included.
-			return (DocumentPropertyType)this.Copy(null);
+			return this.Copy(null);
 		}
 
 		/// <summary>
@@ -902,7 +902,7 @@ namespace MeltaRex.NetTiers.Entities
         /// <remarks>Shallow clone</remarks>
 		public object Clone(IDictionary existingCopies)
 		{
-			return (DocumentPropertyType)this.Copy(existingCopies);
+			return this.Copy(existingCopies);
 		}
 		
 		/// <summary>

@@ -1196,7 +1196,7 @@ using System.ComponentModel.DataAnnotations;
 			{
 				IDictionary values = new Hashtable();
 				// The key dictionary holds only TypeId.
-				values.Add("TypeId", (System.Int16)TypeId);				
+				values.Add("TypeId", TypeId);				
 				return values;
 			}
 			/// <summary>

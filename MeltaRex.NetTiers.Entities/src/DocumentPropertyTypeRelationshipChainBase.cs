@@ -821,7 +821,7 @@ namespace MeltaRex.NetTiers.Entities
 					// creation.
 					_entityId = new DocumentPropertyTypeRelationshipChainKey(this);
 				}
-				return _entityId as DocumentPropertyTypeRelationshipChainKey; 
+				return _entityId; 
 			}
 			set
 			{

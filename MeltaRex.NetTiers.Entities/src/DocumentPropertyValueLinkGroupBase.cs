@@ -499,7 +499,7 @@ namespace MeltaRex.NetTiers.Entities
 			// Only Name is taken from the saved data. Otherwise a full clone of the current entity
 			// is returned.
 			if (_originalData != null)
-				return DocumentPropertyValueLinkGroup.CreateDocumentPropertyValueLinkGroup((string)_originalData.Name);
+				return DocumentPropertyValueLinkGroup.CreateDocumentPropertyValueLinkGroup(_originalData.Name);
 			else
 				return (DocumentPropertyValueLinkGroup)this.Clone();
 		}

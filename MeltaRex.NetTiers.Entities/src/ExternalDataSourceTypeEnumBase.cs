@@ -556,7 +556,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// </remarks>
 		public virtual ExternalDataSourceTypeEnum Copy()
 		{
-			return (ExternalDataSourceTypeEnum)Copy(null);
+			return Copy(null);
 		}
 		
 		/// <summary>
@@ -565,7 +565,7 @@ namespace MeltaRex.NetTiers.Entities
 		/// <returns>A copy of this instance.</returns>
 		public object Clone()
 		{
-			return (ExternalDataSourceTypeEnum)Copy(null);
+			return Copy(null);
 		}
 		
 		/// <summary>

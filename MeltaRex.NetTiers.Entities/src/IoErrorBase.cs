@@ -547,7 +547,7 @@ namespace MeltaRex.NetTiers.Entities
 		public virtual IoError DeepCopy()
 		{
 			#warning This function has been replaced by the Copy() method and it's overloads
-			return EntityHelper.Clone<IoError>(this as IoError) as IoError;
+			return EntityHelper.Clone<IoError>(this as IoError);
 		}
 	
 		#endregion DeepCopy Methods
@@ -836,7 +836,7 @@ namespace MeltaRex.NetTiers.Entities
 					_entityId = new IoErrorKey(this);
 				}
 			
-				return _entityId as IoErrorKey;
+				return _entityId;
 			}
 			
 			set

@@ -946,7 +946,7 @@ namespace MeltaRex.NetTiers.Entities
 					_entityId = new WorkflowActionEnumXactionOptionEnumKey(this);
 				}
 				
-				return (WorkflowActionEnumXactionOptionEnumKey)_entityId;
+				return _entityId;
 			}
 			set
 			{

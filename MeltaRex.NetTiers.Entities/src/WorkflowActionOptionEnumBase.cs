@@ -431,7 +431,7 @@ public new delegate void CancelAddNewEventHandler(object sender, EventArgs e);
 
 		public virtual WorkflowActionOptionEnum DeepCopy()
 		{
-            return (WorkflowActionOptionEnum)EntityHelper.Clone<WorkflowActionOptionEnum>(this as WorkflowActionOptionEnum);
+            return EntityHelper.Clone<WorkflowActionOptionEnum>(this as WorkflowActionOptionEnum);
 		}
 
 		#endregion
