@@ -570,8 +570,7 @@ namespace MeltaRex.NetTiers.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				dataProvider = ConnectionScope.Current.DataProvider;
 				
-				// The "as" cast does nothing here, because entity already has that type.
-				success = dataProvider.DocumentPropertyTypeAutoIdProvider.Update(tm, entity as DocumentPropertyTypeAutoId);
+				success = dataProvider.DocumentPropertyTypeAutoIdProvider.Update(tm, entity);
 
 				if (!hasTransaction &&  tm != null && tm.IsOpen) tm.Commit();
 			}

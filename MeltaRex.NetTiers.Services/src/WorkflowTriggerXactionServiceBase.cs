@@ -782,8 +782,7 @@ namespace MeltaRex.NetTiers.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 
-				// The cast is to the parameter's own type, so it yields the same list.
-				currentProvider.WorkflowTriggerXactionProvider.Insert(transactionManager, entityCollection as TList<WorkflowTriggerXaction>);
+				currentProvider.WorkflowTriggerXactionProvider.Insert(transactionManager, entityCollection);
 
 				// if this method began a transaction, commit it
 				if( !isBorrowedTransaction && (transactionManager != null) && (transactionManager.IsOpen) ) transactionManager.Commit();
@@ -883,7 +882,7 @@ namespace MeltaRex.NetTiers.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 
-				currentProvider.WorkflowTriggerXactionProvider.Update(transactionManager, entityCollection as TList<WorkflowTriggerXaction>);
+				currentProvider.WorkflowTriggerXactionProvider.Update(transactionManager, entityCollection);
 					
 				// if this method began a transaction, commit it
 				if( !isBorrowedTransaction && (transactionManager != null) && (transactionManager.IsOpen) ) transactionManager.Commit();
@@ -981,7 +980,7 @@ namespace MeltaRex.NetTiers.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 
-				currentProvider.WorkflowTriggerXactionProvider.Save(transactionManager, entityCollection as TList<WorkflowTriggerXaction>);
+				currentProvider.WorkflowTriggerXactionProvider.Save(transactionManager, entityCollection);
 
 				// if this method began a transaction, commit it
 				if( !isBorrowedTransaction && (transactionManager != null) && (transactionManager.IsOpen) ) transactionManager.Commit();
@@ -1074,7 +1073,7 @@ namespace MeltaRex.NetTiers.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 
-				currentProvider.WorkflowTriggerXactionProvider.Delete(transactionManager, entityCollection as TList<WorkflowTriggerXaction>);
+				currentProvider.WorkflowTriggerXactionProvider.Delete(transactionManager, entityCollection);
 
 				// if this method began a transaction, commit it
 				if( !isBorrowedTransaction && (transactionManager != null) && (transactionManager.IsOpen) ) transactionManager.Commit();
