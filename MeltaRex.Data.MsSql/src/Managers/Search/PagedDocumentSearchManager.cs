@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using MeltaRex.Data.MsSql.Helpers;
 using static ZendaRex.Helper.Sql.SqlEnums;
 
 #endregion
@@ -199,7 +200,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
         private object GetSecuritySortingAndVersionQuery(int userId, long securityBit, bool isShowAlllVersions, string sortOrderDataType, int sortOrderTypeId, int sortOrderDirection, bool isActiveDocs)
         {
             var orderDir = "ASC";
-            if (sortOrderDirection == 2) orderDir = "DESC";
+            if (sortOrderDirection == (int)SortingOrder.Descending) orderDir = "DESC";
 
             var orderVal = SearchHelper.GetOrderingColumnByDataType(sortOrderDataType);
             var scriptSecuritySortTemp = new StringBuilder();

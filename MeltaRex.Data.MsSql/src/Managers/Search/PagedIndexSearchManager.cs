@@ -263,7 +263,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
             //Get all results for selected index that qualifys for the criteria result
             hasCriteria = true;
-            isSubPropType = indexType.Type_Category_ID == 6;
+            isSubPropType = indexType.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty;
             query.AppendLine("WITH SecurityTempTable AS");
             query.AppendLine("(");
             query.AppendLine(GetSecurityTempTableQuery(hasCriteria, userId, indexType.Type_ID, isSubPropType));

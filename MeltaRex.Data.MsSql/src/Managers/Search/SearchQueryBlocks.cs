@@ -32,7 +32,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
             //Confine search to properties that match the index type search criteria
 
-            if (searchCriteria.Type_Category_ID == 6)
+            if (searchCriteria.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty)
             {
                 tempBuilder.AppendLine(GetSubPropertyQuery());
             }
@@ -60,7 +60,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
             //Confine search to properties that match the index type search criteria
 
-            if (searchCriteria.Type_Category_ID == 6)
+            if (searchCriteria.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty)
             {
                 tempBuilder.AppendLine(GetSubPropertyQuery());
             }
@@ -77,7 +77,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             tempBuilder.AppendLine("  FROM [Document].[Document_Property_Record] DPR ");
             //Confine search to properties that match the index type search criteria
 
-            if (searchCriteria.Type_Category_ID == 6)
+            if (searchCriteria.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty)
             {
                 tempBuilder.AppendLine(GetSubPropertyQuery());
             }
@@ -323,7 +323,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             }
 
             //First check if we need to get the first list of documents based on rthe first criteria Join opertor
-            if (criteriaList.Count == 0 || (criteriaList.Count > 0 && criteriaList[0].JoinOperation == 3))
+            if (criteriaList.Count == 0 || (criteriaList.Count > 0 && criteriaList[0].JoinOperation == (int)JoinOperation.Minus))
             {
                 query.AppendLine("SELECT");
                 query.AppendLine("DISTINCT");
@@ -332,18 +332,18 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 query.AppendLine("INNER JOIN ");
                 query.AppendLine("[Document].[Document_Property_Value] DPV");
                 query.AppendLine("ON DPV.Property_Value_ID = DPR.Property_Value_ID");
-                if (criteriaList.Exists(val => val.JoinOperation == 0 || val.JoinOperation == 1 || val.JoinOperation == 2))
+                if (criteriaList.Exists(val => val.JoinOperation == (int)JoinOperation.And_Not || val.JoinOperation == (int)JoinOperation.And || val.JoinOperation == (int)JoinOperation.Or))
                 {
                     query.AppendLine("INTERSECT");
                 }
             }
 
             //Get the critieria list that uses the intersect operator
-            List<IDASearchCriteria> intersectSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == 0 || val.JoinOperation == 1);
+            List<IDASearchCriteria> intersectSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == (int)JoinOperation.And_Not || val.JoinOperation == (int)JoinOperation.And);
             query.AppendLine(GetIntersectCriteriaSearchBlock(intersectSearchCriteriaList, isCaseSensitiveSearch, enumSqlInstalled, databaseName).ToString());
 
             //Get the criteria list that uses the union operator
-            List<IDASearchCriteria> unionSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == 2);
+            List<IDASearchCriteria> unionSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == (int)JoinOperation.Or);
             if (unionSearchCriteriaList.Count > 0 && intersectSearchCriteriaList.Count > 0)
             {
                 query.AppendLine("UNION");
@@ -351,7 +351,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             query.AppendLine(GetUnionCriteriaSearchBlock(unionSearchCriteriaList, isCaseSensitiveSearch, enumSqlInstalled, databaseName).ToString());
 
             //Get the criteria list that uses the except operator
-            List<IDASearchCriteria> exceptSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == 3);
+            List<IDASearchCriteria> exceptSearchCriteriaList = criteriaList.FindAll(val => val.JoinOperation == (int)JoinOperation.Minus);
             if (exceptSearchCriteriaList.Count > 0)
             {
                 query.AppendLine("EXCEPT");
@@ -400,7 +400,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 return query;
             }
             //First check if we need to get the first list of documents based on rthe first criteria Join opertor
-            if (criterias.Count == 0 || (criterias.Count > 0 && criterias[0].JoinOperation == 3))
+            if (criterias.Count == 0 || (criterias.Count > 0 && criterias[0].JoinOperation == (int)JoinOperation.Minus))
             {
                 query.AppendLine("SELECT");
                 query.AppendLine("DISTINCT");
@@ -409,18 +409,18 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 query.AppendLine("INNER JOIN ");
                 query.AppendLine("[Document].[Document_Property_Value] DPV");
                 query.AppendLine("ON DPV.Property_Value_ID = DPR.Property_Value_ID");
-                if (criterias.Exists(val => val.JoinOperation == 0 || val.JoinOperation == 1 || val.JoinOperation == 2))
+                if (criterias.Exists(val => val.JoinOperation == (int)JoinOperation.And_Not || val.JoinOperation == (int)JoinOperation.And || val.JoinOperation == (int)JoinOperation.Or))
                 {
                     query.AppendLine("INTERSECT");
                 }
             }
 
             //Get the critieria list that uses the intersect operator
-            List<IDASearchCriteria> intersectSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == 0 || val.JoinOperation == 1);
+            List<IDASearchCriteria> intersectSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == (int)JoinOperation.And_Not || val.JoinOperation == (int)JoinOperation.And);
             query.AppendLine(GetIntersectCriteriaSearchBlock(intersectSearchCriteriaList, isCaseSensitiveSearch, enumSqlInstalled, databaseName).ToString());
 
             //Get the criteria list that uses the union operator
-            List<IDASearchCriteria> unionSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == 2);
+            List<IDASearchCriteria> unionSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == (int)JoinOperation.Or);
             if (unionSearchCriteriaList.Count > 0 && intersectSearchCriteriaList.Count > 0)
             {
                 query.AppendLine("UNION");
@@ -428,7 +428,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             query.AppendLine(GetUnionCriteriaSearchBlock(unionSearchCriteriaList, isCaseSensitiveSearch, enumSqlInstalled, databaseName).ToString());
 
             //Get the criteria list that uses the except operator
-            List<IDASearchCriteria> exceptSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == 3);
+            List<IDASearchCriteria> exceptSearchCriteriaList = criterias.FindAll(val => val.JoinOperation == (int)JoinOperation.Minus);
             if (exceptSearchCriteriaList.Count > 0)
             {
                 query.AppendLine("EXCEPT");
@@ -544,7 +544,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
             }
 
             //if index type is everywhere
-            if (item.Type_Category_ID == 102)
+            if (item.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.Everywhere)
             {
                 if (enumSqlInstalled == SqlEnums.EnumSqlInstalled.NONE)
                 {
@@ -556,17 +556,17 @@ namespace MeltaRex.Data.MsSql.Managers.Search
                 }
             }
             //if index type is Notes
-            else if (item.Type_Category_ID == 107)
+            else if (item.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.Notes)
             {
                 BuildNotesQuery(item, isIncludeAllIndexTypes, databaseName, query, value, op, formattedValue, endValue);
             }
                 //if index type if Contents
-            else if (item.Type_Category_ID == 101)
+            else if (item.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.FileContents)
             {
                 BuildFileContentsQuery(item, isIncludeAllIndexTypes, databaseName, query, value, op, formattedValue, endValue);
             }
                 //if index type is all indexes
-            else if (item.Type_Category_ID == 100)
+            else if (item.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.AllIndexes)
             {
                 BuildAllIndexesQuery(item, isIncludeAllIndexTypes, databaseName, query, value, op, formattedValue, endValue, isCaseSensitive);
             }
@@ -816,7 +816,7 @@ namespace MeltaRex.Data.MsSql.Managers.Search
 
         private static StringBuilder GetUndefinedBlock(IDASearchCriteria criteria)
         {
-            if (criteria.Type_Category_ID == 6)
+            if (criteria.Type_Category_ID == (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty)
             {
                 //should return sub index types
                 return GetUndefinedSubPropertyBlock(criteria);
