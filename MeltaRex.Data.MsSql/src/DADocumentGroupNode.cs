@@ -123,7 +123,7 @@ namespace MeltaRex.Data.MsSql {
         if (value == null)
           _Parent_Node_ID = SqlInt32.Null;
         else
-          _Parent_Node_ID = (int)value.Value;
+          _Parent_Node_ID = value.Value;
       }
     }
 

@@ -200,7 +200,7 @@ using System.Collections.Generic;
                      return null;
                 }
                 else
-                     return (Int16)this._ParentPropertyTypeId.Value;
+                     return this._ParentPropertyTypeId.Value;
              }
              set
              {
@@ -344,7 +344,7 @@ using System.Collections.Generic;
                      return null;
                  }
                  else
-                     return (Int16)this._ParentTypeIdForDetailTypes.Value;
+                     return this._ParentTypeIdForDetailTypes.Value;
              }
              set
              {

@@ -105,7 +105,7 @@ namespace MeltaRex.Data.MsSql
         {
             // Every numeric getter here throws SqlNullValueException if its column is null.
             get { return (Int16)this._Search_ID; }
-            set { this._Search_ID = (Int16)value; } 
+            set { this._Search_ID = value; } 
         }
 
         public string Search_Display_Name
@@ -113,37 +113,37 @@ namespace MeltaRex.Data.MsSql
             // The string getters use the explicit cast, which returns null for SqlString.Null, so
             // a null column reads as null.
             get { return (string)this._Search_Display_Name; }
-            set { this._Search_Display_Name = (string)value; } 
+            set { this._Search_Display_Name = value; } 
         }
 
         public Int16 User_ID_Creator
         {
             get { return (Int16)this._User_ID_Creator; }
-            set { this._User_ID_Creator = (Int16)value; } 
+            set { this._User_ID_Creator = value; } 
         }
 
         public string Search_Summary
         {
             get { return (string)this._Search_Summary; }
-            set { this._Search_Summary = (string)value; }
+            set { this._Search_Summary = value; }
         }
 
         public string Search_Data_XML_Text
         {
             get { return (string)this._Search_Data_XML_Text; }
-            set { this._Search_Data_XML_Text = (string)value; } 
+            set { this._Search_Data_XML_Text = value; } 
         }
 
         public string Search_Columns_XML_Text
         {
             get { return (string)this._Search_Columns_XML_Text; }
-            set { this._Search_Columns_XML_Text = (string)value; }
+            set { this._Search_Columns_XML_Text = value; }
         }
 
         public Int16 Search_Sort_Column_Id
         {
             get { return (Int16)this._Search_Sort_Column_Id; }
-            set { this._Search_Sort_Column_Id = (Int16)value; } 
+            set { this._Search_Sort_Column_Id = value; } 
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace MeltaRex.Data.MsSql
         public Byte Search_Sort_Order
         {
             get { return (Byte)this._Search_Sort_Order; }
-            set { this._Search_Sort_Order = (Byte)value; } 
+            set { this._Search_Sort_Order = value; } 
         }
         #endregion
     }

@@ -120,7 +120,7 @@ namespace MeltaRex.Data.MsSql
         public string Type
         {
             get { return (string)this._Type; }
-            set { this._Type = (string)value; }
+            set { this._Type = value; }
         }
         
         /// <summary>
@@ -129,14 +129,14 @@ namespace MeltaRex.Data.MsSql
         public int LineId
         {
             get { return (int)this._LineId; }
-            set { this._LineId = (int)value; }
+            set { this._LineId = value; }
         }
 
         public int JoinOperation
         {
             // Throws SqlNullValueException if the join operation column is null.
             get { return (int)this._JoinOperation; }
-            set { this._JoinOperation = (int)value; }
+            set { this._JoinOperation = value; }
         }
 
         public bool Enabled
@@ -144,55 +144,55 @@ namespace MeltaRex.Data.MsSql
             // Throws SqlNullValueException when the column is null, while the string properties
             // read null as null.
             get { return (bool)this._Enabled; }
-            set { this._Enabled = (bool)value; }
+            set { this._Enabled = value; }
         }
 
         public string Operator
         {
             get { return (string)this._Operator; }
-            set { this._Operator = (string)value; }
+            set { this._Operator = value; }
         }
         
         public string ValueSearchBy
         {
             get { return (string)this._ValueSearchBy; }
-            set { this._ValueSearchBy = (string)value; }
+            set { this._ValueSearchBy = value; }
         }
         
         public string TextDateSearchEndOperator
         {
             get { return (string)this._TextDateSearchEndOperator; }
-            set { this._TextDateSearchEndOperator = (string)value; }
+            set { this._TextDateSearchEndOperator = value; }
         }
         
         public string TextDateSearchEndValue
         {
             get { return (string)this._TextDateSearchEndValue; }
-            set { this._TextDateSearchEndValue = (string)value; }
+            set { this._TextDateSearchEndValue = value; }
         }
 
         public string Value
         {
             get { return (string)this._Value; }
-            set { this._Value = (string)value; }
+            set { this._Value = value; }
         }
         
         public short Property_Type_ID
         {
             get { return (short)this._Property_Type_ID; }
-            set { this._Property_Type_ID = (short)value; }
+            set { this._Property_Type_ID = value; }
         }
         
         public string Property_Data_Type
         {
             get { return (string)this._Property_Data_Type; }
-            set { this._Property_Data_Type = (string)value; }
+            set { this._Property_Data_Type = value; }
         }
 
         public string Property_System_Name
         {
             get { return (string)this._Property_System_Name; } 
-            set { this._Property_System_Name = (string)value; }
+            set { this._Property_System_Name = value; }
         }
 
         public Byte Type_Category_ID
@@ -200,7 +200,7 @@ namespace MeltaRex.Data.MsSql
             // Throws SqlNullValueException when the column is null; values are limited to 0
             // through 255.
             get { return (Byte)this._Type_Category_ID; }
-            set { this._Type_Category_ID = (Byte)value; }
+            set { this._Type_Category_ID = value; }
         }
         #endregion
     }

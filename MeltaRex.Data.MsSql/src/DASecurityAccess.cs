@@ -102,31 +102,31 @@ namespace MeltaRex.Data.MsSql
         public Int32 Object_ID
         {
             get { return (Int32)this._Object_ID; }
-            set { this._Object_ID = (Int32)value; } 
+            set { this._Object_ID = value; } 
         }
 
         public Byte Object_Type
         {
             get { return (Byte)this._Object_Type; }
-            set { this._Object_Type = (Byte)value; } 
+            set { this._Object_Type = value; } 
         }
 
         public Int32 Entity_ID
         {
             get { return (Int32)this._Entity_ID; }
-            set { this._Entity_ID = (Int32)value; }
+            set { this._Entity_ID = value; }
         }
 
         public Byte Entity_Type
         {
             get { return (Byte)this._Entity_Type; }
-            set { this._Entity_Type = (Byte)value; }
+            set { this._Entity_Type = value; }
         }
 
         public Int64 Bit_Access_Mask
         {
             get { return (Int64)this._Bit_Access_Mask; }
-            set { this._Bit_Access_Mask = (Int64)value; }
+            set { this._Bit_Access_Mask = value; }
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace MeltaRex.Data.MsSql
         public Int64 Bit_Is_Set_Access_Mask
         {
             get { return (Int64)this._Bit_Change_Access_Mask; }
-            set { this._Bit_Change_Access_Mask = (Int64)value; }
+            set { this._Bit_Change_Access_Mask = value; }
         }
         #endregion
     }

@@ -87,19 +87,19 @@ namespace MeltaRex.Data.MsSql
         {
             // Throws SqlNullValueException if the priority is null.
             get { return (Int32)this._Priority_Order; }
-            set { this._Priority_Order = (Int32)value; }
+            set { this._Priority_Order = value; }
         }
 
         public string Entity_Type
         {
             get { return (string)this._Entity_Type; }
-            set { this._Entity_Type = (string)value; }
+            set { this._Entity_Type = value; }
         }
 
         public string Object_Type
         {
             get { return (string)this._Object_Type; }
-            set { this._Object_Type = (string)value; }
+            set { this._Object_Type = value; }
         }
 
         public bool Active
@@ -111,7 +111,7 @@ namespace MeltaRex.Data.MsSql
                 if (this._Active.IsNull) return false;
                 else return (bool)this._Active;
             }
-            set { this._Active = (bool)value; }
+            set { this._Active = value; }
         }
 
         public bool Has_Access
@@ -121,20 +121,20 @@ namespace MeltaRex.Data.MsSql
                 if (this._Has_Access.IsNull) return false;
                 else return (bool)this._Has_Access;
             }
-            set { this._Has_Access = (bool)value; }
+            set { this._Has_Access = value; }
         }
 
         public string Access_Level
         {
             get { return (string)this._Access_Level; }
-            set { this._Access_Level = (string)value; }
+            set { this._Access_Level = value; }
         }
 
         public Int64 Bit_Access_Mask
         {
             // Throws SqlNullValueException if the mask is null.
             get { return (Int64)this._Bit_Access_Mask; }
-            set { this._Bit_Access_Mask = (Int64)value; }
+            set { this._Bit_Access_Mask = value; }
         }
         #endregion
     }

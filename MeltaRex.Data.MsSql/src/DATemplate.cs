@@ -96,13 +96,13 @@ namespace MeltaRex.Data.MsSql
         public Int64 Template_ID
         {
             get { return (Int64)this._Template_ID; }
-            set { this._Template_ID = (Int64)value; } 
+            set { this._Template_ID = value; } 
         }
 
         public Int32 Template_Type_ID
         {
             get { return (Int32)this._Template_Type_ID; }
-            set { this._Template_Type_ID = (Int32)value; } 
+            set { this._Template_Type_ID = value; } 
         }
 
         public string Template_Name
@@ -112,7 +112,7 @@ namespace MeltaRex.Data.MsSql
                 if (this._Template_Name.IsNull) return null;
                 return (string)this._Template_Name; 
             }
-            set { this._Template_Name = (string)value; } 
+            set { this._Template_Name = value; } 
         }
 
         public bool Template_Active
@@ -123,7 +123,7 @@ namespace MeltaRex.Data.MsSql
                 if (this._Template_Active.IsNull) return false;
                 return (bool)this._Template_Active; 
             }
-            set { this._Template_Active = (bool)value; }
+            set { this._Template_Active = value; }
         }
 
         public DateTime Template_Date

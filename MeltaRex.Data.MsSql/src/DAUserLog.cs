@@ -131,7 +131,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._User_ID = (short)value;
+                this._User_ID = value;
             }
         }
 
@@ -144,7 +144,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Operation_Type = (string)value;
+                this._Operation_Type = value;
             }
         }
 
@@ -157,7 +157,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._User_Login_Name = (string)value;
+                this._User_Login_Name = value;
             }
         }
 
@@ -189,7 +189,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Entity_ID = (Int32)value;
+                this._Entity_ID = value;
             }
         }
 
@@ -202,7 +202,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Entity_Type = (string)value;
+                this._Entity_Type = value;
             }
         }
 
@@ -215,7 +215,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Value_From = (string)value;
+                this._Value_From = value;
             }
         }
 
@@ -228,7 +228,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Value_To = (string)value;
+                this._Value_To = value;
             }
         }
 
@@ -241,7 +241,7 @@ namespace MeltaRex.Data.MsSql
             }
             set
             {
-                this._Details = (string)value;
+                this._Details = value;
             }
         }
 

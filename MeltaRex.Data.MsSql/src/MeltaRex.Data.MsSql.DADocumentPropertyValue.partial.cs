@@ -214,7 +214,7 @@ namespace MeltaRex.Data.MsSql
 				{
 					if( _Value_Display_Name.IsNull )
 					{
-						_Value_Display_Name = (string)String.Empty; 
+						_Value_Display_Name = String.Empty; 
 					}
 					if( _Property_Type_ID.IsNull )
 					{
@@ -234,7 +234,7 @@ namespace MeltaRex.Data.MsSql
 			{
 				if( _Value_Display_Name.IsNull )
 				{
-					_Value_Display_Name = (string)String.Empty; 
+					_Value_Display_Name = String.Empty; 
 				}
 				if( _Property_Type_ID.IsNull )
 				{
@@ -255,7 +255,7 @@ namespace MeltaRex.Data.MsSql
 				{
 					if( _Value_Display_Name.IsNull )
 					{
-						_Value_Display_Name = (string)String.Empty; 
+						_Value_Display_Name = String.Empty; 
 					}
 					if( _Property_Type_ID.IsNull )
 					{

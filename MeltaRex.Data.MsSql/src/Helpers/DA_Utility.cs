@@ -916,8 +916,7 @@ namespace MeltaRex.Data.MsSql.Helpers
                 fullQuery.AppendLine(@" AND " + userID + @" = SecurityResults.[User_ID]");
             }
 
-            String aString = fullQuery.ToString();
-            return aString;
+            return fullQuery.ToString();
         }
 
 
