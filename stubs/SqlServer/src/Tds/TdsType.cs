@@ -380,7 +380,7 @@ namespace SqlServerStandIn.Tds
                 case "numeric":
                     {
                         if (precision > 0) return new TdsTypeInfo { Type = DecimalN, MaxLength = 17, Precision = (byte)precision, Scale = (byte)(scale ?? 0) };
-                        int valueScale = values.Where(v => v is decimal).Select(v => (int)((decimal.GetBits((decimal)v)[3] >> 16) & 0xFF)).DefaultIfEmpty(0).Max();
+                        int valueScale = values.Where(v => v is decimal).Select(v => (decimal.GetBits((decimal)v)[3] >> 16) & 0xFF).DefaultIfEmpty(0).Max();
                         return new TdsTypeInfo { Type = DecimalN, MaxLength = 17, Precision = 38, Scale = (byte)Math.Min(valueScale, 38) };
                     }
                 case "timestamp without time zone": return new TdsTypeInfo { Type = DateTimN, MaxLength = 8 };
