@@ -312,7 +312,7 @@ namespace MeltaRex.Data.MsSql
           return null;
         }
 
-        List<IDADocumentLog> votes = new List<IDADocumentLog>();
+        List<IDADocumentLog> documentLogs = new List<IDADocumentLog>();
         while (lDataEngine.Read(lReader))
         {
           DADocumentLog lObj = new DADocumentLog();
@@ -326,11 +326,11 @@ namespace MeltaRex.Data.MsSql
           // set.
           if (lObj.IsValid_Read)
           {
-            votes.Add(lObj);
+            documentLogs.Add(lObj);
           }
         }
         lReader.Close();
-        return votes;
+        return documentLogs;
       }
     }
 
