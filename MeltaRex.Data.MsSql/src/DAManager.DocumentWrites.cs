@@ -74,20 +74,20 @@ namespace MeltaRex.Data.MsSql
                         }
                         else
                         {
-                            string sDummy = string.Empty;
+                            string valueText = string.Empty;
                             // Only DATETIME values are formatted with dateTimeFormat. Every other
                             // data type uses the stored display name text as it is.
                             if (objPropValue.Type_Data_Type == "DATETIME")
                             {
                                 if (objPropValue.Value_DateTime.HasValue)
-                                    sDummy = objPropValue.Value_DateTime.Value.ToString(dateTimeFormat);
+                                    valueText = objPropValue.Value_DateTime.Value.ToString(dateTimeFormat);
                             }
                             else
                                 if (objPropValue.Value_Display_Name != null)
-                                    sDummy = objPropValue.Value_Display_Name;
+                                    valueText = objPropValue.Value_Display_Name;
                             // A DATETIME with no value, or a display name that is null, adds an
                             // empty segment, so the delimiter still appears once for this type.
-                            delimitedPropValues = delimitedPropValues + sDummy + delimiter;
+                            delimitedPropValues = delimitedPropValues + valueText + delimiter;
                         }
                     }                    
 

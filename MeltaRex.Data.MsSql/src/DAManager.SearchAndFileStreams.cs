@@ -520,7 +520,7 @@ namespace MeltaRex.Data.MsSql
         {
             // A progress object that is not an IUserControlStatus throws InvalidCastException
             // here, before any database work. A null value passes the cast.
-            IUserControlStatus pbar2 = (IUserControlStatus)progressBarEntity;
+            IUserControlStatus progressStatus = (IUserControlStatus)progressBarEntity;
 
             SqlCommand cmd =
             DA_Data_Access_Command.Get_Command(
@@ -537,7 +537,7 @@ namespace MeltaRex.Data.MsSql
                 = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
             da_e.AddDataEngineToRunningList(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Write_SqlFileStream_ToDisk);
 
-            return da_e.WriteSqlFileStreamToDisk(path, cmd, bufferSize, pbar2);
+            return da_e.WriteSqlFileStreamToDisk(path, cmd, bufferSize, progressStatus);
         }
 
 
@@ -548,7 +548,7 @@ namespace MeltaRex.Data.MsSql
         public long InsertToSqlFileStreamFromDisk(
             long documentID, string path, int buffer, object progressBarEntity)
         {
-            IUserControlStatus pbar2 = (IUserControlStatus)progressBarEntity;
+            IUserControlStatus progressStatus = (IUserControlStatus)progressBarEntity;
 
             SqlCommand cmd = DA_Data_Access_Command.Get_Command(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Insert_SqlFileStream);
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
@@ -564,7 +564,7 @@ namespace MeltaRex.Data.MsSql
                 = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
             da_e.AddDataEngineToRunningList(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Insert_SqlFileStream);
 
-            return da_e.InsertSqlFileStream(path, cmd, buffer,pbar2);
+            return da_e.InsertSqlFileStream(path, cmd, buffer,progressStatus);
         }
         /// <summary>
         /// Replaces the file-stream data of an existing document from a file on disk. No blank row

@@ -403,12 +403,12 @@ namespace MeltaRex.Data.MsSql
             if (getNodeIconData)
             {
                 cPropValue.X_IconSystemName = DA_Utility.GetSqlStringFromObject(row["Default_Node_System_Name"], SqlString.Null);
-                SqlBytes cSqlValumnBytes = DA_Utility.GetSqlBytesFromObject(row["Property_Value_Icon_Data"], null);
+                SqlBytes iconDataBytes = DA_Utility.GetSqlBytesFromObject(row["Property_Value_Icon_Data"], null);
                 // X_IconData is assigned only for non-null bytes, so a missing icon keeps whatever
                 // value the new object already holds.
-                if (cSqlValumnBytes != null)
+                if (iconDataBytes != null)
                 {
-                    cPropValue.X_IconData = cSqlValumnBytes;
+                    cPropValue.X_IconData = iconDataBytes;
                 }
             }
             return cPropValue;
