@@ -257,16 +257,16 @@ namespace MeltaRex.Domain.Managers.Office
 		{
 			Microsoft.Office.Interop.Outlook.Application app = null;
 			NameSpace outlookNameSpace = null;
-			dynamic googledMailItem = null;
+			dynamic mailItem = null;
 			string newSaveFilePath = null;
 			try
 			{
 				app = new Microsoft.Office.Interop.Outlook.Application();         //Outlook application.
 				outlookNameSpace = app.Session;                                   
 
-				googledMailItem = outlookNameSpace.OpenSharedItem(path);
+				mailItem = outlookNameSpace.OpenSharedItem(path);
 				newSaveFilePath = System.IO.Path.GetTempFileName();
-				googledMailItem.SaveAs(newSaveFilePath, Microsoft.Office.Interop.Outlook.OlSaveAsType.olHTML);
+				mailItem.SaveAs(newSaveFilePath, Microsoft.Office.Interop.Outlook.OlSaveAsType.olHTML);
 				return System.IO.File.ReadAllText(newSaveFilePath);
 			}
 			catch (System.Exception)
@@ -275,10 +275,10 @@ namespace MeltaRex.Domain.Managers.Office
 			}
 			finally
 			{
-				if (googledMailItem != null)
+				if (mailItem != null)
 				{
-					googledMailItem.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
-					releaseObject(googledMailItem);
+					mailItem.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
+					releaseObject(mailItem);
 				}
 				if (outlookNameSpace != null)
 					releaseObject(outlookNameSpace);
