@@ -355,14 +355,14 @@ namespace MeltaRex.Domain.Context
             {
                 var userName = string.Empty;
                 if (Current_Login_User != null) userName = Current_Login_User.User_Login_Name;
-                var almostMeltaRex = string.Empty;
-                if (IsVersCompliant) almostMeltaRex = "VERS Compliant - ";
+                var versCompliantLabel = string.Empty;
+                if (IsVersCompliant) versCompliantLabel = "VERS Compliant - ";
                 if (string.Empty != ClientVersion)
-                    return "MeltaRex Desktop (Enterprise) - " + almostMeltaRex + ClientVersion + " - " +
+                    return "MeltaRex Desktop (Enterprise) - " + versCompliantLabel + ClientVersion + " - " +
                            DbConnSettings.Database + " - " + userName;
                 else
                 {
-                    return "MeltaRex Desktop (Enterprise) - 11 msi - " + almostMeltaRex + DbConnSettings.Database + " - " +
+                    return "MeltaRex Desktop (Enterprise) - 11 msi - " + versCompliantLabel + DbConnSettings.Database + " - " +
                            userName;
                 }
             }
