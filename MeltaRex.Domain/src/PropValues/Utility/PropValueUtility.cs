@@ -329,15 +329,15 @@ namespace MeltaRex.Domain.PropValues.Utility
         /// </summary>
         public static List<PropValueAndType> ConvertArgsToUserDefinedPropValues(SessionBase session, MeltaRex.Domain.Workflow.ActionCodeBlock.ReturnMeltaRexCloudDocHyperlinksFromSearchConditions.JsonValues args)
         {
-            List<PropValueAndType> propValueMania = new ZendaRexList<PropValueAndType>();
+            List<PropValueAndType> propValues = new ZendaRexList<PropValueAndType>();
             foreach (var val in args.Values)
             {
                 PropType propType = session.SqlDataCache.GetPropTypeBySystemNameAndCategory(PropType.EnumPropertyCategory.UserDefined, val.Name);
                 if (propType == null)
                     throw new Exception(string.Format("Type: {0} trying to add does not exist", val.Name));
-                propValueMania.Add(GetPropValueAndType(session, propType, val.Value, true));
+                propValues.Add(GetPropValueAndType(session, propType, val.Value, true));
             }
-            return propValueMania;
+            return propValues;
         }
     }
 }
