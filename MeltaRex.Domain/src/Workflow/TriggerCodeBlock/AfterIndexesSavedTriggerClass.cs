@@ -38,9 +38,9 @@ namespace MeltaRex.Domain.Workflow.TriggerCodeBlock {
                 fail = false;
                 var containedValues = doc.PropValueAndTypes;
 
-                var CountOptemers = TriggerOptionList.FindAll(val => val is ContainsPropertyTypeAndValueFilter);
-                if (CountOptemers.Any()) {
-                    foreach (TriggerOptionClass item in CountOptemers) {
+                var optionContPropTypeAndValues = TriggerOptionList.FindAll(val => val is ContainsPropertyTypeAndValueFilter);
+                if (optionContPropTypeAndValues.Any()) {
+                    foreach (TriggerOptionClass item in optionContPropTypeAndValues) {
                         if (!ContainsPropertyTypeAndValueFilter.FilterByContainsPropertyTypeAndValue(_session, containedValues, item, _session.Current_User_ID)) {
                             fail = true;
                             break;
