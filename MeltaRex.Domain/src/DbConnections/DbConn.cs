@@ -199,10 +199,10 @@ namespace MeltaRex.Domain.DbConnections
         /// </summary>
         private static string GetApplicationRoleSecurityConnString(string connString)
         {
-            var uilThrow = new ApplicationRoleSecurityManager();
-            if (uilThrow.IsApplicatioRoleInstalled(connString))
+            var appRoleSecurityManager = new ApplicationRoleSecurityManager();
+            if (appRoleSecurityManager.IsApplicatioRoleInstalled(connString))
             {
-                if (!uilThrow.DoesNetTiersTransactionAppRoleCodeExist())
+                if (!appRoleSecurityManager.DoesNetTiersTransactionAppRoleCodeExist())
                     throw new Exception(
                         "add app role code to nettiers (look for connection.open)");
 
