@@ -28,7 +28,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
             // "WorkflowActionOption" and "WorkflowTriggerOption".
             ds.Tables.Add(GetWorkflowById(_id));
             ds.Tables.Add(GetWorkflowByIdAction(_id));
-            ds.Tables.Add(GetWorkflowByIdctionOption(_id));
+            ds.Tables.Add(GetWorkflowByIdActionOption(_id));
             ds.Tables.Add(GetWorkflowByIdTriggerOption(_id));
 
             // The workflows are built first because the action and trigger-option steps below take
@@ -66,7 +66,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
         /// Options are not looked up by workflow id directly; all of them are loaded, deep-loaded
         /// with their source action, and then filtered by that action's WorkflowId.
         /// </summary>
-        private static DataTable GetWorkflowByIdctionOption(int id)
+        private static DataTable GetWorkflowByIdActionOption(int id)
         {
             var ser = new WorkflowActionOptionService();
             TList<WorkflowActionOption> ss = ser.GetAll();
