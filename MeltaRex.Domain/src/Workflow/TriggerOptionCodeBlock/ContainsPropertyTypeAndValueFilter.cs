@@ -8,7 +8,7 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     /// </summary>
     public class ContainsPropertyTypeAndValueFilter : MeltaRex.Domain.Workflow.Engine.TriggerOptionClass {
         public ContainsPropertyTypeAndValueFilter() {
-            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)9;
+            WorkflowTriggerOptionEnumData = MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList.Contains_Property_Type_And_Value_Filter;
         }
 
         /// <summary>

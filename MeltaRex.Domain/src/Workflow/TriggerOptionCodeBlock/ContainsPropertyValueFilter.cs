@@ -12,7 +12,7 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
         internal MeltaRex.Domain.PropTypes.PropType IndexType = null;
 
         public ContainsPropertyValueFilter() {
-            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)4;
+            WorkflowTriggerOptionEnumData = MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList.Contains_Property_Value_Filter;
         }
 
         public static bool FilterByContainsPropertyValue(MeltaRex.Domain.Context.SessionBase session, System.Collections.Generic.List<MeltaRex.Domain.PropValues.Entities.PropValueAndType> containedValues, MeltaRex.Domain.Workflow.Engine.TriggerOptionClass containsPropertyValueOption, Int16 userId) {

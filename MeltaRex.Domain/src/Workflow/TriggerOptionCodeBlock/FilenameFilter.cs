@@ -3,7 +3,7 @@ using System.IO;
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     public class FilenameFilter : MeltaRex.Domain.Workflow.Engine.TriggerOptionClass {
         public FilenameFilter() {
-            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)12;
+            WorkflowTriggerOptionEnumData = MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList.Filename_Filter;
         }
 
         public override bool DoesCheckPass(MeltaRex.Domain.Context.SessionBase session, object args) {

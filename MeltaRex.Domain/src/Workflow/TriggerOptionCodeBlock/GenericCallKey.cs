@@ -1,7 +1,7 @@
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     public class GenericCallKey : MeltaRex.Domain.Workflow.Engine.TriggerOptionClass {
         public GenericCallKey() {
-            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)13;
+            WorkflowTriggerOptionEnumData = MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList.Generic_Call_Key;
         }
 
         /// <summary>

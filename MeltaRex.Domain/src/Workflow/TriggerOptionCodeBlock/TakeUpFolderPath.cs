@@ -4,7 +4,7 @@ using System.IO;
 namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
     public class TakeUpFolderPath : MeltaRex.Domain.Workflow.Engine.TriggerOptionClass {
         public TakeUpFolderPath() {
-            WorkflowTriggerOptionEnumData = (MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList)11;
+            WorkflowTriggerOptionEnumData = MeltaRex.NetTiers.Entities.WorkflowTriggerOptionEnumList.TakeUp_Folder_Path;
         }
 
         public override bool DoesCheckPass(MeltaRex.Domain.Context.SessionBase session, object args) {
