@@ -9,8 +9,8 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
         /// to match.
         /// </summary>
         public override bool DoesCheckPass(MeltaRex.Domain.Context.SessionBase session, object args) {
-            var generckKey = (string)args;
-            return generckKey == this.Value.ToUpper();
+            var callKey = (string)args;
+            return callKey == this.Value.ToUpper();
         }
     }
 }
