@@ -374,10 +374,10 @@ namespace MeltaRex.Domain.Managers
         /// </summary>
         public void UpdateAllPropValueDisplayNames(short userId, string displayName)
         {
-            DocumentPropertyValueXuserInfoService sVices = new NetTiers.Services.DocumentPropertyValueXuserInfoService();
+            DocumentPropertyValueXuserInfoService service = new NetTiers.Services.DocumentPropertyValueXuserInfoService();
             List<PropType> types = _session.DbConnSettings.SqlDataCache.GetTypesByDataType(PropType.PropertyDataTypeEnum.USER_LIST);
 
-            TList<DocumentPropertyValueXuserInfo> xref = sVices.GetByUserId(userId);
+            TList<DocumentPropertyValueXuserInfo> xref = service.GetByUserId(userId);
             foreach (DocumentPropertyValueXuserInfo item in xref)
             {
                 //get value
@@ -396,7 +396,7 @@ namespace MeltaRex.Domain.Managers
                 // the value that now holds the name.
                 PropValue surviving = Read_Document_Property_Value_ByDisplayName(type.Type_ID, displayName, true);
                 item.ValueId = surviving != null ? surviving.Value_ID : value.Value_ID;
-                sVices.Update(item);
+                service.Update(item);
             }
         }
 
