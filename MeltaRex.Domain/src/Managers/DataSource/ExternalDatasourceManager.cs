@@ -50,7 +50,7 @@ namespace MeltaRex.Domain.Managers.DataSource
 		public ExternalDatasourceData GetExternalData(ExternalDataSource s1, List<PropValueAndType> conditions)
 		{
 			// 1 = ODBC Source
-			if (s1.TypeId == 1)
+			if (s1.TypeId == (short)ExternalDataSourceTypeEnumList.ODBC_Datasource)
 			{
 				return GetOdbcExternalData(s1.SqlCommandText, s1.UdlConnectionString, conditions);
 			}
