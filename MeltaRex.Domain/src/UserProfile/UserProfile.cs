@@ -517,22 +517,22 @@ namespace MeltaRex.Domain.UserProfile
                         Settings[keyEnum] = false;
                         break;
                     case Setting_Enum.OrderingDocumentInfoProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.OrderingFileMetaDataProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.OrderingEmailMetaDataProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.OrderingFormStormMetaDataProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.OrderingExternalMetaDataProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.OrderingSubPropertyProperties:
-                        Settings[keyEnum] = ((int) 1).ToString();
+                        Settings[keyEnum] = ((int) System.Windows.Forms.PropertySort.Alphabetical).ToString();
                         break;
                     case Setting_Enum.RefreshViewsAfterAddDocuments:
                         Settings[keyEnum] = false;
