@@ -240,7 +240,7 @@ namespace MeltaRex.Domain.Context
             var systemInformation4 = DbConnSettings.SqlDataCache.GetSystemInformationByKey(
                     EnumSystemInformationKey.ForceAllDocumentsToBeFiledInSelectedFolderId);
             // A missing folder id setting falls back to folder 19.
-            var tmpForceAllDocsToBeFiledInSelectedFolderId = systemInformation4 != null ?  Convert.ToInt32(systemInformation4.Information_Value) : 19;
+            var tmpForceAllDocsToBeFiledInSelectedFolderId = systemInformation4 != null ?  Convert.ToInt32(systemInformation4.Information_Value) : ConstsToRefactor.PublicDocumentsNodeId;
             var systemInformation5 = DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.ShowInformationIconForIndexToolTips);
             var showInformationIconForIndexToolTips = systemInformation5 != null && Convert.ToBoolean(systemInformation5.Information_Value);
             IndexViewFilterOnCaption = DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IndexViewFilterOnCaption, string.Empty);

@@ -58,7 +58,7 @@ namespace MeltaRex.Domain.EFormBases
 			// The setting is stored as text; Convert.ToBoolean throws on anything but "true" or
 			// "false" in any case, and int.Parse below throws on a non-numeric folder id.
 			if (isForceEFormFolderId)
-				nodeId = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.EFormFolderId, 19.ToString()));
+				nodeId = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.EFormFolderId, ConstsToRefactor.PublicDocumentsNodeId.ToString()));
 			else
 				nodeId = manager.Read_Document_Group_Node_ByDocumentID(_eFormInserterArgs.MasterDocId).Node_ID;
 			// create a single EForm from the master eform

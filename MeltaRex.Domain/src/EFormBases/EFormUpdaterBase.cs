@@ -116,7 +116,7 @@ namespace MeltaRex.Domain.EFormBases
             // The setting is stored as text; a missing key falls back to "false".
             bool isForceEFormFolderId = Convert.ToBoolean(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(SystemInfo.EnumSystemInformationKey.IsForceEFormFolderId, "false")); // if value is not found then pass false as default
             if (isForceEFormFolderId)
-                nodeId = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(SystemInfo.EnumSystemInformationKey.EFormFolderId, 19.ToString()));
+                nodeId = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(SystemInfo.EnumSystemInformationKey.EFormFolderId, ConstsToRefactor.PublicDocumentsNodeId.ToString()));
             return nodeId;
         }
         #endregion

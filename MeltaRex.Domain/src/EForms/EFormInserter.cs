@@ -103,7 +103,7 @@ namespace MeltaRex.Domain.EForms
                 // makes Parse throw.
                 result = Int32.Parse(_session.DbConnSettings.SqlDataCache
                     .GetSystemInformationByKey(SystemInfo.EnumSystemInformationKey.EFormFolderId,
-                        19.ToString()));
+                        ConstsToRefactor.PublicDocumentsNodeId.ToString()));
             }
             else
             {

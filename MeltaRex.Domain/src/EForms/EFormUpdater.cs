@@ -165,7 +165,7 @@ namespace MeltaRex.Domain.EForms
             if (isForceEformFolderIdValue)
                 nodeToPlaceInId = Int32.Parse(_session.DbConnSettings.SqlDataCache
                     .GetSystemInformationByKey(SystemInfo.EnumSystemInformationKey.EFormFolderId,
-                        19.ToString()));
+                        ConstsToRefactor.PublicDocumentsNodeId.ToString()));
 
             return nodeToPlaceInId;
         }

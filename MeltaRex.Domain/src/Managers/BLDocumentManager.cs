@@ -548,7 +548,7 @@ namespace MeltaRex.Domain.Managers
                     // defaulting to 19, whatever node the caller passed.
                     bool forceEFormsFolderId = System.Convert.ToBoolean(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.IsForceEFormFolderId, "false"));
                     if (forceEFormsFolderId)
-                        parentNodeID = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.EFormMastersFolderId, "19"));
+                        parentNodeID = int.Parse(_session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(EnumSystemInformationKey.EFormMastersFolderId, ConstsToRefactor.PublicDocumentsNodeId.ToString()));
                 }
 
                 // The document row and its data are committed in their own transaction before

@@ -601,7 +601,7 @@ namespace MeltaRex.Domain.UserProfile
                         Settings[keyEnum] = false;
                         break;
                     case Setting_Enum.AddFilesToCustomFolderId:
-                        Settings[keyEnum] = 19;
+                        Settings[keyEnum] = ConstsToRefactor.PublicDocumentsNodeId;
                         break;
                     case Setting_Enum.OfficeAddinNodeIdToAddDocumentsTo:
                         Settings[keyEnum] = 16;

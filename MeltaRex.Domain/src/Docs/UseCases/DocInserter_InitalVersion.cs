@@ -35,7 +35,7 @@ namespace MeltaRex.Domain.Docs.UseCases
             Doc docInfo = new Doc(session, (path), path, "Public", _session.Current_User_ID,null, null, null, _session.Current_User_Login_Name);
             _docInfo = docInfo;
             _path = path;
-            _nodeId = 19;
+            _nodeId = ConstsToRefactor.PublicDocumentsNodeId;
             _bufferSize = 0;
             _updateFileMetadata = true;
             _prefixWithLegacyId = false;
