@@ -1186,8 +1186,8 @@ namespace MeltaRex.Domain.Managers
       UserGroup.Entities.UserGroup adminUserGroup = groupList.Find(g => g.Group_System_Name == ConstsToRefactor.String_Group_Administrators);
 
       SecurityAccess adminGroupNewSecureNode = new SecurityAccess(_session);
-      adminGroupNewSecureNode.Bit_Access_Mask = (long)(SecurityAccess.Get_Max_Node_Bits());
-      adminGroupNewSecureNode.Bit_Is_Set_Access_Mask = (long)SecurityAccess.Get_Max_Node_Bits();
+      adminGroupNewSecureNode.Bit_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
+      adminGroupNewSecureNode.Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
       adminGroupNewSecureNode.Object_ID = groupNode.Node_ID;
       adminGroupNewSecureNode.Object_Type = SecurityAccess.Object_Type_Enum.NODE;
       adminGroupNewSecureNode.Entity_ID = adminUserGroup.Group_ID;
@@ -1196,8 +1196,8 @@ namespace MeltaRex.Domain.Managers
         throw new Exception("Save_Security_Access");
 
       SecurityAccess newGroupNewSecureNode = new SecurityAccess(_session);
-      newGroupNewSecureNode.Bit_Access_Mask = (long)(SecurityAccess.Get_Max_Node_Bits());
-      newGroupNewSecureNode.Bit_Is_Set_Access_Mask = (long)SecurityAccess.Get_Max_Node_Bits();
+      newGroupNewSecureNode.Bit_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
+      newGroupNewSecureNode.Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
       newGroupNewSecureNode.Object_ID = groupNode.Node_ID;
       newGroupNewSecureNode.Object_Type = SecurityAccess.Object_Type_Enum.NODE;
       newGroupNewSecureNode.Entity_ID = newGroup.Group_ID;
@@ -1225,8 +1225,8 @@ namespace MeltaRex.Domain.Managers
         UserGroup.Entities.UserGroup adminUserGroup1 = groupList.Find(g => g.Group_System_Name == ConstsToRefactor.String_Group_Administrators);
 
         SecurityAccess adminGroupNewSecureNode1 = new SecurityAccess(_session);
-        adminGroupNewSecureNode1.Bit_Access_Mask = (long)(SecurityAccess.Get_Max_Node_Bits());
-        adminGroupNewSecureNode1.Bit_Is_Set_Access_Mask = (long)SecurityAccess.Get_Max_Node_Bits();
+        adminGroupNewSecureNode1.Bit_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
+        adminGroupNewSecureNode1.Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
         adminGroupNewSecureNode1.Object_ID = groupRootNode.Node_ID;
         adminGroupNewSecureNode1.Object_Type = SecurityAccess.Object_Type_Enum.NODE;
         adminGroupNewSecureNode1.Entity_ID = adminUserGroup1.Group_ID;
@@ -1235,8 +1235,8 @@ namespace MeltaRex.Domain.Managers
           throw new Exception("Save_Security_Access");
 
         SecurityAccess newGroupNewSecureNode1 = new SecurityAccess(_session);
-        newGroupNewSecureNode1.Bit_Access_Mask = (long)(SecurityAccess.Get_Max_Node_Bits());
-        newGroupNewSecureNode1.Bit_Is_Set_Access_Mask = (long)SecurityAccess.Get_Max_Node_Bits();
+        newGroupNewSecureNode1.Bit_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
+        newGroupNewSecureNode1.Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Node_Bits();
         newGroupNewSecureNode1.Object_ID = groupRootNode.Node_ID;
         newGroupNewSecureNode1.Object_Type = SecurityAccess.Object_Type_Enum.NODE;
         newGroupNewSecureNode1.Entity_ID = newGroup.Group_ID;

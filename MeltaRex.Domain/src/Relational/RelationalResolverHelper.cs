@@ -35,7 +35,7 @@ namespace MeltaRex.Domain.Relational
 
             // Apart from the page range, sort direction and filter, all options are fixed,
             // including SQL Express as the installed edition.
-            res = bl.SuperPagedIndexGroupSearch((int)typeId, (List<SearchCriteria.SearchCriteria>)null, typeId, orderDirection, false, false, false, SqlEnums.EnumSqlInstalled.Express, startIndex, endIndex, false, false, filter, true, false, false, false, null);
+            res = bl.SuperPagedIndexGroupSearch(typeId, (List<SearchCriteria.SearchCriteria>)null, typeId, orderDirection, false, false, false, SqlEnums.EnumSqlInstalled.Express, startIndex, endIndex, false, false, filter, true, false, false, false, null);
 
             return IoItemIndexValue.ConvertFromPropertyValueAndTypes(res.IndexValueList).ToArray();
         }

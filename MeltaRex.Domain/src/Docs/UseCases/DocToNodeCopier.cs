@@ -138,7 +138,7 @@ log_data_to, _session.Current_User_ID, _selectedReferenceBase.Id.ToString(), doc
             {
                 //Copy the initial document, and then copy the other 
                 //versions on top.
-                List<DocVersions.DocVersion> docVersionList = bManager.SelectDocumentVersionRelationshipListByID((int)documentId);
+                List<DocVersions.DocVersion> docVersionList = bManager.SelectDocumentVersionRelationshipListByID(documentId);
                 // Versions are ordered ascending, so the first copy made becomes the initial
                 // document and each later copy is chained to the one before it.
                 docVersionList = docVersionList.OrderBy(item => item.Document_Version).ToList();
@@ -148,7 +148,7 @@ log_data_to, _session.Current_User_ID, _selectedReferenceBase.Id.ToString(), doc
                 // for all three, with parents 501, 501 and 502.
                 foreach (DocVersions.DocVersion docVersion in docVersionList)
                 {
-                    int copiedDocumentId = bManager._IO_Manager.CopyDocumentToNode((int)docVersion.Document_ID, (long)nodeID, replaceSecurity, isCopyData);
+                    int copiedDocumentId = bManager._IO_Manager.CopyDocumentToNode(docVersion.Document_ID, (long)nodeID, replaceSecurity, isCopyData);
                     newDocInfo = bManager.Read_Document_Info_ByID(copiedDocumentId);
                     // Creator, archive date and download fields are reset, so each copy looks like
                     // a new document made by the current user rather than inheriting the source's

@@ -212,7 +212,7 @@ namespace MeltaRex.Domain.PropValues.UseCase
                             UserLogObjectTypeEnumList.DocInfo,
                             UserLogOperationTypeEnumList.IncDocumentVersion,
                             oldDocInfo.Document_Version + " -> " + relationshipInfo.Document_Version,
-                            (short)_session.Current_User_ID, this._oldDocId.Value.ToString(), _newDocInfo.Document_ID.ToString()).Execute();
+                            _session.Current_User_ID, this._oldDocId.Value.ToString(), _newDocInfo.Document_ID.ToString()).Execute();
 
                         break;
                 }

@@ -52,7 +52,7 @@ namespace MeltaRex.Domain.PropValues.UseCase
                     }
                     if (propType == null)
                     {
-                        propValue.Property_Type_ID = (short) InvalidValue.InvalidValueConsts.InvalidValueInt16;
+                        propValue.Property_Type_ID = InvalidValue.InvalidValueConsts.InvalidValueInt16;
                         var propToInsert = new PropType(_conn);
                         propToInsert.Type_Category = propValue.Property_Type_Category;
                         propToInsert.Type_Data_Type = propValue.Property_Type_Data_Type;

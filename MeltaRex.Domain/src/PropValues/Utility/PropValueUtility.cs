@@ -31,7 +31,7 @@ namespace MeltaRex.Domain.PropValues.Utility
             PropValueAndType propertyValue = new PropValueAndType(session);
             propertyValue.Property_Type_Category = category;
             propertyValue.Property_Type_Data_Type = dataType;
-            propertyValue.Property_Type_ID = (short) InvalidValueConsts.InvalidValueInt16;
+            propertyValue.Property_Type_ID = InvalidValueConsts.InvalidValueInt16;
             propertyValue.Property_Type_System_Name = propertyTypeSystemName;
             propertyValue.Property_Type_Display_Name = propertyTypeDisplayName;
             propertyValue.Property_Type_Static = isStatic;
@@ -65,7 +65,7 @@ namespace MeltaRex.Domain.PropValues.Utility
             PropValueAndType propertyValue = new PropValueAndType(session);
             propertyValue.Property_Type_Category = category;
             propertyValue.Property_Type_Data_Type = dataType;
-            propertyValue.Property_Type_ID = (short)InvalidValueConsts.InvalidValueInt16;
+            propertyValue.Property_Type_ID = InvalidValueConsts.InvalidValueInt16;
             propertyValue.Property_Type_System_Name = propertyTypeSystemName;
             propertyValue.Property_Type_Display_Name = propertyTypeDisplayName;
             if (value != null)
