@@ -545,8 +545,7 @@ namespace MeltaRex.Domain.Cache
         public List<PropType> GetLockedPropTypes()
         {
             BLDocumentManager man = new BLDocumentManager(_session);
-            List<PropType> lockedTypes = man.SelectPropTypesFromCache(SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Locked, PropType.Static_Type_Enum.ALL, null, null, null, false, null);
-            return lockedTypes;
+            return man.SelectPropTypesFromCache(SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskPropertyType.Locked, PropType.Static_Type_Enum.ALL, null, null, null, false, null);
         }
 
         public SystemInfo.SystemInfo GetSystemInformationByKey(EnumSystemInformationKey informationKey)

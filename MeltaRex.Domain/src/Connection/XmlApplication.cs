@@ -8,8 +8,7 @@ namespace MeltaRex.Domain.Connection
         /// </summary>
         internal static XmlApplicationSettings GetXmlApplicationConnectionSettings()
         {
-            var ret = new XmlApplicationSettings();
-            return ret; //creating default is useful where there is one centralised source
+            return new XmlApplicationSettings(); //creating default is useful where there is one centralised source
         }
     }
 

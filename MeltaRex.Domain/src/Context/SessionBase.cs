@@ -411,8 +411,7 @@ namespace MeltaRex.Domain.Context
         /// </summary>
         public static BLFactory GetFactory(string damssqlPath)
         {
-            var newFactory = new BLFactory(damssqlPath, EnumDatabaseType.MSSQL);
-            return newFactory;
+            return new BLFactory(damssqlPath, EnumDatabaseType.MSSQL);
         }
     }
 

@@ -26,8 +26,7 @@ namespace MeltaRex.Domain.CustomUrlProtocol
         /// </summary>
         public string GetIrlLink()
         {
-            var url = "meltarex:" + _docId;
-            return url;
+            return "meltarex:" + _docId;
         }
 
         /// <summary>

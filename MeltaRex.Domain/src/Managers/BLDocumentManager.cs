@@ -469,8 +469,7 @@ namespace MeltaRex.Domain.Managers
                 return null;
             }
 
-            DocVersion BLDocument_Version_Relationship_Result = new DocVersion(documentVersion_IDO);
-            return BLDocument_Version_Relationship_Result;
+            return new DocVersion(documentVersion_IDO);
         }
 
         public DocVersion ReadLatestVersionByID(long documentID)
@@ -485,8 +484,7 @@ namespace MeltaRex.Domain.Managers
                 return null;
             }
 
-            DocVersion BLDocument_Version_Relationship_Result = new DocVersion(documentVersion_IDO);
-            return BLDocument_Version_Relationship_Result;
+            return new DocVersion(documentVersion_IDO);
         }
 
 

@@ -52,8 +52,7 @@ namespace MeltaRex.Domain.Managers
         /// </summary>
         public string Read_System_Information_ByKey_FromCache(EnumSystemInformationKey enumSystemInformationKey, string defaultValue)
         {
-            var res = _session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(enumSystemInformationKey, defaultValue);
-            return res;
+            return _session.DbConnSettings.SqlDataCache.GetSystemInformationByKey(enumSystemInformationKey, defaultValue);
         }
 
         public SystemInfo Read_System_Information_ByKey_FromDb(EnumSystemInformationKey informationKey)
@@ -168,8 +167,7 @@ namespace MeltaRex.Domain.Managers
                 port = string.Empty;
             }
             
-            string res = DAFactory.Format_ConnectionString(type, ip, port, databaseName, authenticationMode, userName, password, out message);
-            return res;
+            return DAFactory.Format_ConnectionString(type, ip, port, databaseName, authenticationMode, userName, password, out message);
         }
 
         public static string Format_ConnectionString(EnumDatabaseType type, string serverName, string databaseName, bool useWindowsAuthenticationMode, string userName, string password, out string message)

@@ -225,8 +225,7 @@ namespace MeltaRex.Domain.Registry
         {
             get 
             {
-                string[] arrRegistryValues = RegistryManager.GetRegistryKeyList(RegistryCategory.RegistryLoginCategoryName, "ConnectionDatabaseHistoryList");
-                return arrRegistryValues;
+                return RegistryManager.GetRegistryKeyList(RegistryCategory.RegistryLoginCategoryName, "ConnectionDatabaseHistoryList");
             } 
             set { RegistryManager.SetRegistryKeyList(RegistryCategory.RegistryLoginCategoryName, "ConnectionDatabaseHistoryList", value); }
         }

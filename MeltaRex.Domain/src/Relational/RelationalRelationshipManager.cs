@@ -55,8 +55,7 @@ namespace MeltaRex.Domain.Relational
             }
             // Distinct uses the entity's own equality, so duplicates are dropped only as far as
             // that equality treats them as equal.
-            List<MeltaRex.NetTiers.Entities.DocumentPropertyTypeRelationshipXdocumentPropertyValue> xTypeListDistinct = xTypeList.Distinct().ToList();
-            return xTypeListDistinct;
+            return xTypeList.Distinct().ToList();
         }
 
         /// <summary>

@@ -142,8 +142,7 @@ namespace MeltaRex.Domain.Sql
 
         private static SqlConnection CreateSqlConnection(SqlScriptRunnerRequest runnerRequest)
         {
-            SqlConnection con = new SqlConnection(runnerRequest.Conn.FormattedConnectionString);
-            return con;
+            return new SqlConnection(runnerRequest.Conn.FormattedConnectionString);
         }
         /// <summary>
         /// Replacements run in list order over the whole script, so a value containing a later key
@@ -214,8 +213,7 @@ namespace MeltaRex.Domain.Sql
 
         private static SqlConnection CreateSqlConnection(SqlScriptRunnerRequest runnerRequest)
         {
-            SqlConnection con = new SqlConnection(runnerRequest.Conn.FormattedConnectionString);
-            return con;
+            return new SqlConnection(runnerRequest.Conn.FormattedConnectionString);
         }
         private static StringBuilder BuildScript(SqlScriptRunnerRequest runnerRequest)
         {

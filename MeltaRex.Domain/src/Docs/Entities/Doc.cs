@@ -158,8 +158,7 @@ namespace MeltaRex.Domain.Docs.Entities
             string[] ignoreList, string title, string summary, ComDocumentIn comDoc,
             string userLoginName)
         {
-            var doc = new Doc(session, originalPath, tempPath, groupOwner, userId, ignoreList, title, summary, userLoginName);
-            return doc;
+            return new Doc(session, originalPath, tempPath, groupOwner, userId, ignoreList, title, summary, userLoginName);
         }
 
         #region Properties
@@ -2355,8 +2354,7 @@ namespace MeltaRex.Domain.Docs.Entities
             FilesUtility.WaitTillFileIsCreated(xmlFileName);
             var data = Utility.GetDataSetFromXmlFile(xmlFileName);
 
-            var items = GetXmlFromDataSet(data);
-            return items;
+            return GetXmlFromDataSet(data);
         }
 
         static List<KeyValuePair<string, string>> GetXmlFromDataSet(DataSet data)

@@ -285,20 +285,17 @@ namespace MeltaRex.Domain.Managers.Vers
 
         private string GetXmlBlockSubstitutionForDocumentInfo(Doc documentInfo)
         {
-            var managementHistory = GetManagementHistoryForDocumentInfo(documentInfo);
-            return managementHistory;
+            return GetManagementHistoryForDocumentInfo(documentInfo);
         }
 
         private string GetXmlBlockSubstitutionForPropertyValue(PropValue propertyValue)
         {
-            var managementHistory = GetManagementHistoryForPropertyValue(propertyValue);
-            return managementHistory;
+            return GetManagementHistoryForPropertyValue(propertyValue);
         }
 
         private string DoXmlBlockSubstitutionForGroupNode(DocNode groupNode)
         {
-            var managementHistory = GetManagementHistoryForGroupNode(groupNode);
-            return managementHistory;
+            return GetManagementHistoryForGroupNode(groupNode);
         }
 
         /// <summary>
@@ -1077,8 +1074,7 @@ namespace MeltaRex.Domain.Managers.Vers
 
         private string GetDocumentDate(Doc documentInfo)
         {
-            var dateTime = documentInfo.Date_Archived.ToString(DateTimeFormatting);
-            return dateTime;
+            return documentInfo.Date_Archived.ToString(DateTimeFormatting);
         }
 
         private string GetDocumentAgent()

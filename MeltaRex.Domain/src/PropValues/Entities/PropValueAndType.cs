@@ -522,8 +522,7 @@ namespace MeltaRex.Domain.PropValues.Entities
 
         public static PropValueAndType GetBlankValue(SessionBase session,  PropType type)
         {
-            var result = PropValue.CreateBlankFolderPropertyValueAndType(session, type);
-            return result;
+            return PropValue.CreateBlankFolderPropertyValueAndType(session, type);
         }
 
         /// <summary>

@@ -362,8 +362,7 @@ namespace MeltaRex.Domain.SecurityAccess.Entities
         /// </summary>
         public static Int64 ConvertToBit(int i)
         {
-            var new_enum_value = Convert.ToInt64(Math.Pow(2, i));
-            return new_enum_value;
+            return Convert.ToInt64(Math.Pow(2, i));
         }
     }
 }

@@ -78,8 +78,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock
             }
 
             // With no matches the result is {"Documents":[]}, not null.
-            var json = JsonConvert.SerializeObject(phoenixResults);
-            return json;
+            return JsonConvert.SerializeObject(phoenixResults);
         }
     }
 

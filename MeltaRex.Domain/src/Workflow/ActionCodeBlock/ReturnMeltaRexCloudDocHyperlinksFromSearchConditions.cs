@@ -78,8 +78,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock
                 returnValues.Values.Add(docId);
             }
 
-            var json = JsonConvert.SerializeObject(returnValues);
-            return json;
+            return JsonConvert.SerializeObject(returnValues);
         }
     }
 }

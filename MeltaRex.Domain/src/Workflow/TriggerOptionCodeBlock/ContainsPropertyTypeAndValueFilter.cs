@@ -46,8 +46,7 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
             var dataSourceId = ZendaRex.Helper.Xml.Utility.GetShortNullableOption(_options, MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue.FormSelectPropertyTypeAndValueOptionEnum.DataSourceId.ToString(), null);
             var copyFromPropFilter = ZendaRex.Helper.Xml.Utility.GetBoolOption(_options, MeltaRex.Domain.Workflow.SelectValueForms.FormSelectPropertyTypeAndValue.FormSelectPropertyTypeAndValueOptionEnum.IsGetPartOfCopyFromValue.ToString(), false);
 
-            var result = new MeltaRex.Domain.SearchCriteria.SearchCriteria(session, propType, "=");
-            return result;
+            return new MeltaRex.Domain.SearchCriteria.SearchCriteria(session, propType, "=");
         }
 
         /// <summary>

@@ -44,8 +44,7 @@ namespace MeltaRex.Domain.Workflow.TriggerOptionCodeBlock {
 
             // Passing null as the data source id means no data source restriction is given to the
             // condition check.
-            var result = MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition.ucWorkflowValueCondition.FilterByValue(session, changedValues, condition, ignoreCase, value, null, userId);
-            return result;
+            return MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition.ucWorkflowValueCondition.FilterByValue(session, changedValues, condition, ignoreCase, value, null, userId);
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ namespace MeltaRex.Domain.Docs.UseCases.DocMove
             List<int> docIdsInPublic = GetActiveDocIdsInPublicNode();
             List<int> docIdsAll = GetAllActiveDocsIds();
             // Set difference by linear Contains, which costs O(n·m) for large document counts.
-            List<int> docIdsNotInPublic = docIdsAll.Select(val => val).Where(val2 => !docIdsInPublic.Contains(val2)).ToList();
-            return docIdsNotInPublic;
+            return docIdsAll.Select(val => val).Where(val2 => !docIdsInPublic.Contains(val2)).ToList();
         }
 
         private List<int> GetAllActiveDocsIds()

@@ -228,8 +228,7 @@ namespace MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition
 
             propertyList.Add(property);
 
-            var data = manager.GetExternalData(source, propertyList);
-            return data;
+            return manager.GetExternalData(source, propertyList);
         }
 
         private static bool FilterByNotDefined(List<PropValueAndType> containedValues, short? typeId)

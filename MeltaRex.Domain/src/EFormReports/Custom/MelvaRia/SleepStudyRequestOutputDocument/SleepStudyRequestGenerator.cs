@@ -510,8 +510,7 @@ namespace MeltaRex.Domain.EFormReports.Custom.MelvaRia.SleepStudyRequestOutputDo
 
         private bool IsMicroAlert()
         {
-            var isMicroAlert = _eFormDoc.GetBoolValueFromEFormProperty("SleepStudyRequest-PatientDetails-Microalert");
-            return isMicroAlert;
+            return _eFormDoc.GetBoolValueFromEFormProperty("SleepStudyRequest-PatientDetails-Microalert");
         }
 
         /// <summary>
@@ -1136,14 +1135,12 @@ namespace MeltaRex.Domain.EFormReports.Custom.MelvaRia.SleepStudyRequestOutputDo
 
         private string GetEPAP(string phase)
         {
-            var result = _eFormDoc.GetTextPropResult("SleepStudyRequest-PAPOptions" + phase + "-Bilevel-EPAP");
-            return result;
+            return _eFormDoc.GetTextPropResult("SleepStudyRequest-PAPOptions" + phase + "-Bilevel-EPAP");
         }
 
         private string GetIPAP(string phase)
         {
-            var result = _eFormDoc.GetTextPropResult("SleepStudyRequest-PAPOptions" + phase + "-Bilevel-IPAP");
-            return result;
+            return _eFormDoc.GetTextPropResult("SleepStudyRequest-PAPOptions" + phase + "-Bilevel-IPAP");
         }
 
         private void WriteMSLTorMTWRequestType()

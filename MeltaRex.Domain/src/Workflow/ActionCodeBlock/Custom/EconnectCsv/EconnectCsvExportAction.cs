@@ -161,8 +161,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.EconnectCsv
             string productCode = GetFormStormLineProductCode(rowsForPage, formstormFieldName);
             string quantity = row["typist_content"].ToString();
 
-            EconnectLine line = GetEconnectLine(formstormFieldName, customerCode, orderDate, statementNumber, productCode, quantity);
-            return line;
+            return GetEconnectLine(formstormFieldName, customerCode, orderDate, statementNumber, productCode, quantity);
         }
 
         /// <summary>
@@ -334,8 +333,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.EconnectCsv
         private static string CleanXml(DocumentAdditionalXml additionalXml)
         {
             // Removes encoded line feeds from the stored XML before it is parsed.
-            string xml = additionalXml.Xml.Replace("&#xA;", "");
-            return xml;
+            return additionalXml.Xml.Replace("&#xA;", "");
         }
 
         private static Doc GetDocInfo(SessionBase session, int docInfoId)
@@ -347,8 +345,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.EconnectCsv
 
         private static string GetCustomerCode(Doc docInfo)
         {
-            string customerCode = docInfo.GetPropValueDisplayValueBySystemNameAndCategory("Customer Code", PropType.EnumPropertyCategory.UserDefined);
-            return customerCode;
+            return docInfo.GetPropValueDisplayValueBySystemNameAndCategory("Customer Code", PropType.EnumPropertyCategory.UserDefined);
         }
 
         private static bool GetFormStormXml(int docInfoId, out DocumentAdditionalXml additionalXml)

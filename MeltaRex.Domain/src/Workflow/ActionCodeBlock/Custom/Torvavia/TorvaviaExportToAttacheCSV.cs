@@ -257,8 +257,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.Torvavia
 
         private static string CleanXml(DocumentAdditionalXml additionalXml)
         {
-            string xml = additionalXml.Xml.Replace("&#xA;", "");
-            return xml;
+            return additionalXml.Xml.Replace("&#xA;", "");
         }
 
         private static Doc GetDocInfo(SessionBase session, int docInfoId)
@@ -270,8 +269,7 @@ namespace MeltaRex.Domain.Workflow.ActionCodeBlock.Custom.Torvavia
 
         private static string GetCustomerCode(Doc docInfo)
         {
-            string customerCode = docInfo.GetPropValueDisplayValueBySystemNameAndCategory("Customer Code", PropType.EnumPropertyCategory.UserDefined);
-            return customerCode;
+            return docInfo.GetPropValueDisplayValueBySystemNameAndCategory("Customer Code", PropType.EnumPropertyCategory.UserDefined);
         }
     }
 
