@@ -138,13 +138,11 @@ namespace ZendaRex.Helper.DateAndTime
     {
       if (dateTimeContext.HasValue)
       {
-        var thisMonthStaysAt = new DateTime(dateTimeContext.Value.Year, dateTimeContext.Value.Month, 1);
-        return thisMonthStaysAt;
+        return new DateTime(dateTimeContext.Value.Year, dateTimeContext.Value.Month, 1);
       }
       else
       {
-        var thisMonthStaysAt = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-        return thisMonthStaysAt;
+        return new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
       }
     }
 
@@ -183,13 +181,11 @@ namespace ZendaRex.Helper.DateAndTime
     {
       if (dateTimeContext.HasValue)
       {
-        var thisYearStaysAt = new DateTime(dateTimeContext.Value.Year, 1, 1);
-        return thisYearStaysAt;
+        return new DateTime(dateTimeContext.Value.Year, 1, 1);
       }
       else
       {
-        var thisYearStaysAt = new DateTime(DateTime.Today.Year, 1, 1);
-        return thisYearStaysAt;
+        return new DateTime(DateTime.Today.Year, 1, 1);
       }
     }
 
@@ -209,13 +205,11 @@ namespace ZendaRex.Helper.DateAndTime
       // built.
       if (dateTimeContext.HasValue)
       {
-        var thisYearStaysAt = new DateTime(dateTimeContext.Value.Year + 1, 1, 1);
-        return thisYearStaysAt;
+        return new DateTime(dateTimeContext.Value.Year + 1, 1, 1);
       }
       else
       {
-        var thisYearStaysAt = new DateTime(DateTime.Today.Year + 1, 1, 1);
-        return thisYearStaysAt;
+        return new DateTime(DateTime.Today.Year + 1, 1, 1);
       }
     }
 

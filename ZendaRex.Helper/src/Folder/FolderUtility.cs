@@ -241,8 +241,7 @@ namespace ZendaRex.Helper.Folder
             var location = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
             var browserPathOnly = new Uri(location).LocalPath;
 
-            var browserFolder = Path.GetDirectoryName(browserPathOnly);
-            return browserFolder;
+            return Path.GetDirectoryName(browserPathOnly);
         }
 
 

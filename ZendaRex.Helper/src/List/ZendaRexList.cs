@@ -39,8 +39,7 @@ namespace ZendaRex.Helper.List
 
         public string SerializeToXml()
         {
-            var xml = Utility.SerializeToXml(this);
-            return xml;
+            return Utility.SerializeToXml(this);
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace ZendaRex.Helper.List
         /// </summary>
         public ZendaRexList<T> LoadFromXml(string xml)
         {
-            var list = Utility.DeseralizeFromXml<ZendaRexList<T>>(xml);
-            return list;
+            return Utility.DeseralizeFromXml<ZendaRexList<T>>(xml);
         }
 
         public DataTable ConvertToDataTable()

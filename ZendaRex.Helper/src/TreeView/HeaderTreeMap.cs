@@ -175,8 +175,7 @@ namespace ZendaRex.Helper.TreeView
 
         public HeaderNode GetHeaderNodeFromCacheObject(int cacheObjectIndex)
         {
-            HeaderNode node = GetHeaderNodeByHeaderCacheIndex(cacheObjectIndex);
-            return node;
+            return GetHeaderNodeByHeaderCacheIndex(cacheObjectIndex);
         }
 
         private HeaderNode GetHeaderNodeBeforeOnSameLevelCacheIndex(int cacheIndex)

@@ -23,8 +23,7 @@ namespace ZendaRex.Helper.Web
             {
                 url = "/" + url;
             }
-            var s = HttpContext.Current.Server.MapPath(url);
-            return s;
+            return HttpContext.Current.Server.MapPath(url);
         }
 
         public static string UrlDecode(string t)

@@ -116,8 +116,7 @@ namespace ZendaRex.Helper.Desktop.Controls
         {
             // Tags are matched by reference. Empty rows are skipped, and the first match or null
             // is returned.
-            CacheObject cacheObject = _cache.Find(val => val!= null && val.Tag != null && val.Tag == tag);
-            return cacheObject;
+            return _cache.Find(val => val!= null && val.Tag != null && val.Tag == tag);
         }
 
         

@@ -176,8 +176,7 @@ namespace ZendaRex.Helper.Web.Controls
             if (rowIndex < 0) return null;
             var datasource = Page.Session["GridViewDataSource" + ClientID] as DataTable;
             var dataRow = GetSortedView(datasource)[rowIndex].Row;
-            var val = dataRow[colIndex].ToString();
-            return val;
+            return dataRow[colIndex].ToString();
         }
 
         /// <summary>
