@@ -50,8 +50,7 @@ namespace MeltaRex.DataInterface.Helpers
         {
             // With an empty argument array, Format only unescapes doubled braces, and a single
             // brace in DataLayerFileName throws FormatException.
-            string result = string.Format(DataLayerFileName, new object[] { });
-            return result;
+            return string.Format(DataLayerFileName, new object[] { });
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace MeltaRex.DataInterface.Helpers
         /// </summary>
         public static string Database_Library_Namespace(EnumDatabaseType type)
         {
-            string result = string.Format(DataLayerName, new object[] { });
-            return result;
+            return string.Format(DataLayerName, new object[] { });
         }
         /// <summary>
         /// Loads the data layer library from the given folder, or from this assembly's folder when none is given.
@@ -245,8 +243,7 @@ namespace MeltaRex.DataInterface.Helpers
                 Type type = _Assembly.GetType(string.Format("{0}.DAManager", _Namespace));
                 // The cast throws InvalidCastException when the created object does not implement
                 // IDAManager.
-                var x = (IDAManager)Activator.CreateInstance(type, new object[] { connString });
-                return x;
+                return (IDAManager)Activator.CreateInstance(type, new object[] { connString });
             }
             catch (Exception ex)
             {
@@ -263,8 +260,7 @@ namespace MeltaRex.DataInterface.Helpers
             try
             {
                 Type type = _Assembly.GetType(string.Format("{0}.DAManager", _Namespace));
-                var x = (IDAManager)Activator.CreateInstance(type, new object[] { connString, commandTimeoutSeconds });
-                return x;
+                return (IDAManager)Activator.CreateInstance(type, new object[] { connString, commandTimeoutSeconds });
             }
             catch (Exception ex)
             {
@@ -278,8 +274,7 @@ namespace MeltaRex.DataInterface.Helpers
             {
                 // Needs a public parameterless constructor on "<namespace>.DADocumentInfo".
                 Type type = _Assembly.GetType(string.Format("{0}.DADocumentInfo", _Namespace));
-                Objects.IDADocumentInfo x = (Objects.IDADocumentInfo)Activator.CreateInstance(type);
-                return x;
+                return (Objects.IDADocumentInfo)Activator.CreateInstance(type);
             }
             catch (Exception ex)
             {
@@ -320,8 +315,7 @@ namespace MeltaRex.DataInterface.Helpers
         {
             try
             {
-                T x = Create_Instance_ByQualifiedName<T>(_Namespace, typeName, args);
-                return x;
+                return Create_Instance_ByQualifiedName<T>(_Namespace, typeName, args);
             }
             catch (Exception ex)
             {

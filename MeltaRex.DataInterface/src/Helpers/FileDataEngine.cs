@@ -75,16 +75,14 @@ namespace MeltaRex.DataInterface.Helpers
 
         public static string Get_File_Name_Without_Directory(string path)
         {
-            string x = Path.GetFileName(path);
-            return x;
+            return Path.GetFileName(path);
         }
 
         public static string Get_Directory_Name(string path)
         {
             // Returns null for a root path such as "C:\", so paths built from it then begin with a
             // bare backslash.
-            string x = Path.GetDirectoryName(path);
-            return x;
+            return Path.GetDirectoryName(path);
         }
 
         public static string Get_File_Extension_With_Dot(string fileName)
