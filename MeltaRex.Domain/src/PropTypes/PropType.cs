@@ -126,11 +126,11 @@ namespace MeltaRex.Domain.PropTypes
         {
             get
             {
-                PropertyDataTypeEnum tmpvar;
+                PropertyDataTypeEnum dataType;
 
                 // An unknown or null stored data type reads as TEXT instead of throwing.
-                if (Enum.TryParse(_Property_Type.Type_Data_Type, out tmpvar))
-                    return tmpvar;
+                if (Enum.TryParse(_Property_Type.Type_Data_Type, out dataType))
+                    return dataType;
                 else
                     return PropertyDataTypeEnum.TEXT;
             }
@@ -151,9 +151,9 @@ namespace MeltaRex.Domain.PropTypes
                 if (_Property_Type.Type_Description == null) //check added due to exception problems
                     return false; //until issue investigated 
 
-                string[] tmp = _Property_Type.Type_Description.Split(';');
-                foreach (string tmp1 in tmp)
-                    if (tmp1.StartsWith("Is_IO_Field:") && tmp1.Replace("Is_IO_Field:", String.Empty).ToUpper() == "TRUE")
+                string[] entries = _Property_Type.Type_Description.Split(';');
+                foreach (string entry in entries)
+                    if (entry.StartsWith("Is_IO_Field:") && entry.Replace("Is_IO_Field:", String.Empty).ToUpper() == "TRUE")
                         return true;
                 return false;
             }
@@ -168,10 +168,10 @@ namespace MeltaRex.Domain.PropTypes
 
                 // The first "Table:" entry wins. Every occurrence of "Table:" in that entry is
                 // removed, not just the prefix.
-                string[] tmp = _Property_Type.Type_Description.Split(';');
-                foreach (string tmp1 in tmp)
-                    if (tmp1.StartsWith("Table:"))
-                        return tmp1.Replace("Table:", "");
+                string[] entries = _Property_Type.Type_Description.Split(';');
+                foreach (string entry in entries)
+                    if (entry.StartsWith("Table:"))
+                        return entry.Replace("Table:", "");
                 return String.Empty;
             }
         }
