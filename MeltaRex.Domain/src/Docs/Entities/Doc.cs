@@ -798,7 +798,7 @@ namespace MeltaRex.Domain.Docs.Entities
                     PropType.EnumPropertyCategory.DocumentInfo);
                 // An empty or missing Legacy_ID reads as -10000. A null would also be read as 0 by
                 // Convert.ToInt64, so this check decides which value callers see.
-                if (string.IsNullOrEmpty(id)) return -10000L;
+                if (string.IsNullOrEmpty(id)) return InvalidValueConsts.InvalidValueInt64;
                 return Convert.ToInt64(id);
             }
             set

@@ -65,7 +65,7 @@ namespace MeltaRex.Domain.PropValues.Entities
             Value_File_Filename = null;
 
             // Marks a value made from display text that has not been stored yet.
-            Value_ID = -10000;
+            Value_ID = InvalidValueConsts.InvalidValueInt64;
             Value_Display_Name = displayNameValue;
             Property_Type_ID = type_ID;
         }
