@@ -311,7 +311,7 @@ namespace MeltaRex.Domain.FilesAndFolders
                     // read locked file
                     using (Stream streamWriter = File.OpenWrite(destFilePath))
                     {
-                        inputStream.CopyTo(streamWriter, 81920);
+                        inputStream.CopyTo(streamWriter, ConstsToRefactor.Default_Buffer_Size);
                     }
 
                     // write to dest folder and delete original
