@@ -49,7 +49,7 @@ namespace TelriLia
             {
                 // The constructor shows any startup failure to the user and does not rethrow, so
                 // Excel keeps loading the add-in.
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorStartingMeltaRexansier8pluggin + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorStartingMeltaRexPlugin + ex.Message,
                                                     Resources.
                                                         AddinModuleManagerPelsaRioPlugginHeader);
             }

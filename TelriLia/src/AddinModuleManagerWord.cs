@@ -56,7 +56,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorStartingMeltaRexansier8pluggin + ex.Message,
+                MessageBox.Show(Resources.ErrorStartingMeltaRexPlugin + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }

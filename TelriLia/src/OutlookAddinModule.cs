@@ -66,7 +66,7 @@ namespace TelriLia
             {
                 // The error is shown and then rethrown, so a failure here still aborts creating
                 // the module.
-                System.Windows.Forms.MessageBox.Show(Properties.Resources.ErrorStartingMeltaRexansier8pluggin + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Properties.Resources.ErrorStartingMeltaRexPlugin + ex.Message,
                     Properties.Resources.AddinModuleManagerPelsaRioPlugginHeader);
                 throw ex;
             }

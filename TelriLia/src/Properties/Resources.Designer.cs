@@ -55,9 +55,9 @@ namespace TelriLia.Properties
             get { return ResourceManager.GetString("ErrorMovingToPelsaRio9TakeUp", resourceCulture); }
         }
 
-        internal static string ErrorStartingMeltaRexansier8pluggin
+        internal static string ErrorStartingMeltaRexPlugin
         {
-            get { return ResourceManager.GetString("ErrorStartingMeltaRexansier8pluggin", resourceCulture); }
+            get { return ResourceManager.GetString("ErrorStartingMeltaRexPlugin", resourceCulture); }
         }
     }
 }
