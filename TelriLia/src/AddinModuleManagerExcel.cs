@@ -66,7 +66,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message,
                                                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -316,7 +316,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message,
                                                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -339,7 +339,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorMovingToPelsaRio9Direct + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorMovingToPelsaRioDirect + ex.Message,
                                                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -359,7 +359,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRio9TakeUp + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRioTakeUp + ex.Message,
                                                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -378,7 +378,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorMovingToPelsaRio9TakeUp + ex.Message,
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorMovingToPelsaRioTakeUp + ex.Message,
                                                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }

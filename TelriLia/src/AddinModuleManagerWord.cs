@@ -70,7 +70,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message,
+                MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -214,7 +214,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message,
+                MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -231,7 +231,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorMovingToPelsaRio9Direct + ex.Message,
+                MessageBox.Show(Resources.ErrorMovingToPelsaRioDirect + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -248,7 +248,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorCopyingToPelsaRio9TakeUp + ex.Message,
+                MessageBox.Show(Resources.ErrorCopyingToPelsaRioTakeUp + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }
@@ -265,7 +265,7 @@ namespace TelriLia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorMovingToPelsaRio9TakeUp + ex.Message,
+                MessageBox.Show(Resources.ErrorMovingToPelsaRioTakeUp + ex.Message,
                     Resources.AddinModuleManagerPelsaRioPlugginHeader);
             }
         }

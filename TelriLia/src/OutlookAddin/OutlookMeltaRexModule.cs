@@ -76,7 +76,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
                 throw ex;
             }
@@ -109,7 +109,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorMovingToPelsaRio9Direct + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                MessageBox.Show(Resources.ErrorMovingToPelsaRioDirect + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
 
                 throw ex;
@@ -480,7 +480,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(Resources.ErrorCopyingToPelsaRio9TakeUp + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                MessageBox.Show(Resources.ErrorCopyingToPelsaRioTakeUp + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
                 throw ex;
             }
@@ -507,7 +507,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.ErrorMovingToPelsaRio9TakeUp + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                MessageBox.Show(Resources.ErrorMovingToPelsaRioTakeUp + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
                 throw ex;
             }
@@ -875,7 +875,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message + " " + ex.StackTrace, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message + " " + ex.StackTrace, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
                 throw ex;
             }
@@ -922,7 +922,7 @@ namespace TelriLia.OutlookAddin
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRio11Direct + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
+                System.Windows.Forms.MessageBox.Show(Resources.ErrorCopyingToPelsaRioDirect + ex.Message, Resources.AddinModuleManagerPelsaRioPlugginHeader);
 
                 throw ex;
             }

@@ -35,24 +35,24 @@ namespace TelriLia.Properties
             get { return ResourceManager.GetString("AddinModuleManagerPelsaRioPlugginHeader", resourceCulture); }
         }
 
-        internal static string ErrorCopyingToPelsaRio11Direct
+        internal static string ErrorCopyingToPelsaRioDirect
         {
-            get { return ResourceManager.GetString("ErrorCopyingToPelsaRio11Direct", resourceCulture); }
+            get { return ResourceManager.GetString("ErrorCopyingToPelsaRioDirect", resourceCulture); }
         }
 
-        internal static string ErrorCopyingToPelsaRio9TakeUp
+        internal static string ErrorCopyingToPelsaRioTakeUp
         {
-            get { return ResourceManager.GetString("ErrorCopyingToPelsaRio9TakeUp", resourceCulture); }
+            get { return ResourceManager.GetString("ErrorCopyingToPelsaRioTakeUp", resourceCulture); }
         }
 
-        internal static string ErrorMovingToPelsaRio9Direct
+        internal static string ErrorMovingToPelsaRioDirect
         {
-            get { return ResourceManager.GetString("ErrorMovingToPelsaRio9Direct", resourceCulture); }
+            get { return ResourceManager.GetString("ErrorMovingToPelsaRioDirect", resourceCulture); }
         }
 
-        internal static string ErrorMovingToPelsaRio9TakeUp
+        internal static string ErrorMovingToPelsaRioTakeUp
         {
-            get { return ResourceManager.GetString("ErrorMovingToPelsaRio9TakeUp", resourceCulture); }
+            get { return ResourceManager.GetString("ErrorMovingToPelsaRioTakeUp", resourceCulture); }
         }
 
         internal static string ErrorStartingMeltaRexPlugin
