@@ -256,8 +256,8 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                                         linkGroupService.Insert(linkGroup);
                                     }
                                     DocumentPropertyValueLinkGroupXdocumentPropertyValueService grpx = new DocumentPropertyValueLinkGroupXdocumentPropertyValueService();
-                                    DocumentPropertyValueLinkGroupXdocumentPropertyValue item2create = DocumentPropertyValueLinkGroupXdocumentPropertyValueServiceBase.CreateDocumentPropertyValueLinkGroupXdocumentPropertyValue(linkGroup.Id, indexId);
-                                    grpx.Insert(item2create);
+                                    DocumentPropertyValueLinkGroupXdocumentPropertyValue newLinkItem = DocumentPropertyValueLinkGroupXdocumentPropertyValueServiceBase.CreateDocumentPropertyValueLinkGroupXdocumentPropertyValue(linkGroup.Id, indexId);
+                                    grpx.Insert(newLinkItem);
                                 }
                             }
                         }
@@ -279,8 +279,8 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper
                                         linkGroupService.Insert(linkGroup);
                                     }
                                     DocumentPropertyValueLinkGroupXdocumentPropertyValueService grpx = new DocumentPropertyValueLinkGroupXdocumentPropertyValueService();
-                                    DocumentPropertyValueLinkGroupXdocumentPropertyValue item2create = DocumentPropertyValueLinkGroupXdocumentPropertyValueServiceBase.CreateDocumentPropertyValueLinkGroupXdocumentPropertyValue(linkGroup.Id, readFromDB.Value_ID);
-                                    grpx.Insert(item2create);
+                                    DocumentPropertyValueLinkGroupXdocumentPropertyValue newLinkItem = DocumentPropertyValueLinkGroupXdocumentPropertyValueServiceBase.CreateDocumentPropertyValueLinkGroupXdocumentPropertyValue(linkGroup.Id, readFromDB.Value_ID);
+                                    grpx.Insert(newLinkItem);
                                 }
                             }
                         }
