@@ -107,7 +107,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
             securityAccesses.Add(securityAccess1);
             // User 1 gets every document bit. Both entries use the same document Object_ID as the
             // first entry.
-            var securityA2ccess = new SecurityAccess(Context.DesktopContextBase.CurrentSession)
+            var securityAccess2 = new SecurityAccess(Context.DesktopContextBase.CurrentSession)
             {
                 Bit_Access_Mask = SecurityAccess.Get_Max_Document_Bits(),
                 Bit_Is_Set_Access_Mask = SecurityAccess.Get_Max_Document_Bits(),
@@ -116,7 +116,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
                 Entity_ID = 1,
                 Entity_Type = SecurityAccess.Entity_Type_Enum.USER
             };
-            securityAccesses.Add(securityA2ccess);
+            securityAccesses.Add(securityAccess2);
             FormManager.Open_Add_Document_Form_WithComFileInObjects(comDocumentInList, propValueAndTypes, securityAccesses, true);
             // The view may be owned by another thread, so focus is moved through Invoke when
             // needed.
