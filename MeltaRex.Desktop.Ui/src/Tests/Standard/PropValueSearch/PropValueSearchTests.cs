@@ -32,7 +32,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
             QuickTests.InsertDoc_WithCacheUpdateWait(new List<PropValueAndType> { propValueAndType });
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -61,7 +61,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -102,7 +102,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             QuickTests.InsertDoc_WithCacheUpdateWait(new List<PropValueAndType> { propValueAndType2 });
             QuickTests.InsertDoc_WithCacheUpdateWait(new List<PropValueAndType> { propValueAndType2 });
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -128,7 +128,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -174,7 +174,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var propType2 = QuickTests.InsertUserDefinedTextPropType_WithCacheUpdateWait("test2");
             var propValueAndType3 = QuickTests.InsertPropValueAndType("b", propType2);
 
-            var subabent_Id = propType2.Type_ID;
+            var sortOrderTypeId = propType2.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -203,7 +203,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType2.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -239,7 +239,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var propValueAndType2 = QuickTests.InsertPropValueAndType("a", propType);
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -265,7 +265,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -300,7 +300,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var propValueAndType2 = QuickTests.InsertPropValueAndType("a", propType);
             var propValueAndType = QuickTests.InsertPropValueAndType("test", propType);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -326,7 +326,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -361,7 +361,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             QuickTests.InsertDoc_WithCacheUpdateWait(new List<PropValueAndType> { propValueAndType });
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -388,7 +388,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -438,7 +438,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             if (!string.IsNullOrWhiteSpace(DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml))
                 filterCriteria.AddRange(Search.Get_Search_Criteria_From_XML(DesktopContextBase.CurrentSession, DesktopContextBase.CurrentSession.IndexViewFilterOnSavedSearchXml));
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -461,7 +461,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -503,7 +503,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -526,7 +526,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -566,7 +566,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var notSearchCriteria = QuickTests.GetNotDefinfedSearchCriteria(QuickTests.GetUserDefinedPropType("Group_Owner"));
             filterCriteria.Add(notSearchCriteria);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -591,7 +591,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -631,7 +631,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -654,7 +654,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -694,7 +694,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -717,7 +717,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -756,7 +756,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             orArgumentCriteria.JoinOperation = SearchCriteria.EnumJoinOperation.OR;
             filterCriteria.Add(orArgumentCriteria);
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -781,7 +781,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
@@ -820,7 +820,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
 
             var filterCriteria = new List<SearchCriteria> { orArgumentCriteria };
 
-            var subabent_Id = propType.Type_ID;
+            var sortOrderTypeId = propType.Type_ID;
             var page = 1;
             var countOnly = false;
             var recountPropValues = false;
@@ -843,7 +843,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.PropValueSearch
             var pagedIndexGroup = manager.SuperPagedIndexGroupSearch(
                 propType.Type_ID,
                 filterCriteria,
-                subabent_Id,
+                sortOrderTypeId,
                 page,
                 countOnly,
                 recountPropValues,
