@@ -303,7 +303,7 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 
 				DataTable tblDocs = FormImportIO7DataHelper.GetDocumentsFromIO7(connFrom);
 
-				var firstDukefile = tblDocs.Rows.Count > 0 ? tblDocs.Rows[0]["File_Name"].ToString() :  null;
+				var firstFileName = tblDocs.Rows.Count > 0 ? tblDocs.Rows[0]["File_Name"].ToString() :  null;
 
 				loading.Close();
 
