@@ -171,11 +171,11 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Go_To_IndexQueue = true;
             DesktopContextBase.UserProfile.UserProfileSettings.TakeUp_Method = (UserProfile.TakeUp_Method.Automatic).ToString();
             
-            DocumentPropertyTypeFormStormFieldService opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
+            DocumentPropertyTypeFormStormFieldService formStormFieldService = new DocumentPropertyTypeFormStormFieldService();
             var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
             // Maps the form field "Name" to the new property type. Without this mapping the value
             // read from the form would not be stored on the document.
-            opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
+            formStormFieldService.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
             
             TestFormstormFileCreator fileCreator = QuickTests.CreateFormstormFileOnDisk();
            
@@ -208,9 +208,9 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
         [TestCase]
         public static void FormstormTakeUpToAddDoc()
         {
-            var opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
+            var formStormFieldService = new DocumentPropertyTypeFormStormFieldService();
             var propType1 = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
-            opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
+            formStormFieldService.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(propType1.Type_ID, "Name"));
 
             
             TestFormstormFileCreator fileCreator = QuickTests.CreateFormstormFileOnDisk();
@@ -240,11 +240,11 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiTests
         [TestCase] 
         public static void SmartInvoicesTakeUpToAddDoc()
         {
-           var opstringDocumentPropTypeFormServ = new DocumentPropertyTypeFormStormFieldService();
+           var formStormFieldService = new DocumentPropertyTypeFormStormFieldService();
            var FT_VENDOR_NAMEPropType1 = QuickTests.InsertPropType_WithWait("FT_VENDOR_NAME", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
-           opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_VENDOR_NAMEPropType1.Type_ID, "FT_VENDOR_NAME"));
+           formStormFieldService.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_VENDOR_NAMEPropType1.Type_ID, "FT_VENDOR_NAME"));
             var FT_PRODUCT_DESCPropType1 = QuickTests.InsertPropType_WithWait("FT_PRODUCT_DESC", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
-            opstringDocumentPropTypeFormServ.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_PRODUCT_DESCPropType1.Type_ID, "FT_PRODUCT_DESC"));
+            formStormFieldService.Insert(DocumentPropertyTypeFormStormFieldServiceBase.CreateDocumentPropertyTypeFormStormField(FT_PRODUCT_DESCPropType1.Type_ID, "FT_PRODUCT_DESC"));
 
             TestSmartInvoicesFileCreator fileCreator = QuickTests.CreateSmartInvoicesFileOnDisk();
            
