@@ -991,7 +991,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
         {
 
             BLDocumentManager blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            PropType propTypeVath = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Attached_To_Legacy_ID",
+            PropType attachedToLegacyIdPropType = blDocumentManager.Read_Document_Property_Type_BySystemName_FromCache("Attached_To_Legacy_ID",
                 PropType.Static_Type_Enum.STATIC, PropType.EnumPropertyCategory.EmailMetaData);
 
             foreach (Doc doc in documentsAddedSuccessfully)
@@ -1011,7 +1011,7 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V001
                     propValueAndType.Property_Type_System_Name = "Attached_To_Legacy_ID";
                     propValueAndType.Value_Display_Name = docParent.Legacy_ID.ToString();
                     propValueAndType.Value_BigInt = docParent.Legacy_ID;
-                    propValueAndType.Property_Type_ID = propTypeVath.Type_ID;
+                    propValueAndType.Property_Type_ID = attachedToLegacyIdPropType.Type_ID;
                     propValueAndType.Property_Type_Static = true;
 
                     doc.AddProperty(propValueAndType, false);
