@@ -78,11 +78,11 @@ namespace MeltaRex.Desktop.Ui.Context
         /// A null presenter, or one that is not IDocOrNodeSelectable, leaves the previous active
         /// presenter in place.
         /// </summary>
-        public static void SetActivePresenter(MeltaRexAbstractPresenter p1)
+        public static void SetActivePresenter(MeltaRexAbstractPresenter presenter)
         {
-            if (p1 == null) return;
-            if (p1 is IDocOrNodeSelectable)
-                ActiveDocOrNodeSelectablePresenter = (IDocOrNodeSelectable)p1;
+            if (presenter == null) return;
+            if (presenter is IDocOrNodeSelectable)
+                ActiveDocOrNodeSelectablePresenter = (IDocOrNodeSelectable)presenter;
         }
 
         public static void SwitchDatabase(DesktopSession newSession)

@@ -177,14 +177,14 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.ZenroMex
             return null;
         }
 
-        private void AddSurnamePropertyToDocument(Doc docInfoWithProperties, string p1, short p2)
+        private void AddSurnamePropertyToDocument(Doc docInfoWithProperties, string value, short typeId)
         {
-            AddPropertyToDocument(docInfoWithProperties, p1, p2);
+            AddPropertyToDocument(docInfoWithProperties, value, typeId);
         }
 
-        private void AddFirstnamePropertyToDocument(Doc docInfoWithProperties, string p1, short p2)
+        private void AddFirstnamePropertyToDocument(Doc docInfoWithProperties, string value, short typeId)
         {
-            AddPropertyToDocument(docInfoWithProperties, p1, p2);
+            AddPropertyToDocument(docInfoWithProperties, value, typeId);
 
         }
 
