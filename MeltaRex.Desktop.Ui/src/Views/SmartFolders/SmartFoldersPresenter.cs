@@ -304,9 +304,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
             return GetSmartFoldersView().userControlFolderTree1.GetIndexListToAddFromIndexView(obj);
         }
 
-        internal List<PropValueAndType> GetIndexesToAddFromIndexView_ByPropValue(PropValueAndType p1)
+        internal List<PropValueAndType> GetIndexesToAddFromIndexView_ByPropValue(PropValueAndType selectedPropValue)
         {
-            return GetSmartFoldersView().userControlFolderTree1.GetIndexListToAddFromIndexView(p1);
+            return GetSmartFoldersView().userControlFolderTree1.GetIndexListToAddFromIndexView(selectedPropValue);
         }
 
         public List<SearchCriteria> GetSearchCriteria(TreeNode selectedTreeNode)

@@ -411,9 +411,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
            return _treeViewManager.GetSelectedPropertyList(Selected_Tree_Node.Tag as CacheObject);
         }
 
-        internal List<PropValueAndType> GetIndexListToAddFromIndexView(PropValueAndType p1)
+        internal List<PropValueAndType> GetIndexListToAddFromIndexView(PropValueAndType selectedPropValue)
         {
-            return _treeViewManager.GetSelectedPropertyList(p1);
+            return _treeViewManager.GetSelectedPropertyList(selectedPropValue);
         }
 
         /// <summary>
@@ -449,8 +449,8 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders
                         var type = api.Read_Document_Property_Type_ByID(container.Property_Type_ID);
                         if (type != null)
                         {
-                            var p21 = new PropValueAndType(DesktopContextBase.CurrentSession, container, type) { SpecialAddedFromIndexView = true };
-                            selectedNodeFolderNodeList.Add(p21);
+                            var propValueAndType = new PropValueAndType(DesktopContextBase.CurrentSession, container, type) { SpecialAddedFromIndexView = true };
+                            selectedNodeFolderNodeList.Add(propValueAndType);
                         }
                     }
 

@@ -110,7 +110,7 @@ using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues.Mod
         /// <summary>
         /// Gets a node based on the screen x and y coordinates.
         /// </summary>
-        TreeNode GetNodeAt(int p1, int p2);
+        TreeNode GetNodeAt(int x, int y);
 
         /// <summary>
         /// Gets a node based on the screen x and y coordinates.
@@ -257,6 +257,6 @@ using MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues.Mod
         /// <summary>
         /// Gets the property values and types selected by a property value and type
         /// </summary>
-        List<PropValueAndType> GetSelectedPropertyList(PropValueAndType p1);
+        List<PropValueAndType> GetSelectedPropertyList(PropValueAndType selectedPropValue);
     }
 }

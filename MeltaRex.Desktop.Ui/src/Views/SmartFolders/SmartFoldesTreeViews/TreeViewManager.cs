@@ -253,9 +253,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews
             return GetVisibleTreeView().GetNodeAt(mouseLocation);
         }
 
-        internal TreeNode GetNodeAt(int p1, int p2)
+        internal TreeNode GetNodeAt(int x, int y)
         {
-            return GetVisibleTreeView().GetNodeAt(p1, p2);
+            return GetVisibleTreeView().GetNodeAt(x, y);
         }
 
         internal IntPtr GetHandle()

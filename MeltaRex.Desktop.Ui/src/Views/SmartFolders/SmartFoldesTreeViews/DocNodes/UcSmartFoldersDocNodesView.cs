@@ -141,9 +141,9 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
             return base.GetNodeAt(mouseLocation);
         }
 
-        public TreeNode GetNodeAt(int p1, int p2)
+        public TreeNode GetNodeAt(int x, int y)
         {
-            return base.GetNodeAt(p1, p2);
+            return base.GetNodeAt(x, y);
         }
 
         public IntPtr GetHandle()
@@ -478,7 +478,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.DocNodes
             return new ZendaRexList<PropValueAndType>();
         }
 
-        public List<PropValueAndType> GetSelectedPropertyList(PropValueAndType p1)
+        public List<PropValueAndType> GetSelectedPropertyList(PropValueAndType selectedPropValue)
         {
             return new ZendaRexList<PropValueAndType>();
         }

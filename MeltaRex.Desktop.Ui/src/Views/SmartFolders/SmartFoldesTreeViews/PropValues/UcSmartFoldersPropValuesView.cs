@@ -1408,7 +1408,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             return values.IndexValueList.ConvertAll(val => (PropValue)val);
         }
 
-        public TreeNode GetNodeAt(int p1, int p2)
+        public TreeNode GetNodeAt(int x, int y)
         {
             return new TreeNode();
         }
