@@ -197,7 +197,7 @@ namespace TelriLia
                 var workflowService = new WorkflowService();
                 // Trigger id 14 selects workflows that run when an email is received; any match
                 // turns on that flag.
-                TList<Workflow> emailReceivedWorkflows = workflowService.GetByTriggerEnumId((short)14);
+                TList<Workflow> emailReceivedWorkflows = workflowService.GetByTriggerEnumId((short)WorkflowTriggerEnumList.On_Email_Recieved);
                 if (emailReceivedWorkflows.Any())
                     OfficeDesktopContext.HasOnRecievedEmailWorkFlow = true;
 

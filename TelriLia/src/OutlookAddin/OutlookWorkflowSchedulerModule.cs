@@ -65,7 +65,7 @@ namespace TelriLia.OutlookAddin
 
             // Trigger option 10 holds the Outlook folder name this workflow watches.
             var folderOption = workflow.WorkflowTriggerOptionCollection.Find(
-                val => val.TriggerOptionEnumId == 10);
+                val => val.TriggerOptionEnumId == (short)WorkflowTriggerOptionEnumList.Outlook_Folder_Name);
 
             string outlookIds = OutlookUtility.GetIdsFromOutlookFolderName(folderOption.Value);
 
