@@ -2,6 +2,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Managers;
+using MeltaRex.Domain.PropTypes;
 using MeltaRex.NetTiers.Entities;
 using MeltaRex.NetTiers.Services;
 
@@ -37,7 +38,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
             tlist = tlist.FindAll(delegate(DocumentPropertyType val)
             {
                 //get all data except static data
-                return ((val.PropertyTypeStatic == false) && (val.PropertyTypeCategoryId == 0));
+                return ((val.PropertyTypeStatic == false) && (val.PropertyTypeCategoryId == (byte)PropType.EnumPropertyCategory.UserDefined));
 
             });
 
