@@ -288,7 +288,7 @@ namespace MeltaRex.Desktop.Ui.Theme
         {
             // The node is new only if it appears neither as an image key nor in the system-icon
             // map.
-            if (!((ImageList)ImageListManager.Icon_Small_Image_List).Images.ContainsKey("NodeID:" + groupNode.Node_ID) && !Node_To_System_Icon_Dictionary.ContainsKey(groupNode.Node_ID))
+            if (!ImageListManager.Icon_Small_Image_List.Images.ContainsKey("NodeID:" + groupNode.Node_ID) && !Node_To_System_Icon_Dictionary.ContainsKey(groupNode.Node_ID))
             {
                 // With no system name, the node's own icon data is added to all three lists under
                 // the same key.
@@ -319,9 +319,9 @@ namespace MeltaRex.Desktop.Ui.Theme
                     };
                     foreach (var imageList in imageListArray)
                     {
-                        imageIndex = ((ImageList)imageList).Images.IndexOfKey("NodeID:" + groupNode.Node_ID);
+                        imageIndex = imageList.Images.IndexOfKey("NodeID:" + groupNode.Node_ID);
                         if (imageIndex >= 0)
-                            ((ImageList)imageList).Images[imageIndex] = groupNode.NodeIcon.Node_Icon_Data;
+                            imageList.Images[imageIndex] = groupNode.NodeIcon.Node_Icon_Data;
                         else
                             imageList.Images.Add("NodeID:" + groupNode.Node_ID, groupNode.NodeIcon.Node_Icon_Data);
                     }
@@ -337,7 +337,7 @@ namespace MeltaRex.Desktop.Ui.Theme
             /// </summary>
         public static void Update_Image_Lists_ByPropertyValueId(PropValue propertyValue, bool forceUpdate)
         {
-            if (!((ImageList)ImageListManager.Icon_Small_Image_List).Images.ContainsKey("ValueID:" + propertyValue.Value_ID) && !PropertyValue_To_System_Icon_Dictionary.ContainsKey(propertyValue.Value_ID))
+            if (!ImageListManager.Icon_Small_Image_List.Images.ContainsKey("ValueID:" + propertyValue.Value_ID) && !PropertyValue_To_System_Icon_Dictionary.ContainsKey(propertyValue.Value_ID))
             {
                 if (string.IsNullOrEmpty(propertyValue.IconSystemName))
                 {
@@ -368,9 +368,9 @@ namespace MeltaRex.Desktop.Ui.Theme
                     };
                     foreach (var imageList in imageListArray)
                     {
-                        imageIndex = ((ImageList)imageList).Images.IndexOfKey("ValueID:" + propertyValue.Value_ID);
+                        imageIndex = imageList.Images.IndexOfKey("ValueID:" + propertyValue.Value_ID);
                         if (imageIndex >= 0)
-                            ((ImageList)imageList).Images[imageIndex] = byteArrayToImage(propertyValue.IconData);
+                            imageList.Images[imageIndex] = byteArrayToImage(propertyValue.IconData);
                         else
                             imageList.Images.Add("ValueID:" + propertyValue.Value_ID, byteArrayToImage(propertyValue.IconData));
                     }

@@ -21,7 +21,7 @@ namespace MeltaRex.Desktop.Ui.Views.ChangesPreview
 
         internal void ShowPreview(Doc doc)
         {
-            ((PreviewerPresenter) ucPreviewerView.GetPresenter()).ShowPreview(this, doc);
+            ucPreviewerView.GetPresenter().ShowPreview(this, doc);
         }
 
         private void btnAccept_Click(object sender, EventArgs e)

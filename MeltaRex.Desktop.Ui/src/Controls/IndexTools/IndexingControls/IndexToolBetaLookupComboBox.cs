@@ -476,7 +476,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 
 		private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
-			ToolStripItem menuItem = (ToolStripItem)e.ClickedItem;
+			ToolStripItem menuItem = e.ClickedItem;
 			// Dispatch goes by item Name, so renaming a menu item in the designer silently
 			// disconnects its action.
 			switch (menuItem.Name)

@@ -75,7 +75,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsUi.UiIntegrationViewTests
         {            
             // This relies on SetUp having opened the search view and keeps it focused between
             // commands.
-            MeltaRexDockableView searchView = (MeltaRexDockableView)DesktopContext.DesktopUiController.GetView(DesktopViewsEnum.SearchView);
+            MeltaRexDockableView searchView = DesktopContext.DesktopUiController.GetView(DesktopViewsEnum.SearchView);
             QuickUiTests.PressAllMainMenuButtons(searchView);
         }
 

@@ -28,7 +28,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
             // view is then selected one row lower, at index + 1.
             logic.SwapOrderingOfSavedViews(prevSavedView, currSavedView);
 
-            ((UcDataGridManagementAbstract)View).RefreshControls();
+            View.RefreshControls();
 
             grid.Rows[selectedItemIndex + 1].Selected = true;
         }
@@ -47,7 +47,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
                 logic.DeleteSavedView(reportGeneration);
             }
 
-            ((UcDataGridManagementAbstract)View).RefreshControls();
+            View.RefreshControls();
             FormManager.RefreshUiMenuLayout();
         }
 
@@ -64,7 +64,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
             SavedViewService logic = new SavedViewService();
             logic.SwapOrderingOfSavedViews(currSavedView, prevSavedView);
 
-            ((UcDataGridManagementAbstract)View).RefreshControls();
+            View.RefreshControls();
 
             // After the refresh the moved view sits one row higher, so that row is selected again.
             dataGridSavedSavedView.Rows[selectedItemIndex - 1].Selected = true;
@@ -139,7 +139,7 @@ namespace MeltaRex.Desktop.Ui.Views.SavedViews.SavedViewTabs
 
         public void HideMySavedViewToolBarControls()
         {
-            ((UcDataGridManagementAbstract)View).HideToolBarControls();
+            View.HideToolBarControls();
         }
     }
 }
