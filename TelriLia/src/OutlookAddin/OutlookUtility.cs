@@ -286,7 +286,7 @@ namespace TelriLia.OutlookAddin
             try
             {
                 
-                objNameSpace = (Microsoft.Office.Interop.Outlook.NameSpace)OutlookAddinModule._app.GetNamespace("MAPI");
+                objNameSpace = OutlookAddinModule._app.GetNamespace("MAPI");
 
                 // Get the collection of stores in the default profile.
                 objStores = objNameSpace.Stores;
@@ -673,7 +673,7 @@ namespace TelriLia.OutlookAddin
                 (hasAttachments.ToString())));
             
             SendersEmailAddress objSenderAddress = new SendersEmailAddress();
-            string senderEmail = objSenderAddress.GetSendersEmailAdress((Outlook.MailItem)objMailItem);
+            string senderEmail = objSenderAddress.GetSendersEmailAdress(objMailItem);
             if(!string.IsNullOrWhiteSpace(senderEmail))
             {
                 options.Add(new KeyValuePair<string, string>("SendersEmail", ZendaRex.Helper.Xml.Utility.DelimitIllegalXMLCharacters
@@ -898,93 +898,93 @@ namespace TelriLia.OutlookAddin
             else if (obj is Outlook.MailItem)
             {
                 Outlook.MailItem objMailItem = (Outlook.MailItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.MailItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.MailItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.AppointmentItem)
             {
                 Outlook.AppointmentItem objMailItem = (Outlook.AppointmentItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.AppointmentItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.AppointmentItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.MeetingItem)
             {
                 Outlook.MeetingItem objMailItem = (Outlook.MeetingItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.MeetingItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.MeetingItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.ContactItem)
             {
                 Outlook.ContactItem objMailItem = (Outlook.ContactItem)obj;
 
-                if (((Outlook.MAPIFolder)((Outlook.ContactItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.ContactItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.JournalItem)
             {
                 Outlook.JournalItem objMailItem = (Outlook.JournalItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.JournalItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.JournalItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.TaskItem)
             {
                 
                 Outlook.TaskItem objMailItem = (Outlook.TaskItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.TaskItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.TaskItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.DistListItem)
             {
                 Outlook.DistListItem objMailItem = (Outlook.DistListItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.DistListItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.DistListItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.NoteItem)
             {
                 Outlook.NoteItem objMailItem = (Outlook.NoteItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.NoteItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.NoteItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.PostItem)
             {
                 
                 Outlook.PostItem objMailItem = (Outlook.PostItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.PostItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.PostItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.ReportItem)
             {
                
                 Outlook.ReportItem objMailItem = (Outlook.ReportItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.ReportItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.ReportItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
             else if (obj is Outlook.DocumentItem)
             {
                 Outlook.DocumentItem objMailItem = (Outlook.DocumentItem)obj;
-                if (((Outlook.MAPIFolder)((Outlook.DocumentItem)objMailItem).Parent).Name != folder.Name)
+                if (((Outlook.MAPIFolder)objMailItem.Parent).Name != folder.Name)
                 {
-                    ((Outlook.DocumentItem)objMailItem).Move(folder);
+                    objMailItem.Move(folder);
                 }
             }
 
@@ -1020,7 +1020,7 @@ namespace TelriLia.OutlookAddin
             try
             {
 
-                objNameSpace = (Microsoft.Office.Interop.Outlook.NameSpace)OutlookAddinModule._app.GetNamespace("MAPI");
+                objNameSpace = OutlookAddinModule._app.GetNamespace("MAPI");
         
 
                 objStore = objNameSpace.DefaultStore;
@@ -1122,13 +1122,13 @@ namespace TelriLia.OutlookAddin
                     //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                     //are corrupted, but there's no way of checking their type
                     ZendaRex.Helper.Logger.TxtFileLogger.Log(exp.Message);
-                    OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                    OutlookMeltaRexUtility.AddCategoryToObject(olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
                 }
                 finally
                 {
                     // Only the last item read is released here; earlier items from GetNext are not
                     // released in this method.
-                    if (olObj != null) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)olObj);
+                    if (olObj != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(olObj);
                 }
                 return idList.TrimEnd(new char[] { ',' });
             }
@@ -1156,7 +1156,7 @@ namespace TelriLia.OutlookAddin
             try
             {
                 //Retrieve the MAPIFolder to start with
-                objNameSpace = (Microsoft.Office.Interop.Outlook.NameSpace)OutlookAddinModule._app.GetNamespace("MAPI");
+                objNameSpace = OutlookAddinModule._app.GetNamespace("MAPI");
                      
                 mapiFolder = objNameSpace.GetFolderFromID(folderId);
 
@@ -1201,7 +1201,7 @@ namespace TelriLia.OutlookAddin
                 //Note exception catching here to prevent error being caught higher up the chain. Have found some objects
                 //are corrupted, but there's no way of checking their type
                 ((SessionBase)DesktopContextBase.CurrentSession).UiController.Log(exp.Message, ConsoleTypeEnum.Debug);
-                OutlookMeltaRexUtility.AddCategoryToObject((object)olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
+                OutlookMeltaRexUtility.AddCategoryToObject(olObj, OutlookMeltaRexUtility.MELTAREX_ERROR_CATEGORY);
             }
             finally
     {
@@ -1279,7 +1279,7 @@ namespace TelriLia.OutlookAddin
             try
             {
 
-                objNameSpace = (Microsoft.Office.Interop.Outlook.NameSpace)OutlookAddinModule._app.GetNamespace("MAPI");
+                objNameSpace = OutlookAddinModule._app.GetNamespace("MAPI");
                 // Get the collection of stores in the default profile.
                 objStores = objNameSpace.Stores;
 
@@ -1340,7 +1340,7 @@ namespace TelriLia.OutlookAddin
             string results = string.Empty;
             try
             {
-                objNameSpace = (Microsoft.Office.Interop.Outlook.NameSpace)OutlookAddinModule._app.GetNamespace("MAPI");
+                objNameSpace = OutlookAddinModule._app.GetNamespace("MAPI");
                 // Get the Root Folder of this store's hierarchy.
                 rootFolder = store.GetRootFolder();
                 // Get the collection of folders within the Root Folder.
