@@ -176,8 +176,7 @@ namespace MeltaRex.Desktop.Ui.Context {
 
         public MeltaRexAbstractPresenter GetActivatePresenter(DesktopViewsEnum viewsEnum) {
             MeltaRexDockableView activatedView=GetActivateView(viewsEnum);
-            MeltaRexAbstractPresenter presenter=activatedView?.GetPresenter();
-            return presenter;
+            return activatedView?.GetPresenter();
         }
 
         /// <summary>
@@ -228,8 +227,7 @@ namespace MeltaRex.Desktop.Ui.Context {
                 case DesktopViewsEnum.SetupWizard: {
                     var gateway=new SetupWizardDomainInteractor();
                     var setupWizardUc=new UcSetupWizardView(new SetupWizardPresenter(gateway));
-                    var view=new SetupWizardView(args,setupWizardUc);
-                    return view;
+                    return new SetupWizardView(args,setupWizardUc);
                 }
                 case DesktopViewsEnum.AdditionalXmlView:
                     return new AdditionalXmlView(args);

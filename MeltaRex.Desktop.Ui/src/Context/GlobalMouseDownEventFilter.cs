@@ -45,8 +45,7 @@ namespace MeltaRex.Desktop.Ui.Context {
                 foreach (var item in tmp) GlobalDropDownAutoCloseRegistry.Remove(item);
             }
             // Returning false lets the click go on to its normal handling.
-            var result=false;
-            return result;
+            return false;
         }
 
         /// <summary>

@@ -1997,9 +1997,8 @@ namespace MeltaRex.Desktop.Ui.Managers
                 }
             }
 
-	        PropType propType = docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
+	        return docManager.Read_Document_Property_Type_BySystemName_FromCache(propTypeSystemName, PropType.Static_Type_Enum.STATIC,
                                                                          cat);
-	        return propType;
         }
 
         internal static List<PropValueAndType> GetPropertyValuesFromText(List<PropValueAndType> indexValueAndTypeList, string text)

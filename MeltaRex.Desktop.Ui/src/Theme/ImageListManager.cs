@@ -388,8 +388,7 @@ namespace MeltaRex.Desktop.Ui.Theme
         public static Image byteArrayToImage(Byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         /// <summary>

@@ -40,15 +40,13 @@ namespace MeltaRex.Desktop.Ui.Managers.MainMenuButton
         internal static List<string> GetHomeMenuButtonList()
         {
             var settingString = DesktopContextBase.CurrentSession.UserProfileSettings.HomeMenuLayout;
-            var buttonList = settingString.ToString().Split(new[] { SessionBase.Delimiter }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
-            return buttonList;
+            return settingString.ToString().Split(new[] { SessionBase.Delimiter }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         internal static List<string> GetToolbarButtonNameList()
         {
             var settingString = DesktopContextBase.CurrentSession.UserProfileSettings.ToolbarMenuLayout;
-            var buttonList = settingString.ToString().Split(new[] { SessionBase.Delimiter }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
-            return buttonList;
+            return settingString.ToString().Split(new[] { SessionBase.Delimiter }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         /// <summary>

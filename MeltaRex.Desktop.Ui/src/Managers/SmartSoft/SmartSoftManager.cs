@@ -23,8 +23,7 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
             var t = Path.GetFileNameWithoutExtension(path);
             // Returns the companion XML path beside the scan, e.g. C:\in\inv1.pdf gives
             // C:\in\inv1.xml.
-            var xmlPath = Path.GetDirectoryName(path) + @"\" + t + ".xml";
-            return xmlPath;
+            return Path.GetDirectoryName(path) + @"\" + t + ".xml";
         }
 
         internal void PopulateDocInfoIndexes(Doc docInfo, DataSet ds, string path)

@@ -130,8 +130,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var fullResourcePath = ResourceGetter.RootNamespace + resourcePath;
             // The temp file keeps the resource's own file name. The full name is built by putting
             // the root namespace in front of the given path.
-            var path = ResourceGetter.SaveResourceAsFile(fullResourcePath, Path.GetFileName(resourcePath));
-            return path;
+            return ResourceGetter.SaveResourceAsFile(fullResourcePath, Path.GetFileName(resourcePath));
         }
 
         /// <summary>
@@ -295,8 +294,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
             // The value is read back by its display name so the returned object carries the id the
             // database assigned. The object passed to the inserter is not returned.
-            var newPropValue = manager.Read_Document_Property_Value_And_Type_ByDisplayName(propType.Type_ID, propValueAndType.Value_Display_Name);
-            return newPropValue;
+            return manager.Read_Document_Property_Value_And_Type_ByDisplayName(propType.Type_ID, propValueAndType.Value_Display_Name);
         }
 
         internal static PropValueAndType InsertSubPropValue(int parentPropValueId, PropType propType, string text)
@@ -306,14 +304,12 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
 
             // The sub value is found by its text under the child type. If the same text was saved
             // twice, which row comes back is decided by the manager.
-            var subPropValue = helper.Read_Document_Property_Value_And_Type_ByDisplayName(propType.Type_ID, text, false);
-            return subPropValue;
+            return helper.Read_Document_Property_Value_And_Type_ByDisplayName(propType.Type_ID, text, false);
         }
 
         internal static SearchCriteria GetNotDefinfedSearchCriteria(PropType type)
         {
-            var searchCriteria = new SearchCriteria(DesktopContext.CurrentSession, type, ValueSearchByTypeEnum.NotDefined);
-            return searchCriteria;
+            return new SearchCriteria(DesktopContext.CurrentSession, type, ValueSearchByTypeEnum.NotDefined);
         }
 
         /// <summary>
@@ -436,8 +432,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             // Document_ID is read from the doc object after InsertDocsToNode, so that call must
             // have filled it in. The document is then reloaded to return the stored state rather
             // than the local one.
-            var inserted = manager.Read_Document_Info_ByID(doc.Document_ID);
-            return inserted;
+            return manager.Read_Document_Info_ByID(doc.Document_ID);
         }
 
         /// <summary>
@@ -527,11 +522,10 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
             var documentManager = new BLDocumentManager(DesktopContext.CurrentSession);
             // An empty search string with AnyValue is used to collect the ids of every installed
             // document.
-            var documentIdList = documentManager.Select_Document_Info_Ids_BySearchAnywhere(string.Empty, null,
+            return documentManager.Select_Document_Info_Ids_BySearchAnywhere(string.Empty, null,
                                                                                                       true, 1, 1, PropType.PropertyDataTypeEnum.TEXT,
                                                                                                       false, EnumSqlInstalled.Installed, false, false,
                                                                                                       DesktopContext.CurrentSession.DateTime_Format);
-            return documentIdList;
         }
 
         public static Domain.Docs.Entities.Doc GetDocById(int docId)
@@ -651,8 +645,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
                                          null, prevNumOfSearchCrit, populateMgViewAfter, showAdvancedPropertiesEditForm);
 
             var manager = new BLDocumentManager(DesktopContext.CurrentSession);
-            var inserted = manager.Read_Document_Info_ByID(doc.Document_ID);
-            return inserted;
+            return manager.Read_Document_Info_ByID(doc.Document_ID);
         }
 
         public static PropValueAndType CreatePropValueAndType(string text, PropType propType)

@@ -367,8 +367,7 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithIssues
             settings.Password = "PASSWORD_PLACEHOLDER";
             settings.UseWindowsAuthentication = true;
             login.SetConnectionSettings(settings);
-            var session = login.Login("office", "PASSWORD_PLACEHOLDER");
-            return session ;
+            return login.Login("office", "PASSWORD_PLACEHOLDER");
 
         }
     }

@@ -892,8 +892,7 @@ namespace MeltaRex.Desktop.Ui.Views.Login
     /// <returns></returns>
     private int GetConnectionTimeout()
     {
-      int returnInt = SettingsManager.GetConnectionTimeout(this.txtCommandTimeoutSecond.Text);
-      return returnInt;
+      return SettingsManager.GetConnectionTimeout(this.txtCommandTimeoutSecond.Text);
     }
 
     /// <summary>

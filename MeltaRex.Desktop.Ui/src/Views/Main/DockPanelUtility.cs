@@ -103,15 +103,13 @@ namespace MeltaRex.Desktop.Ui.Views.Main {
             // declaration in the settings XML), so the text is re-encoded as Unicode bytes to
             // match before it is parsed from the stream.
             Byte[] b = System.Text.Encoding.Unicode.GetBytes(strXml);
-            MemoryStream stream = new MemoryStream(b);
-            return stream;
+            return new MemoryStream(b);
         }
 
         private static MemoryStream ConvertTextToMemoryStream(string text)
         {
             Byte[] b = System.Text.Encoding.Unicode.GetBytes(text);
-            MemoryStream stream = new MemoryStream(b);
-            return stream;
+            return new MemoryStream(b);
         }
 
         public static void SaveView() {

@@ -187,8 +187,7 @@ namespace MeltaRex.Desktop.Ui.Views.OfficeProps
         /// </summary>
         private IntPtr GetFocusedControl()
         {
-            IntPtr focusedHandle = GetFocus();
-            return focusedHandle;            
+            return GetFocus();
         }
         #endregion        
 

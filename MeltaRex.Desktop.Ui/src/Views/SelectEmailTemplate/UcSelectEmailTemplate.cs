@@ -69,8 +69,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectEmailTemplate
         {
             BulkEmailTemplateService service = new BulkEmailTemplateService();
             // Reads from the database on every load.
-            TList<BulkEmailTemplate> result = service.GetAllWithTransaction();
-            return result;
+            return service.GetAllWithTransaction();
         }
 
         internal void SelectTemplateInDropDown(string value)

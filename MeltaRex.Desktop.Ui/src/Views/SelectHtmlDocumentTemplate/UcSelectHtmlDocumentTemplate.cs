@@ -59,8 +59,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectHtmlDocumentTemplate
         {
             var service = new HtmlDocumentTemplateService();
             // Every call fetches all templates again, because nothing is cached here.
-            var list = service.GetAllWithTransaction();
-            return list;
+            return service.GetAllWithTransaction();
         }
 
         internal void SelectTemplateInDropDown(string value)

@@ -32,8 +32,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyAndDetailType
 
         internal PropType GetSelectedType()
         {
-            PropType selectedType = userControlSelectPropertyType1.GetSelectedType();
-            return selectedType;
+            return userControlSelectPropertyType1.GetSelectedType();
         }
 
         internal int GetSelectedTypeId()

@@ -205,8 +205,7 @@ namespace MeltaRex.Desktop.Ui.Views.SelectPropertyType
         private PropType GetTypeByTypeId(short p)
         {
             var mgr = new MeltaRex.Domain.Managers.BLDocumentManager(MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession);
-            var type = mgr.Read_Document_Property_Type_ByID(p);
-            return type;
+            return mgr.Read_Document_Property_Type_ByID(p);
         }
 
         public event EventHandler CmbTypeSelectedIndexChanged;

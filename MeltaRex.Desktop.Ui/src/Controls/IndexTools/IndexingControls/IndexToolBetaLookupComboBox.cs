@@ -119,8 +119,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 		PropValue GetPropertyValueByTextIgnoringCase(int typeId, String text) //case insensitive
 		{
 			var man = new BLDocumentManager(DesktopContextBase.CurrentSession);
-			var result = man.Read_Document_Property_Value_ByDisplayName(typeId, text, false);
-			return result;
+			return man.Read_Document_Property_Value_ByDisplayName(typeId, text, false);
 		}
 
 		public IoItemIndexValue GetCacheIndexValueByText()
@@ -131,9 +130,8 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
 
 			if (propValue != null)
 			{
-				IoItemIndexValue indexValue = new IoItemIndexValue(DesktopContextBase.CurrentSession, propValue,
+				return new IoItemIndexValue(DesktopContextBase.CurrentSession, propValue,
 					_userControlIndexToolLine._propType);
-				return indexValue;
 			}
 
 			return null;

@@ -202,8 +202,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Custom.Evvozo
 
         private static PropType InsertNamePropType()
         {
-            PropType type = QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
-            return type;
+            return QuickTests.InsertPropType_WithWait("Name", PropType.PropertyDataTypeEnum.TEXT, PropType.EnumPropertyCategory.UserDefined);
         }
 
         private static void SetTakeUpSettings()

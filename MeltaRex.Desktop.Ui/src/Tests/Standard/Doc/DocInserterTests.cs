@@ -175,8 +175,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
                 null, null, null, new ZendaRexList<int>(), false, true);
             BLDocumentManager blDocumentManager =
                 new BLDocumentManager(DesktopContextBase.CurrentSession);
-            Doc readDoc = blDocumentManager.Read_Document_Info_ByID(doc.Document_ID, null);
-            return readDoc;
+            return blDocumentManager.Read_Document_Info_ByID(doc.Document_ID, null);
         }
 
         /// <summary>
@@ -204,8 +203,7 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.Doc
                 new ZendaRexList<Doc>() {doc}, PUBLIC_DOCS_NODE_ID, false, string.Empty, null, null, null,
                 new ZendaRexList<int>(), false, true);
             var blDocumentManager = new BLDocumentManager(DesktopContextBase.CurrentSession);
-            Doc readDoc = blDocumentManager.Read_Document_Info_ByID(doc.Document_ID, null);
-            return readDoc;
+            return blDocumentManager.Read_Document_Info_ByID(doc.Document_ID, null);
         }
 
         private static void AddCustomPropValuesAndSubPropValues(Doc insertDoc)

@@ -462,11 +462,10 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard.DocSearch
             const bool selectByWorkFlow = false;
             const bool selectByUserDefined = false;
             var docTypeIdList = new ZendaRexList<int>();
-            var result = manager.SuperPagedIndexGroupSearch(docTypeId, searchCriteria, selectPropType, searchIterations
+            return manager.SuperPagedIndexGroupSearch(docTypeId, searchCriteria, selectPropType, searchIterations
                 , selectAll, selectByDocType, selectAllParents, sqlFullTextInstalled
                 , lowerLimit, upperLimit, showDeleted, selectWhereDocIsDeleted, selectByFieldSearch
                 , selectByBasic, selectBySubSection, selectByWorkFlow, selectByUserDefined, docTypeIdList);
-            return result;
         }
 
         [TestCase()]

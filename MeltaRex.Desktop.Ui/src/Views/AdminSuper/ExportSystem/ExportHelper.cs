@@ -24,8 +24,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
                 throw new FileNotFoundException();
 
             // Passing false overwrites an existing file instead of appending to it.
-            var writer = new StreamWriter(path, false);
-            return writer;
+            return new StreamWriter(path, false);
         }
 
         /// <summary>

@@ -36,32 +36,28 @@ namespace MeltaRex.Desktop.Ui.Views.AdminSuper.ExportSystem
         {
             var service = new WorkflowService();
             var tlist = service.GetAll();
-            var dataTable = tlist.ToDataSet(false).Tables[0].Copy();
-            return dataTable;
+            return tlist.ToDataSet(false).Tables[0].Copy();
         }
 
         internal static DataTable ExportWorkflowAction()
         {
             var service = new WorkflowActionService();
             var tlist = service.GetAll();
-            var dataTable = tlist.ToDataSet(false).Tables[0].Copy();
-            return dataTable;
+            return tlist.ToDataSet(false).Tables[0].Copy();
         }
 
         internal static DataTable ExportWorkflowActionOption()
         {
             var service = new WorkflowActionOptionService();
             var tlist = service.GetAll();
-            var dataTable = tlist.ToDataSet(false).Tables[0].Copy();
-            return dataTable;
+            return tlist.ToDataSet(false).Tables[0].Copy();
         }
 
         internal static DataTable ExportWorkflowTriggerOption()
         {
             var service = new WorkflowTriggerOptionService();
             var tlist = service.GetAll();
-            var dataTable = tlist.ToDataSet(false).Tables[0].Copy();
-            return dataTable;
+            return tlist.ToDataSet(false).Tables[0].Copy();
         }
     }
 

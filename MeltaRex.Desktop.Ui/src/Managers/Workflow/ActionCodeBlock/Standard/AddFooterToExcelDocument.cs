@@ -119,8 +119,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
             content = Helper.ReplaceTextWithProperties(DesktopContextBase.CurrentSession, document, content,
                 DesktopContextBase.CurrentSession.Current_User_Login_Name,
                 MeltaRex.Domain.Context.SessionBase.Default_Display_DateTime_Format, customWorkflowText).ToString();
-            string text = ConversionHelper.ConvertHtmlToText(content, false);
-            return text;
+            return ConversionHelper.ConvertHtmlToText(content, false);
         }
         
         /// <summary>

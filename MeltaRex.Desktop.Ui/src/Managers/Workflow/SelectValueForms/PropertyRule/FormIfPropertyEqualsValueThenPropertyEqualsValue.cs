@@ -157,8 +157,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
                     .FormIfPropertyEqualsValueThenPropertyEqualsValueEnum
                     .IsRemoveExistingProperties.ToString(),
                 removeExisting.ToString()));
-            var xml = Utility.ConvertOptionsToXml(options);
-            return xml;
+            return Utility.ConvertOptionsToXml(options);
         }
 
         private void LoadComboBoxes()

@@ -646,8 +646,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
 
         private HeaderNode GetPropertyTypeHeaderNode(int parentCacheObjectindex)
         {
-            HeaderNode headerNodePropType = HeaderTreeMapData.GetHeaderNodeByHeaderCacheIndex(parentCacheObjectindex);
-            return headerNodePropType;
+            return HeaderTreeMapData.GetHeaderNodeByHeaderCacheIndex(parentCacheObjectindex);
         }
 
         /// <summary>
@@ -1020,8 +1019,7 @@ namespace MeltaRex.Desktop.Ui.Views.SmartFolders.SmartFoldesTreeViews.PropValues
             BLDocumentManager blDocumentManager = new BLDocumentManager((SessionBase)DesktopContextBase.CurrentSession);
             // Passes a null criteria list with only-properties-used off, so values are listed for
             // the type alone.
-            PagedPropValueGroup values = blDocumentManager.SuperPagedIndexGroupSearch((int)typeId, (List<MeltaRex.Domain.SearchCriteria.SearchCriteria>)null, (int)typeId, this.ConvertSortOrderSTringToInt(this.VirualListViewSortOrder), false, true, false, DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled, rowNumberStart, rowNumberEnd, addDefinedAndNotDefined, false, textFilter, false, false, false, false, null);
-            return values;
+            return blDocumentManager.SuperPagedIndexGroupSearch((int)typeId, (List<MeltaRex.Domain.SearchCriteria.SearchCriteria>)null, (int)typeId, this.ConvertSortOrderSTringToInt(this.VirualListViewSortOrder), false, true, false, DesktopContextBase.CurrentSession.DbConnSettings.SqlFullTextInstalled, rowNumberStart, rowNumberEnd, addDefinedAndNotDefined, false, textFilter, false, false, false, false, null);
         }
 
 

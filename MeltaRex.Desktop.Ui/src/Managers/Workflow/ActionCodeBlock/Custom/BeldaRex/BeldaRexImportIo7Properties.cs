@@ -109,8 +109,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
         private DataTable GetIo7PropertiesForPopulatingDocuments()
         {
             var io7Connection = GetIo7Connection();
-            var io7Properties = FormImportIO7DataHelper.GetIndexesFromIO7(io7Connection, null);
-            return io7Properties;
+            return FormImportIO7DataHelper.GetIndexesFromIO7(io7Connection, null);
         }
 
         private SqlConnection GetIo7Connection()
@@ -121,8 +120,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
             // The true argument together with null user and password is passed to the formatter in
             // place of any credentials.
             var connection = BLSystemInformationManager.Format_ConnectionString(DataInterface.Helpers.EnumDatabaseType.MSSQL, _io7servername, _io7dbname, true, null, null, out message);
-            var sqlcon = new SqlConnection(connection);
-            return sqlcon;
+            return new SqlConnection(connection);
         }
 
         private void FilterIdsToOnlyTheOnesImportedFromIo7(List<int> ids)
@@ -135,8 +133,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.BeldaRex
         private List<int> GetIdsOfDocumentsWithNoEntityName()
         {
             var criterias = GetSearchCriteria();
-            var docInfoIds = GetDocumentIdsThatMeetCriteria(criterias);
-            return docInfoIds;
+            return GetDocumentIdsThatMeetCriteria(criterias);
         }
 
         private Doc GetDocumentInfoAddedFromTrigger(TriggerClass trigger)

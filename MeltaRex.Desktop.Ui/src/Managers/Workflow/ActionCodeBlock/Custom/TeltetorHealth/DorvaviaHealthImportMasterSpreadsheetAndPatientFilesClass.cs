@@ -308,8 +308,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.TeltetorH
       // callers then create a new document instead of updating one.
       if (documentIdFromSearchCriteria.Count != 1 )
         return null;
-      Doc doc = docManager.Read_Document_Info_ByID(documentIdFromSearchCriteria[0], null);
-      return doc;
+      return docManager.Read_Document_Info_ByID(documentIdFromSearchCriteria[0], null);
     }
 
 
