@@ -264,8 +264,7 @@ namespace MeltaRex.Desktop.Ui.Base
             // GetHicon creates an unmanaged icon handle that Icon.FromHandle does not take
             // ownership of.
             IntPtr icoPtr = bitmap.GetHicon();
-            Icon icon = Icon.FromHandle(icoPtr);
-            return icon;
+            return Icon.FromHandle(icoPtr);
         }
 
         public Icon GetIconFromDiskResource(string imageResourceName, Color? transparentColor)
