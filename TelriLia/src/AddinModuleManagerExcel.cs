@@ -181,8 +181,7 @@ namespace TelriLia
             }
             // This always returns exactly one entry, because Excel sends only the active workbook.
             // Callers index [0].
-            var officeDocInfos = new List<OfficeDocInfo> {new OfficeDocInfo(MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession)};
-            return officeDocInfos;
+            return new List<OfficeDocInfo> {new OfficeDocInfo(MeltaRex.Desktop.Ui.Context.DesktopContextBase.CurrentSession)};
         }
 
         /// <summary>
