@@ -529,9 +529,9 @@ namespace MeltaRex.Desktop.Ui.Views.Preview
                     {
                         if (docInfo.File_Extension_Without_Dot.ToUpper() == "MSG")
                         {
-                            var msg2MailHtmlConvert = new OutlookMsgToHtmlConverter(DesktopContextBase.CurrentSession, tempFilePath, teampName);
-                            msg2MailHtmlConvert.Execute();
-                            tempFilePath = msg2MailHtmlConvert.GetHtmlPath();
+                            var msgToHtmlConverter = new OutlookMsgToHtmlConverter(DesktopContextBase.CurrentSession, tempFilePath, teampName);
+                            msgToHtmlConverter.Execute();
+                            tempFilePath = msgToHtmlConverter.GetHtmlPath();
                         }
 
                         // The indexer is used when the key is already present, because
