@@ -980,7 +980,7 @@ namespace MeltaRex.NetTiers.Entities
 		#endregion
 	} // End Class
 
-#if false // a repeat: DocumentGroupTreeStructure.2.cs is the copy built
+#if false // a repeat: DocumentGroupTreeStructureColumn.cs is the copy built
 	#region DocumentGroupTreeStructureColumn Enum
 
 	/// <summary>

@@ -1016,7 +1016,7 @@ using System.ComponentModel.DataAnnotations;
 	#endregion
 
 	#region DocumentPropertyTypeFormStormFieldEventHandler delegate
-#if false // a repeat: DocumentPropertyTypeFormStormField.2.cs is the copy built
+#if false // a repeat: DocumentPropertyTypeFormStormFieldColumn.cs is the copy built
 
 	/// <summary>
 	/// Represents the method that will handle the <see cref="DocumentPropertyTypeFormStormField"/> event.
