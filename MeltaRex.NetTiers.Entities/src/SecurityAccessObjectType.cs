@@ -1,25 +1,27 @@
+#region Using Directives
+
 using System;
-using System.Data.SqlClient;
-using System.Linq.Expressions;
-using System.Xml.Serialization;
-using System.Data.Common;
+using MeltaRex.NetTiers.Entities;
+using MeltaRex.NetTiers.Entities.Validation; 
+
+#endregion Using Directives
 
 namespace MeltaRex.NetTiers.Entities
 {
-	#region SecurityAccessObjectTypeBase class
-	///<summary>
-	/// An object representation of the 'Security_Access_Object_Type' table. [No description found]<br/>
-	///</summary>
-	[Serializable, CLSCompliant(true)]
+	[Serializable]
+	[CLSCompliant(true)]
 	public partial class SecurityAccessObjectType : SecurityAccessObjectTypeBase
 	{
+		#region Constructors
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SecurityAccessObjectType"/> class.
 		/// </summary>
-		public SecurityAccessObjectType()
-		{
-		}
-	} // End SecurityAccessObjectType class
-	#endregion SecurityAccessObjectTypeBase class
-
-} // end namespace
+		public SecurityAccessObjectType() : base(){}
+		
+		/// <summary>
+		/// Initializes a new instance of the <see cref="SecurityAccessObjectType"/> class.
+		/// </summary>
+		public SecurityAccessObjectType(System.Byte _objectTypeId, System.String _objectTypeDisplayName, System.String _objectTypeSystemName) : base(_objectTypeId, _objectTypeDisplayName, _objectTypeSystemName){}
+		#endregion Constructors
+	}//End class 
+} //End namespace

@@ -1,26 +1,24 @@
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
-using MeltaRex.NetTiers.Entities.Validation;
 
 namespace MeltaRex.NetTiers.Entities
 {
-	/// <summary>
-	/// Represents a link between a user and a user group.
-	/// </summary>
+	///<summary>
+	/// An object representation of the 'User_Group_Record' table. [No description found]
+	///</summary>
 	[Serializable]
-	[CLSCompliant(true)]
 	public partial class UserGroupRecord : UserGroupRecordBase
-	{		
+	{
 		#region Constructors
 
-		///<summary>
-		/// Creates a new <see cref="UserGroupRecord"/> instance.
-		///</summary>
-		public UserGroupRecord():base()
-		{	
-		}
-		#endregion Constructors
+		/// <summary>
+		/// Generated partial class; custom members for User_Group_Record go in another part of this
+		/// class.
+		/// </summary>
+		public UserGroupRecord() : base() {}
+		public UserGroupRecord(System.Int16 _userId, System.Int16 _groupId, System.DateTime _dateStart, System.DateTime? _dateEnd) : base(_userId, _groupId, _dateStart, _dateEnd) {}
 
+		#endregion
 	}
+	
 }

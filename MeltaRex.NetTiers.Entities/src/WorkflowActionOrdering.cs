@@ -1,27 +1,39 @@
-#region Using directives
-
 using System;
+using System.Data.SqlTypes;
+using System.Data.SqlClient;
 using System.Xml.Serialization;
 
-
-
-#endregion
+using MeltaRex.NetTiers;
+using MeltaRex.NetTiers.Entities;
 
 namespace MeltaRex.NetTiers.Entities
 {
-	/// <summary>
-	/// The entity class for workflow action ordering.
-	/// </summary>
-	/// <seealso cref="WorkflowActionOrderingBase"/>
+	///<summary>
+	/// The base class for all <see cref="WorkflowActionOrdering"/> entity objects in the object model.
+	///</summary>
 	[Serializable, CLSCompliant(true)]
 	public partial class WorkflowActionOrdering : WorkflowActionOrderingBase
 	{
 		#region Constructors
 
-		/// <summary>
-		/// Initializes an empty instance.
-		/// </summary>
-		public WorkflowActionOrdering() : base() {}
+		///<summary>
+		/// Initializes a new instance of the <see cref="WorkflowActionOrdering"/> class.
+		///</summary>
+		public WorkflowActionOrdering()
+		{}
+		
+		///<summary>
+		/// Initializes a new instance of the <see cref="WorkflowActionOrdering"/> class.
+		///</summary>
+		public WorkflowActionOrdering(
+			System.Int16 _workflowActionId, 
+			System.Int16 _ordering)
+		{
+			// Goes through the base property setters, so change events fire during construction.
+			this.WorkflowActionId = _workflowActionId; 
+			this.Ordering = _ordering; 
+		}
 		#endregion Constructors
 	}
+	
 }

@@ -1,38 +1,33 @@
-#region Using directives
-
+#region Using Directives
 using System;
+using System.ComponentModel.DataAnnotations;	
 
+using MeltaRex.NetTiers.Entities; 
 #endregion
 
 namespace MeltaRex.NetTiers.Entities
 {
-	#region WorkflowActionTypeEnum Base Class
 	/// <summary>
-	/// This is an object representation of the IO_Workflow_Action_Type_Enum table.<br/>
-	/// Date Generated: 25.4.2012 8:12:37<br/>
+	/// This class represents an object that is mapped to the 'WorkflowActionTypeEnum' table.
 	/// </summary>
-	/// <remarks>
-	/// The <c>WorkflowActionTypeEnum</c> class is an instance of a row in the 'IO_Workflow_Action_Type_Enum' table.<br/>
-	/// You can set the properties of this class and call its 'Save' methods to add or edit a 'WorkflowActionTypeEnum' row in the 'IO_Workflow_Action_Type_Enum' table.<br/>
-	/// This class represents a single row, if you would like to modify collections of rows, please see the references below.<br/>
-	/// </remarks>
-	/// <seealso cref="WorkflowActionTypeEnumCollection"/>
-	[System.Serializable]
-	[System.CLSCompliant(true)]
-	public class WorkflowActionTypeEnum : WorkflowActionTypeEnumBase
-	{
-		#region Constructors
-
-		/// <summary>
-		/// This method is called when any of the other constructors
-		/// are called.  This should only be called internally by this object and its
-		/// internal framework of code.
+	public partial class WorkflowActionTypeEnum : WorkflowActionTypeEnumBase
+	{		
+		///<summary>
+		/// Constructs a new <see cref="WorkflowActionTypeEnum"/> instance.
 		/// </summary>
-		public WorkflowActionTypeEnum() : base()
-		{	
+		public WorkflowActionTypeEnum():base()
+		{
 		}
+		
+		/// <summary>
+		/// Constructs a new instance of the<see cref="WorkflowActionTypeEnum"/> class.
+		/// </summary>
+		public WorkflowActionTypeEnum(System.Int16 _actionTypeEnumId, System.String _name):base(_actionTypeEnumId, _name)
+		{
+		}
+		
+		#region Helper methods
+		#endregion // Helper methods
 
-		#endregion
-	} // End of Class	
-	#endregion
-} // End of Namespace.
+	}
+}
