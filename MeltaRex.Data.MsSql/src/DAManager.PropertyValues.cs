@@ -38,7 +38,7 @@ namespace MeltaRex.Data.MsSql
 
             // The reader is disposed by the using block on every return path, including the early
             // null returns.
-            using (SqlDataReader dataReader = dataEngine_Read_Item.Read_Record_Item(command_Read_Item) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read_Item.Read_Record_Item(command_Read_Item))
             {
                 // A null reader means the engine produced no reader, so there is no icon to
                 // return.
@@ -103,7 +103,7 @@ namespace MeltaRex.Data.MsSql
             command_Read_Item.Parameters.Add("@ValueId", SqlDbType.BigInt).Value = valueId;
 
 
-            using (SqlDataReader dataReader = dataEngine_Read_Item.Read_Record_Item(command_Read_Item) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read_Item.Read_Record_Item(command_Read_Item))
             {
                 if (dataReader == null)
                 {
@@ -171,7 +171,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -222,7 +222,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -269,7 +269,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -317,7 +317,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -364,7 +364,7 @@ namespace MeltaRex.Data.MsSql
             // that list.
             dataEngine_Read.AddDataEngineToRunningList(DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Select_Document_Property_Value_List_ByTypeID);
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item_Asynch(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item_Asynch(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -408,7 +408,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Read = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -462,7 +462,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Read = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -516,7 +516,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -587,7 +587,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Select = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Select.Read_Record_Item(command_Select))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -685,7 +685,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Read = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -741,7 +741,7 @@ namespace MeltaRex.Data.MsSql
             else
                 dataEngine_Read = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -802,7 +802,7 @@ namespace MeltaRex.Data.MsSql
                 dataEngine_Read = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
 
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)
@@ -858,7 +858,7 @@ namespace MeltaRex.Data.MsSql
             // The list is filled from every row the reader returns, so the exact-match search
             // below can look across all candidates before falling back.
             List<DataInterface.Objects.IDADocumentPropertyValueAndType> tempList = new List<DataInterface.Objects.IDADocumentPropertyValueAndType>();
-            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read) as SqlDataReader)
+            using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
                 if (dataReader == null)

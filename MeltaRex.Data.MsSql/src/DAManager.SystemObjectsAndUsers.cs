@@ -468,7 +468,7 @@ namespace MeltaRex.Data.MsSql
 
 				// A group that fails IsValid_Read is reported as not found (null).
 				if (groupInfo.IsValid_Read)
-					return (DAUserGroup)groupInfo;
+					return groupInfo;
 				else
 					return null;
 			}
@@ -509,7 +509,7 @@ namespace MeltaRex.Data.MsSql
 				dr.Close();
 
 				if (groupInfo.IsValid_Read)
-					return (DAUserGroup)groupInfo;
+					return groupInfo;
 				else
 					return null;
 			}
