@@ -255,8 +255,7 @@ namespace MeltaRex.Data.MsSql
             else
                 de = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            bool isInstalled = Convert.ToBoolean(de.ExecuteScalar(cmd));
-            return isInstalled;
+            return Convert.ToBoolean(de.ExecuteScalar(cmd));
         }
 
         /// <summary>
@@ -273,8 +272,7 @@ namespace MeltaRex.Data.MsSql
             else
                 de = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            bool isInstalled = Convert.ToBoolean(de.ExecuteScalar(cmd));
-            return isInstalled;
+            return Convert.ToBoolean(de.ExecuteScalar(cmd));
         }
 
 
@@ -292,8 +290,7 @@ namespace MeltaRex.Data.MsSql
             else
                 de = new DA_Data_Engine(_Connection_String, _Command_Timeout_Seconds);
 
-            string version =de.ExecuteScalar(cmd).ToString();
-            return version;
+            return de.ExecuteScalar(cmd).ToString();
            
         }
 

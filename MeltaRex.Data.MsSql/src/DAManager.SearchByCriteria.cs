@@ -353,8 +353,7 @@ namespace MeltaRex.Data.MsSql
             // Find matches the key column set on the table, Property_Value_ID. It returns null
             // when an index value has no count row, and 0 is passed as the fallback count.
             var row = table.Rows.Find(propValueId);
-            var docCount = DA_Utility.GetSqlInt32FromObject(row, "DocCount", 0);
-            return docCount;
+            return DA_Utility.GetSqlInt32FromObject(row, "DocCount", 0);
         }
 
         /// <summary>
