@@ -726,7 +726,7 @@ namespace MeltaRex.Data.MsSql
             {
                 // When a parent type is given, the category is forced to 6 whatever
                 // X_Type_Category_ID holds, and the parent ID goes with it.
-                sqlCommand.Parameters.Add("@TypeCategoryID", SqlDbType.TinyInt).Value = 6;
+                sqlCommand.Parameters.Add("@TypeCategoryID", SqlDbType.TinyInt).Value = (int)PropCategoryEnums.EnumSearchPropertyCategory.SubProperty;
                 sqlCommand.Parameters.Add("@ParentTypeIdForDetailTypes", SqlDbType.SmallInt).Value = parentPropertyTypeId;
             }
             else
