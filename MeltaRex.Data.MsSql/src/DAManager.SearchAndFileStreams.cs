@@ -50,8 +50,8 @@ namespace MeltaRex.Data.MsSql
             // When a transaction is open, the engine runs on it so this read sees changes not yet
             // committed in the same unit of work. Otherwise it opens its own connection with the
             // configured timeout. Every method below uses the same choice.
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
             {
                 // Create a DA engine
                 dataAccessManager = new DA_Data_Engine(_transManager.GetTransaction());
@@ -164,8 +164,8 @@ namespace MeltaRex.Data.MsSql
 
 
             DA_Data_Engine dataAccessManager = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 dataAccessManager
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -238,8 +238,8 @@ namespace MeltaRex.Data.MsSql
             SqlCommand cmd = new SqlCommand(sql);
 
             DA_Data_Engine dataAccessManager = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 dataAccessManager
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -314,8 +314,8 @@ namespace MeltaRex.Data.MsSql
 
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -331,10 +331,10 @@ namespace MeltaRex.Data.MsSql
                     return null;
                 }
 
-                List<IDADocumentInfo> di_reader = ReadDocInfosWithPropValues(da_e, reader);
+                List<IDADocumentInfo> docInfos = ReadDocInfosWithPropValues(da_e, reader);
 
                 reader.Close();
-                return di_reader;
+                return docInfos;
             }
         }
 
@@ -446,8 +446,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -477,8 +477,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@Extension", SqlDbType.NVarChar, 128).Value = Path.GetExtension(path).ToLower();
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -500,8 +500,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -528,8 +528,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -555,8 +555,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentType", SqlDbType.NVarChar, 128).Value = Path.GetExtension(path).ToLower();
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -577,8 +577,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -598,8 +598,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -621,8 +621,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -649,8 +649,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -675,8 +675,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@SystemName", SqlDbType.VarChar).Value = systemName;
            
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -697,8 +697,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@SystemName", SqlDbType.VarChar).Value = systemName;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -720,8 +720,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
@@ -742,8 +742,8 @@ namespace MeltaRex.Data.MsSql
             cmd.Parameters.Add("@DocumentID", SqlDbType.Int).Value = documentID;
 
             DA_Data_Engine da_e = null;
-            bool hasWriteAccess = null != _transManager.GetTransaction();
-            if (hasWriteAccess)
+            bool hasTransaction = null != _transManager.GetTransaction();
+            if (hasTransaction)
                 da_e
                 = new DA_Data_Engine(
                 _transManager.GetTransaction());
