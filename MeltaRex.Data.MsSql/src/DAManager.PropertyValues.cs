@@ -54,26 +54,26 @@ namespace MeltaRex.Data.MsSql
                 if (!dataReader.HasRows)
                     return null;
 
-                DADocumentGroupNodeIcon dAPropertyTypeIcon = new DADocumentGroupNodeIcon();
+                DADocumentGroupNodeIcon dAGroupNodeIcon = new DADocumentGroupNodeIcon();
 
 
                 // The value is cast straight to int with a SQL null default, so a NULL Node_ID is
                 // expected to fail at this cast rather than give 0.
-                dAPropertyTypeIcon.X_Node_ID = (int)DA_Utility.GetSqlInt32FromDataReader(dataReader, "Node_ID", System.Data.SqlTypes.SqlInt32.Null);
+                dAGroupNodeIcon.X_Node_ID = (int)DA_Utility.GetSqlInt32FromDataReader(dataReader, "Node_ID", System.Data.SqlTypes.SqlInt32.Null);
 
                 // If Node_Icon_Data is NULL, the SqlBytes.Null default is returned, and its Stream
                 // is then used as the icon data.
                 System.Data.SqlTypes.SqlBytes sqlValues = DA_Utility.GetSqlBytesFromDataReader(dataReader, "Node_Icon_Data", System.Data.SqlTypes.SqlBytes.Null);
-                dAPropertyTypeIcon.X_Default_Node_System_Name =
+                dAGroupNodeIcon.X_Default_Node_System_Name =
                     DA_Utility.GetSqlStringFromDataReader(dataReader, "Default_Node_System_Name", "");
 
 
 
                 // The icon is handed over as a stream taken from the SqlBytes value. bufferSize is
                 // not used for this.
-                dAPropertyTypeIcon.X_Node_Icon_Data = sqlValues.Stream;
+                dAGroupNodeIcon.X_Node_Icon_Data = sqlValues.Stream;
 
-                return dAPropertyTypeIcon;
+                return dAGroupNodeIcon;
             }
         }
 
@@ -748,7 +748,7 @@ namespace MeltaRex.Data.MsSql
                 {
                        return null;
                 }
-                DADocumentPropertyValue doc = null;
+                DADocumentPropertyValue dADocumentPropertyValue = null;
 
                 // HasRows is checked before Read so that an empty result gives null without
                 // ReadPropValue touching the reader. Only the first row is used; any further rows
@@ -760,12 +760,12 @@ namespace MeltaRex.Data.MsSql
                     dataEngine_Read.Read(dataReader);
                     //Read Data
                     
-                    doc = ReadPropValue(dataReader);
+                    dADocumentPropertyValue = ReadPropValue(dataReader);
                 }
 
                 dataReader.Close();
 
-                return doc;
+                return dADocumentPropertyValue;
             }
         }
         /// <summary>
@@ -857,7 +857,7 @@ namespace MeltaRex.Data.MsSql
 
             // The list is filled from every row the reader returns, so the exact-match search
             // below can look across all candidates before falling back.
-            List<DataInterface.Objects.IDADocumentPropertyValueAndType> tempList = new List<DataInterface.Objects.IDADocumentPropertyValueAndType>();
+            List<DataInterface.Objects.IDADocumentPropertyValueAndType> candidates = new List<DataInterface.Objects.IDADocumentPropertyValueAndType>();
             using (SqlDataReader dataReader = dataEngine_Read.Read_Record_Item(command_Read))
             {
                 //Test if data found
@@ -868,15 +868,15 @@ namespace MeltaRex.Data.MsSql
 
                 while (dataEngine_Read.Read(dataReader))
                 {
-                    DADocumentPropertyValueAndType aType = new DADocumentPropertyValueAndType();
+                    DADocumentPropertyValueAndType valueAndType = new DADocumentPropertyValueAndType();
 
                     // The instance created on the line above is replaced at once, so only the
                     // object returned by ReadPropValueAndType is kept. Rows for which it returns
                     // null are skipped.
-                    aType = ReadPropValueAndType(dataReader);
-                    if (aType != null)
+                    valueAndType = ReadPropValueAndType(dataReader);
+                    if (valueAndType != null)
                     { 
-                        tempList.Add(aType); }
+                        candidates.Add(valueAndType); }
                     else
                         continue;
                 }
@@ -884,7 +884,7 @@ namespace MeltaRex.Data.MsSql
                 dataReader.Close();
                 // An empty result gives null here rather than an empty list, so callers only ever
                 // see a single value or null.
-                if (tempList.Count == 0)
+                if (candidates.Count == 0)
                 {
                     return null;
                 }
@@ -894,7 +894,7 @@ namespace MeltaRex.Data.MsSql
                 // display name is preferred; otherwise the first row read is returned. With rows
                 // "abc" and "ABC" and input "ABC", the second row is returned even though it was
                 // read later.
-                DataInterface.Objects.IDADocumentPropertyValueAndType finalValue = tempList.Find(val => val.Value_Display_Name == valueDisplayName);
+                DataInterface.Objects.IDADocumentPropertyValueAndType finalValue = candidates.Find(val => val.Value_Display_Name == valueDisplayName);
                 if (finalValue != null)
                 {
                     return finalValue;
@@ -903,7 +903,7 @@ namespace MeltaRex.Data.MsSql
                 // Reached only when no row matches the input exactly, which can happen when case
                 // is ignored. The order of the rows from the command decides which one is
                 // returned.
-                return tempList[0];
+                return candidates[0];
             }
         }
 
