@@ -35,8 +35,8 @@ namespace MeltaRex.Data.MsSql
                 {
                     // .Value on a null category ID throws SqlNullValueException, so each row must
                     // have a non-null Property_Type_Category_ID.
-                    KeyValuePair<byte, string> _Retrieved_Collection = new KeyValuePair<byte, string>(DA_Utility.GetSqlByteFromDataReader(reader, "Property_Type_Category_ID", SqlByte.Null).Value, DA_Utility.GetSqlStringFromDataReader(reader, "Property_Type_Category_Name", null).ToString());
-                    retVal.Add(_Retrieved_Collection);
+                    KeyValuePair<byte, string> _Retrieved_Item = new KeyValuePair<byte, string>(DA_Utility.GetSqlByteFromDataReader(reader, "Property_Type_Category_ID", SqlByte.Null).Value, DA_Utility.GetSqlStringFromDataReader(reader, "Property_Type_Category_Name", null).ToString());
+                    retVal.Add(_Retrieved_Item);
                 }
                 reader.Close();
                 return retVal;
@@ -81,32 +81,32 @@ namespace MeltaRex.Data.MsSql
                     List<IDADocumentGroupNode> retVal = new List<IDADocumentGroupNode>();
                     while (dataEngine.Read_Asynch(reader))
                     {
-                        DADocumentGroupNode _Retrieved_Collection = new DADocumentGroupNode();
-                        _Retrieved_Collection.X_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_ID", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_System_Name", SqlString.Null);
-                        _Retrieved_Collection.X_Node_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_Display_Name", SqlString.Null);
-                        _Retrieved_Collection.X_Tree_ID = DA_Utility.GetSqlByteFromDataReader(reader, "Tree_ID", SqlByte.Null);
-                        _Retrieved_Collection.X_Parent_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Parent_Node_ID", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_Level = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Level", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_Order = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Order", SqlInt32.Null);
-                        _Retrieved_Collection.X_Has_Children = DA_Utility.GetSqlBooleanFromDataReader(reader, "Has_Children", SqlBoolean.Null);
-                        _Retrieved_Collection.X_User_ID_Creator = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID_Creator", SqlInt16.Null);
+                        DADocumentGroupNode _Retrieved_Item = new DADocumentGroupNode();
+                        _Retrieved_Item.X_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_ID", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_System_Name", SqlString.Null);
+                        _Retrieved_Item.X_Node_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_Display_Name", SqlString.Null);
+                        _Retrieved_Item.X_Tree_ID = DA_Utility.GetSqlByteFromDataReader(reader, "Tree_ID", SqlByte.Null);
+                        _Retrieved_Item.X_Parent_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Parent_Node_ID", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_Level = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Level", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_Order = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Order", SqlInt32.Null);
+                        _Retrieved_Item.X_Has_Children = DA_Utility.GetSqlBooleanFromDataReader(reader, "Has_Children", SqlBoolean.Null);
+                        _Retrieved_Item.X_User_ID_Creator = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID_Creator", SqlInt16.Null);
                         // Node_Static and Node_Active default to true when the column value is
                         // missing, unlike the other fields, which default to null.
-                        _Retrieved_Collection.X_Node_Static = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Static", true);
-                        _Retrieved_Collection.X_Node_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Active", true);
-                        _Retrieved_Collection.X_NodeIcon = new DADocumentGroupNodeIcon();
-                        _Retrieved_Collection.X_NodeIcon.X_Default_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Default_Node_System_Name", SqlString.Null);
+                        _Retrieved_Item.X_Node_Static = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Static", true);
+                        _Retrieved_Item.X_Node_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Active", true);
+                        _Retrieved_Item.X_NodeIcon = new DADocumentGroupNodeIcon();
+                        _Retrieved_Item.X_NodeIcon.X_Default_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Default_Node_System_Name", SqlString.Null);
                         // The icon blob is optional. When it is null, the icon keeps only its
                         // default system name and no data stream.
                         SqlBytes nodeIconData = DA_Utility.GetSqlBytesFromDataReader(reader, "Node_Icon_Data", null);
-                        if (nodeIconData != null) _Retrieved_Collection.X_NodeIcon.X_Node_Icon_Data = nodeIconData.Stream;
+                        if (nodeIconData != null) _Retrieved_Item.X_NodeIcon.X_Node_Icon_Data = nodeIconData.Stream;
                         
                         // Rows whose mapped object fails IsValid_Read are dropped silently, so the
                         // list can be shorter than the result set.
-                        if (_Retrieved_Collection.IsValid_Read)
+                        if (_Retrieved_Item.IsValid_Read)
                         {
-                            retVal.Add(_Retrieved_Collection);
+                            retVal.Add(_Retrieved_Item);
                         }
                     }
                     reader.Close();
@@ -124,26 +124,26 @@ namespace MeltaRex.Data.MsSql
                     List<IDADocumentGroupNode> retVal = new List<IDADocumentGroupNode>();
                     while (dataEngine.Read(reader))
                     {
-                        DADocumentGroupNode _Retrieved_Collection = new DADocumentGroupNode();
-                        _Retrieved_Collection.X_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_ID", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_System_Name", SqlString.Null);
-                        _Retrieved_Collection.X_Node_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_Display_Name", SqlString.Null);
-                        _Retrieved_Collection.X_Tree_ID = DA_Utility.GetSqlByteFromDataReader(reader, "Tree_ID", SqlByte.Null);
-                        _Retrieved_Collection.X_Parent_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Parent_Node_ID", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_Level = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Level", SqlInt32.Null);
-                        _Retrieved_Collection.X_Node_Order = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Order", SqlInt32.Null);
-                        _Retrieved_Collection.X_Has_Children = DA_Utility.GetSqlBooleanFromDataReader(reader, "Has_Children", SqlBoolean.Null);
-                        _Retrieved_Collection.X_User_ID_Creator = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID_Creator", SqlInt16.Null);
-                        _Retrieved_Collection.X_Node_Static = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Static", true);
-                        _Retrieved_Collection.X_Node_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Active", true);
-                        _Retrieved_Collection.X_NodeIcon = new DADocumentGroupNodeIcon();
-                        _Retrieved_Collection.X_NodeIcon.X_Default_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Default_Node_System_Name", SqlString.Null);
+                        DADocumentGroupNode _Retrieved_Item = new DADocumentGroupNode();
+                        _Retrieved_Item.X_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_ID", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_System_Name", SqlString.Null);
+                        _Retrieved_Item.X_Node_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Node_Display_Name", SqlString.Null);
+                        _Retrieved_Item.X_Tree_ID = DA_Utility.GetSqlByteFromDataReader(reader, "Tree_ID", SqlByte.Null);
+                        _Retrieved_Item.X_Parent_Node_ID = DA_Utility.GetSqlInt32FromDataReader(reader, "Parent_Node_ID", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_Level = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Level", SqlInt32.Null);
+                        _Retrieved_Item.X_Node_Order = DA_Utility.GetSqlInt32FromDataReader(reader, "Node_Order", SqlInt32.Null);
+                        _Retrieved_Item.X_Has_Children = DA_Utility.GetSqlBooleanFromDataReader(reader, "Has_Children", SqlBoolean.Null);
+                        _Retrieved_Item.X_User_ID_Creator = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID_Creator", SqlInt16.Null);
+                        _Retrieved_Item.X_Node_Static = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Static", true);
+                        _Retrieved_Item.X_Node_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "Node_Active", true);
+                        _Retrieved_Item.X_NodeIcon = new DADocumentGroupNodeIcon();
+                        _Retrieved_Item.X_NodeIcon.X_Default_Node_System_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Default_Node_System_Name", SqlString.Null);
                         SqlBytes nodeIconData = DA_Utility.GetSqlBytesFromDataReader(reader, "Node_Icon_Data", null);
-                        if (nodeIconData != null) _Retrieved_Collection.X_NodeIcon.X_Node_Icon_Data = nodeIconData.Stream;
+                        if (nodeIconData != null) _Retrieved_Item.X_NodeIcon.X_Node_Icon_Data = nodeIconData.Stream;
 
-                        if (_Retrieved_Collection.IsValid_Read)
+                        if (_Retrieved_Item.IsValid_Read)
                         {
-                            retVal.Add(_Retrieved_Collection);
+                            retVal.Add(_Retrieved_Item);
                         }
                     }
                     reader.Close();
@@ -170,34 +170,34 @@ namespace MeltaRex.Data.MsSql
                 List<IDAUserInfo> retVal = new List<IDAUserInfo>();
                 while (dataEngine.Read(reader))
                 {
-                    DAUserInfo _Retrieved_Collection = new DAUserInfo();
-                    _Retrieved_Collection.X_User_ID = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID", SqlInt16.Null);
-                    _Retrieved_Collection.X_User_Login_Name = DA_Utility.GetSqlStringFromDataReader(reader, "User_Login_Name", SqlString.Null);
-                    _Retrieved_Collection.X_User_Password = DA_Utility.GetSqlStringFromDataReader(reader, "User_Password", SqlString.Null);
-                    _Retrieved_Collection.X_First_Name = DA_Utility.GetSqlStringFromDataReader(reader, "First_Name", SqlString.Null);
-                    _Retrieved_Collection.X_Middle_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Middle_Name", SqlString.Null);
-                    _Retrieved_Collection.X_Last_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Last_Name", SqlString.Null);
-                    _Retrieved_Collection.X_EmailAddress = DA_Utility.GetSqlStringFromDataReader(reader, "EmailAddress", SqlString.Null);
-                    _Retrieved_Collection.X_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Display_Name", SqlString.Null);
-                    _Retrieved_Collection.X_AdLoginName = DA_Utility.GetSqlStringFromDataReader(reader, "ActiveDirectoryLogonName", SqlString.Null);
-                    _Retrieved_Collection.X_Title = DA_Utility.GetSqlStringFromDataReader(reader, "Title", SqlString.Null);
-                    _Retrieved_Collection.X_Gender = DA_Utility.GetSqlStringFromDataReader(reader, "Gender", SqlString.Null);
-                    _Retrieved_Collection.X_DOB = DA_Utility.GetSqlDateTimeFromDataReader(reader, "DOB", SqlDateTime.Null);
-                    _Retrieved_Collection.X_User_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "User_Active", SqlBoolean.Null);
-                    _Retrieved_Collection.X_Login_Time = DA_Utility.GetSqlDateTimeFromDataReader(reader, "Login_Time", SqlDateTime.Null);
+                    DAUserInfo _Retrieved_Item = new DAUserInfo();
+                    _Retrieved_Item.X_User_ID = DA_Utility.GetSqlInt16FromDataReader(reader, "User_ID", SqlInt16.Null);
+                    _Retrieved_Item.X_User_Login_Name = DA_Utility.GetSqlStringFromDataReader(reader, "User_Login_Name", SqlString.Null);
+                    _Retrieved_Item.X_User_Password = DA_Utility.GetSqlStringFromDataReader(reader, "User_Password", SqlString.Null);
+                    _Retrieved_Item.X_First_Name = DA_Utility.GetSqlStringFromDataReader(reader, "First_Name", SqlString.Null);
+                    _Retrieved_Item.X_Middle_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Middle_Name", SqlString.Null);
+                    _Retrieved_Item.X_Last_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Last_Name", SqlString.Null);
+                    _Retrieved_Item.X_EmailAddress = DA_Utility.GetSqlStringFromDataReader(reader, "EmailAddress", SqlString.Null);
+                    _Retrieved_Item.X_Display_Name = DA_Utility.GetSqlStringFromDataReader(reader, "Display_Name", SqlString.Null);
+                    _Retrieved_Item.X_AdLoginName = DA_Utility.GetSqlStringFromDataReader(reader, "ActiveDirectoryLogonName", SqlString.Null);
+                    _Retrieved_Item.X_Title = DA_Utility.GetSqlStringFromDataReader(reader, "Title", SqlString.Null);
+                    _Retrieved_Item.X_Gender = DA_Utility.GetSqlStringFromDataReader(reader, "Gender", SqlString.Null);
+                    _Retrieved_Item.X_DOB = DA_Utility.GetSqlDateTimeFromDataReader(reader, "DOB", SqlDateTime.Null);
+                    _Retrieved_Item.X_User_Active = DA_Utility.GetSqlBooleanFromDataReader(reader, "User_Active", SqlBoolean.Null);
+                    _Retrieved_Item.X_Login_Time = DA_Utility.GetSqlDateTimeFromDataReader(reader, "Login_Time", SqlDateTime.Null);
 
                     // Older schemas may lack the Is_Password_Encrypted column. In that case the
                     // password is treated as encrypted, so a plain-text assumption is never made
                     // for it.
-                    if (DA_Utility.ColumnExists(reader, "Is_Password_Encrypted")) _Retrieved_Collection.X_Is_Password_Encrypted = DA_Utility.GetSqlBooleanFromDataReader(reader, "Is_Password_Encrypted", SqlBoolean.Null);
+                    if (DA_Utility.ColumnExists(reader, "Is_Password_Encrypted")) _Retrieved_Item.X_Is_Password_Encrypted = DA_Utility.GetSqlBooleanFromDataReader(reader, "Is_Password_Encrypted", SqlBoolean.Null);
                     else {
-                        _Retrieved_Collection.X_Is_Password_Encrypted = SqlBoolean.True;
+                        _Retrieved_Item.X_Is_Password_Encrypted = SqlBoolean.True;
                     }
 
                     // Rows failing IsValid_Read are skipped rather than reported.
-                    if (_Retrieved_Collection.IsValid_Read)
+                    if (_Retrieved_Item.IsValid_Read)
                     {
-                        retVal.Add(_Retrieved_Collection);
+                        retVal.Add(_Retrieved_Item);
                     }
                 }
                 reader.Close();
