@@ -224,17 +224,17 @@ namespace MeltaRex.Data.MsSql
                 {
                     return null;
                 }
-                List<int> tempList = new List<int>();
+                List<int> docIds = new List<int>();
                 while (objDE.Read(dr))
                 {
 
                     // Casting SqlInt32.Null to int throws, so a null Document_ID aborts the whole
                     // list rather than being skipped.
                     int newDocumentID = (int)(DA_Utility.GetSqlInt32FromDataReader(dr, "Document_ID", SqlInt32.Null));
-                    tempList.Add(newDocumentID);
+                    docIds.Add(newDocumentID);
                 }
                 dr.Close();
-                return tempList;
+                return docIds;
             }
         }
         //#####################################################################
@@ -254,15 +254,15 @@ namespace MeltaRex.Data.MsSql
                 {
                     return null;
                 }
-                List<int> tempList = new List<int>();
+                List<int> docIds = new List<int>();
                 while (objDE.Read(dr))
                 {
 
                     int newDocumentID = (int)(DA_Utility.GetSqlInt32FromDataReader(dr, "Document_ID", SqlInt32.Null));
-                    tempList.Add(newDocumentID);
+                    docIds.Add(newDocumentID);
                 }
                 dr.Close();
-                return tempList;
+                return docIds;
             }
         }
 

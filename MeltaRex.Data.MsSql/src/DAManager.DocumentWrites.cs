@@ -117,11 +117,11 @@ namespace MeltaRex.Data.MsSql
                     }
                     
                     // check the docs current record for a previous display name value and remove it
-                    IDADocumentPropertyValueAndType existingPropCount = doc.PropValueAndTypeFromDataLayer.Find(val => val.Property_Type_ID == displayNamePropTypeID);
+                    IDADocumentPropertyValueAndType existingPropValue = doc.PropValueAndTypeFromDataLayer.Find(val => val.Property_Type_ID == displayNamePropTypeID);
                     // The previous display-name link is removed before the new one is saved, so
                     // the document does not carry both the old and the new value at once.
-                    if (existingPropCount != null)
-                        Delete_Document_Property_Record(doc.Document_ID, existingPropCount.Value_ID);
+                    if (existingPropValue != null)
+                        Delete_Document_Property_Record(doc.Document_ID, existingPropValue.Value_ID);
                     
                     // mark the new display name value on the doc record
                     Save_Document_Property_Record(doc.Document_ID, newClassValue.Value_ID);

@@ -127,7 +127,7 @@ namespace MeltaRex.Data.MsSql
 				if (dr == null)
 					return null;
 
-				List<IDASystemObject> advsList = new List<IDASystemObject>();
+				List<IDASystemObject> sysObjList = new List<IDASystemObject>();
 
 				// Rows are read through the engine's Read, not the reader's Read directly.
 				while (der.Read(dr))
@@ -146,10 +146,10 @@ namespace MeltaRex.Data.MsSql
 					// Rows that fail IsValid_Read are dropped silently, so the list can be shorter
 					// than the number of rows returned.
 					if (sysObj.IsValid_Read)
-						advsList.Add(sysObj);
+						sysObjList.Add(sysObj);
 				}
 				dr.Close();
-				return advsList;
+				return sysObjList;
 			}
 		}
 
