@@ -372,9 +372,7 @@ namespace MeltaRex.Domain.Managers
             {
                 // Unlike the other reads, no IsValid_Read check is made here. With several records
                 // only the one the store picks is returned.
-                DocNode groupNode = new DocNode(daObject);
-
-                return groupNode;
+                return new DocNode(daObject);
             }
         }
 

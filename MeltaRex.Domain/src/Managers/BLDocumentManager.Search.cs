@@ -70,8 +70,7 @@ namespace MeltaRex.Domain.Managers
 
             var propType = _session.DbConnSettings.SqlDataCache.GetPropTypeById(orderByPropTypeId);
 
-            var outt = _IO_Manager.SelectDocumentInfoIdListBySearchCriteria(criterias, (int)_session.Current_User_ID, userGroupIndicator, isShowAllVersions, orderByPropTypeId /* sortOrder*/, propType.X_Property_Type, isCaseSensitive, isAsynch, enumSqlInstalled, isActiveDocs);
-            return outt;
+            return _IO_Manager.SelectDocumentInfoIdListBySearchCriteria(criterias, (int)_session.Current_User_ID, userGroupIndicator, isShowAllVersions, orderByPropTypeId /* sortOrder*/, propType.X_Property_Type, isCaseSensitive, isAsynch, enumSqlInstalled, isActiveDocs);
         }
 
         /// <summary>
@@ -105,9 +104,7 @@ namespace MeltaRex.Domain.Managers
             // passed as the sort order.
             var propType = Read_Document_Property_Type_ByID_WithoutParent(orderByTypeID);
 
-            var outt = _IO_Manager.SelectDocumentInfoIdListBySearchCriteria(criterias, (int)_session.Current_User_ID, userGroupIndicator, isShowAllVersions, sortOrder, propType.X_Property_Type, isCaseSensitive, isAsynch, enumSqlInstalled, isactivedocs);
-
-            return outt;
+            return _IO_Manager.SelectDocumentInfoIdListBySearchCriteria(criterias, (int)_session.Current_User_ID, userGroupIndicator, isShowAllVersions, sortOrder, propType.X_Property_Type, isCaseSensitive, isAsynch, enumSqlInstalled, isactivedocs);
         }
 
         /// <summary>

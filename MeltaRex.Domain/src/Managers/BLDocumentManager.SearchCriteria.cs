@@ -484,11 +484,9 @@ namespace MeltaRex.Domain.Managers
             //Note the search anywhere method will fall back to a 2000/2005 search if a ' is found
             if (searchValue.Contains("'")) enumSqlInstalled = SqlEnums.EnumSqlInstalled.SqlServer2000;
 
-            var ret = _IO_Manager.Select_Document_Info_Ids_BySearchAnywhere(searchValue, _session.Current_User_ID, groupId, maxResults, isShowAllVersions,
+            return _IO_Manager.Select_Document_Info_Ids_BySearchAnywhere(searchValue, _session.Current_User_ID, groupId, maxResults, isShowAllVersions,
                                                 orderByTypeID, sortOrder, orderByDataType.ToString(), caseSensitiveSearch, enumSqlInstalled, isAsynch,
                                                 searchAnywhereSearchesAllWordsSeperately, dateTimeFormat);
-
-            return ret;
         }
  
         public bool Delete_Document_Permanently(int docId)
