@@ -115,7 +115,7 @@ namespace MeltaRex.Domain.Managers
                     mgr.Copy_Security_Access_ToObjects_WithParentNodeID((int)groupNode.Parent_Node_ID,
                         true,
                         true,
-                        3,
+                        (int)(SecurityAccess.Entities.SecurityAccess.Object_Type_Bit_Enum.NODE | SecurityAccess.Entities.SecurityAccess.Object_Type_Bit_Enum.DOCUMENT),
                         _session.Current_User_ID,
                         accessMask);
                 }

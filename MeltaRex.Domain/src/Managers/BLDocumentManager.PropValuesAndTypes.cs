@@ -455,7 +455,7 @@ namespace MeltaRex.Domain.Managers
                     {
                         // Category 2 types are dropped when their system name appears in
                         // filefilterList. A null list filters nothing.
-                        case 2:
+                        case (int)PropType.EnumPropertyCategory.FileMetaData:
                             if (filefilterList != null)
                                 if (filefilterList.Contains(dnpt.Type_System_Name))
                                 {
@@ -465,7 +465,7 @@ namespace MeltaRex.Domain.Managers
 
                         // Category 3 types are dropped when their system name appears in
                         // emailfilterList. A null list filters nothing.
-                        case 3:
+                        case (int)PropType.EnumPropertyCategory.EmailMetaData:
                             if (emailfilterList != null)
                                 if (emailfilterList.Contains(dnpt.Type_System_Name))
                                 {
