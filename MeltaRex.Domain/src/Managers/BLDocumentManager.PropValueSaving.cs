@@ -292,8 +292,8 @@ namespace MeltaRex.Domain.Managers
 
         public List<PropValue> GetParentPropertyValuesFromSubPropertyValueId(int valueId)
         {
-            DocumentPropertyTypeDetailRecordService defDetailRecord = new DocumentPropertyTypeDetailRecordService();
-            TList<DocumentPropertyTypeDetailRecord> parentRecs = defDetailRecord.GetByPropertyValueId(valueId);
+            DocumentPropertyTypeDetailRecordService svc = new DocumentPropertyTypeDetailRecordService();
+            TList<DocumentPropertyTypeDetailRecord> parentRecs = svc.GetByPropertyValueId(valueId);
 
             // A sub-property value with no parent link is treated as an error.
             if (parentRecs.Count == 0)

@@ -506,11 +506,11 @@ namespace MeltaRex.Domain.Managers
             if (!InvalidValueConsts.IsValid_ID_Int64(documentID))
                 return null;
 
-            IDADocumentLock nenDocLock = _IO_Manager.Select_Document_Lock(documentID);
-            if (nenDocLock == null)
+            IDADocumentLock daDocLock = _IO_Manager.Select_Document_Lock(documentID);
+            if (daDocLock == null)
                 return null;
 
-            return new DocLock(nenDocLock);
+            return new DocLock(daDocLock);
         }
         #endregion
 
