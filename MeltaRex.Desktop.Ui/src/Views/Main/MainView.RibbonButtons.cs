@@ -38,17 +38,17 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                     {
                         if (itemToCheckIfUpDown is RibbonUpDown)
                         {
-                            var itemTekeUpProcessAmount = (RibbonUpDown) itemToCheckIfUpDown;
-                            if (itemTekeUpProcessAmount.Value == UiMenuItemEnum.TakeUpProcessAmount.ToString())
+                            var itemTakeUpProcessAmount = (RibbonUpDown) itemToCheckIfUpDown;
+                            if (itemTakeUpProcessAmount.Value == UiMenuItemEnum.TakeUpProcessAmount.ToString())
                             {
                                 int takeupProcessAmount = 5;
                                 int.TryParse(
                                     DesktopContextBase.CurrentSession.User_Profile.UserProfileSettings.TakeUpTakeAmount.
                                         ToString(), out takeupProcessAmount);
-                                itemTekeUpProcessAmount.TextBoxText = takeupProcessAmount.ToString();
+                                itemTakeUpProcessAmount.TextBoxText = takeupProcessAmount.ToString();
                                 // The text is set before the handler is attached, so loading the
                                 // saved amount is not written straight back to the settings.
-                                itemTekeUpProcessAmount.TextBoxTextChanged += TakeUpProcessAmount_TextBoxTextChanged;
+                                itemTakeUpProcessAmount.TextBoxTextChanged += TakeUpProcessAmount_TextBoxTextChanged;
                             }
                         }
 
