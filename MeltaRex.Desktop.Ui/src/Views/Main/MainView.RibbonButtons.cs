@@ -207,23 +207,23 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                                 {
                                     if (toClass == null)
                                         continue;
-                                    var button2 = new RibbonButton();
-                                    button2.Image = toClass.Image;
+                                    var dropDownButton = new RibbonButton();
+                                    dropDownButton.Image = toClass.Image;
                                     // The caption drops the extension, for example "Reports.lnk"
                                     // shows as "Reports", while Tag keeps the full file name for
                                     // the handler.
-                                    button2.Text = Path.GetFileNameWithoutExtension(toClass.Filename);
-                                    button2.MouseUp -= ButtonMouseUp;
-                                    button2.MouseUp += ButtonMouseUp;
-                                    button2.SmallImage = toClass.Image;
-                                    button2.ToolTipImage = toClass.Image;
-                                    button2.Tag = toClass.Filename;
+                                    dropDownButton.Text = Path.GetFileNameWithoutExtension(toClass.Filename);
+                                    dropDownButton.MouseUp -= ButtonMouseUp;
+                                    dropDownButton.MouseUp += ButtonMouseUp;
+                                    dropDownButton.SmallImage = toClass.Image;
+                                    dropDownButton.ToolTipImage = toClass.Image;
+                                    dropDownButton.Tag = toClass.Filename;
                                     // A child copies its parent's Value so ButtonClickManager
                                     // routes it as the parent's menu item. Tag tells which entry
                                     // was picked: a file name, template id, search id, view id or
                                     // document id, depending on the parent.
-                                    button2.Value = button.Value.ToString();
-                                    button.DropDownItems.Add(button2);
+                                    dropDownButton.Value = button.Value.ToString();
+                                    button.DropDownItems.Add(dropDownButton);
                                 }
                             }
                         }
@@ -244,16 +244,16 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (bulkEmailTemplate == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = Path.GetFileNameWithoutExtension(bulkEmailTemplate.Name);
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = bulkEmailTemplate.Id;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = Path.GetFileNameWithoutExtension(bulkEmailTemplate.Name);
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = bulkEmailTemplate.Id;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
 
@@ -269,16 +269,16 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (search == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = search.SearchDisplayName;
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = search.SearchId;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = search.SearchDisplayName;
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = search.SearchId;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
                         else if (button.Value == UiMenuItemEnum.SharedSavedSearches.ToString())
@@ -290,16 +290,16 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (search == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = search.SearchDisplayName;
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = search.SearchId;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = search.SearchDisplayName;
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = search.SearchId;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
 
@@ -313,16 +313,16 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (savedView == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = savedView.DisplayName;
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = savedView.Id;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = savedView.DisplayName;
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = savedView.Id;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
                         else if (button.Value == UiMenuItemEnum.SharedSavedViews.ToString())
@@ -334,16 +334,16 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (savedView == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = savedView.DisplayName;
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = savedView.Id;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = savedView.DisplayName;
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = savedView.Id;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
                         else if (button.Value == UiMenuItemEnum.NewEForm.ToString())
@@ -356,34 +356,34 @@ namespace MeltaRex.Desktop.Ui.Views.Main
                             {
                                 if (fileMaster == null)
                                     continue;
-                                var button2 = new RibbonButton();
-                                button2.Image = button.SmallImage;
-                                button2.Text = fileMaster.File_Name;
-                                button2.MouseUp -= ButtonMouseUp;
-                                button2.MouseUp += ButtonMouseUp;
-                                button2.SmallImage = button.SmallImage;
-                                button2.ToolTipImage = button.SmallImage;
-                                button2.Tag = fileMaster.Document_ID;
-                                button2.Value = button.Value.ToString();
-                                button.DropDownItems.Add(button2);
+                                var dropDownButton = new RibbonButton();
+                                dropDownButton.Image = button.SmallImage;
+                                dropDownButton.Text = fileMaster.File_Name;
+                                dropDownButton.MouseUp -= ButtonMouseUp;
+                                dropDownButton.MouseUp += ButtonMouseUp;
+                                dropDownButton.SmallImage = button.SmallImage;
+                                dropDownButton.ToolTipImage = button.SmallImage;
+                                dropDownButton.Tag = fileMaster.Document_ID;
+                                dropDownButton.Value = button.Value.ToString();
+                                button.DropDownItems.Add(dropDownButton);
                             }
                         }
                         else if (button.Value == UiMenuItemEnum.AddBarcodesWithPrompt.ToString())
                         {
                             button.DropDownItems.Clear();
 
-                            var button2 = new RibbonButton();
-                            button2.Image = button.SmallImage;
-                            button2.Text = "Open in new window";
-                            button2.MouseUp -= ButtonMouseUp;
-                            button2.MouseUp += ButtonMouseUp;
-                            button2.SmallImage = button.SmallImage;
-                            button2.ToolTipImage = button.SmallImage;
+                            var dropDownButton = new RibbonButton();
+                            dropDownButton.Image = button.SmallImage;
+                            dropDownButton.Text = "Open in new window";
+                            dropDownButton.MouseUp -= ButtonMouseUp;
+                            dropDownButton.MouseUp += ButtonMouseUp;
+                            dropDownButton.SmallImage = button.SmallImage;
+                            dropDownButton.ToolTipImage = button.SmallImage;
                             // The Tag holds a fixed action key instead of an id.
                             // ButtonClickManager receives it through the shared parent Value.
-                            button2.Tag = "NewSearchInNewWindow";
-                            button2.Value = button.Value.ToString();
-                            button.DropDownItems.Add(button2);
+                            dropDownButton.Tag = "NewSearchInNewWindow";
+                            dropDownButton.Value = button.Value.ToString();
+                            button.DropDownItems.Add(dropDownButton);
                             // The parent gets MouseUp here and again at the end of the loop. Each
                             // add follows a remove, so only one subscription remains.
                             button.MouseUp -= ButtonMouseUp;
