@@ -686,13 +686,13 @@ namespace MeltaRex.Data.MsSql
             return da_e.WriteVarBinaryToDB(stream, cmd, bufferSize);
         }
 
-        public long Save_Document_Property_Value_Icon_FromStream(long nodeID, MemoryStream stream, string systemName, int bufferSize)
+        public long Save_Document_Property_Value_Icon_FromStream(long valueId, MemoryStream stream, string systemName, int bufferSize)
         {
             SqlCommand cmd =
             DA_Data_Access_Command.Get_Command(
                 DA_Data_Access_Command.DA_E_DataAccessCommand.IO_Save_Document_Property_Value_Icon);
 
-            cmd.Parameters.Add("@PropertyValueID", SqlDbType.BigInt).Value = nodeID;
+            cmd.Parameters.Add("@PropertyValueID", SqlDbType.BigInt).Value = valueId;
 
             cmd.Parameters.Add("@SystemName", SqlDbType.VarChar).Value = systemName;
 

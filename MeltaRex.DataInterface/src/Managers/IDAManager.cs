@@ -92,7 +92,7 @@ namespace MeltaRex.DataInterface.Managers
         /// </summary>
         long Save_Document_Group_Node_Icon_FromStream(long nodeID, MemoryStream stream, string systemName, int bufferSize);
 
-        long Save_Document_Property_Value_Icon_FromStream(long nodeID, MemoryStream stream, string systemName, int bufferSize);
+        long Save_Document_Property_Value_Icon_FromStream(long valueId, MemoryStream stream, string systemName, int bufferSize);
 
         long Update_Document_Preview_FromStream(long documentID, MemoryStream stream, int bufferSize);
 
