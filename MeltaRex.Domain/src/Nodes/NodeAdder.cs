@@ -38,16 +38,14 @@ namespace MeltaRex.Domain.Nodes
 		{
 			var bLSecurityManager = new BLSecurityManager(_session);
 			var logic = new BLDocumentManager(_session);
-			// The parent is read and its rights checked before the -1 guard below, so a -1 id
-			// reaches the read first.
+			if (_parentNodeId == -1)
+				throw new Exception(MessageStrings.Message_AddFolder_NoParentFolderSelected);
 			DocNode parentNode = logic.Read_Document_Group_Node_ByID(_parentNodeId);
 
 
 			if (!bLSecurityManager.User_Has_Access_To_Node(_session.Current_User_ID, parentNode.Node_ID, SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskNode.Add_Items))				
  				throw new Exception(string.Format(MessageStrings.Message_Access_Denied_Cannot_Add_To_Node, parentNode.Node_Display_Name));
 
-			if (_parentNodeId == -1)
-				throw new Exception(MessageStrings.Message_AddFolder_NoParentFolderSelected);
 			string nodeName = _folderName;
 			// Only an exactly empty name is rejected; a null or whitespace name passes.
 			if (nodeName == string.Empty)

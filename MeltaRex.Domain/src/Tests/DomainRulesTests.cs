@@ -6,6 +6,8 @@ using MeltaRex.DataInterface.Helpers;
 using MeltaRex.Domain.Connection;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CustomUrlProtocol;
+using MeltaRex.Domain.DbConnections;
+using MeltaRex.Domain.Nodes;
 using MeltaRex.Domain.PropValues.Entities;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.Shortcuts;
@@ -213,6 +215,17 @@ namespace MeltaRex.Domain.Tests
             ucGetPartOfValue.GetPartOfValue(null, options, values, null, null);
 
             Assert.IsEmpty(values);
+        }
+
+        [Test]
+        public void NodeAdder_WithNoParentFolder_SaysNoParentFolderIsSelected()
+        {
+            string message;
+            string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
+            var session = new DbConnOnlyAdminSessionWithNoCache(new DbConn(SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory), connString, 0, 1, 1, "office"));
+
+            var error = Assert.Throws<Exception>(() => new NodeAdder(session, "New folder", -1, null).Execute());
+            Assert.AreEqual(MessageStrings.Message_AddFolder_NoParentFolderSelected, error.Message);
         }
     }
 }
