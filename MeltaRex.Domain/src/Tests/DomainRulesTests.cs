@@ -14,9 +14,11 @@ using MeltaRex.Domain.Shortcuts;
 using MeltaRex.Domain.Sql;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.TakeUp.Utilities;
+using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule;
 using MeltaRex.Domain.Workflow.SelectValueForms.UcGetPartOfValue;
 using MeltaRex.Domain.Workflow.SelectValueForms.UcWorkflowValueCondition;
+using MeltaRex.NetTiers.Entities;
 using NUnit.Framework;
 
 namespace MeltaRex.Domain.Tests
@@ -226,6 +228,21 @@ namespace MeltaRex.Domain.Tests
 
             var error = Assert.Throws<Exception>(() => new NodeAdder(session, "New folder", -1, null).Execute());
             Assert.AreEqual(MessageStrings.Message_AddFolder_NoParentFolderSelected, error.Message);
+        }
+
+        [Test]
+        public void ActionManager_KeepsEachStoredOptionsValueAndKind()
+        {
+            var options = new TList<WorkflowActionOption>
+            {
+                WorkflowActionOption.CreateWorkflowActionOption((short)WorkflowActionOptionEnumList.ExternalDataSourceName, "Patients", 1)
+            };
+
+            var action = (ActionClass)new ActionManager().GetActionAndOptionListCodeBlock(
+                (int)WorkflowActionEnumList.MeltaRexCloudReturnDocHyperlinkPhoenix, options, null);
+
+            Assert.AreEqual("Patients", action.ActionOptionList[0].Value);
+            Assert.AreEqual(WorkflowActionOptionEnumList.ExternalDataSourceName, action.ActionOptionList[0].WorkflowActionOptionEnumData);
         }
     }
 }

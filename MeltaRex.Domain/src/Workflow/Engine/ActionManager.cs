@@ -35,6 +35,7 @@ namespace MeltaRex.Domain.Workflow.Engine {
 
                 WorkflowActionOptionEnumList actionOption =
                     (WorkflowActionOptionEnumList)option.ActionOptionEnumId;
+                optionClass = new ActionOptionClass(option.Value, actionOption);
 
                 actionCodeBlock.ActionOptionList.Add(optionClass);
             }
