@@ -87,6 +87,7 @@ namespace MeltaRex.Domain.EFormReports
             DocInserter_InitalVersion inserter = new DocInserter_InitalVersion(_session,
                 generator.GetCreatedReportPath(), newReport, nodeInfo.Node_ID, 0, reportMasterDoc.Original_File_Name,
                 null, true, false, true, _displayNameTypeList);
+            inserter.Execute();
             transaction.Commit_Transaction();
             SaveProperties(eFormDoc, newReport);
         }
