@@ -28,8 +28,8 @@ namespace MeltaRex.Domain.DocLocks
         {
             var documentManager = new BLDocumentManager(_session);
             var currentLock = documentManager.Read_Document_Lock_ByDocumentID(_docLock.Document_ID);
-            //if there is  a lock
-            if (currentLock != null) return;
+            //if there is  a lock, the caller's lock takes the user who holds it
+            if (currentLock != null) { _docLock.Locking_User_ID = currentLock.Locking_User_ID; return; }
             if (!documentManager._IO_Manager.Insert_Document_Lock(_docLock.X_Document_Lock))
                 throw new Exception("Insert_Document_Lock");
 

@@ -86,8 +86,7 @@ namespace MeltaRex.Domain.DocLocks
                 dl.Time_Out_Second = System.Convert.ToInt32(_session.UserProfileSettings.Document_Lock_Idle_TimeOut.ToString());
 
                 // The inserter uses the session, not this transaction, so the lock row is not part
-                // of the rollback. If a lock already exists, the current user is still written as
-                // the locker.
+                // of the rollback. If a lock already exists, its user is written as the locker.
                 DocLockInserter dli = new DocLockInserter(_session, dl);
                 dli.Execute();
 
