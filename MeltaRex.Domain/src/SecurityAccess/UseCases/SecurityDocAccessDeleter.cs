@@ -30,7 +30,7 @@ namespace MeltaRex.Domain.SecurityAccess.UseCases
         }
 
         /// <summary>
-        /// Despite the class name, this removes the entry from nodes and documents recursively, in
+        /// Removes the entry only from documents directly under the node, with no recursion, in
         /// one transaction. An exception skips the commit.
         /// </summary>
         public void Execute()
@@ -43,9 +43,8 @@ namespace MeltaRex.Domain.SecurityAccess.UseCases
             ItemsChanged = dm.Delete_Security_Access_FromObjects_WithParentNodeID(
                 _access, 
                 _nodeId,
-                true,
-                (int) (SecurityAccess.Entities.SecurityAccess.Object_Type_Bit_Enum.NODE |
-                       SecurityAccess.Entities.SecurityAccess.Object_Type_Bit_Enum.DOCUMENT),
+                false,
+                (int) SecurityAccess.Entities.SecurityAccess.Object_Type_Bit_Enum.DOCUMENT,
                 _userId,
                 _checkBit);
 
