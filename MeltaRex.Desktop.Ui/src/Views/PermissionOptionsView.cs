@@ -65,7 +65,7 @@ namespace MeltaRex.Desktop.Ui.Views
                     {
                         if (!chkApplyToSubDirectories.Checked)
                         {
-                            var useCaseDelete = new SecurityDocAndNodeAccessDeleter_AlsoApplyToSubNodes(DesktopContextBase.CurrentSession, item, Node_ID, current_User_ID, requester_Access_Mask);
+                            var useCaseDelete = new SecurityDocAccessDeleter(DesktopContextBase.CurrentSession, item, Node_ID, current_User_ID, requester_Access_Mask);
                             useCaseDelete.Execute();
                             _ItemsChanged = useCaseDelete.ItemsChanged;
                         }

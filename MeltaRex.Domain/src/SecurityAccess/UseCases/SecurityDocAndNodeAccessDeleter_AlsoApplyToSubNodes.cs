@@ -29,9 +29,10 @@ namespace MeltaRex.Domain.SecurityAccess.UseCases
             Transaction m_OO_Transaction = new Transaction(_session);
             BLSecurityManager loManager = new BLSecurityManager(m_OO_Transaction);
             m_OO_Transaction.Start_Transaction();
-            // Unlike the copier this passes false and 2; if the call throws, the commit below is
-            // skipped and ItemsChanged stays 0.
-            ItemsChanged = loManager.Delete_Security_Access_FromObjects_WithParentNodeID(_access, _nodeId, false, 2, _userId, _checkBit);
+            // Recursive over nodes and documents, as the inserter adds it; if the call throws, the
+            // commit below is skipped and ItemsChanged stays 0.
+            ItemsChanged = loManager.Delete_Security_Access_FromObjects_WithParentNodeID(_access, _nodeId, true,
+                (int) (Entities.SecurityAccess.Object_Type_Bit_Enum.NODE | Entities.SecurityAccess.Object_Type_Bit_Enum.DOCUMENT), _userId, _checkBit);
             m_OO_Transaction.Commit_Transaction();
 
         }
