@@ -1,15 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
 using MeltaRex.Desktop.Ui.Context;
+using MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls;
 using MeltaRex.Desktop.Ui.Managers;
 using MeltaRex.Desktop.Ui.Managers.AddFiles.V002;
 using MeltaRex.Desktop.Ui.Managers.MainMenuButton;
 using MeltaRex.Domain.Context;
 using MeltaRex.Domain.DocNodes;
+using MeltaRex.Domain.Relational;
 using MeltaRex.Domain.UserProfile;
 using NUnit.Framework;
 using ZendaRex.Helper.Folder;
@@ -88,6 +91,22 @@ namespace MeltaRex.Desktop.Ui.Tests.AddFiles
             }
 
             Assert.IsTrue(clicked);
+        }
+
+        /// <summary>
+        /// A yes/no index box finds the values it was given by id and as its first item.
+        /// </summary>
+        [Test]
+        public void AYesNoIndexBox_FindsTheValuesItWasGiven()
+        {
+            var yes = new IoItemIndexValue(7, "Yes", 1, null, null, null);
+            var box = new IndexToolComboBoxBit(null) { DisplayMember = "DisplayName" };
+            box.SetItems(new List<IoItemIndexValue> { yes, new IoItemIndexValue(8, "No", 1, null, null, null) }, true, 2);
+
+            box.SetSelectedItemById(8);
+
+            Assert.AreEqual("No", box.GetText());
+            Assert.AreSame(yes, box.GetFirstItem());
         }
     }
 }

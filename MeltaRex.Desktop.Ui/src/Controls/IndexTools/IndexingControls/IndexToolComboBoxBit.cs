@@ -13,10 +13,10 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         internal UcIndexToolLine _userControlIndexToolLine;
 
         /// <summary>
-        /// This list is readonly and never assigned, so it is always null: lookups by id, first
-        /// item and first non-blank item always come back empty.
+        /// The list last given to SetItems; lookups by id, first item and first non-blank item
+        /// read it.
         /// </summary>
-        private readonly List<IoItemIndexValue> _listPropValueAndType = null;
+        private List<IoItemIndexValue> _listPropValueAndType = null;
                 
         #endregion
 
@@ -62,6 +62,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
             // Items are bound directly, so the selected item is the value object itself and is
             // cast back in the lookups below.
             DataSource = lstTypeValues;
+            _listPropValueAndType = lstTypeValues;
            
         }
 

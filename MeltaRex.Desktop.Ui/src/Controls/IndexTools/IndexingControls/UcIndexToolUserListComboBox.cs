@@ -23,7 +23,7 @@ namespace MeltaRex.Desktop.Ui.Controls.IndexTools.IndexingControls
         {
             var user = QuickTests.CreatePropValueAndType("JDOE", _userControlIndexToolLine._propType);
             List<IoItemIndexValue> users = new List<IoItemIndexValue>() { new IoItemIndexValue(user) };
-            DataSource = users;
+            base.SetItems(users, populateAll, totalNumberOfProperties);
         }
     }
 }
