@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using MeltaRex.Desktop.Ui.Base;
@@ -107,6 +108,20 @@ namespace MeltaRex.Desktop.Ui.Tests.AddFiles
 
             Assert.AreEqual("No", box.GetText());
             Assert.AreSame(yes, box.GetFirstItem());
+        }
+
+        /// <summary>
+        /// The add-file manager's document filer hands e-mail attachments to that manager's
+        /// office add-in filer.
+        /// </summary>
+        [Test]
+        public void TheAddFileManagersDocFiler_HoldsItsOfficeAddinFiler()
+        {
+            var manager = new AddFileManagerV002();
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+            var docFiler = (DocFiler)typeof(AddFileManagerV002).GetField("_docFiler", fields).GetValue(manager);
+
+            Assert.AreSame(typeof(AddFileManagerV002).GetField("_comAddinFilerFiler", fields).GetValue(manager), docFiler._interactor._docFilerXComAddin);
         }
     }
 }

@@ -34,9 +34,11 @@ namespace MeltaRex.Desktop.Ui.Managers.AddFiles.V002
             // seen by this manager.
             _addDocsToNodeGetter = new AddDocsToNodeGetter(DesktopContext.CurrentSession, DesktopContext.DesktopUiController);
             // The document filer is created first because the office add-in filer and the path
-            // adder below both take it in their constructors.
+            // adder below both take it in their constructors; it gets the add-in filer once that
+            // exists.
             _docFiler = new DocFiler(new DocFilerInteractor(DesktopContext.CurrentSession, _comAddinFilerFiler));
             _comAddinFilerFiler = new ComAddinFiler(new ComAddinFilerInteractor(DesktopContext.CurrentSession, _docFiler));
+            _docFiler._interactor._docFilerXComAddin = _comAddinFilerFiler;
             _docUpdater = new DocUpdater(DesktopContext.CurrentSession);
             // Adding from file paths goes through the same document filer as the other add routes,
             // so the filing rules stay the same.
