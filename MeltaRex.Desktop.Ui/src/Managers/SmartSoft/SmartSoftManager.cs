@@ -195,11 +195,10 @@ namespace MeltaRex.Desktop.Ui.Managers.SmartSoft
                             {
                                 string dateValueOrg = lineValue;
 
-                                // A value with no '-', '/' or '\' is treated as compact yyyyMMdd
-                                // and dashed before parsing, e.g. "20240315" becomes "2024-03-15".
-                                // A value shorter than seven characters makes Insert throw here,
-                                // outside the try below.
-                                if (!lineValue.Contains("-") && !lineValue.Contains("/") && !lineValue.Contains(@"\"))
+                                // A value of six or more characters with no '-', '/' or '\' is
+                                // treated as compact yyyyMMdd and dashed before parsing, e.g.
+                                // "20240315" becomes "2024-03-15". A shorter one is parsed as it is.
+                                if (lineValue.Length >= 6 && !lineValue.Contains("-") && !lineValue.Contains("/") && !lineValue.Contains(@"\"))
                                 {
                                     dateValueOrg = dateValueOrg.Insert(4, "-");
                                     dateValueOrg = dateValueOrg.Insert(7, "-");
