@@ -51,6 +51,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Custom.Evtetro
 					// Each document gets its own temp folder, so the converter output and the
 					// cleanup cannot collide between documents.
 					var tempFilePath = tempDir + @"\" + Path.GetFileName(doc.OriginalFileName);
+					new BLDocumentManager(DesktopContextBase.CurrentSession).Read_Document_Data_ByID_ToDisk(doc.DocumentId, tempFilePath, 0);
 
 					// convert to pdf
 					string maxFilePath;
