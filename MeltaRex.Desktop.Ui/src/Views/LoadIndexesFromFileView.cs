@@ -192,10 +192,10 @@ namespace MeltaRex.Desktop.Ui.Views
 						{
 							string t = s;
 
-							// A date with no '-', '/' or '\' separator is read as yyyyMMdd and
-							// becomes yyyy-MM-dd before parsing. Shorter strings throw from
-							// Insert, not from Parse.
-							if(!s.Contains("-") && !s.Contains("/") && !s.Contains(@"\"))
+							// A date of six or more characters with no '-', '/' or '\' separator
+							// is read as yyyyMMdd and becomes yyyy-MM-dd before parsing. A shorter
+							// one is parsed as it is.
+							if(s.Length >= 6 && !s.Contains("-") && !s.Contains("/") && !s.Contains(@"\"))
 							{
 								t = t.Insert(4, "-");
 								t = t.Insert(7, "-");

@@ -8,7 +8,9 @@ using MeltaRex.Domain.Context;
 using MeltaRex.Domain.CustomUrlProtocol;
 using MeltaRex.Domain.DbConnections;
 using MeltaRex.Domain.Nodes;
+using MeltaRex.Domain.PropTypes;
 using MeltaRex.Domain.PropValues.Entities;
+using MeltaRex.Domain.PropValues.Utility;
 using MeltaRex.Domain.Registry;
 using MeltaRex.Domain.Shortcuts;
 using MeltaRex.Domain.Sql;
@@ -228,6 +230,18 @@ namespace MeltaRex.Domain.Tests
 
             var error = Assert.Throws<Exception>(() => new NodeAdder(session, "New folder", -1, null).Execute());
             Assert.AreEqual(MessageStrings.Message_AddFolder_NoParentFolderSelected, error.Message);
+        }
+
+        [Test]
+        public void PropValueUtility_WithAShortDateWithoutSeparators_FindsNoValue()
+        {
+            string message;
+            string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
+            var session = new DbConnOnlyAdminSessionWithNoCache(new DbConn(SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory), connString, 0, 1, 1, "office"));
+            var dateType = new PropType(session) { Type_Data_Type = PropType.PropertyDataTypeEnum.DATETIME };
+
+            Assert.IsNull(PropValueUtility.GetPropertyValue(session, dateType, "2023", false));
+            Assert.IsNull(PropValueUtility.GetPropValueAndType(session, dateType, "2023", false));
         }
 
         [Test]

@@ -93,10 +93,10 @@ namespace MeltaRex.Domain.PropValues.Utility
             if (PropType.Type_Data_Type == PropType.PropertyDataTypeEnum.DATETIME)
             {
                 var dateContent = content;
-                // Content with no separator is taken as yyyyMMdd. For example, "20231105" becomes
-                // "2023-11-05" because the inserts land after index 4 and then index 7. Content
-                // shorter than 7 characters makes Insert throw, and that is outside the try.
-                if (!content.Contains("-") && !content.Contains("/") && !content.Contains(@"\"))
+                // Content of six or more characters with no separator is taken as yyyyMMdd. For
+                // example, "20231105" becomes "2023-11-05" because the inserts land after index 4
+                // and then index 7. Shorter content is parsed as it is.
+                if (content.Length >= 6 && !content.Contains("-") && !content.Contains("/") && !content.Contains(@"\"))
                 {
                     dateContent = dateContent.Insert(4, "-");
                     dateContent = dateContent.Insert(7, "-");
@@ -249,8 +249,8 @@ namespace MeltaRex.Domain.PropValues.Utility
             {
                 var dateContent = content;
                 // The yyyyMMdd handling matches GetPropertyValue. For example, "20231105" becomes
-                // "2023-11-05". Content shorter than 7 characters throws before the try.
-                if (!content.Contains("-") && !content.Contains("/") && !content.Contains(@"\"))
+                // "2023-11-05".
+                if (content.Length >= 6 && !content.Contains("-") && !content.Contains("/") && !content.Contains(@"\"))
                 {
                     dateContent = dateContent.Insert(4, "-");
                     dateContent = dateContent.Insert(7, "-");
