@@ -145,15 +145,17 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
         }
 
         /// <summary>
-        /// The highest stored number is looked up per property type and prefix, so each prefix has
-        /// its own sequence. If the highest for "HR-" is 41, this returns 42.
+        /// The highest number is looked up among the ids on documents with the same grouping
+        /// value, per prefix, so each group and prefix has its own sequence. If the highest for
+        /// "HR-" in the group is 41, this returns 42.
         /// </summary>
         private int GetNextCustomDocumentId(List<SearchCriteria> searchCriteriaList, PropType autoIdType, string prefix)
         {
-            DocumentPropertyValueService service = new DocumentPropertyValueService();
-            string valueReturn = string.Empty;
+            BLDocumentManager manager = new BLDocumentManager(DesktopContextBase.CurrentSession);
+            int id = 0, number;
 
-            int id = service.GetHighestValueOfPropertiesByTypeId(autoIdType.Type_ID, prefix, out valueReturn, 0);
+            foreach (PropValue value in manager.Select_Document_Property_Value_List_BySearchCriteraAndPropertyTypeID(searchCriteriaList, false, autoIdType.Type_ID, false, false, false, false))
+                if (value.Value_Display_Name.StartsWith(prefix) && int.TryParse(value.Value_Display_Name.Substring(prefix.Length), out number) && number > id) id = number;
             id++;
             return id;
         }
