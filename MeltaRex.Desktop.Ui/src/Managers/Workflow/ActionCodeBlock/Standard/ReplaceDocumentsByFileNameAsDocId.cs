@@ -4,6 +4,7 @@ using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Desktop.Ui.Context;
 using MeltaRex.Desktop.Ui.Managers.AddFiles;
 using MeltaRex.Desktop.Ui.Managers.LoadingDialog;
+using MeltaRex.Desktop.Ui.Managers.Workflow.ActionOptionCodeBlock;
 using System.IO;
 using System.Linq;
 
@@ -28,11 +29,12 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
         public override object RunCodeBlock(TriggerClass trigger)
         {
-            string originalDocumentsPath = string.Empty;
+            var originalDocumentsPattern = (WindowsFileMatchesThisPatternClass)ActionOptionList.Find(val => val.WorkflowActionOptionEnumData == MeltaRex.NetTiers.Entities.WorkflowActionOptionEnumList.Windows_file_matches_this_pattern);
             UiProgressBar _progressBar = new UiProgressBar();
 
-            // The folder path is empty here, so GetFiles is called with an empty path.
-            var files = Directory.GetFiles(originalDocumentsPath);
+            // The files are those that the action's "Windows file matches this pattern" option
+            // names, for example every file matching "C:\In\*.docx".
+            var files = originalDocumentsPattern.GetFilePathList();
             _progressBar.ShowLoadingDialog(files.Count(), "Updating documents...");
 
             try
