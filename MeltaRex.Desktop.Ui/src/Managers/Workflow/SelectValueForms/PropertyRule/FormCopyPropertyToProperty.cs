@@ -289,6 +289,9 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
                         case FormCopyPropertyToPropertyOptionEnum.IsCopyFromDataSource:
                             ucCopyPropertyToProperty1.SetIsCopyDataSource(bool.Parse(option.Value));
                             break;
+                        case FormCopyPropertyToPropertyOptionEnum.CopyFromDataSourceName:
+                            ucCopyPropertyToProperty1.SetCopyDataSourceName(option.Value);
+                            break;
                         case FormCopyPropertyToPropertyOptionEnum.IsCopyFromIsCaseSensitive:
                             ucCopyPropertyToProperty1.SetIsCaseSensitive(bool.Parse(option.Value));
                             break;

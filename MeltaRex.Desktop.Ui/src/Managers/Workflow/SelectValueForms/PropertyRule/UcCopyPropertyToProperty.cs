@@ -401,11 +401,15 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
         {
             var service = new ExternalDataSourceService();
             var list = service.GetAllWithTransaction();
+            // Binding selects the first item, so a name already set, such as one restored from a
+            // saved rule, is set again afterwards.
+            string name = cmbDataSource.Text;
             // The members are set before DataSource so the binding uses them at once. Each item in
             // the list needs an Id and a Name property.
             cmbDataSource.ValueMember = "Id";
             cmbDataSource.DisplayMember = "Name";
             cmbDataSource.DataSource = list;
+            if (name.Length > 0) cmbDataSource.Text = name;
         }
 
         internal string GetCopyDataSourceName()
@@ -417,8 +421,8 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.SelectValueForms.PropertyRule
 
         internal void SetCopyDataSourceName(string name)
         {
-            // The text picks an item by its Name only once the list is bound. Binding a list
-            // afterwards resets the selection, so the combo must already be filled.
+            // The text picks an item by its Name once the list is bound. A list bound afterwards
+            // keeps the name, as LoadDataSourceCombo sets it again.
             cmbDataSource.Text = name;
         }
 
