@@ -127,11 +127,11 @@ namespace ZendaRex.Helper.Csv
         builder.AppendLine(startOfFileText);
       }
 
+      // Sorts the caller's list in place by ColumnNumber.
+      columnConfig.Sort();
+
       if (isMakeHeaders)
       {
-        // Sorts the caller's list in place by ColumnNumber.
-        columnConfig.Sort();
-
         // ColumnNumber is 1-based and the highest one sets the width; a gap in the numbering finds
         // the default struct, whose null NewName appends nothing and leaves an empty column.
         for (int i = 0; i < columnConfig.Last().ColumnNumber; i++)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using NUnit.Framework;
 using ZendaRex.Helper.Csv;
@@ -40,6 +41,26 @@ namespace ZendaRex.Helper.Tests
             {
                 File.Delete(path);
             }
+        }
+
+        /// <summary>
+        /// Without headers, a column config listed out of column order, as the export grid gives it
+        /// when a user renumbers the columns, still writes every column in its place.
+        /// </summary>
+        [Test]
+        public void ColumnConfigOutOfOrder_WithoutHeaders_WritesEveryColumn()
+        {
+            var export = new CsvExport();
+            export.AddRow();
+            export["Name"] = "Jones";
+            export["Note"] = "late";
+            var config = new List<ColumnConfig>
+            {
+                new ColumnConfig { OriginalName = "Note", NewName = "Note", ColumnNumber = 2 },
+                new ColumnConfig { OriginalName = "Name", NewName = "Name", ColumnNumber = 1 }
+            };
+
+            Assert.AreEqual("Jones,late," + System.Environment.NewLine, export.Export(false, config, false, null, null));
         }
     }
 }
