@@ -128,15 +128,12 @@ namespace MeltaRex.Data.MsSql
                 MeltaRex.NetTiers.Entities.DocumentPropertyValueGrade _e_GradeTemp = new DocumentPropertyValueGrade();
                 _e_GradeTemp.PropertyValueId = (int)_dado_ObjTemp.X_Value_ID;
                 _e_GradeTemp.Grade = (short)_dado_ObjTemp.X_ValueGrade;
-                // The grade row is saved through a separate transaction that commits right away.
-                // It does not join the transaction held by _transManager, so rolling that one back
-                // leaves the grade row in place.
-                using (MeltaRex.NetTiers.Data.TransactionManager _tm = DataRepository.Provider.CreateTransaction())
-                {
-                    _tm.BeginTransaction();
-                    DataRepository.Provider.DocumentPropertyValueGradeProvider.Save(_tm, _e_GradeTemp);
-                    _tm.Commit();
-                }
+                // The grade row is written by the same engine as the value, so it joins the
+                // transaction held by _transManager when there is one.
+                SqlCommand _sqlCmd_Grade = new SqlCommand("INSERT INTO [Document].[Document_Property_Value_Grade] ([PropertyValueId], [Grade]) VALUES (@PropertyValueId, @Grade)");
+                _sqlCmd_Grade.Parameters.Add("@PropertyValueId", SqlDbType.Int).Value = _e_GradeTemp.PropertyValueId;
+                _sqlCmd_Grade.Parameters.Add("@Grade", SqlDbType.SmallInt).Value = _e_GradeTemp.Grade;
+                _dade.ExecuteNonQuery(_sqlCmd_Grade);
             }
             // A file row is written only when file content is present. It stores the raw buffer
             // together with the filename, keyed by the new value ID.
@@ -146,14 +143,12 @@ namespace MeltaRex.Data.MsSql
                 _e_file.PropValueId = (int)_dado_ObjTemp.X_Value_ID;
                 _e_file.File = _dado_ObjTemp.X_Value_File.Buffer;
                 _e_file.Filename = _dado_ObjTemp.X_Value_File_Filename.ToString();
-                // Like the grade save, this runs in its own transaction and commits independently
-                // of any transaction held by _transManager.
-                using (MeltaRex.NetTiers.Data.TransactionManager _tm = DataRepository.Provider.CreateTransaction())
-                {
-                    _tm.BeginTransaction();
-                    DataRepository.Provider.DocumentPropertyValueDataTypeFileProvider.Save(_tm, _e_file);
-                    _tm.Commit();
-                }
+                // Like the grade row, this joins the transaction held by _transManager when there is one.
+                SqlCommand _sqlCmd_File = new SqlCommand("INSERT INTO [Document].[Document_Property_Value_Data_Type_File] ([PropValueId], [File], [Filename]) VALUES (@PropValueId, @File, @Filename)");
+                _sqlCmd_File.Parameters.Add("@PropValueId", SqlDbType.Int).Value = _e_file.PropValueId;
+                _sqlCmd_File.Parameters.Add("@File", SqlDbType.VarBinary, -1).Value = _e_file.File;
+                _sqlCmd_File.Parameters.Add("@Filename", SqlDbType.NVarChar, 400).Value = _e_file.Filename;
+                _dade.ExecuteNonQuery(_sqlCmd_File);
             }
 
             // Returns the ID produced by the insert. A failed validation returns -1 earlier, so

@@ -173,6 +173,28 @@ namespace MeltaRex.Data.MsSql.Tests
         }
 
         [Test]
+        public void GradeAndFile_OfAValueInsertedInATransaction_AreStoredInIt()
+        {
+            // As a document's index value is saved while its filing holds the transaction: a value with a grade and a file.
+            IDADocumentPropertyType idType = _manager.Read_Document_Property_Type_BySystemName("Document_ID", 2, 1);
+            _manager.Start_Transaction();
+            int documentId = InsertDocument();
+            IDADocumentPropertyValue value = _factory.Create_Instance<IDADocumentPropertyValue>();
+            value.Property_Type_ID = idType.Type_ID;
+            value.Value_Display_Name = documentId.ToString();
+            value.Value_BigInt = documentId;
+            value.ValueGrade = 3;
+            value.Value_File = new MemoryStream(new byte[] { 1, 2, 3 });
+            value.Value_File_Filename = "scan.pdf";
+            Assert.IsTrue(_manager.Insert_Document_Property_Record(documentId, _manager.Insert_Document_Property_Value(value, false, 1)));
+            _manager.Commit_Transaction();
+
+            IDADocumentPropertyValue read = _manager.Select_Document_Property_Value_And_Type_List_ByDocumentID(documentId, 2)[0];
+            Assert.AreEqual("scan.pdf", read.Value_File_Filename);
+            CollectionAssert.AreEqual(new byte[] { 1, 2, 3 }, ((MemoryStream)read.Value_File).ToArray());
+        }
+
+        [Test]
         public void TopFolders_AreFound_AsTheFolderTreeAsksForThem()
         {
             // BLDocumentManager.Select_Root_Folder_List: office (user 1), tree 1, the invalid id as parent, the View bit.
