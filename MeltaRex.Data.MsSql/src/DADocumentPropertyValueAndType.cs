@@ -356,7 +356,7 @@ using System.Collections.Generic;
              }
          }
 
-         public Int16? ValueGrade { get; set; }
+         public new Int16? ValueGrade { get { return base.ValueGrade; } set { base.ValueGrade = value; } }
          public int DocCount { get; set; }
     }
 }

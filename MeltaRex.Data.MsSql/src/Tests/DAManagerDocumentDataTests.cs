@@ -190,6 +190,7 @@ namespace MeltaRex.Data.MsSql.Tests
             _manager.Commit_Transaction();
 
             IDADocumentPropertyValue read = _manager.Select_Document_Property_Value_And_Type_List_ByDocumentID(documentId, 2)[0];
+            Assert.AreEqual((short)3, read.ValueGrade);
             Assert.AreEqual("scan.pdf", read.Value_File_Filename);
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3 }, ((MemoryStream)read.Value_File).ToArray());
         }
