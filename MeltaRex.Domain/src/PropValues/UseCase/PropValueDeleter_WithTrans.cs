@@ -21,8 +21,8 @@ namespace MeltaRex.Domain.PropValues.UseCase
         }        
 
         /// <summary>
-        /// An invalid id returns straight away inside the transaction, without committing it. A
-        /// deadlock or timeout retries the whole delete with no limit.
+        /// An invalid id rolls the transaction back and returns. A deadlock or timeout retries the
+        /// whole delete with no limit.
         /// </summary>
         public void Execute()
         {
@@ -33,7 +33,10 @@ namespace MeltaRex.Domain.PropValues.UseCase
             {
                 trans.Start_Transaction();
                 if (!InvalidValueConsts.IsValid_ID_Int64(_valueId))
+                {
+                    trans.RollBackTransaction();
                     return;
+                }
                 if (
                     !blDocumentManager._IO_Manager.Delete_Document_Property_Value(
                         _valueId))
@@ -52,6 +55,9 @@ namespace MeltaRex.Domain.PropValues.UseCase
             }
             catch (Exception ex)
             {
+                // The started transaction is rolled back first. A rollback that fails, as when none
+                // was started or the server already ended it, is ignored, so ex is what is judged.
+                try { trans.RollBackTransaction(); } catch { }
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))
                 {
                     this.Execute();
