@@ -34,18 +34,24 @@ namespace MeltaRex.Domain.Docs.UseCases.DocMove
             Transaction transaction = new Transaction(_session);
             BLDocumentManager bManager = new BLDocumentManager(transaction);
             transaction.Start_Transaction();
+            try
+            {
+                BLSecurityManager blSecurityManager = new BLSecurityManager( _session);
 
-            BLSecurityManager blSecurityManager = new BLSecurityManager( _session);
+                // The permission check runs after the transaction has started and outside it, and a
+                // denial throws, and rolls the transaction back, before anything is written.
+                if (_isSecurityEnabled && !blSecurityManager.User_Has_Access_To_Document(_currentUserId, _documentId, SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.Move))
+                    throw new WarningException(string.Format(MessageStrings.Message_Access_Denied_Cannot_Move_Document, _documentId));
 
-            // The permission check runs after the transaction has started and outside it, and a
-            // denial throws before anything is written.
-            if (_isSecurityEnabled && !blSecurityManager.User_Has_Access_To_Document(_currentUserId, _documentId, SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.Move))
-                throw new WarningException(string.Format(MessageStrings.Message_Access_Denied_Cannot_Move_Document, _documentId));
-
-            string errorMessage = string.Empty;
-            // The update's errorMessage is ignored, and the transaction is committed whatever the
-            // outcome.
-            bManager.Update_Document_Group_Node_Document_Record_ByDocumentID(_documentId, _nodeId, _replaceSecurity, out errorMessage);
+                string errorMessage = string.Empty;
+                // The update sets no error message: a failed store throws, and is rolled back below.
+                bManager.Update_Document_Group_Node_Document_Record_ByDocumentID(_documentId, _nodeId, _replaceSecurity, out errorMessage);
+            }
+            catch
+            {
+                transaction.RollBackTransaction();
+                throw;
+            }
             transaction.Commit_Transaction();
         }
     }
