@@ -54,14 +54,23 @@ namespace MeltaRex.Domain.Docs.UseCases
                 manager = new BLDocumentManager(_session);
             }
 
-            string errorMsg = string.Empty;
+            try
+            {
+                string errorMsg = string.Empty;
 
-            // The new version is placed in the old document's current node, so versions of one
-            // document stay in one folder.
-            var documentGroupNode = manager.Read_Document_Group_Node_ByDocumentID(_oldDocId);
-            manager.InsertDocumentFromDiskWithTransaction(_docInfo, _tempPath, documentGroupNode.Node_ID, _bufferSize,
-                false, out errorMsg, false, BLDocumentManager.EnumVersionToAdd.Next, _oldDocId, updateFileMetadata: _updateFileMetadata, isUseTransaction: _isUseTransaction, original_file_name: _docInfo.Original_File_Name,
-                DisplayNameTypeList: _displayNameTypeList);
+                // The new version is placed in the old document's current node, so versions of one
+                // document stay in one folder.
+                var documentGroupNode = manager.Read_Document_Group_Node_ByDocumentID(_oldDocId);
+                manager.InsertDocumentFromDiskWithTransaction(_docInfo, _tempPath, documentGroupNode.Node_ID, _bufferSize,
+                    false, out errorMsg, false, BLDocumentManager.EnumVersionToAdd.Next, _oldDocId, updateFileMetadata: _updateFileMetadata, isUseTransaction: _isUseTransaction, original_file_name: _docInfo.Original_File_Name,
+                    DisplayNameTypeList: _displayNameTypeList);
+            }
+            catch
+            {
+                // A read or insert that throws rolls the started transaction back.
+                if (_isUseTransaction) transaction.RollBackTransaction();
+                throw;
+            }
 
             if (_isUseTransaction) transaction.Commit_Transaction();
         }
