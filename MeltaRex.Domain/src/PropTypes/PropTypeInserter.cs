@@ -64,35 +64,45 @@ namespace MeltaRex.Domain.PropTypes
             }
             else
             {
-                if (!docManager._IO_Manager.Insert_Document_Property_Type(_propType.X_Property_Type, _parentPropertyTypeId)) throw new Exception("Insert_Document_Property_Type");
-                // The default Everyone access is every property bit except bits 8 and 9; user and
-                // group lists get bit 8 back.
-                long apiLong = SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits();
-                apiLong = apiLong - SecurityAccess.Entities.SecurityAccess.ConvertToBit(9);
-                apiLong = apiLong - SecurityAccess.Entities.SecurityAccess.ConvertToBit(8);
-
-                if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
-                    apiLong = apiLong + SecurityAccess.Entities.SecurityAccess.ConvertToBit(8);
-
-                BLSecurityManager loSecurityManager = new BLSecurityManager(transaction);
-                MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess access = new MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess(_session);
-                access.Bit_Access_Mask = apiLong;
-                // All bits are marked as set, so the bits removed above are stored as explicitly
-                // denied rather than left unset.
-                access.Bit_Is_Set_Access_Mask = SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits();
-                access.Object_ID = _propType.Type_ID;
-                access.Object_Type = SecurityAccess.Entities.SecurityAccess.Object_Type_Enum.PROPERTY_TYPE;
-                // The value -1 is paired with the Everyone entity type.
-                access.Entity_ID = -1;
-                access.Entity_Type = SecurityAccess.Entities.SecurityAccess.Entity_Type_Enum.EVERYONE;
-                access.IsLogAction = _propType.IsLogAction;
-                loSecurityManager.Save_Security_Access(access);
-
-
-                if (_propType.IsLogAction)
+                try
                 {
-                    UserLogInserter userLogInserter = new UserLogInserter(_session, _propType.Type_ID, UserLogObjectTypeEnumList.PROPERTY_TYPE, UserLogOperationTypeEnumList.CREATE, _propType.Type_Display_Name, _session.Current_User_ID, null, _propType.Type_ID.ToString());
-                    userLogInserter.Execute();
+                    if (!docManager._IO_Manager.Insert_Document_Property_Type(_propType.X_Property_Type, _parentPropertyTypeId)) throw new Exception("Insert_Document_Property_Type");
+                    // The default Everyone access is every property bit except bits 8 and 9; user and
+                    // group lists get bit 8 back.
+                    long apiLong = SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits();
+                    apiLong = apiLong - SecurityAccess.Entities.SecurityAccess.ConvertToBit(9);
+                    apiLong = apiLong - SecurityAccess.Entities.SecurityAccess.ConvertToBit(8);
+
+                    if (_propType.Type_Data_Type == PropType.PropertyDataTypeEnum.USER_LIST || _propType.Type_Data_Type == PropType.PropertyDataTypeEnum.GROUP_LIST)
+                        apiLong = apiLong + SecurityAccess.Entities.SecurityAccess.ConvertToBit(8);
+
+                    BLSecurityManager loSecurityManager = new BLSecurityManager(transaction);
+                    MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess access = new MeltaRex.Domain.SecurityAccess.Entities.SecurityAccess(_session);
+                    access.Bit_Access_Mask = apiLong;
+                    // All bits are marked as set, so the bits removed above are stored as explicitly
+                    // denied rather than left unset.
+                    access.Bit_Is_Set_Access_Mask = SecurityAccess.Entities.SecurityAccess.Get_Max_Property_Type_Bits();
+                    access.Object_ID = _propType.Type_ID;
+                    access.Object_Type = SecurityAccess.Entities.SecurityAccess.Object_Type_Enum.PROPERTY_TYPE;
+                    // The value -1 is paired with the Everyone entity type.
+                    access.Entity_ID = -1;
+                    access.Entity_Type = SecurityAccess.Entities.SecurityAccess.Entity_Type_Enum.EVERYONE;
+                    access.IsLogAction = _propType.IsLogAction;
+                    loSecurityManager.Save_Security_Access(access);
+
+
+                    if (_propType.IsLogAction)
+                    {
+                        UserLogInserter userLogInserter = new UserLogInserter(_session, _propType.Type_ID, UserLogObjectTypeEnumList.PROPERTY_TYPE, UserLogOperationTypeEnumList.CREATE, _propType.Type_Display_Name, _session.Current_User_ID, null, _propType.Type_ID.ToString());
+                        userLogInserter.Execute();
+                    }
+                }
+                catch
+                {
+                    // A refused insert, or a security save or log insert that throws, rolls the
+                    // started transaction back.
+                    transaction.RollBackTransaction();
+                    throw;
                 }
 
                 // The user or group value rows below are inserted after the commit, so a failure
