@@ -32,6 +32,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 
     public enum PpSaveAsFileType
     {
-        ppSaveAsGIF = 16
+        ppSaveAsHTML = 12
     }
 }

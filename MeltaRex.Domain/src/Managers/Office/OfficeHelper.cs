@@ -427,9 +427,9 @@ namespace MeltaRex.Domain.Managers.Office
 				pptPresentation = pptPresentations.Open(path, office.MsoTriState.msoTrue,
 													 office.MsoTriState.msoFalse,
 													 office.MsoTriState.msoFalse);
-				// Saves as GIF images, not HTML; msoTrue embeds TrueType fonts.
+				// Saves as HTML at htmlPath; msoTrue embeds TrueType fonts.
 				pptPresentation.SaveAs(htmlPath,
-					powerpoint.PpSaveAsFileType.ppSaveAsGIF, office.MsoTriState.msoTrue);
+					powerpoint.PpSaveAsFileType.ppSaveAsHTML, office.MsoTriState.msoTrue);
 
 				return true;
 			}
