@@ -60,7 +60,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 
 			BLFactory factory = new BLFactory(DesktopContextBase.CurrentSession.DamssqlPath, EnumDatabaseType.MSSQL);
 
-			var bl_db = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
+			// The test runs on the connection string built above, not on the current session.
+			var bl_db = factory.Create_Instance_IDA_IO_Manager(connectionString);
 
 
 			if (connectionString != string.Empty)
@@ -74,8 +75,8 @@ namespace MeltaRex.Desktop.Ui.Views.ImportIO7Data
 				}
 				catch (Exception ex2)
 				{
-					// This assumes the test failure has an InnerException to report.
-					MessageManager.Show_Warning(string.Format(MessageStrings.Message_TestConnection_Failed, ex2.InnerException.Message));
+					// The inner exception's message is shown when there is one, otherwise the outer one.
+					MessageManager.Show_Warning(string.Format(MessageStrings.Message_TestConnection_Failed, (ex2.InnerException ?? ex2).Message));
 				}
 
 			}

@@ -17,8 +17,8 @@ namespace MeltaRex.Desktop.Ui.Views.ToDatabase
         #region METHODS
 
         /// <summary>
-        /// Builds the connection details, then tests through the session's system information
-        /// manager and reports the outcome in a message box.
+        /// Builds the connection details, then tests them through a data manager on that
+        /// connection string and reports the outcome in a message box.
         /// </summary>
         internal void TestConnection(bool useConnectionFile, object connectionFileItem, 
             EnumDatabaseType dbType, String serverName, String databaseName,
@@ -34,10 +34,9 @@ namespace MeltaRex.Desktop.Ui.Views.ToDatabase
                 userName, password,
                 out resultMessage);
 
-            BLSystemInformationManager bm = new BLSystemInformationManager(DesktopContextBase.CurrentSession);
+            var bm = DesktopContextBase.CurrentSession.Factory.Create_Instance_IDA_IO_Manager(connectionString);
 
-            // An empty string is the only failure signal from GetConnectionString; the built
-            // string itself is not passed to the test, which runs against the current session.
+            // An empty string is the only failure signal from GetConnectionString.
             if (connectionString != String.Empty)
             {
                 try
