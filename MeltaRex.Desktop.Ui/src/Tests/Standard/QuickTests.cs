@@ -808,7 +808,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Standard
         public static void ReactivateGroup(string systemName)
         {
             var manager = new BLUserManager((DesktopContext.CurrentSession));
-            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.ACTIVE);
+            // Only inactive groups are searched, as only they can be reactivated.
+            var groups = manager.Select_User_Group_List(UserGroup.IsActive_Enum.NON_ACTIVE);
             var group = groups.Find(val => val.Group_System_Name == systemName);
             manager.Reactivate_Group(group);
         }

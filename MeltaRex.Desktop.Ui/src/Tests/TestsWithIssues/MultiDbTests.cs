@@ -231,8 +231,8 @@ namespace MeltaRex.Desktop.Ui.Tests.TestsWithIssues
             var xmlString= CreateMultiDbConnXml();
             var _userManager = new BLUserManager(DesktopContextBase.CurrentSession);
             var connSettings =  RegistrySettingGetter.GetRegistryUserConnectionSettings();
-            // The XML is stored on the registry settings object; the reader below reads from the
-            // user profile, so the two must hold the same data for the assertions to pass.
+            // The XML is stored in the registry value that the reader below reads; the user profile
+            // it is given is not read.
             connSettings.MultiDbConnSettings = xmlString;
            
             var userProfile = DesktopContextBase.CurrentSession.User_Profile;

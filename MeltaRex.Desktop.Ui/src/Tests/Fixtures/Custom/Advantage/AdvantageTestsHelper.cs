@@ -30,9 +30,8 @@ namespace MeltaRex.Desktop.Ui.Tests.Fixtures.Custom.Advantage
             QuickTests.InsertUserDefinedTextPropType("Manager Name", "Manager Name");
             QuickTests.InsertUserDefinedTextPropType("Document Type", "Document Type");
             QuickTests.InsertUserDefinedTextPropType("Status", "Status");
-            // Created in the FileMetadata category as a Date type, while the copy rule that
-            // targets it names the User Defined category.
-            QuickTests.InsertPropType_WithWait("Date Received", MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.FileMetaData);
+            // A Date type in the User Defined category, which the copy rule that targets it names.
+            QuickTests.InsertPropType_WithWait("Date Received", MeltaRex.Domain.PropTypes.PropType.PropertyDataTypeEnum.DATETIME, MeltaRex.Domain.PropTypes.PropType.EnumPropertyCategory.UserDefined);
 
         }
         /// <summary>
