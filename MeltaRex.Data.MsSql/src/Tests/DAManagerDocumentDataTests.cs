@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using MeltaRex.DataInterface.Helpers;
 using MeltaRex.DataInterface.Managers;
 using MeltaRex.DataInterface.Objects;
+using MeltaRex.DataInterface.Tests;
 using NUnit.Framework;
 using ZendaRex.Helper.Sql;
 
@@ -20,70 +18,23 @@ namespace MeltaRex.Data.MsSql.Tests
     [TestFixture]
     public class DAManagerDocumentDataTests
     {
-        private string _server, _user, _password, _database, _folder;
+        private StandInDatabase _database;
         private DAFactory _factory;
         private IDAManager _manager;
-
-        private string ConnectionString(string database)
-        {
-            string message;
-            return DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, _server, null, database, "SQL", _user, _password, out message);
-        }
-
-        /// <summary>
-        /// As NewDatabaseView runs a script of 006: its placeholders replaced, one batch per "\r\nGO".
-        /// </summary>
-        private void RunScript(string database, string scriptName)
-        {
-            Assembly resources = Assembly.LoadFrom(Path.Combine(TestContext.CurrentContext.TestDirectory, "MeltaRex.Desktop.Resources.dll"));
-            string script;
-            using (StreamReader reader = new StreamReader(resources.GetManifestResourceStream("MeltaRex.Desktop.Resources.SqlCreateDatabase." + scriptName)))
-                script = reader.ReadToEnd().Replace("-DATABASE_NAME-", _database).Replace("-DATABASE_DIRECTORY-", _folder)
-                    .Replace("-TRIAL_LICENSE_KEY-", string.Empty);
-            using (SqlConnection connection = new SqlConnection(ConnectionString(database)))
-            {
-                connection.Open();
-                foreach (string batch in script.Split(new[] { "\r\nGO" }, StringSplitOptions.RemoveEmptyEntries))
-                    new SqlCommand(batch, connection).ExecuteNonQuery();
-            }
-        }
 
         [OneTimeSetUp]
         public void CreateDatabase()
         {
-            // The stand-in's address and login, from its settings.
-            string settings = File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../stubs/SqlServer/SqlServer.conf"));
-            string[] login = Regex.Match(settings, @"^login=(.*)$", RegexOptions.Multiline).Groups[1].Value.Trim().Split(':');
-            _server = "127.0.0.1," + Regex.Match(settings, @"^port=(\d+)", RegexOptions.Multiline).Groups[1].Value;
-            _user = login[0];
-            _password = login[1];
-            _database = "DAManagerTests" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            _folder = Path.Combine(Path.GetTempPath(), _database);
-            Directory.CreateDirectory(_folder);
-            try
-            {
-                using (SqlConnection connection = new SqlConnection(ConnectionString("master") + "Connect Timeout=5;"))
-                    connection.Open();
-            }
-            catch (SqlException e)
-            {
-                Assert.Ignore("The SQL Server stand-in is not reachable at " + _server + ": " + e.Message);
-            }
-            RunScript("master", "CreateStandardDatabase.sql");
-            RunScript(_database, "CreateStandardTablesAndData.sql");
-
+            _database = new StandInDatabase("DAManagerTests");
             _factory = new DAFactory(null, EnumDatabaseType.MSSQL);
-            _manager = _factory.Create_Instance<IDAManager>(ConnectionString(_database));
+            _manager = _factory.Create_Instance<IDAManager>(_database.ConnectionString(_database.Name));
         }
 
         [OneTimeTearDown]
         public void DropDatabase()
         {
-            Directory.Delete(_folder, true);
-            if (_manager == null)
-                return;
-            SqlConnection.ClearAllPools();
-            RunScript("master", "DeleteDatabase.sql");
+            if (_database != null)
+                _database.Drop();
         }
 
         private int InsertDocument()
@@ -102,7 +53,7 @@ namespace MeltaRex.Data.MsSql.Tests
         [Test]
         public void DocumentData_WrittenInChunks_ReadsBackWhole_AndAnUpdateReplacesIt()
         {
-            string input = Path.Combine(_folder, "in.txt"), output = Path.Combine(_folder, "out.txt");
+            string input = Path.Combine(_database.Folder, "in.txt"), output = Path.Combine(_database.Folder, "out.txt");
             File.WriteAllText(input, new string('a', 10000) + "end");
 
             _manager.Start_Transaction();
