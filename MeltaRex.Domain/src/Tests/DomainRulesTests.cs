@@ -221,12 +221,20 @@ namespace MeltaRex.Domain.Tests
             Assert.IsEmpty(values);
         }
 
-        [Test]
-        public void NodeAdder_WithNoParentFolder_SaysNoParentFolderIsSelected()
+        /// <summary>
+        /// A session as the program makes one, on a database that these tests never reach.
+        /// </summary>
+        private static SessionBase UnconnectedSession()
         {
             string message;
             string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
-            var session = new DbConnOnlyAdminSessionWithNoCache(new DbConn(SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory), connString, 0, 1, 1, "office"));
+            return new DbConnOnlyAdminSessionWithNoCache(new DbConn(SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory), connString, 0, 1, 1, "office"));
+        }
+
+        [Test]
+        public void NodeAdder_WithNoParentFolder_SaysNoParentFolderIsSelected()
+        {
+            var session = UnconnectedSession();
 
             var error = Assert.Throws<Exception>(() => new NodeAdder(session, "New folder", -1, null).Execute());
             Assert.AreEqual(MessageStrings.Message_AddFolder_NoParentFolderSelected, error.Message);
@@ -235,9 +243,7 @@ namespace MeltaRex.Domain.Tests
         [Test]
         public void PropValueUtility_WithAShortDateWithoutSeparators_FindsNoValue()
         {
-            string message;
-            string connString = DAFactory.Format_ConnectionString(EnumDatabaseType.MSSQL, "127.0.0.1", null, "MeltaRex", "SQL", "sa", "pwd", out message);
-            var session = new DbConnOnlyAdminSessionWithNoCache(new DbConn(SessionBase.GetFactory(TestContext.CurrentContext.TestDirectory), connString, 0, 1, 1, "office"));
+            var session = UnconnectedSession();
             var dateType = new PropType(session) { Type_Data_Type = PropType.PropertyDataTypeEnum.DATETIME };
 
             Assert.IsNull(PropValueUtility.GetPropertyValue(session, dateType, "2023", false));
