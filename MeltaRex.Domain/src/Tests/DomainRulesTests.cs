@@ -16,6 +16,7 @@ using MeltaRex.Domain.Shortcuts;
 using MeltaRex.Domain.Sql;
 using MeltaRex.Domain.SystemInfo;
 using MeltaRex.Domain.TakeUp.Utilities;
+using MeltaRex.Domain.UserLog;
 using MeltaRex.Domain.Workflow.Engine;
 using MeltaRex.Domain.Workflow.SelectValueForms.PropertyRule;
 using MeltaRex.Domain.Workflow.SelectValueForms.UcGetPartOfValue;
@@ -263,6 +264,18 @@ namespace MeltaRex.Domain.Tests
 
             Assert.AreEqual("Patients", action.ActionOptionList[0].Value);
             Assert.AreEqual(WorkflowActionOptionEnumList.ExternalDataSourceName, action.ActionOptionList[0].WorkflowActionOptionEnumData);
+        }
+
+        [Test]
+        public void UserLogChecksum_ChainedToAPreviousOne_CoversTheUserAndTheValueTo()
+        {
+            var session = UnconnectedSession();
+            var previous = new byte[] { 1, 2, 3 };
+            Func<int, string, byte[]> checksum = (userId, valueTo) =>
+                new UserLogEntity(session, userId, new DateTime(2026, 12, 17, 9, 30, 0), 7, "Document", "Updated", "old", valueTo).Compute_Checksum(previous);
+
+            Assert.AreNotEqual(checksum(1, "new"), checksum(2, "new"));
+            Assert.AreNotEqual(checksum(1, "new"), checksum(1, "newer"));
         }
     }
 }

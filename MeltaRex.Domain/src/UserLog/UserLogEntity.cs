@@ -128,7 +128,7 @@ namespace MeltaRex.Domain.UserLog
         public byte[] Compute_Checksum(byte[] previousChecksum)
         {
             if (previousChecksum != null && previousChecksum.Length != 0)
-                return BLSecurityManager.MD5_Checksum(string.Format("{0}{1:yyyy-MM-dd HH:mm:ss.fff}{2}{3}{4}{5}{6}", BitConverter.ToString(previousChecksum), User_ID, Log_DateTime, Entity_ID, Entity_Type, Operation_Type, Value_From, Value_To));
+                return BLSecurityManager.MD5_Checksum(string.Format("{0}{1}{2:yyyy-MM-dd HH:mm:ss.fff}{3}{4}{5}{6}{7}", BitConverter.ToString(previousChecksum), User_ID, Log_DateTime, Entity_ID, Entity_Type, Operation_Type, Value_From, Value_To));
 
             return BLSecurityManager.MD5_Checksum(string.Format("{0}{1:yyyy-MM-dd HH:mm:ss.fff}{2}{3}{4}{5}{6}", User_ID, Log_DateTime, Entity_ID, Entity_Type, Operation_Type, Value_From, Value_To));
         }
