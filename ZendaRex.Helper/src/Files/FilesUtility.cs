@@ -101,15 +101,15 @@ namespace ZendaRex.Helper.Files
         }
 
         /// <summary>
-        /// async void: callers cannot await this method or see its exceptions, so it returns to
-        /// them at the first await.
+        /// The returned task ends when the file exists or the timeout has passed. Its awaits do not
+        /// return to the caller's thread, so a caller may wait on it from the UI thread.
         /// </summary>
-        public static async void WaitTillFileIsCreated_Async(String path, int timeOutSeconds)
+        public static async Task WaitTillFileIsCreated_Async(String path, int timeOutSeconds)
         {
             if (File.Exists(path))
                 return;
 
-            var returnStatus = await HandleFile_Async(path, timeOutSeconds);
+            var returnStatus = await HandleFile_Async(path, timeOutSeconds).ConfigureAwait(false);
 
 
 
@@ -123,7 +123,7 @@ namespace ZendaRex.Helper.Files
             while ((!File.Exists(path)) &&
         (DateTimeOffset.Now.Subtract(startTime).TotalMilliseconds < (timeOutSeconds * 1000)))
             {
-                await Task.Delay(WAIT_TIME * 50);
+                await Task.Delay(WAIT_TIME * 50).ConfigureAwait(false);
             }
             return 1;
         }

@@ -89,7 +89,7 @@ namespace MeltaRex.Desktop.Ui.Managers.Workflow.ActionCodeBlock.Standard
 
             // Gives the XML time to appear before it is read, since it may be written after the
             // document arrives.
-            FilesUtility.WaitTillFileIsCreated_Async(xmlPath, timeoutSeconds);
+            FilesUtility.WaitTillFileIsCreated_Async(xmlPath, timeoutSeconds).Wait();
             CommonFunction.LoadIndexesFromXmlFile(newFileParams._xmlPath, newFileParams._docInfo, newFileParams._mappingList, newFileParams._deleteXml);
 
             // On the add-file screen the values stay on the unsaved Doc; the other two triggers
