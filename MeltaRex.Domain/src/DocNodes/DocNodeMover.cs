@@ -78,9 +78,17 @@ namespace MeltaRex.Domain.DocNodes
             //Update the entity with a change!
             transaction.Start_Transaction();
             var msg = string.Empty;
-            // The message returned through msg is ignored, so a failed update is not reported from
-            // here.
-            blDocMngr.Update_Document_Group_Node(docNode, _replaceSecurity, out msg);
+            try
+            {
+                // The message returned through msg is ignored: a failed update throws, and is
+                // rolled back below.
+                blDocMngr.Update_Document_Group_Node(docNode, _replaceSecurity, out msg);
+            }
+            catch
+            {
+                transaction.RollBackTransaction();
+                throw;
+            }
             transaction.Commit_Transaction();
         }
     }

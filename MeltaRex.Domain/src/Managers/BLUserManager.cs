@@ -480,18 +480,26 @@ namespace MeltaRex.Domain.Managers
 
       userInfo.User_Active = true;
       transaction.Start_Transaction();
-      if (!OMUserManager.Update_User_Info(userInfo, false))
+      try
       {
+        if (!OMUserManager.Update_User_Info(userInfo, false))
+        {
+        }
+        DocNode docNode = OMDocumentManager.Read_Document_Group_Node_BySystemName(userInfo.User_Login_Name);
+        List<DocNode> list = OMDocumentManager.Select_Document_Group_Node_List_ByNodeID_Recursively(docNode.Node_ID, SecurityAccess.EnumBitAccessMaskDocument.View, null, false);
+        foreach (DocNode node in list)
+        {
+          string msg = string.Empty;
+          node.Node_Active = true;
+          ////// disable cyclic check
+          if (!OMDocumentManager.Update_Document_Group_Node(node, false, out msg))
+            throw new Exception(msg);
+        }
       }
-      DocNode docNode = OMDocumentManager.Read_Document_Group_Node_BySystemName(userInfo.User_Login_Name);
-      List<DocNode> list = OMDocumentManager.Select_Document_Group_Node_List_ByNodeID_Recursively(docNode.Node_ID, SecurityAccess.EnumBitAccessMaskDocument.View, null, false);
-      foreach (DocNode node in list)
+      catch
       {
-        string msg = string.Empty;
-        node.Node_Active = true;
-        ////// disable cyclic check
-        if (!OMDocumentManager.Update_Document_Group_Node(node, false, out msg))
-          throw new Exception(msg);
+        transaction.RollBackTransaction();
+        throw;
       }
       transaction.Commit_Transaction();
 

@@ -40,6 +40,7 @@ namespace MeltaRex.Domain.DocData.UseCases
 
         public void Execute()
         {
+            Transaction tran = null;
             try
            {
                 Doc doc = null;
@@ -93,7 +94,7 @@ namespace MeltaRex.Domain.DocData.UseCases
                 // any folder the caller passed in the name.
                 _fileNameOut = FolderUtility.GetAvailablePath(Path.GetFileName(_fileNameOut), _folderPath, _isWithIoXmlFile);
 
-                var tran = new Transaction(_session);
+                tran = new Transaction(_session);
                 var transBl = new BLDocumentManager(tran);
                 tran.Start_Transaction();
 
@@ -121,6 +122,9 @@ namespace MeltaRex.Domain.DocData.UseCases
             }
             catch (Exception ex)
             {
+                // A started transaction is rolled back first. A rollback that fails, as when none
+                // was started or the server already ended it, is ignored, so ex is what is judged.
+                try { tran?.RollBackTransaction(); } catch { }
                 // On a deadlock or timeout the whole export runs again from the start, including
                 // the access and sequence checks; there is no retry limit.
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))

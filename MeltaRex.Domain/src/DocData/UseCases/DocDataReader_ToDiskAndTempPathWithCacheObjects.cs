@@ -49,107 +49,117 @@ namespace MeltaRex.Domain.DocData.UseCases
                 int bufferSize = ConstsToRefactor.Default_Buffer_Size;
                 var transaction = new Transaction(_session);
                 var tdManager = new BLDocumentManager(transaction);
-                // Item types other than Docs, GroupTree and PropValues are passed over without
-                // output.
-                if (cacheObject.CacheItemType == CacheItemStructEnum.Docs)
+                try
                 {
-                    // single doc
-                    transaction.Start_Transaction();
-                    var docInfo = tdManager.Read_Document_Info_ByID(cacheObject.Id);
-                    var useDisplayNameForSavingFileOut =
-                        Convert.ToBoolean(_session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
-                    var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(docInfo, useDisplayNameForSavingFileOut,
-                                                                              _useDateTimeSubFolders);
-                    UserLogOperationTypeEnumList? addTypeToHistory = null;
-                    // The returned path may differ from the requested one and is what goes into
-                    // TempPaths.
-                    fiOut = tdManager.Read_Document_Data_ByID_ToDisk(docInfo.Document_ID, fiOut, bufferSize);
-                    // Here the transaction commits before the history entry is written, so the log
-                    // is not part of the export transaction.
-                    transaction.Commit_Transaction();
-                    // History is written with the session, not the transaction, once per exported
-                    // document.
-                    if (_session.IsAddHistoryForSaveFileOut)
+                    // Item types other than Docs, GroupTree and PropValues are passed over without
+                    // output.
+                    if (cacheObject.CacheItemType == CacheItemStructEnum.Docs)
                     {
-                        var ul = new UserLogInserter(_session, docInfo.Document_ID, UserLogObjectTypeEnumList.Document,
-                                                     UserLogOperationTypeEnumList.ExportDocOut, _session.Current_User_ID);
-                        ul.Execute();
-                    }
-                    TempPaths.Add(fiOut);
-                }
-                else if (cacheObject.CacheItemType == CacheItemStructEnum.GroupTree)
-                {
-                    // one Folder
-                    var nodeClickedEntry =
-                        tdManager.Read_Document_Group_Tree_ByID(ConstsToRefactor.FolderStructureTreeId);
-                    // The folder listing is limited to documents the user may View; the final
-                    // argument is passed as true.
-                    var docsColl = tdManager.Select_Document_Info_List_ByNodeID_WithIndexes(cacheObject.Id
-                                                                                            , SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.View
-                                                                                            , nodeClickedEntry
-                                                                                            , true);
-
-
-                    // Each document gets its own Start and Commit on the one shared transaction
-                    // object, and TempPaths is filled before the commit.
-                    docsColl.ForEach(doc =>
-                    {
-                        // copy string StorageFileNameByDate  from one to the other
+                        // single doc
                         transaction.Start_Transaction();
+                        var docInfo = tdManager.Read_Document_Info_ByID(cacheObject.Id);
                         var useDisplayNameForSavingFileOut =
-                            Convert.ToBoolean(
-                                _session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
-                        var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(doc, useDisplayNameForSavingFileOut,
+                            Convert.ToBoolean(_session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
+                        var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(docInfo, useDisplayNameForSavingFileOut,
                                                                                   _useDateTimeSubFolders);
                         UserLogOperationTypeEnumList? addTypeToHistory = null;
-                        if (_session.IsAddHistoryForSaveFileOut)
-                            addTypeToHistory = UserLogOperationTypeEnumList.ExportDocOut;
-                        // There is no deadlock retry in this class; any exception ends the loop
-                        // and leaves earlier files and paths in place.
-                        fiOut = tdManager.Read_Document_Data_ByID_ToDisk(doc.Document_ID, fiOut, bufferSize);
-                        if (_session.IsAddHistoryForSaveFileOut)
-                        {
-                            var ul = new UserLogInserter(_session, doc.Document_ID, UserLogObjectTypeEnumList.Document,
-                                                         UserLogOperationTypeEnumList.ExportDocOut,
-                                                         _session.Current_User_ID);
-                            ul.Execute();
-                        }
-                        TempPaths.Add(fiOut);
-                        transaction.Commit_Transaction();
-                    });
-                }
-                else if (cacheObject.CacheItemType == CacheItemStructEnum.PropValues)
-                {
-                    // The id list is read in its own transaction, committed before each document
-                    // below starts it again.
-                    transaction.Start_Transaction();
-                    var propVIDs = tdManager.Select_Document_Info_IDs_List_ByPropertyValueId(cacheObject.Id);
-                    transaction.Commit_Transaction();
-                    propVIDs.ForEach(docId =>
-                    {
-                        // copy string StorageFileNameByDate  from one to the other
-                        transaction.Start_Transaction();
-                        var docInfo = tdManager.Read_Document_Info_ByID(docId);
-                        var useDisplayNameForSavingFileOut =
-                            Convert.ToBoolean(
-                                _session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
-                        var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(docInfo,
-                                                                                  useDisplayNameForSavingFileOut,
-                                                                                  _useDateTimeSubFolders);
-                        UserLogOperationTypeEnumList? addTypeToHistory = null;
-                        if (_session.IsAddHistoryForSaveFileOut)
-                            addTypeToHistory = UserLogOperationTypeEnumList.ExportDocOut;
+                        // The returned path may differ from the requested one and is what goes into
+                        // TempPaths.
                         fiOut = tdManager.Read_Document_Data_ByID_ToDisk(docInfo.Document_ID, fiOut, bufferSize);
+                        // Here the transaction commits before the history entry is written, so the log
+                        // is not part of the export transaction.
+                        transaction.Commit_Transaction();
+                        // History is written with the session, not the transaction, once per exported
+                        // document.
                         if (_session.IsAddHistoryForSaveFileOut)
                         {
                             var ul = new UserLogInserter(_session, docInfo.Document_ID, UserLogObjectTypeEnumList.Document,
-                                                         UserLogOperationTypeEnumList.ExportDocOut,
-                                                         _session.Current_User_ID);
+                                                         UserLogOperationTypeEnumList.ExportDocOut, _session.Current_User_ID);
                             ul.Execute();
                         }
                         TempPaths.Add(fiOut);
+                    }
+                    else if (cacheObject.CacheItemType == CacheItemStructEnum.GroupTree)
+                    {
+                        // one Folder
+                        var nodeClickedEntry =
+                            tdManager.Read_Document_Group_Tree_ByID(ConstsToRefactor.FolderStructureTreeId);
+                        // The folder listing is limited to documents the user may View; the final
+                        // argument is passed as true.
+                        var docsColl = tdManager.Select_Document_Info_List_ByNodeID_WithIndexes(cacheObject.Id
+                                                                                                , SecurityAccess.Entities.SecurityAccess.EnumBitAccessMaskDocument.View
+                                                                                                , nodeClickedEntry
+                                                                                                , true);
+
+
+                        // Each document gets its own Start and Commit on the one shared transaction
+                        // object, and TempPaths is filled before the commit.
+                        docsColl.ForEach(doc =>
+                        {
+                            // copy string StorageFileNameByDate  from one to the other
+                            transaction.Start_Transaction();
+                            var useDisplayNameForSavingFileOut =
+                                Convert.ToBoolean(
+                                    _session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
+                            var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(doc, useDisplayNameForSavingFileOut,
+                                                                                      _useDateTimeSubFolders);
+                            UserLogOperationTypeEnumList? addTypeToHistory = null;
+                            if (_session.IsAddHistoryForSaveFileOut)
+                                addTypeToHistory = UserLogOperationTypeEnumList.ExportDocOut;
+                            // There is no deadlock retry in this class; any exception ends the loop
+                            // and leaves earlier files and paths in place.
+                            fiOut = tdManager.Read_Document_Data_ByID_ToDisk(doc.Document_ID, fiOut, bufferSize);
+                            if (_session.IsAddHistoryForSaveFileOut)
+                            {
+                                var ul = new UserLogInserter(_session, doc.Document_ID, UserLogObjectTypeEnumList.Document,
+                                                             UserLogOperationTypeEnumList.ExportDocOut,
+                                                             _session.Current_User_ID);
+                                ul.Execute();
+                            }
+                            TempPaths.Add(fiOut);
+                            transaction.Commit_Transaction();
+                        });
+                    }
+                    else if (cacheObject.CacheItemType == CacheItemStructEnum.PropValues)
+                    {
+                        // The id list is read in its own transaction, committed before each document
+                        // below starts it again.
+                        transaction.Start_Transaction();
+                        var propVIDs = tdManager.Select_Document_Info_IDs_List_ByPropertyValueId(cacheObject.Id);
                         transaction.Commit_Transaction();
-                    });
+                        propVIDs.ForEach(docId =>
+                        {
+                            // copy string StorageFileNameByDate  from one to the other
+                            transaction.Start_Transaction();
+                            var docInfo = tdManager.Read_Document_Info_ByID(docId);
+                            var useDisplayNameForSavingFileOut =
+                                Convert.ToBoolean(
+                                    _session.User_Profile.UserProfileSettings.Use_Display_File_Name_For_Saving_File_Out);
+                            var fiOut = FilesAndFolders.Helper.GetFileNameOutOpenFile(docInfo,
+                                                                                      useDisplayNameForSavingFileOut,
+                                                                                      _useDateTimeSubFolders);
+                            UserLogOperationTypeEnumList? addTypeToHistory = null;
+                            if (_session.IsAddHistoryForSaveFileOut)
+                                addTypeToHistory = UserLogOperationTypeEnumList.ExportDocOut;
+                            fiOut = tdManager.Read_Document_Data_ByID_ToDisk(docInfo.Document_ID, fiOut, bufferSize);
+                            if (_session.IsAddHistoryForSaveFileOut)
+                            {
+                                var ul = new UserLogInserter(_session, docInfo.Document_ID, UserLogObjectTypeEnumList.Document,
+                                                             UserLogOperationTypeEnumList.ExportDocOut,
+                                                             _session.Current_User_ID);
+                                ul.Execute();
+                            }
+                            TempPaths.Add(fiOut);
+                            transaction.Commit_Transaction();
+                        });
+                    }
+                }
+                catch
+                {
+                    // The started transaction is rolled back. A rollback that fails, as when none
+                    // is open or the server already ended it, is ignored, so the error is rethrown.
+                    try { transaction.RollBackTransaction(); } catch { }
+                    throw;
                 }
             }
         }
