@@ -54,8 +54,8 @@ namespace MeltaRex.Domain.BulkEmail
         /// </summary>
         private static bool mailSent = false;
         /// <summary>
-        /// Runs when SendAsync finishes; a synchronous Send does not raise SendCompleted, so no
-        /// note is written for synchronous sends.
+        /// Runs when SendAsync finishes. A synchronous Send does not raise SendCompleted, so a
+        /// successful Send calls it directly.
         /// </summary>
         private void SendCompletedCallback(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
@@ -277,6 +277,7 @@ namespace MeltaRex.Domain.BulkEmail
                     try
                     {
                         smtpClient.Send(message);
+                        SendCompletedCallback(smtpClient, new System.ComponentModel.AsyncCompletedEventArgs(null, false, token));
                     }
                     finally
                     {
