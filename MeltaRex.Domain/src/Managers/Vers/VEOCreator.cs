@@ -180,8 +180,8 @@ namespace MeltaRex.Domain.Managers.Vers
 
         /// <summary>
         /// Builds one package per top-level row group, numbered from 1. Returns the path of the
-        /// last package started, or empty if the data file has no rows. The finally block closes
-        /// the data file streams on success and on VEOError alike.
+        /// last package, or empty if the data file has no rows. A VEOError reaches the caller, and
+        /// the finally block closes the data file streams on success and on VEOError alike.
         /// </summary>
         public string buildVEOs()
         {
@@ -204,7 +204,7 @@ namespace MeltaRex.Domain.Managers.Vers
             catch (VEOError exception)
             {
                 exception.printStackTrace();
-                return veoPath;
+                throw;
             }
             finally
             {
