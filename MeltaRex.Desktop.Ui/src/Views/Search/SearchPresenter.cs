@@ -865,6 +865,7 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             // Set only after results are loaded, so an anywhere search that finds nothing leaves
             // the previous type for refreshes.
             GetSearchView()._lastSearchType = UcSearchView.Search_Type_Enum.Anywhere;
+            GetSearchView()._lastSearchAnywhereText = backgroundWorker.SearchValue;
 
             if (backgroundWorker.OpenIfSingleResult)
                 if (backgroundWorker.TotalNoOfDocuments == 1)

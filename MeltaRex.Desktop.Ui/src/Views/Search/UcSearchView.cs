@@ -60,6 +60,10 @@ namespace MeltaRex.Desktop.Ui.Views.Search
         /// This decides which search ReloadCache repeats when the list asks for another range.
         /// </summary>
         internal Search_Type_Enum _lastSearchType = Search_Type_Enum.None;
+        /// <summary>
+        /// The text of the last Anywhere search that loaded results, which ReloadCache repeats.
+        /// </summary>
+        internal string _lastSearchAnywhereText;
         internal bool RequiresFullRefresh = false;
         /// <summary>
         /// The same instance is passed to every criteria row created by Add_Search_Criteria.
@@ -397,12 +401,12 @@ namespace MeltaRex.Desktop.Ui.Views.Search
             bool showAllVersions = IsAllVersions();
 
             // ReloadCache repeats only the last search that was run. With None, a cache request
-            // fetches nothing. The Anywhere search re-reads the current box text, so text typed
-            // since the last search is used for the new range.
+            // fetches nothing. The Anywhere search repeats the text that was searched, not text
+            // typed into the box since.
             if (_lastSearchType == Search_Type_Enum.Advanced)
                 GetSearchPresenter().SearchWithCriteria(true, this._criterias, resetCache, false, startRowIndex, endRowIndex, isAsync, onlyShowActiveDocs, showAllVersions);
             else if (_lastSearchType == Search_Type_Enum.Anywhere)
-                GetSearchPresenter().SearchAnywhere(true, toolStripCmbSearchAnywhere.Text, resetCache, false, startRowIndex, endRowIndex, isAsync, onlyShowActiveDocs, showAllVersions);
+                GetSearchPresenter().SearchAnywhere(true, _lastSearchAnywhereText, resetCache, false, startRowIndex, endRowIndex, isAsync, onlyShowActiveDocs, showAllVersions);
 
         }
         
