@@ -179,7 +179,7 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                     }
 
                     // Only the provider Insert and Update calls below are given this transaction.
-                    // The deleter and the BLDocumentManager calls are not passed it.
+                    // The BLDocumentManager calls are not passed it.
                     using (TransactionManager transactionManager = DesktopContextBase.CurrentDbConn.GetNetTiersProvider().CreateTransaction())
                     {
                         transactionManager.BeginTransaction();
@@ -199,12 +199,12 @@ namespace MeltaRex.Desktop.Ui.Views.AdminIndexes
                             //Find any existing document summaries and delete them from records;
                             List<PropValue> summaryPvalList = recordPvalList.FindAll(val => val.Property_Type_ID == docSummaryType.Type_ID);
 
-                            // Every summary value on the document is deleted, but only the first
-                            // one's text can survive, through the prefix or postfix step.
+                            // Every summary value is taken off this document, and stays for the other
+                            // documents that share it. Only the first one's text can survive here,
+                            // through the prefix or postfix step.
                             foreach (PropValue docSummaryPval in summaryPvalList)
                             {
-                                PropValueDeleter_WithTrans deleter = new PropValueDeleter_WithTrans(DesktopContextBase.CurrentSession, docSummaryPval.Value_ID);
-                                deleter.Execute();                                
+                                blDocManager.Delete_Document_Property_Record(di.DocumentId, docSummaryPval.Value_ID, string.Empty);
                             }
 
 
