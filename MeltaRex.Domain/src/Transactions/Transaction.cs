@@ -59,6 +59,16 @@ namespace MeltaRex.Domain.Transactions
         {
             this._IO_Manager.Rollback_Transaction();
         }
+
+        /// <summary>
+        /// Rolls back for a caller that is already handling an error. A rollback that fails, as
+        /// when none was started or the server already ended it, is ignored, so the caller's error
+        /// is the one that is judged.
+        /// </summary>
+        public void RollBackTransaction_IgnoringFailure()
+        {
+            try { RollBackTransaction(); } catch { }
+        }
         #endregion Methods
     }
 }

@@ -122,9 +122,8 @@ namespace MeltaRex.Domain.DocData.UseCases
             }
             catch (Exception ex)
             {
-                // A started transaction is rolled back first. A rollback that fails, as when none
-                // was started or the server already ended it, is ignored, so ex is what is judged.
-                try { tran?.RollBackTransaction(); } catch { }
+                // A started transaction is rolled back first, so ex is what is judged.
+                tran?.RollBackTransaction_IgnoringFailure();
                 // On a deadlock or timeout the whole export runs again from the start, including
                 // the access and sequence checks; there is no retry limit.
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))

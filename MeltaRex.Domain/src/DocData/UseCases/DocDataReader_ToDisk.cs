@@ -81,9 +81,8 @@ namespace MeltaRex.Domain.DocData.UseCases
             }
             catch (Exception ex)
             {
-                // The started transaction is rolled back first. A rollback that fails, as when none
-                // was started or the server already ended it, is ignored, so ex is what is judged.
-                try { transaction.RollBackTransaction(); } catch { }
+                // The started transaction is rolled back first, so ex is what is judged.
+                transaction.RollBackTransaction_IgnoringFailure();
                 // A deadlock or timeout repeats the read with a new transaction, without limit;
                 // anything else is rethrown.
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))

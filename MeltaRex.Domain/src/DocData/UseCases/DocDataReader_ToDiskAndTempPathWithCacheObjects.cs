@@ -156,9 +156,8 @@ namespace MeltaRex.Domain.DocData.UseCases
                 }
                 catch
                 {
-                    // The started transaction is rolled back. A rollback that fails, as when none
-                    // is open or the server already ended it, is ignored, so the error is rethrown.
-                    try { transaction.RollBackTransaction(); } catch { }
+                    // The started transaction is rolled back, and the error is rethrown.
+                    transaction.RollBackTransaction_IgnoringFailure();
                     throw;
                 }
             }

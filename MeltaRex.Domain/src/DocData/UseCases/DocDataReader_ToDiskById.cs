@@ -71,9 +71,8 @@ namespace MeltaRex.Domain.DocData.UseCases
             }
             catch (Exception ex)
             {
-                // The started transaction is rolled back first. A rollback that fails, as when none
-                // was started or the server already ended it, is ignored, so ex is what is judged.
-                try { transaction.RollBackTransaction(); } catch { }
+                // The started transaction is rolled back first, so ex is what is judged.
+                transaction.RollBackTransaction_IgnoringFailure();
                 // A deadlock or timeout reruns Execute with a new transaction, without limit;
                 // other exceptions are rethrown.
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))

@@ -55,9 +55,8 @@ namespace MeltaRex.Domain.PropValues.UseCase
             }
             catch (Exception ex)
             {
-                // The started transaction is rolled back first. A rollback that fails, as when none
-                // was started or the server already ended it, is ignored, so ex is what is judged.
-                try { trans.RollBackTransaction(); } catch { }
+                // The started transaction is rolled back first, so ex is what is judged.
+                trans.RollBackTransaction_IgnoringFailure();
                 if (SqlDeadLockHandler.IsDeadLockOrTimeout(ex))
                 {
                     this.Execute();
